@@ -1,0 +1,11 @@
+namespace daltebex.Shasta.Framework
+{
+    /// <summary>
+    /// Internal to this assembly.
+    /// </summary>
+    enum Options
+    {
+        SGA = 3,
+    }
+
+}

@@ -1,0 +1,7 @@
+namespace daltebex.DABOEF.TSApi
+{
+    public class SupportTicket
+    {
+        public Ticket Ticket { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel.Design;
+using wbr = daltebex.Resources;
+using wbCU = daltebex.CommonX.Utilities;
+using daltebex.MessageX;
+
+namespace daltebex.CommonX.Enumerations
+{
+  /// <summary>
+  /// Values are implicit from 0, so reordering or inserting members renumbers them.
+  /// </summary>
+  public enum XLogEWSeveritys
+    {
+        Info,    
+        Warning, 
+        Error,    
+        Exception,   
+        Cancel,   
+    }
+}

@@ -1,0 +1,14 @@
+namespace daltebex.UtilX.Barcode
+{
+	public class wbFIMBarcode : wbBarcode
+	{
+		/// <summary>
+		/// Pairs the facing identification mark drawer with its encoder.
+		/// </summary>
+		public wbFIMBarcode()
+		{
+			drawer = new wbFIMBarcodeDrawer();
+			encoder = new wbFIMBarcodeEncoder();
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Text.RegularExpressions;
+using wbAWA.Core;
+using wbAWAModels.Data;
+using daltebex.Helpers.Misc;
+
+namespace MailDatFlatFile
+{
+    public partial class MDSplit : MDProcessBase
+    {
+        private string GetAdditionalFolderWBSP(string userOptions)
+        {
+            // The greedy .+ runs to the last quote, so FN="a" X="b" yields a" X="b.
+            Match m = RegEx.RegExMatch("FN=\"(?<FolderName>.+)\"", userOptions);
+            if (m.Groups.Count > 0)
+            {
+                // An unmatched named group gives an empty Value.
+                return m.Groups["FolderName"].Value;
+            }
+            else
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

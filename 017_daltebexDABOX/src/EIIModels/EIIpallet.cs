@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using daltebex.IMDToFileProviders;
+
+namespace daltebex.DABOX.EIIModels
+{
+    /// <summary>
+    /// Pallet model for this manifest; all members come from WBIMDpalletBase.
+    /// </summary>
+    [DataContract]
+    public class EIIpallet : WBIMDpalletBase
+    {
+    }
+}

@@ -1,0 +1,291 @@
+namespace daltebex.DABOX.MailDatCore
+{
+    /// @cond IGNORE
+    using System;
+    using System.ComponentModel;
+    using System.Collections.Generic;
+    using CsvHelper;
+    using daltebex.DABOX.MailDatCore.Writers;
+    /// @endcond
+
+    /// @brief structure associating valid IMcontainerIds for 6SACK containers and their display media.
+    /// Associates valid IMcontainerIds for 6SACK containers and their display media (e.g., barcode).
+    /// @ingroup MailDatCore
+    public struct CsmContainerIdDisplayIdPair
+    {
+        /// <summary>
+        /// A container ID is paired with the text used to display it, for example as a barcode.
+        /// </summary>
+        public string ContainerId;
+        public string ContainerIdDisplay;
+    }
+
+    /// @enum ExportProcessTypes
+    /// @brief Enumerates the export processes available.
+    ///
+    /// Enumerates the data views that can be exported to multiple CSV files (one per Mail.dat type).
+    /// @ingroup ImportManager
+    public enum ExportProcessTypes
+    {
+        /// <summary>
+        /// None is the default value, so an unset field requests no export.
+        /// </summary>
+        None,
+        ExportAll,
+    }
+
+
+    /// @brief Indicated type of attempt to delete a 'mother' Pallet for a mixed-class container.
+    ///
+    /// @ingroup MailDatCore
+    public enum DeleteMotherPalletTypes
+    {
+        /// <summary>
+        /// Values are distinct bits, so several pallet kinds can be combined with bitwise OR into
+        /// one value; None (zero) means no bits set.
+        /// </summary>
+        None = 0x00,
+        /// <summary>
+        /// A new member must take the next unused power of two, or it will overlap an existing flag
+        /// when values are combined.
+        /// </summary>
+        All = 0x01,
+        DADC = 0x02,
+        DDU = 0x04,
+        DNDC = 0x08,
+        DSCF = 0x10,
+        MixedADC = 0x20,
+        MixedNDC = 0x40
+    }
+
+    public enum MDMgrOperations
+    {
+        Converter = 0,
+        /// <summary>
+        /// Exporter writes data only.
+        /// </summary>
+        Exporter = 1, // data only
+        Importer = 2,
+        Merger = 3,
+        Splitter = 4,
+        Validator = 5
+    }
+
+    public enum ImportManagerSteps
+    {
+        None,
+        BackupTruncateDB,
+        BulkInsertToFinalTables,
+        ChangeDBOwner,
+        /// <summary>
+        /// Clean up destination temp folders from previous process runs
+        /// </summary>
+        CleanUpDirectories,
+        CleanUpSplitDirs,
+        ClearDBTempTables,
+        CreateDB,
+        CreateDirectories,
+        CreateFinalTables,
+        CreateMDIndexEntry,
+        CreateTempTables,
+        DropDB,
+        DropTempTables,
+        ExportToFlatFiles,
+        ImportToFinalTables,
+        /// @details Merge Mail.dat files into one file, handling PK issues using database tables.
+        ImportToMergeTables,
+        ImportToTempTables,
+        Initialize,
+        MailDatValidate,
+        MoveExportedMailDatFiles,
+        MoveSplitMailDatFiles,
+        PostBulkInsertProcessing,
+        PostBulkInsertSQL,
+        PostImportToTempTablesSQL,
+        ProcessEpilogue,
+        ProcessOptionalFeatures,
+        /// <summary>
+        /// Read the mail.dat files contained in the input folder, validating them as necessary.
+        /// </summary>
+        ReadMailDatData,
+        ShrinkDB,
+        SplitMailDatFiles,
+        SplitMailDatFilesPostProcess,
+        ValidateTempTables,
+        ZipMailDatFiles,
+        ZipSplitMailDatFiles,
+        /// <summary>
+        /// Finished is pinned at 999 so it stays apart from the other steps, which number upward
+        /// from zero in declaration order.
+        /// </summary>
+        Finished = 999
+    };
+
+    public enum MergeFileProcessingOrder
+    {
+        /// <summary>
+        /// Members start at 1, so a default-initialized value of this type (zero) matches no named
+        /// member.
+        /// </summary>
+        [Description("Default Order")]
+        Default = 1,
+        [Description("File Name Ascending")]
+        FileNameAscending,
+        [Description("File Name Descending")]
+        FileNameDescending,
+        [Description("File Date/Time Ascending")]
+        FileDateTimeAscending,
+        [Description("File Date/Time Descending")]
+        FileDateTimeDescending,
+    };
+
+    /// @enum MergerOptionPieceIdEnum
+    /// @brief Options for Piece ID renumbering during Mail.dat Merging.
+    /// 
+    ///
+    /// @ingroup MailDatCore
+    public enum MergerOptionPieceIdEnum
+    {
+        /// <summary>
+        /// The value groups are spaced by hundreds, so a stored or configured number keeps its
+        /// meaning when members are added inside a group.
+        /// </summary>
+        [Description("No renumbering of Piece IDs")]
+        None = 0,
+        [Description("Sequential renumbering of Piece IDs")]
+        Sequential = 100,
+        /// <summary>
+        /// Both additive options share the 200 range, 200 for segment ID and 201 for job ID.
+        /// </summary>
+        [Description("+SEG ID to Piece ID")]
+        SegIdPlusPieceId = 200,
+        [Description("+JOB ID to Piece ID")]
+        JobIdPlusPieceId = 201
+    };
+
+    /// @enum MergerOptionSegmentDescriptionJobInfoEnum
+    /// @brief Options for overwriting Segment description with Job information during a Mail.dat Merge.
+    /// 
+    ///
+    /// @ingroup MailDatCore
+    public enum MergerOptionSegmentDescriptionJobInfoEnum
+    {
+        [Description("Do not overwrite")]
+        None = 0,
+        /// <summary>
+        /// The Description text names the Mail.dat source and target fields, and it is the label
+        /// shown to the user, so keep it in step with the behaviour.
+        /// </summary>
+        [Description("Job Number (HDR-1102) to Segment Desc (SEG-1101)")]
+        JobNumberToSegDesc = 100,
+        [Description("Job ID (HDR-1001) to Segment Desc (SEG-1101)")]
+        JobIdToSegDesc = 200,
+    };
+
+    /// @enum MergerOptionSegmentOptionJobInfoEnum
+    /// @brief Options for overwriting Segment option with Job number during a Mail.dat Merge.
+    /// 
+    ///
+    /// @ingroup MailDatCore
+    public enum MergerOptionSegmentOptionJobInfoEnum
+    {
+        [Description("Do not overwrite")]
+        None = 0,
+        /// <summary>
+        /// Uses the same 100 and 200 numbering as the segment description options, so both settings
+        /// can be read the same way.
+        /// </summary>
+        [Description("Job Number (HDR-1102) to Segment User (SEG-1126)")]
+        JobNumberToSegUserOption = 100,
+        [Description("Job ID (HDR-1001) to Segment User (SEG-1126)")]
+        JobIdToSegUserOption = 200
+    };
+
+    /// @enum SplitProcesses
+    /// @brief Describes the possible Mailing Partner splitting operations of Mail.dat files.
+    /// 
+    /// Specialized Keys for naming of output files.
+    /// @ingroup MailDatCore
+    public enum SplitProcesses
+    {
+        /// <summary>
+        /// The explicit numbers are the stored identity of each split process; add new processes at
+        /// the end and never renumber existing ones.
+        /// </summary>
+        [Description("None")]
+        None = 0,
+        /// <summary>
+        /// Account for each Segment.
+        /// </summary>
+        [Description("Segment")]
+        BySegment = 1,
+        /// <summary>
+        /// Isolate each output mailing by a Container group ID.
+        /// </summary>
+        [Description("Container Group")]
+        ByContainerGroup = 2,
+        /// <summary>
+        /// Isolate each output mailing by an MPU.
+        /// </summary>
+        [Description("MPU")]
+        ByMPU = 3,
+        /// <summary>
+        /// Isolate each output mailing by the Entry Point ZIP code and the facility type for load.
+        /// </summary>
+        [Description("Entry Point And Facility Type")]
+        ByEntryPointAndFacilityType = 4,
+        /// <summary>
+        /// Isolate each output mailing by the Physical ZIP code and the facility type for load.
+        /// </summary>
+        [Description("Physical Zip And Facility Type")]
+        ByPhysicalZipAndFacilityType = 5,
+        /// <summary>
+        /// Split the Mail.dat into Auto and Non.
+        /// </summary>
+        [Description("Auto-Non-Auto")]
+        ByAutoNonAuto = 6,
+        /// <summary>
+        /// Split the Mail.dat into Auto and all others, excepting containers on the exclusion list.
+        /// </summary>
+        [Description("Auto-Non-Auto w/Exception List")]
+        ByAutoNonAutoWithExceptionList = 7,
+        /// <summary>
+        /// Split the Mail.dat into a (proper) subset comprising only those containers specifically named.
+        /// </summary>
+        [Description("Custom Tray Level (by Mail.dat HDR)")]
+        ByCustomTrayLevel = 8,
+        /// <summary>
+        /// Split the Mail.dat into a subset of only Pallets.
+        /// </summary>
+        [Description("Pallet")]
+        ByPalletContainer = 9,
+        /// <summary>
+        /// Split the Mail.dat into containers that are dropped and those that are received.
+        /// </summary>
+        [Description("Origin/Drop Ship")]
+        ByOriginDropShip = 10,
+        /// <summary>
+        /// Split the Mail.dat into segments that are to be metered via correct rate and those that are not.
+        /// </summary>
+        [Description("Segment Metered Correct Rate")]
+        BySegmentMeteredCorrectRate = 11,
+        /// <summary>
+        /// Split the Mail.dat into containers that are to be tagged via WBSP(tm) as opposed to W/DABOX.
+        /// </summary>
+        [Description("WBI Token")]
+        ByWBSP = 12,
+        /// <summary>
+        /// As per ByCustomTray, but the contents are specified by a list.
+        /// </summary>
+        [Description("Custom Tray Level (by List)")]
+        ByCustomTrayLevelByList = 13,
+        /// <summary>
+        /// The two options with exceptions apply the same four-way split; the Description gives the
+        /// grouping order of each.
+        /// </summary>
+        [Description("5D/Non5D/Auto/Non-auto with exceptions")]
+        By5DNon5DAutoNonAutoWithExceptionList = 14,
+        [Description("Auto/Non-Auto/5D/non5D with exceptions")]
+        ByAutoNonAuto5DNon5DWithExceptionList = 15,
+    } ;
+}

@@ -1,0 +1,15 @@
+using daltebex.EnterpriseInformationService.Communication;
+using daltebex.EnterpriseInformationService.DAT.Contracts;
+using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
+
+namespace daltebex.EnterpriseInformationService.DAT.Contracts
+{
+    /// <summary>
+    /// Creates statistics records and sends them, reporting success as a bool.
+    /// </summary>
+    public interface IStatContract
+    {
+        IStatisticalData CreateStatContract();
+        bool SendStatistics(IStatisticalData sendingStat);
+    }
+}

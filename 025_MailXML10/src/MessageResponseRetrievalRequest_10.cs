@@ -1,0 +1,40 @@
+using System;
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.usps.com/postalone/services/mailxml/Transportation")]
+public partial class MessageResponseRetrievalRequest_10
+{
+    private AuthenticationInfoType authenticationInfoField;
+
+    private MessageResponseRetrievalRequest messageResponseRetrievalRequestField;
+
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.usps.com/postalone/services/UserAuthenticationSchema", Order=0)]
+    public AuthenticationInfoType AuthenticationInfo
+    {
+        get
+        {
+            return this.authenticationInfoField;
+        }
+        set
+        {
+            this.authenticationInfoField = value;
+        }
+    }
+
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://idealliance.org/Specs/mailxml10.0/mailxml", Order=1)]
+    public MessageResponseRetrievalRequest MessageResponseRetrievalRequest
+    {
+        get
+        {
+            return this.messageResponseRetrievalRequestField;
+        }
+        set
+        {
+            this.messageResponseRetrievalRequestField = value;
+        }
+    }
+}

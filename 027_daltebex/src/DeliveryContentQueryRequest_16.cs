@@ -1,0 +1,42 @@
+using System.Xml.Serialization;
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.usps.com/postalone/services/mailxml/Transportation")]
+public partial class DeliveryContentQueryRequest_16
+{
+    private AuthenticationInfoType authenticationInfoField;
+
+    private DeliveryContentQueryRequest deliveryContentQueryRequestField;
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.usps.com/postalone/services/UserAuthenticationSchema", Order=0)]
+    public AuthenticationInfoType AuthenticationInfo
+    {
+        get
+        {
+            return this.authenticationInfoField;
+        }
+        set
+        {
+            this.authenticationInfoField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(Namespace="http://idealliance.org/Specs/mailxml16.0/mailxml_tm", Order=1)]
+    public DeliveryContentQueryRequest DeliveryContentQueryRequest
+    {
+        get
+        {
+            return this.deliveryContentQueryRequestField;
+        }
+        set
+        {
+            this.deliveryContentQueryRequestField = value;
+        }
+    }
+}

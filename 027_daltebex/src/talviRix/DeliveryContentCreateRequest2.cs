@@ -1,0 +1,129 @@
+namespace talviRix {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://idealliance.org/Specs/mailxml12.0b/mailxml_tm")]
+    public partial class DeliveryContentCreateRequest2 {
+        
+        private participantIDType2 submittingPartyField;
+        
+        private submittingSoftwareType2 submittingSoftwareField;
+        
+        private string submitterTrackingIDField;
+        
+        private consigneeFacilityType2 consigneeFacilityField;
+        
+        private yesNo2 destinationEntryField;
+        
+        private contentDetailInfoType2[] contentDetailInfoField;
+        
+        private string consigneeApptIDField;
+        
+        private string schedulerIDField;
+        
+        private string schedulerCorpIDField;
+        
+        private string schedulerCRIDField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public participantIDType2 SubmittingParty {
+            get {
+                return this.submittingPartyField;
+            }
+            set {
+                this.submittingPartyField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public submittingSoftwareType2 SubmittingSoftware {
+            get {
+                return this.submittingSoftwareField;
+            }
+            set {
+                this.submittingSoftwareField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
+        public string SubmitterTrackingID {
+            get {
+                return this.submitterTrackingIDField;
+            }
+            set {
+                this.submitterTrackingIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public consigneeFacilityType2 ConsigneeFacility {
+            get {
+                return this.consigneeFacilityField;
+            }
+            set {
+                this.consigneeFacilityField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public yesNo2 DestinationEntry {
+            get {
+                return this.destinationEntryField;
+            }
+            set {
+                this.destinationEntryField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ContentDetailInfo", Order=5)]
+        public contentDetailInfoType2[] ContentDetailInfo {
+            get {
+                return this.contentDetailInfoField;
+            }
+            set {
+                this.contentDetailInfoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string ConsigneeApptID {
+            get {
+                return this.consigneeApptIDField;
+            }
+            set {
+                this.consigneeApptIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerID {
+            get {
+                return this.schedulerIDField;
+            }
+            set {
+                this.schedulerIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerCorpID {
+            get {
+                return this.schedulerCorpIDField;
+            }
+            set {
+                this.schedulerCorpIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerCRID {
+            get {
+                return this.schedulerCRIDField;
+            }
+            set {
+                this.schedulerCRIDField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,124 @@
+namespace talviRix.Mailxml10 {
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="deliveryContentUpdateAcceptType", Namespace="http://idealliance.org/Specs/mailxml10.0/mailxml_tm")]
+    public partial class deliveryContentUpdateAcceptType6 {
+        
+        private consigneeFacilityType5 consigneeFacilityField;
+        
+        private yesNo5 destinationEntryField;
+        
+        private contentDetailInfoUpdateType6[] contentDetailInfoUpdateField;
+        
+        private returnInfoType5 returnInfoField;
+        
+        private string consigneeApptIDField;
+        
+        private string schedulerIDField;
+        
+        private string schedulerCorpIDField;
+        
+        private string schedulerCRIDField;
+        
+        private yesNo5 fullContentReplacementField;
+        
+        public deliveryContentUpdateAcceptType6() {
+            this.fullContentReplacementField = yesNo5.No;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public consigneeFacilityType5 ConsigneeFacility {
+            get {
+                return this.consigneeFacilityField;
+            }
+            set {
+                this.consigneeFacilityField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public yesNo5 DestinationEntry {
+            get {
+                return this.destinationEntryField;
+            }
+            set {
+                this.destinationEntryField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ContentDetailInfoUpdate", Order=2)]
+        public contentDetailInfoUpdateType6[] ContentDetailInfoUpdate {
+            get {
+                return this.contentDetailInfoUpdateField;
+            }
+            set {
+                this.contentDetailInfoUpdateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
+        public returnInfoType5 ReturnInfo {
+            get {
+                return this.returnInfoField;
+            }
+            set {
+                this.returnInfoField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string ConsigneeApptID {
+            get {
+                return this.consigneeApptIDField;
+            }
+            set {
+                this.consigneeApptIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerID {
+            get {
+                return this.schedulerIDField;
+            }
+            set {
+                this.schedulerIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerCorpID {
+            get {
+                return this.schedulerCorpIDField;
+            }
+            set {
+                this.schedulerCorpIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string SchedulerCRID {
+            get {
+                return this.schedulerCRIDField;
+            }
+            set {
+                this.schedulerCRIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.ComponentModel.DefaultValueAttribute(yesNo5.No)]
+        public yesNo5 FullContentReplacement {
+            get {
+                return this.fullContentReplacementField;
+            }
+            set {
+                this.fullContentReplacementField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace talviRix.Utilities.Xml {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://idealliance.org/Specs/mailxml16.0/mailxml_tm")]
+    public class availableHourType {
+        
+        private System.DateTime preferredApptField;
+        
+        private bool preferredApptFieldSpecified;
+        
+        private string availableSlotsField;
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public System.DateTime PreferredAppt {
+            get {
+                return this.preferredApptField;
+            }
+            set {
+                this.preferredApptField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool PreferredApptSpecified {
+            get {
+                return this.preferredApptFieldSpecified;
+            }
+            set {
+                this.preferredApptFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute(Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string AvailableSlots {
+            get {
+                return this.availableSlotsField;
+            }
+            set {
+                this.availableSlotsField = value;
+            }
+        }
+    }
+}

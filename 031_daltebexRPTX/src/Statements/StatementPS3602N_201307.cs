@@ -1,0 +1,23 @@
+using System.Windows.Xps.Packaging;
+
+using xsd = wbXMLRequest;
+
+namespace daltebex.RPTX.Statements
+{
+    /// <summary>
+    /// Form version that is not supported here; any request for it ends in an exception.
+    /// </summary>
+    public class StatementPS3602N_201307 :
+        StatementBase<xsd.GenerateStatementRequest3602NType_201307>
+    {
+        /// <summary>
+        /// Always throws, so callers get no statement path for this form version.
+        /// </summary>
+        public override string CreateStatement(
+            xsd.wbNPS.StatementMgrLocalType request)
+        {
+            throw new System.Exception(
+                "StatementPS3602N_201307 not implеmented in .NET");
+        }
+    }
+}

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Packaging;
+using System.Threading;
+using System.Windows.Documents;
+using System.Windows.Markup;
+using System.Windows.Xps;
+using System.Windows.Xps.Packaging;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
+using PdfSharp.Xps;
+using daltebex.wbXMLRequest;
+using daltebex.wbXMLRequest.wbNPS;
+
+namespace daltebex.RPTX.Statements
+{
+    /// <summary>
+    /// Same flow as the 202207 combined statement, but the R form is built by the 202301 version.
+    /// </summary>
+    public class StatementPS3602RV_202301 : StatementBase<
+        StatementMgrLocalType.GenerateStatementRequest3602RV_201504LocalType>
+    {
+        private const string XPSExtension = ".xps";
+        private const string PDFExtension = ".pdf";
+
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
+        {
+            if (request.GenerateStatementRequest3602RV_201504 == null)
+            {
+                throw new Exception("Statement request node not found.");
+            }
+            _request = request.GenerateStatementRequest3602RV_201504;
+            _statementType = request.StatementType;
+
+            StatementPS3602R_202301 rvPart = new StatementPS3602R_202301();
+            // A throwaway render of the continuation, only to count its pages; its output file
+            // remains on disk.
+            StatementPS3602C_201701 _tmp = new StatementPS3602C_201701(1);
+            _tmp.CreateStatement(request);
+            rvPart.NumberOfPagesOfStatementC = _tmp.PageCount;
+            _tmp = null;
+            string fileName = Path.Combine(request.StatementFilePath, $"Report_3602N_{ DateTime.Now:yyyy-MM-dd_hh_mm_ss}_{Guid.NewGuid().ToString().Replace("-", "")}");
+            // Uses the R sub-request of the combined request, under a "Report_3602N" base file
+            // name.
+            string psR = rvPart.CreateStatementForRV(this._request.GenerateStatementRequest3602R_201504, _statementType, fileName);
+            // Second render of the continuation, numbered from the page after the R form's last
+            // page.
+            string psC = new StatementPS3602C_201701(rvPart.PagesCount + 1).CreateStatement(request);
+
+            if (!(File.Exists(psR) && File.Exists(psC)))
+            {
+                throw new Exception($"Output Files not Found.\n{psR}\n{psC}");
+            }
+
+            DateTime now = DateTime.Now;
+            string guidString = Guid.NewGuid().ToString().Replace("-", "");
+            fileName = Path.Combine(request.StatementFilePath, $"Report_3602RV_{now:yyyy-MM-dd_hh_mm_ss}_{guidString}.xps");
+            // Writes a combined XPS beside the PDF; only the PDF path is returned.
+            Rollup(fileName, new List<string> { psR, psC });
+
+            string resultedFilePath = Path.Combine(request.StatementFilePath, $"Report_3602RV_{now:yyyy-MM-dd_hh_mm_ss}_{guidString}.pdf");
+            var inputFiles = new List<string>();
+            // Conversion deletes each XPS, so it must come after Rollup has read them.
+            inputFiles.Add(ConvertXpsToPdf(psR));
+            inputFiles.Add(ConvertXpsToPdf(psC));
+            MergePDF(inputFiles, resultedFilePath);
+
+            // The intermediate PDFs are cleaned up after the merge; a delete failure throws even
+            // though the merged file is already saved.
+            try
+            {
+                File.Delete(inputFiles[0]);
+                File.Delete(inputFiles[1]);
+            }
+            catch (Exception e)
+            {
+                throw new Exception($"Can not Delete file. \n{e.Message}.");
+            }
+
+            return resultedFilePath;
+        }
+
+        /// <summary>
+        /// Copies the pages of each file in list order, so R comes before C.
+        /// </summary>
+        private static void MergePDF(IEnumerable<string> inputFiles, string resultedFilePath)
+        {
+            try
+            {
+                PdfDocument destPdfDoc = new PdfDocument();
+                foreach (var filePath in inputFiles)
+                {
+                    // PDFsharp needs Import mode for pages that are added to another document.
+                    PdfDocument pdfDoc = PdfReader.Open(filePath, PdfDocumentOpenMode.Import);
+                    int count = pdfDoc.PageCount;
+                    for (int i = 0; i < count; i++)
+                    {
+                        PdfPage page = pdfDoc.Pages[i];
+                        destPdfDoc.AddPage(page);
+                    }
+                }
+                destPdfDoc.Save(resultedFilePath);
+            }
+            catch (Exception e)
+            {
+                throw new Exception($"Could not merge pdf files. Error {e.Message}");
+            }
+        }
+
+        /// <summary>
+        /// Ensures an .xps path, converts it to a same-named PDF, and removes the XPS.
+        /// </summary>
+        private string ConvertXpsToPdf(string xpsPath)
+        {
+            if (string.IsNullOrEmpty(xpsPath))
+            {
+                throw new ArgumentNullException(nameof(xpsPath));
+            }
+
+            var extension = System.IO.Path.GetExtension(xpsPath);
+            if (extension == null || extension != XPSExtension)
+            {
+                if(extension == null)
+                {
+                    xpsPath += XPSExtension;                    
+                }
+                else
+                {
+                    // Replace changes every occurrence of the extension text anywhere in the path.
+                    xpsPath = xpsPath.Replace(extension, XPSExtension);
+                }
+            }
+
+            var pdfPath = xpsPath.Replace(XPSExtension, PDFExtension);
+            try
+            {
+                // Waits once, for 5 seconds, if the file is locked; there is no retry loop.
+                if(IsFilesInUse(xpsPath))
+                {
+                    Thread.Sleep(5000);
+                }
+                XpsConverter.Convert(xpsPath);
+                File.Delete(xpsPath);
+            }
+            catch (Exception e)
+            {
+                throw new Exception($"Can not create {pdfPath} File. Error {e.Message}");
+            }
+
+            return pdfPath;
+        }
+
+        /// <summary>
+        /// Combine one or more XPS documents into a single XPS document.
+        /// </summary>
+        /// <param name="filename">Name of the file to create with results.</param>
+        /// <param name="filenames">List of XPS filenames to combine.</param>
+        public void Rollup(string filename, List<string> filenames)
+        {
+            try
+            {
+                Package package = Package.Open(filename, FileMode.Create); // Open the file                   
+                XpsDocument doc = new XpsDocument(package);                // Open as an XPS document
+                XpsDocumentWriter writer = XpsDocument.CreateXpsDocumentWriter(doc); // Create document writer
+
+                FixedDocumentSequence fixedDocumentSequence = new FixedDocumentSequence(); // New combined document
+                foreach (string name in filenames)
+                {
+                    XpsDocument doc2 = new XpsDocument(name, FileAccess.Read);          // Open the doc being combined
+                    FixedDocumentSequence fds = doc2.GetFixedDocumentSequence();        // Get the document sequence
+                    if (fds != null)
+                    {
+                        foreach (DocumentReference docRef in fds.References)                // Go through documents in doc to add.
+                        {
+                            FixedDocument fixedDocument = docRef.GetDocument(false);        // Get the document to add
+                            FixedDocument newFixedDocument = new FixedDocument();           // Create a blank FixedDocument
+                            DocumentReference docRef2 = new DocumentReference();
+                            docRef2.SetDocument(newFixedDocument);                          // Set the FixedDocument in the docref.
+                            if(fixedDocument != null)
+                            {
+                                foreach (PageContent sourcePg in fixedDocument.Pages)
+                                {
+                                    PageContent dpgNew = new PageContent {Source = sourcePg.Source};
+                                    ((IUriContext)dpgNew).BaseUri = ((IUriContext)sourcePg).BaseUri;// Copy base uri to resolve resources in the page.
+                                    // Loads the page before its source package is closed at the
+                                    // end of this document.
+                                    FixedPage pageRoot = dpgNew.GetPageRoot(true);      // Load the page
+                                    newFixedDocument.Pages.Add(dpgNew);                 // Add page to new FixedDocument
+                                }
+                                
+                            }
+                            fixedDocumentSequence.References.Add(docRef2);// Add reference to new combined document
+                        }
+                    }
+                    doc2.Close(); 
+                }
+                writer.Write(fixedDocumentSequence);                       // Write the new combined document.
+                package.Close();
+            }
+            catch (FileNotFoundException)
+            {
+                throw;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+
+        }
+
+        private bool IsFilesInUse(string path)
+        {
+           try
+            {
+                // An open with no sharing fails while another handle exists, and that is reported
+                // as in use.
+                using (var myStream = new FileStream(path, FileMode.Open))
+                {;
+                }
+            }
+            catch (Exception)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using System.IO;
+
+using daltebex.RPTX.Helpers;
+using wbXMLRequest;
+using daltebex.ContactManager;
+using daltebex.AccountManager;
+using daltebex.RPTX.Statements.PS3700;
+using daltebex.RPTX.PS3700;
+
+namespace daltebex.RPTX.Statements
+{
+    /// <summary>
+    /// August 2021 layout of the 3602-R statement; adds the statement type as an explicit argument
+    /// and its own Part F description.
+    /// </summary>
+    public class StatementPS3602R_202108 : StatementBase<wbXMLRequest.GenerateStatementRequest3602RType_201504>
+    {
+        public int PagesCount { get; private set; }
+
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
+        {
+            // Only the direct 3602R node is read; an RV-only request leaves _request null.
+            _request = request.GenerateStatementRequest3602R_201504;
+            _statementType = request.StatementType;
+
+            string fname = Path.Combine(request.StatementFilePath, string.Format("Report_3602R_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", "")));
+            string outfilePDF = string.Format("{0}.pdf", fname);
+
+            // The statement type is passed through so callers of CreateStatementForRV can supply
+            // it without going through CreateStatement.
+            CreateStatementForRV(_request, _statementType, fname);
+
+            return outfilePDF;
+        }
+
+        /// <summary>
+        /// Both parameters overwrite the fields, so ToGeneral in GeneratePart uses the type given
+        /// here.
+        /// </summary>
+        public string CreateStatementForRV(wbXMLRequest.GenerateStatementRequest3602RType_201504 _request, string statementType, string fileName)
+        {
+            this._request = _request;
+            this._statementType = statementType;
+
+            // Dereferences _request before the null check below, so a null request fails here
+            // instead of with "Root node not found.".
+            this._page1 = ((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.Untyped;
+            XElement _attach = ((GenerateStatementRequest3602RType_201409)_request).Attachment.Untyped;
+
+            string outfileXPS = string.Format("{0}.xps", fileName);
+            // Static page content comes from the August 2021 resources.
+            string xpsPath = daltebex.RPTX.Properties.Resource_202108.StaticContent_3602_R_202108;
+
+            if (_request != null)
+            {
+                if (_page1 != null)
+                {
+                    StatementAdapter_2020 report = new StatementAdapter_2020(outfileXPS, _page1,
+                        _attach, xpsPath, this.GetDynamicContent());
+
+                    // Barcode element name and position must be set before Set2DBarcode.
+                    report.barcode2DElement = "CustomBarcodeDataCode128";
+                    report.barcode2DElementX = 485;
+                    report.barcode2DElementY = 60;
+                    report.Set2DBarcode();
+
+                    report.RoundStampXOffset = 70;
+                    report.RoundStampYOffset = -20;
+
+                    report.CreateStatement(true);
+
+                    // Read after CreateStatement, once pages are known.
+                    this.PagesCount = report.PagesCount;
+                }
+                else
+                {
+                    throw new Exception("Page1 Form is a required node.");
+                }
+            }
+            else
+            {
+                throw new Exception("Root node not found.");
+            }
+            return outfileXPS;
+        }
+
+        /// <summary>
+        /// Appends content in fixed order: selected parts A to H, L, S, then the last table, then
+        /// user notes.
+        /// </summary>
+        protected override CompositeReport GetDynamicContent()
+        {
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.A == true) { GeneratePart("A", daltebex.RPTX.Properties.Resource_202001.PS3602RPartADescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.B == true) { GeneratePart("B", daltebex.RPTX.Properties.Resource_202001.PS3602RPartBDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.C == true) { GeneratePart("C", daltebex.RPTX.Properties.Resource_202001.PS3602RPartCDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.D == true) { GeneratePart("D", daltebex.RPTX.Properties.Resource_202001.PS3602RPartDDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.E == true) { GeneratePart("E", daltebex.RPTX.Properties.Resource_202001.PS3602RPartEDescription); }
+            // Part F alone uses the August 2021 description; every other part keeps the 2020
+            // description.
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.F == true) { GeneratePart("F", daltebex.RPTX.Properties.Resource_202108.PS3602RPartFDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.G == true) { GeneratePart("G", daltebex.RPTX.Properties.Resource_202001.PS3602RPartGDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.H == true) { GeneratePart("H", daltebex.RPTX.Properties.Resource_202001.PS3602RPartHDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.L == true) { GeneratePart("L", daltebex.RPTX.Properties.Resource_202001.PS3602RPartLDescription); }
+            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.S == true) { GeneratePart("S", daltebex.RPTX.Properties.Resource_202001.PS3602RPartSDescription); }
+            // Null-conditional here only; GeneratePart and the footer dereference Attachment
+            // directly.
+            if (((GenerateStatementRequest3602RType_201409)_request).Attachment?.LastTable != null) { AddLastTable(); }
+            if (((GenerateStatementRequest3602RType_201409)_request).Attachment?.UserNotes != null) { _cr.AddText(((GenerateStatementRequest3602RType_201409)_request).Attachment?.UserNotes); }
+
+            return _cr;
+        }
+
+        private void AddLastTable()
+        {
+            Part_2020 partRenderer = new Part_2020();
+            partRenderer.Untyped = XElement.Parse(daltebex.RPTX.Properties.Resources.LastTableDescription);
+
+            partRenderer.DrawLastTable(_cr,
+                ((GenerateStatementRequest3602RType_201409)_request).Attachment.LastTable);
+        }
+
+        /// <summary>
+        /// Takes the first part whose first code character, upper-cased, equals partIndex; no match
+        /// gives null and part.ToGeneral throws.
+        /// </summary>
+        private void GeneratePart(string partIndex, string partDescription)
+        {
+            var part = ((GenerateStatementRequest3602RType_201409)_request).Attachment.Parts.Part
+                .Where(p => p.Code.FirstOrDefault().ToUpper() == partIndex)
+                .FirstOrDefault();
+
+            Part partRenderer = new Part_2020();
+            partRenderer.RowsWithDataOnly = true;
+            partRenderer.Untyped = XElement.Parse(partDescription);
+            // DrawPart returns the report to continue from, so later parts append after this one.
+            _cr = partRenderer.DrawPart(_cr, part.ToGeneral(_statementType),
+                ((GenerateStatementRequest3602RType_201409)_request).Attachment.HeaderInfo.ToGeneral());
+        }
+
+        /// <summary>
+        /// Attachment.FooterInfo must be present when the header and footer are built.
+        /// </summary>
+        protected override PageHeaderFooterContents GetPageHeaderFooterContents()
+        {
+            return new PageHeaderFooterContents
+            {
+                hasInstructionsPage = false,
+                FormName = "3600-FCM",
+                FormVersion = "January 2020",
+                PrintedBy = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Version,
+                Info1 = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Info1,
+                Info2 = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Info2
+            };
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace wbGalmeRixApi.OnboardingAPI.Models
+{
+    public class ApiError
+    {
+        public string code {get;set;}
+        public string message {get;set;}
+    }
+}
