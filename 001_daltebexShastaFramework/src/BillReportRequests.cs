@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SOLSAVIA.Framework.Objects;
 using static daltebex.Shasta.Framework.Versioning;
 
 namespace daltebex.Shasta.Framework

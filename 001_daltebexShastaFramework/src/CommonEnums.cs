@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using daltebex.Shasta.Framework.Helpers;
 
 /// <remarks/>
 [System.SerializableAttribute()]
@@ -512,6 +511,7 @@ namespace daltebex.Shasta.Framework
         Undefined = -1,
         Custom = 0,
         ApiCredentials = 1,
+        None,
     }
     public enum AddressType
     {
@@ -553,7 +553,8 @@ namespace daltebex.Shasta.Framework
         [Description("Press")]
         Press,
         [Description("Articles of Interest")]
-        Interest
+        Interest,
+        None,
     }
     public enum ArticleXSLTypes
     {
@@ -571,7 +572,8 @@ namespace daltebex.Shasta.Framework
         [Description("Mail Service Provider")]
         MSP,
         [Description("Mail Owner")]
-        MailOwner
+        MailOwner,
+        Account8,
     }
     public enum BHForensicServerEvents
     {
@@ -1035,6 +1037,7 @@ namespace daltebex.Shasta.Framework
     {
         Numeric = 0,
         String = 1,
+        Number = Numeric,
     }
     [Flags]
     public enum EDOCSStatementPDFOptions : long
@@ -1095,7 +1098,11 @@ namespace daltebex.Shasta.Framework
         Sftp,
         Scp,
         Ftp,
-        Webdav
+        Webdav,
+        SFTP = Sftp,
+        SCP = Scp,
+        FTP = Ftp,
+        FTP_ES,
     }//FTPProtocol
     public enum FTPTransferMode
     {

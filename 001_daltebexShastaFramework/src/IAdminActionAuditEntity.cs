@@ -1,6 +1,4 @@
 using System;
-using daltebex.Shasta.Framework.Helpers;
-using daltebex.Shasta.Framework.Repository;
 
 namespace daltebex.Shasta.Framework
 {

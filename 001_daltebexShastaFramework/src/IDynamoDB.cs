@@ -64,13 +64,13 @@ namespace daltebex.Shasta.Framework
         /// Queryable sets, one per stored entity type. Dev variants are separate types, so dev data
         /// is kept apart by type.
         /// </summary>
-        IQueryable<EDocsEntry> EDocsEntries { get; set; }
+        IQueryable<DynamoDBTable.EDocsEntry> EDocsEntries { get; set; }
 
-        IQueryable<EDocsReceipt> EDocsReceipts { get; set; }
+        IQueryable<DynamoDBTable.EDocsReceipt> EDocsReceipts { get; set; }
 
-        IQueryable<PostageStatement> PostageStatements { get; set; }
+        IQueryable<DynamoDBTable.PostageStatement> PostageStatements { get; set; }
 
-        IQueryable<PostageStatementLine> PostageStatementLines { get; set; }
+        IQueryable<DynamoDBTable.PostageStatementLine> PostageStatementLines { get; set; }
 
         IQueryable<BillingTransaction> BillingTransactions { get; set; }
 

@@ -15,7 +15,7 @@ namespace daltebex.Shasta.Framework
     void Initialize(IStorageSettings settings);
     bool ApplicationNameAvailable(string appName);
     string[] MidCridAvailable(int mid, int crid);
-    string SaveTempProvisioning(ProvisioningEntity provisioningData);
+    string SaveTempProvisioning(IProvisioningEntity provisioningData);
     void CreateSubmission(IEDocsEntry entry);
     void AddSubmissionToQueue(IEDocsEntry entry);    
     /// <summary>

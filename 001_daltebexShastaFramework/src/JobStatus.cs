@@ -20,7 +20,8 @@ namespace daltebex.Shasta.Framework
         /// Failed and Complete are the highest values, so a job at or above Failed has stopped.
         /// </summary>
         Failed = 11,
-        Complete = 12
+        Complete = 12,
+        Pending,
     }
 
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SOLSAVIA.Framework.Objects;
 using daltebex.Shasta.Framework;
 using static daltebex.Shasta.Framework.Versioning;
 

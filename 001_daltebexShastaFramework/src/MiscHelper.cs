@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Data.EntityClient;
 using System.Data.SqlClient;
 using System.Linq;
+using RegExHelper = daltebex.Helpers.Misc.RegEx;
 
 #endregion
 
@@ -1028,7 +1029,7 @@ namespace daltebex.Shasta.Framework
 
         public static string GetAESKey()
         {
-            return @"<AES_KEY>";
+            return MiscSettings.Get("AESKey", @"<AES_KEY>");
         }
 
         #region get Week
@@ -1259,7 +1260,7 @@ namespace daltebex.Shasta.Framework
         /// </summary>
         public static string AWSAccessKey()
         {
-            return currentEnvironment.AWSAccessKey();
+            return MiscSettings.Get("AWSAccessKey", currentEnvironment.AWSAccessKey());
         }
 
         /// <summary>
@@ -1269,7 +1270,7 @@ namespace daltebex.Shasta.Framework
         /// <returns></returns>
         public static string AWSAccessKey(bool forceProd = false)
         {
-            return currentEnvironment.AWSAccessKey(forceProd);
+            return MiscSettings.Get("AWSAccessKey", currentEnvironment.AWSAccessKey(forceProd));
         }
 
         /// <summary>
@@ -1278,7 +1279,7 @@ namespace daltebex.Shasta.Framework
         /// </summary>
         public static string AWSSecretAccessKey()
         {
-            return currentEnvironment.AWSSecretAccessKey();
+            return MiscSettings.Get("AWSSecretAccessKey", currentEnvironment.AWSSecretAccessKey());
         }
 
         /// <summary>
@@ -1288,7 +1289,7 @@ namespace daltebex.Shasta.Framework
         /// <returns></returns>
         public static string AWSSecretAccessKey(bool forceProd = false)
         {
-            return currentEnvironment.AWSSecretAccessKey(forceProd);
+            return MiscSettings.Get("AWSSecretAccessKey", currentEnvironment.AWSSecretAccessKey(forceProd));
         }
         #endregion AWS
         #region API
@@ -1380,7 +1381,7 @@ namespace daltebex.Shasta.Framework
        
         public static string ApiHost()
         {
-           return currentEnvironment.ApiHost();
+           return MiscSettings.Get("ApiHost", currentEnvironment.ApiHost());
         }
 
         public static string ApiDomainName()
@@ -1518,7 +1519,7 @@ namespace daltebex.Shasta.Framework
 
         public static string BlobRootSSLUrl()
         {
-            return currentEnvironment.BlobRootSSLUrl();
+            return MiscSettings.Get("BlobRootSSLUrl", currentEnvironment.BlobRootSSLUrl());
         }
 
         public static string WbShastaXslUrl(string xslFileName)
@@ -1723,42 +1724,42 @@ namespace daltebex.Shasta.Framework
         #region RALNELOR
         public static string RalnelorAWSAccessKey()
         {
-            return currentEnvironment.RalnelorAWSAccessKey();
+            return currentEnvironment.WbiAWSAccessKey();
         }
 
         public static string RalnelorAWSSecretAccessKey()
         {
-            return currentEnvironment.RalnelorAWSSecretAccessKey();
+            return currentEnvironment.WbiAWSSecretAccessKey();
         }
 
         public static string RalnelorConnectionString()
         {
-            return currentEnvironment.RalnelorConnectionString();
+            return currentEnvironment.WbiConnectionString();
         }
 
         public static string RalnelorDefaultContainer()
         {
-            return currentEnvironment.RalnelorDefaultContainer();
+            return currentEnvironment.WbiDefaultContainer();
         }
 
         public static string RalnelorArticlesContainer()
         {
-            return currentEnvironment.RalnelorArticlesContainer();
+            return currentEnvironment.WbiArticlesContainer();
         }
 
         public static string RalnelorReleaseNotesContainer()
         {
-            return currentEnvironment.RalnelorReleaseNotesContainer();
+            return currentEnvironment.WbiReleaseNotesContainer();
         }
 
         public static string RalnelorMediaContainer()
         {
-            return currentEnvironment.RalnelorMediaContainer();
+            return currentEnvironment.WbiMediaContainer();
         }
 
         public static string RalnelorHelpContainer()
         {
-            return currentEnvironment.RalnelorHelpContainer();
+            return currentEnvironment.WbiHelpContainer();
         }
         #region RalnelorCitrix
         public static string CitrixAuthToken()
@@ -1780,7 +1781,7 @@ namespace daltebex.Shasta.Framework
 
         public static string RalnelorApiHost()
         {
-            return currentEnvironment.RalnelorApiHost();
+            return currentEnvironment.WbiApiHost();
         }
 
         public static string RalnelorApiAccessID()
@@ -1795,12 +1796,12 @@ namespace daltebex.Shasta.Framework
 
         public static string RalnelorMemCachedEndpoint()
         {
-            return currentEnvironment.RalnelorMemCachedEndpoint();
+            return currentEnvironment.WbiMemCachedEndpoint();
         }
 
         public static int RalnelorMemCachedPort()
         {
-            return currentEnvironment.RalnelorMemCachedPort();
+            return currentEnvironment.WbiMemCachedPort();
         }
         public static string GoogleApiKey()
         {
@@ -1823,7 +1824,7 @@ namespace daltebex.Shasta.Framework
 
         public static string RalnelorHostUrl()
         {
-            return currentEnvironment.RalnelorHostUrl();
+            return currentEnvironment.WbiHostUrl();
         }
         #endregion RALNELOR
 

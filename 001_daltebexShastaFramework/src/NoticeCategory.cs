@@ -9,6 +9,7 @@ namespace daltebex.Shasta.Framework
         System = 0,
         Administrative = 1,
         Management = 2,
-        General = 3
+        General = 3,
+        All,
     }
 }

@@ -65,6 +65,7 @@ namespace daltebex.Shasta.Framework
         ES = 17,
 
         [Description("OnePassPrep")]
-        OPP = 18
+        OPP = 18,
+        Shasta,
     }
 }

@@ -22,6 +22,7 @@ namespace daltebex.Shasta.Framework
       AdminService,
       MessageService,
       RegistrationService,
-      EdmService
+      EdmService,
+      Primary,
    }
 }

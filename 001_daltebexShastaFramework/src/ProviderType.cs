@@ -30,5 +30,10 @@ namespace daltebex.Shasta.Framework
       WbiApi,     //any partnership wb://api
       MockType,   //testing
       WBI,        //All WBI Enterprise Services 
+      AWS,
+      Local,
+      SystemTest,
+      AmazonStorageProvider,
+      StorageProviderMock,
    }
 }

@@ -19,5 +19,7 @@ namespace daltebex.Shasta.Framework
         CreateReceipt,
         SetStatementStatus,
         LocUSPSIVSFTPPathAdd,
+        Regular,
+        Standard,
     }
 }

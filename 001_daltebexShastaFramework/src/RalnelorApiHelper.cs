@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http.Headers;
 using System.Security.Cryptography;
 using System.Text;
-using AWSUtilities;
 using Chilkat;
 using EasyPost;
 using System.Web;

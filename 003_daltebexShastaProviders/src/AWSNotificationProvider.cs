@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using Amazon.SimpleEmail;
 using Amazon.SimpleEmail.Model;
 using daltebex.Shasta.Framework;
+using DynamoDBTable = daltebex.Shasta.Framework.DynamoDBTable;
 
 using MimeKit;
 
@@ -31,7 +32,7 @@ namespace daltebex.Shasta.Providers
 
             _amazonConfig.RegionEndpoint = Amazon.RegionEndpoint.USEast1;
 
-            _amazonConfig.ServiceURL = "https://email.us-east-1.amazonaws.com";
+            _amazonConfig.ServiceURL = MiscSettings.Get("AWSSESServiceURL", "https://email.us-east-1.amazonaws.com");
 
         }
 
@@ -44,7 +45,7 @@ namespace daltebex.Shasta.Providers
 
             _amazonConfig.RegionEndpoint = Amazon.RegionEndpoint.USEast1;
 
-            _amazonConfig.ServiceURL = "https://email.us-east-1.amazonaws.com";
+            _amazonConfig.ServiceURL = MiscSettings.Get("AWSSESServiceURL", "https://email.us-east-1.amazonaws.com");
         }
 
         private StorageSettings AwsStorageSettings;

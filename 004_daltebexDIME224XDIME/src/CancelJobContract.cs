@@ -5,7 +5,7 @@ namespace daltebex.DIME224X.DIME
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name = "CancelJobContract", Namespace = "http://mailexchange.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "CancelJobContract", Namespace = "http://rallavia.veltavex.com/dime/")]
     public class CancelJobContract : DimeTransactionContract
     {
 

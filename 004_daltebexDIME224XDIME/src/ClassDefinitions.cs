@@ -2,7 +2,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="TransitMatrixDatesContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="TransitMatrixDatesContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class TransitMatrixDatesContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -121,7 +121,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="CopalDeliveryStatusContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CopalDeliveryStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class CopalDeliveryStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -175,7 +175,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class ContainerContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -358,14 +358,14 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="RequestPalletEventsContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="RequestPalletEventsContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class RequestPalletEventsContract : DimeTransactionContract {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MaildatContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MaildatContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class MaildatContract : DimeTransactionContract {
         
         private AttachmentContract[] AttachmentsField;
@@ -670,7 +670,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="CopalTrayDateContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CopalTrayDateContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class CopalTrayDateContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -787,7 +787,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="JobIdContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="JobIdContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class JobIdContract : DimeTransactionContract {
         
         private string JobIdField;
@@ -809,7 +809,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ScfListContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ScfListContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class ScfListContract : DimeTransactionContract {
         
         private UspsScfContract[] ScfListField;
@@ -832,7 +832,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UspsScfContract", Namespace="http://mailing.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UspsScfContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class UspsScfContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]

@@ -6,7 +6,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceValuesContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceValuesContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class ServiceValuesContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
@@ -80,7 +80,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="UspsSiteInfoContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="UspsSiteInfoContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class UspsSiteInfoContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
@@ -429,7 +429,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ValidateMailDirectionZipContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ValidateMailDirectionZipContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class ValidateMailDirectionZipContract : DimeTransactionContract {
         
         private MailDirectionDiscount DiscountField;
@@ -482,7 +482,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="OrderDeliveryStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrderDeliveryStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class OrderDeliveryStatusContract : DimeTransactionContract {
         
         private OrderDeliveryStatusAction ActionField;
@@ -630,7 +630,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="AppointmentStatus", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AppointmentStatus", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class AppointmentStatus : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -685,7 +685,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="CopalTrayInboundStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CopalTrayInboundStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class CopalTrayInboundStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -852,7 +852,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DeliveryStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DeliveryStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class DeliveryStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -907,7 +907,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="InboundStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="InboundStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class InboundStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -930,7 +930,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PickupStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PickupStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class PickupStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -985,7 +985,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PostageReleaseStatusContract", Namespace="http://mailapi.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PostageReleaseStatusContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public partial class PostageReleaseStatusContract : DimeTransactionContract {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]

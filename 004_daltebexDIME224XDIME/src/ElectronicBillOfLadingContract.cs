@@ -5,7 +5,7 @@ namespace daltebex.DIME224X.DIME
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name = "ElectronicBillOfLadingContract", Namespace = "http://mailexchange.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "ElectronicBillOfLadingContract", Namespace = "http://rallavia.veltavex.com/dime/")]
     public class ElectronicBillOfLadingContract : DimeTransactionContract
     {
 

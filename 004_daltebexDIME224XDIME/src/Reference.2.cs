@@ -5,7 +5,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MailPieceUnitContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MailPieceUnitContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class MailPieceUnitContract : daltebex.DIME224X.DIME.MailDatRecordContract {
         
@@ -134,7 +134,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PackageQuantityContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="PackageQuantityContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class PackageQuantityContract : daltebex.DIME224X.DIME.MailDatRecordContract {
         
@@ -295,7 +295,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="SegmentContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SegmentContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class SegmentContract : daltebex.DIME224X.DIME.MailDatRecordContract {
         
@@ -392,7 +392,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="HeaderContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="HeaderContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class HeaderContract : daltebex.DIME224X.DIME.MailDatRecordContract {
         

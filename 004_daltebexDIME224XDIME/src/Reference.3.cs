@@ -3,7 +3,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="QualificationResultContract", Namespace="http://rallavia.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QualificationResultContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(daltebex.DIME224X.DIME.TransactionContractGenericBaseOfDimeServiceErrorContractGYIn24YW))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(daltebex.DIME224X.DIME.KeyContract[]))]
@@ -397,7 +397,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="StrategyParameterContract", Namespace="http://rallavia.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="StrategyParameterContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class StrategyParameterContract : daltebex.DIME224X.DIME.DimeTransactionContract {
         
@@ -449,7 +449,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MailDirectionContract", Namespace="http://rallavia.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MailDirectionContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class MailDirectionContract : daltebex.DIME224X.DIME.DimeTransactionContract {
         
@@ -612,7 +612,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MailDirectionValuesContract", Namespace="http://rallavia.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MailDirectionValuesContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class MailDirectionValuesContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
@@ -686,7 +686,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MailDatDetailsContract", Namespace="http://rallavia.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MailDatDetailsContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class MailDatDetailsContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         

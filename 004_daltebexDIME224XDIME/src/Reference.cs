@@ -2,7 +2,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DimeServiceIdentityContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DimeServiceIdentityContract", Namespace="http://rallavia.veltavex.com/dime/")]
     public class DimeServiceIdentityContract : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
         [System.NonSerializedAttribute()]
@@ -223,7 +223,7 @@ namespace daltebex.DIME224X.DIME {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="DimeServiceErrorContract", Namespace="http://mailservice.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DimeServiceErrorContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(TransactionContractGenericBaseOfDimeServiceErrorContractGYIn24YW))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(KeyContract[]))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(KeyContract))]

@@ -6,7 +6,7 @@ namespace daltebex.DIME224X.DIME {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="MailDatRecordContract", Namespace="http://dime.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="MailDatRecordContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ContainerQuantityContract))]
     [System.Runtime.Serialization.KnownTypeAttribute(typeof(ContainerSummaryContract))]
@@ -49,7 +49,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerQuantityContract", Namespace="http://dime.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerQuantityContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class ContainerQuantityContract : MailDatRecordContract {
         
@@ -238,7 +238,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="PostageContract", Namespace="http://dime.example/dime/")]        
+    [System.Runtime.Serialization.DataContractAttribute(Name="PostageContract", Namespace="http://rallavia.veltavex.com/dime/")]        
     [System.SerializableAttribute()]        
     public class PostageContract : DimeTransactionContract {
         
@@ -336,7 +336,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerSummaryContract", Namespace="http://dime.example/dime/")]        
+    [System.Runtime.Serialization.DataContractAttribute(Name="ContainerSummaryContract", Namespace="http://rallavia.veltavex.com/dime/")]        
     [System.SerializableAttribute()]        
     public class ContainerSummaryContract : MailDatRecordContract {
         
@@ -949,7 +949,7 @@ namespace daltebex.DIME224X.DIME {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Runtime.Serialization.DataContractAttribute(Name="ChargesContract", Namespace="http://dime.example/dime/")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ChargesContract", Namespace="http://rallavia.veltavex.com/dime/")]
     [System.SerializableAttribute()]
     public class ChargesContract : DimeTransactionContract {
         

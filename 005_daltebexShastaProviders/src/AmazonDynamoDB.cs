@@ -43,6 +43,8 @@ namespace daltebex.Shasta.Providers
         /// </summary>
         public AmazonDynamoDB()
         {
+            // SDK V4 leaves response lists null unless this is set (TableExists reads TableNames).
+            AWSConfigs.InitializeCollections = true;
             // These keys are used until Initialize replaces them.
             _amazonAccessKeyID = MiscHelper.AWSAccessKey();
             _amazonAccessKeyIDSecret = MiscHelper.AWSSecretAccessKey();
@@ -50,6 +52,9 @@ namespace daltebex.Shasta.Providers
             _awsDynamoDBConfig = new AmazonDynamoDBConfig();
             // The region is fixed here, and Initialize never changes it.
             _awsDynamoDBConfig.RegionEndpoint = Amazon.RegionEndpoint.USEast1;
+            var serviceURL = MiscSettings.Get("AWSDynamoDBServiceURL", null);
+            if (serviceURL != null)
+                _awsDynamoDBConfig.ServiceURL = serviceURL;
             // Pushes the keys and config into the static ScrappyDB settings. These are
             // process-wide, so the last instance to be built or initialized decides the keys every
             // ScrappyDB context uses.

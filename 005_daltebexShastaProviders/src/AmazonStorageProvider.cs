@@ -28,6 +28,8 @@ using Amazon.SQS.Util;
 
 using daltebex.Shasta.Framework;
 using daltebex.Shasta.Providers.TorroLio;
+using EDocsEntry = daltebex.Shasta.Providers.TorroLio.EDocsEntry;
+using EDocsReceipt = daltebex.Shasta.Providers.TorroLio.EDocsReceipt;
 
 using SQSMessage = Amazon.SQS.Model.Message;
 
@@ -65,6 +67,8 @@ namespace daltebex.Shasta.Providers
         #region ctor, dispose
         public AmazonStorageProvider()
         {
+            // SDK V4 leaves request and response lists null unless this is set (GetMessage adds to them).
+            AWSConfigs.InitializeCollections = true;
             IsDevelopmentMode = false;
             _amazonAccessKeyID = MiscHelper.AWSAccessKey();
             _amazonAccessKeyIDSecret = MiscHelper.AWSSecretAccessKey();
@@ -77,7 +81,7 @@ namespace daltebex.Shasta.Providers
             _amazonS3Config = new AmazonS3Config
             {
                 RegionEndpoint = Amazon.RegionEndpoint.USEast1,
-                ServiceURL = "https://s3.amazonaws.com"
+                ServiceURL = MiscSettings.Get("AWSS3ServiceURL", "https://s3.amazonaws.com")
             };
 
             aesAlgorithm = System.Security.Cryptography.Aes.Create();
@@ -92,20 +96,20 @@ namespace daltebex.Shasta.Providers
             _cryptoConfig = new AmazonS3CryptoConfiguration
             {
                 RegionEndpoint = Amazon.RegionEndpoint.USEast1,
-                ServiceURL = "https://S3.amazonaws.com",
+                ServiceURL = MiscSettings.Get("AWSS3ServiceURL", "https://S3.amazonaws.com"),
                 SignatureMethod = SigningAlgorithm.HmacSHA256
             };
 
             _simpleDBConfig = new AmazonSimpleDBConfig
             {
                 RegionEndpoint = Amazon.RegionEndpoint.USEast1,
-                ServiceURL = "https://sdb.amazonaws.com",
+                ServiceURL = MiscSettings.Get("AWSSimpleDBServiceURL", "https://sdb.amazonaws.com"),
             };
 
             _amazonSQSConfig = new AmazonSQSConfig
             {
                 RegionEndpoint = RegionEndpoint.USEast1,
-                ServiceURL = "https://sqs.us-east-1.amazonaws.com"
+                ServiceURL = MiscSettings.Get("AWSSQSServiceURL", "https://sqs.us-east-1.amazonaws.com")
             };
             _amazonCredentials = new Amazon.Runtime.BasicAWSCredentials(_amazonAccessKeyID, _amazonAccessKeyIDSecret);
        
@@ -1279,7 +1283,7 @@ namespace daltebex.Shasta.Providers
                     list.AddRange(response.S3Objects.Select(s3Object => s3Object.Key));
                     request.ContinuationToken = response.NextContinuationToken;
 
-                } while (response.IsTruncated);
+                } while (response.IsTruncated == true);
             }
             return list;
         }

@@ -19,10 +19,10 @@ namespace daltebex.Shasta.Providers
         /// Each property is one table set; the set's element type fixes the item shape stored and
         /// read through this context.
         /// </summary>
-        public DynamoDBSet<EDocsEntry> EDocsEntries { get; set; }
-        public DynamoDBSet<EDocsReceipt> EDocsReceipts { get; set; }
-        public DynamoDBSet<PostageStatement> PostageStatements { get; set; }
-        public DynamoDBSet<PostageStatementLine> PostageStatementLines { get; set; }
+        public DynamoDBSet<Framework.DynamoDBTable.EDocsEntry> EDocsEntries { get; set; }
+        public DynamoDBSet<Framework.DynamoDBTable.EDocsReceipt> EDocsReceipts { get; set; }
+        public DynamoDBSet<Framework.DynamoDBTable.PostageStatement> PostageStatements { get; set; }
+        public DynamoDBSet<Framework.DynamoDBTable.PostageStatementLine> PostageStatementLines { get; set; }
         public DynamoDBSet<UIAction> UIActions { get; set; }
         public DynamoDBSet<BillingTransaction> BillingTransactions { get; set; }
         public DynamoDBSet<PurchaseReceipt> PurchaseReceipts { get; set; }

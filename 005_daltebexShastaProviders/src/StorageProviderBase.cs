@@ -6,6 +6,7 @@ using Amazon;
 using Microsoft.WindowsAzure.StorageClient;
 using System.Data.Services.Client;
 using WinSCP;
+using FilePermissions = WinSCP.FilePermissions;
 using System.Linq.Expressions;
 
 namespace daltebex.Shasta.Providers {

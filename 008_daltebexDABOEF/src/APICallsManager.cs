@@ -11,7 +11,7 @@ using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using wbXMLRequest;
 
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.Shasta.Framework;
 
 namespace daltebex.DABOEF

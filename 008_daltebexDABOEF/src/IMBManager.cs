@@ -21,7 +21,7 @@ using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Notifications;
 using daltebex.MsgX;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.DABOEF
 {

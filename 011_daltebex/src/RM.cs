@@ -19,7 +19,7 @@ namespace daltebex
 
         static readonly object Locker = new object();
         private static string ProgramPathName { get; set; }
-        private static ProductManager.ProductIDs ProductID { get; set; }
+        private static ProductManager.ProductIDs ProductID { get; set; } = ProductManager.ProductIDs.NotInitialized;
         private static string RegKeyFileName { get; set; }
 
 
@@ -51,7 +51,7 @@ namespace daltebex
                 // A fresh GUID gives each call its own temp INI path, so two parses never share a
                 // file.
                 var randomIniFileName = string.Format($@"pr{Guid.NewGuid()}.ini");
-                var iniPathname = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), randomIniFileName);
+                var iniPathname = Path.Combine(Path.GetTempPath(), randomIniFileName);
                 // The whole decoded record replaces the empty one made above, so callers get every
                 // parsed field even when validation fails.
                 ri = LicenseEncryptionProvider.Parse(regString, iniPathname);
@@ -130,7 +130,7 @@ namespace daltebex
 				}
 
 				var randomIniFileName = string.Format($@"pr{Guid.NewGuid()}.ini");
-				var iniPathname = Path.Combine(Environment.GetEnvironmentVariable("TEMP"), randomIniFileName);
+				var iniPathname = Path.Combine(Path.GetTempPath(), randomIniFileName);
 				ri = LicenseEncryptionProvider.Parse(regString, iniPathname);
 				if (ri.Succeeded == "Y")
 				{

@@ -9,6 +9,7 @@ using System.Xml.Xsl;
 using NLog;
 using daltebex.Helpers.Notifications.Properties;
 using daltebex.Helpers.Misc;
+using daltebex.CommonX;
 
 namespace daltebex.Helpers.Notifications
 {
@@ -167,7 +168,7 @@ namespace daltebex.Helpers.Notifications
 
                 // The body is sent only as an alternate view, with Body left empty; a null media
                 // type lets the view use its default plain-text type when IsBodyHtml is false.
-                using (var bodyMessage = AlternateView.CreateAlternateViewFromString(msgBody, msgMessage.BodyEncoding, msgMessage.IsBodyHtml ? "text/html" : null))
+                using (var bodyMessage = AlternateView.CreateAlternateViewFromString(msgBody, msgMessage.BodyEncoding, msgMessage.IsBodyHtml ? "text/html" : "text/plain"))
                 {
                     bodyMessage.TransferEncoding = System.Net.Mime.TransferEncoding.QuotedPrintable;
                     msgMessage.AlternateViews.Add(bodyMessage);

@@ -1,6 +1,4 @@
 using System;
-using daltebex.Data;
-using daltebex.UtilX.Enums;
 
 namespace daltebex.DABOX
 {

@@ -18,6 +18,14 @@ namespace FenlaRel
     public static class DownloadServiceHelper
     {
         /// <summary>
+        /// Base address of the S3 downloads: the setting S3ServiceURL, else Amazon's S3 host.
+        /// </summary>
+        public static string S3Host
+        {
+            get { return PluginSettings.Get("S3ServiceURL", "https://s3.amazonaws.com").TrimEnd('/') + "/"; }
+        }
+
+        /// <summary>
         /// Result of the parse methods; FileExtension always holds a leading dot and upper case,
         /// e.g. ".CSV".
         /// </summary>
@@ -184,7 +192,7 @@ namespace FenlaRel
                 // one.
                 if (!firstAttempt)
                 {
-                    blob = new Uri("https://s3.amazonaws.com/" + bucket + "/" + sourceName);
+                    blob = new Uri(S3Host + bucket + "/" + sourceName);
                     // another try
                     try
                     {
@@ -287,7 +295,7 @@ namespace FenlaRel
                 {
                     // The fallback uses source.FullName, which already holds the bucket prefix, so
                     // the bucket is not added again here.
-                    blob = new Uri("https://s3.amazonaws.com/" + source.FullName);
+                    blob = new Uri(S3Host + source.FullName);
                     // another try
                     try
                     {
@@ -332,7 +340,7 @@ namespace FenlaRel
         public static async Task<bool> GetFileV3(string targetPath, string bucketFullPath)
         {
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            Uri blob = new Uri("https://s3.amazonaws.com/" + bucketFullPath);
+            Uri blob = new Uri(S3Host + bucketFullPath);
             // The 30-minute timeout replaces HttpClient's default of 100 seconds so that large
             // exports can finish.
             HttpClient client = new HttpClient() { Timeout = TimeSpan.FromMinutes(30) };

@@ -107,7 +107,7 @@ namespace FenlaRel
         public PluginSDK.PerformedStatusResult PerformAction()
         {
             _schedulerID = ConfigDataCurrent.Id;
-            WizardPlugInBase.PluginStatsHelper.MakeStatINT("SCHEDULERSERVICESTATS",
+            daltebex.WizardPlugInBase.PluginStatsHelper.MakeStatINT("SCHEDULERSERVICESTATS",
                                                            "INT_DROPSHIPDATACLIENT", 1);
 
             try

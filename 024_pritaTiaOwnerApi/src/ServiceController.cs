@@ -11,7 +11,7 @@ namespace pritaTiaOwnerApi
 {
     using daltebex.CommonX.Cryptography;
 
-    using wbXMLRequest.wbNPS;
+    using static wbXMLRequest.wbNPS;
 
     /// <summary>
     /// This is our main controller for handling API Services requests

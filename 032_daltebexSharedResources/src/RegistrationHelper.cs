@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using NLog;
 using daltebex.CommonX;
+using ProductManager = daltebex.CommonX.ProductManager;
 using System.Linq;
 
 namespace daltebex.SharedResources

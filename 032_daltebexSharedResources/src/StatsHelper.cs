@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows;
 using Telerik.Windows.Controls;
-using RM;
+using static daltebex.RM;
 using daltebex.DABOX;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;

@@ -4,7 +4,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using daltebex.Shasta.Framework;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using wbr = daltebex.Resources;
-using wbCU = daltebex.CommonX.Utilities;
-using daltebex.MessageX;
 
 namespace daltebex.CommonX.Enumerations
 {

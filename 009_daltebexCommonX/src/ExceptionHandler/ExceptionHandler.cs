@@ -81,6 +81,20 @@ namespace daltebex.CommonX.ExceptionHandler
         }
 
         ////*******************************************************************************
+        //// LogException
+        ////        ByVal ex As Exception
+        ////
+        //// RETURNS: Nothing
+        //// 
+        //// NOTES: 
+        //// Description: Log an exception as an error to Common Storage (the log file).
+        ////*******************************************************************************
+        public static void LogException(Exception ex)
+        {
+            LogException(ex, LogTarget.CommonStorage, TraceEventType.Error);
+        }
+
+        ////*******************************************************************************
         //// LogMessage
         ////  ByVal source As String
         ////  ByVal message As String

@@ -58,7 +58,19 @@ namespace daltebex.CommonX.ProductManager
             //Not Used
             FREE07 = 22,
             //Not Used
-            FREE08 = 23
+            FREE08 = 23,
+            //DocFab (its number is not in the code base; only kept apart from the others)
+            DocFab = 24,
+            //PubFab
+            PubFab = 25,
+            //ConvFab
+            ConvFab = 26,
+            //Shasta
+            SHASTA = 27,
+            //No product chosen (EIS registration data)
+            NONE = 28,
+            //Below every product: RM's product before SetProduct
+            NotInitialized = -3
         }
         /// Enum used to identify SchedulerPlugIn execution options 
         public enum SchedulerPlugInOptions

@@ -15,6 +15,12 @@ namespace daltebex.UtilX.Barcode
         A = 0,
         B = 1,
         C = 2,
+        /// <summary>
+        /// The same sets under the names the barcode service layer uses.
+        /// </summary>
+        CodeSetA = A,
+        CodeSetB = B,
+        CodeSetC = C,
 #pragma warning restore 1591 // XML Comments
     }
 

@@ -312,7 +312,7 @@ namespace daltebex.UtilX.Barcode
 
             // This small bitmap is only for measuring the caption. Its resolution matches the real
             // canvas so the measured size matches the drawn size.
-            Bitmap bitmap = new Bitmap(10, 10, PixelFormat.Format16bppRgb555);
+            Bitmap bitmap = new Bitmap(10, 10, PixelFormat.Format24bppRgb);
             bitmap.SetResolution(resolution.Width, resolution.Height);
             Graphics graphics = Graphics.FromImage(bitmap);
             SizeF textSize = graphics.MeasureString(text, font);
@@ -371,12 +371,12 @@ namespace daltebex.UtilX.Barcode
             //drawing barcode
             CreateBarcode(x, y);
 
-            // The rotation runs on the 16-bit image, before the copy to one bit per pixel.
+            // The rotation runs on the 24-bit image, before the copy to one bit per pixel.
             image.RotateFlip(rotateFlip);
             Bitmap tmpImage;
             try
             {
-                // Drawing happens in 16 bpp because Graphics.FromImage rejects indexed formats.
+                // Drawing happens in 24 bpp because Graphics.FromImage rejects indexed formats (and Mono's GDI+ rejects 16 bpp).
                 // The result is converted to 1 bpp afterwards.
                 tmpImage = (Bitmap)image.Clone(new System.Drawing.Rectangle(0, 0, image.Width, image.Height), PixelFormat.Format1bppIndexed);
             }
@@ -404,8 +404,8 @@ namespace daltebex.UtilX.Barcode
         public Bitmap NullImage()
         {
             // The error image has a fixed 200 by 50 pixel size, whatever the unit and dimension.
-            // It is returned in 16 bpp without the black-and-white step.
-            image = new Bitmap(200, 50, PixelFormat.Format16bppRgb555);
+            // It is returned in 24 bpp without the black-and-white step.
+            image = new Bitmap(200, 50, PixelFormat.Format24bppRgb);
             image.SetResolution(resolution.Width, resolution.Height);
             g = Graphics.FromImage(image);
 
@@ -610,7 +610,7 @@ namespace daltebex.UtilX.Barcode
         private void CreateCanvas()
         {
             // The size is rounded to whole pixels, for example 243.6 becomes 244.
-            image = new Bitmap((int)Math.Round(canvas.Width), (int)Math.Round(canvas.Height), PixelFormat.Format16bppRgb555);
+            image = new Bitmap((int)Math.Round(canvas.Width), (int)Math.Round(canvas.Height), PixelFormat.Format24bppRgb);
             image.SetResolution(resolution.Width, resolution.Height);
             g = Graphics.FromImage(image);
             g.Clear(backColor);

@@ -1,4 +1,3 @@
-using daltebex.UtilX.Barcode.Code;
 
 namespace daltebex.UtilX.Barcode
 {

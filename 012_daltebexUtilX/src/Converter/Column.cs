@@ -2,7 +2,6 @@ using System;
 
 namespace daltebex.UtilX.Converter {
 
-    public enum FieldType { Numeric, AlphaNumeric, String }
 
     /// <summary>
     /// One field of a fixed-length record. A DecimalPlace above zero marks it as a decimal field in

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using daltebex.CommonX.Enumerations;
-using daltebex.IMDToFileProviders;
 
 namespace daltebex.DABOX.EIIModels
 {

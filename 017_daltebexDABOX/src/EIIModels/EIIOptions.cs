@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using daltebex.IMDToFileProviders;
 
 namespace daltebex.DABOX.EIIModels
 {

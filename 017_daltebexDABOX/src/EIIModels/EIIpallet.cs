@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using daltebex.IMDToFileProviders;
 
 namespace daltebex.DABOX.EIIModels
 {

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using daltebex.CommonX.Structures;
 using daltebex.Helpers.Misc;
-using daltebex.Helpers.Service;
 using NLog;
 
 using NLog.Targets;

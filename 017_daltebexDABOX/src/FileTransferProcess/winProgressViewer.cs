@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using daltebex.DABOX;
 
-using daltebex.UtilX.Controls;
-using daltebex.Vocab;
 
 namespace daltebex.DABOX.FileTransferProcess
 {
@@ -17,7 +15,9 @@ namespace daltebex.DABOX.FileTransferProcess
         Upload,
         Error,
         Completed,
-        Canceled
+        Canceled,
+        DownloadFile,
+        UploadFile
     }
     public enum TransferProtocolEnum : int { Http = 0, Ftp = 1, Sftp = 2 };
     public enum ProgressWindowStateEnum : int { Hide = 0, ShowWindow = 1, PlaceInTray = 2 };

@@ -9,7 +9,6 @@ using daltebex.CommonX.Constants;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.IPSXSD;
 
 namespace daltebex.DABOX.MailDatCore
 {

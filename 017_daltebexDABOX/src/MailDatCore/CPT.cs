@@ -6,11 +6,10 @@ using System.Data.SqlClient;
 using System.Text;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.EnumerationsData;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
-using daltebex.Helpers.DataHelpers;
 using daltebex.Helpers.Misc;
+using daltebex.DABOX.Properties;
 
 
 namespace daltebex.DABOX.MailDatCore

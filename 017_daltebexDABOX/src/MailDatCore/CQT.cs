@@ -8,6 +8,7 @@ using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
 using System.Data;
+using daltebex.DABOX.Properties;
 
 
 namespace daltebex.DABOX.MailDatCore

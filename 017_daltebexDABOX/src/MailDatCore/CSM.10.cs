@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
-using daltebex.MsgX.Framework;
 
 namespace daltebex.DABOX.MailDatCore
 {

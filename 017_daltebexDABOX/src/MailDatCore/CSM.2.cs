@@ -11,7 +11,7 @@ namespace daltebex.DABOX.MailDatCore
     /// Base for the container summary table. It holds the per-field compliance rules and the SQL
     /// that rebuilds the table when a job moves between two format versions.
     /// </summary>
-    public abstract class CSM : MailDatTableImportBase
+    public abstract partial class CSM : MailDatTableImportBase
     {
         /// <summary>
         /// Registers one validation rule per field. Each call takes the field name, its rule code

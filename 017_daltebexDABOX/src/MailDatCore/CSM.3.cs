@@ -3,11 +3,7 @@ using System.Data.SqlClient;
 using System.Text;
 
 using daltebex.Helpers.Misc;
-using daltebex.DABOX.Utilities;
-using daltebex.Helpers.Db;
 using daltebex.Helpers.Files;
-using daltebex.Helpers.Enums;
-using daltebex.Helpers.Reflection;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -2,11 +2,9 @@ using System;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Data;
-using tallaRix;
 using NLog;
 using System.Data.SqlClient;
 using System.Text;
-using wbIPSXSD;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using daltebex.DABOX.MailDatCore.Repositories;
-using daltebex.Helpers.Data.Interfaces;
-using daltebex.Helpers.Data.Objects;
 using daltebex.Helpers.Misc;
 
 namespace daltebex.DABOX.MailDatCore

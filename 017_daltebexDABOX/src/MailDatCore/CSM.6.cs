@@ -1,15 +1,12 @@
 using System;
 using System.Text;
 
-using wbMsgX;
-using wbUtilX;
 
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.ColossusLib.Enumerations;
 
 namespace daltebex.DABOX.MailDatCore {
     /// <summary>

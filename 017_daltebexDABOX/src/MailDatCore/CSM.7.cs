@@ -1,6 +1,4 @@
 using daltebex.CommonX.Enumerations;
-using daltebex.wmFileX;
-using daltebex.wmMsgX;
 namespace daltebex.DABOX.MailDatCore
 {
 	public abstract partial class CSM : MailDatTableImportBase

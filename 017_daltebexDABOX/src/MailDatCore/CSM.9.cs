@@ -8,13 +8,8 @@ using daltebex.Helpers.Misc;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.ServiceHelpers;
-using daltebex.IPSXSD;
 using Net.SourceForge.Koogra.Excel;
-using daltebex.CommonX.StringExtensions;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.DateTimeExtensions;
-using daltebex.CommonX.ByteArrayExt;
-using daltebex.CommonX.DataTableExt;
 using NLog;
 
 namespace daltebex.DABOX.MailDatCore

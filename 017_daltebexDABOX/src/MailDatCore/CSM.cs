@@ -9,6 +9,7 @@ using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore {
     public abstract partial class CSM : MailDatTableImportBase {
@@ -17,10 +18,6 @@ namespace daltebex.DABOX.MailDatCore {
         /// Records are processed 10000 at a time.
         /// </summary>
         public override int BlockSize { get { return 10000; } }
-
-        public override daltebex.CommonX.Enumerations.MDFiles TableNameType {
-            get { return MDFiles.MD_CSM; }
-        }
 
         public CSM() : base() {
         }
@@ -248,7 +245,7 @@ namespace daltebex.DABOX.MailDatCore {
         /// </summary>
         public static DataTable LoadChangesDataFromDBTable(string dbConnectionStr, string sqlFromWhereOrderByClauses, string mdVersion) {
             DataTable changesLogDataTable = null;
-            CSM.ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
+            ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
             if (changesLoggerCSM.LoadChangesDataFromDBTable(dbConnectionStr, sqlFromWhereOrderByClauses, mdVersion)) {
                 changesLogDataTable = changesLoggerCSM.ChangesLogDataTable;
             }
@@ -263,7 +260,7 @@ namespace daltebex.DABOX.MailDatCore {
 
         public static DataTable LoadChangesDataFromFile(string dataFileFullName, string mdVersion) {
             DataTable changesLogDataTable = null;
-            CSM.ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
+            ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
             if (changesLoggerCSM.LoadChangesDataFromFile(dataFileFullName, mdVersion)) {
                 changesLogDataTable = changesLoggerCSM.ChangesLogDataTable;
             }
@@ -300,7 +297,7 @@ namespace daltebex.DABOX.MailDatCore {
         }
 
         public static bool SaveChangesDataToFile(System.Data.DataTable dataTable, string dataFileFullName) {
-            CSM.ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
+            ChangesLoggerCSM changesLoggerCSM = new ChangesLoggerCSM();
             return changesLoggerCSM.SaveChangesDataToFile(dataTable, dataFileFullName, false);
         }
 
@@ -324,25 +321,25 @@ namespace daltebex.DABOX.MailDatCore {
                 if (palletTypesToDelete != DeleteMotherPalletTypes.None) {
                     // The all-types flag takes precedence, and the individual flags are then
                     // ignored.
-                    if ((palletTypesToDelete & DeleteMotherPalletTypes.MdmPalletTypesAll) > 0) {
+                    if ((palletTypesToDelete & DeleteMotherPalletTypes.All) > 0) {
                         success = DeleteMotherPalletsAll(dbHelperI, filterContainersThatOwnChildren);
                     } else {
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DirectAll) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DADC) > 0) {
                             success &= DeleteMotherPalletsDADC(dbHelperI, filterContainersThatOwnChildren);
                         }
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DirectDistDropoffs) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DDU) > 0) {
                             success &= DeleteMotherPalletsDDU(dbHelperI, filterContainersThatOwnChildren);
                         }
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DirectNetworkDC) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DNDC) > 0) {
                             success &= DeleteMotherPalletsDNDC(dbHelperI, filterContainersThatOwnChildren);
                         }
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DirectSCF) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.DSCF) > 0) {
                             success &= DeleteMotherPalletsDSCF(dbHelperI, filterContainersThatOwnChildren);
                         }
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.MixedADCMixed) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.MixedADC) > 0) {
                             success &= DeleteMotherPalletsMixedADC(dbHelperI, filterContainersThatOwnChildren);
                         }
-                        if ((palletTypesToDelete & DeleteMotherPalletTypes.MixedNetworkDC) > 0) {
+                        if ((palletTypesToDelete & DeleteMotherPalletTypes.MixedNDC) > 0) {
                             success &= DeleteMotherPalletsMixedNDC(dbHelperI, filterContainersThatOwnChildren);
                         }
                     }

@@ -152,7 +152,7 @@ namespace daltebex.DABOX.MailDatCore
                     break;
 
                 case "PIECEID":
-                    if (RenumberPieceIDValues != PieceIDRenumberOption.DoNotRenumber)
+                    if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                     {
                         fieldDataOut = MDRenumberedKeys.GetKeyID(MDJobIDOrig, fieldDataIn, MDFiles.PieceDetailBase);
                         // When no key was recorded for the piece detail base file, the lookup
@@ -195,7 +195,7 @@ namespace daltebex.DABOX.MailDatCore
                         break;
 
                     case "PIECEID":
-                        if (RenumberPieceIDValues != PieceIDRenumberOption.DoNotRenumber)
+                        if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             fieldDataOut = MDRenumberedKeys.GetKeyID(MDJobIDOrig, fieldDataIn, MDFiles.PieceDetailBase);
                             fieldDataOut = fieldDataOut ?? MDRenumberedKeys.GetPDRID(MDJobIDOrig, fieldDataIn);

@@ -1,30 +1,10 @@
 using System;
 using System.Text;
-using ChilkatTools;
-using daltebex.DABOX.MailDatCore.ChilkatClasses;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.Password_Tools;
-using daltebex.StorageProvider;
-using tallaRix;
-using tallaRix.StringArchive;
-using tallaRix.Structures;
 
-using Enums = tallaRix.Enums;
-using tallaRix.Networking;
-using tallaRix.Recordset;
-using tallaRix.SQLServerTypes;
-using tallaRix.SQLServer;
-using MailDatStringsEn;
 
-using tallaRix.Runtime;
-using tallaRix.Storage;
-using FileSystem = daltebex.Helpers.Files.FileSystem;
-using tallaRix.Storage.SQLServer;
-using MailDatCore.tables;
-using tallaRix.Options;
-using tallaRix.Extension;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -2,10 +2,10 @@ using System;
 using System.Data.SqlClient;
 using NLog;
 using daltebex.Helpers.Data;
-using daltebex.Helpers.Files.KWriteFiles;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using daltebex.CommonX;
+using Enumerations = daltebex.CommonX.Enumerations;
 
 
 namespace daltebex.DABOX.MailDatCore

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.selbeRiaCode;
 using daltebex.Helpers.Misc;
 
 namespace daltebex.DABOX.MailDatCore

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using daltebex.CommonX.Classes;
 using daltebex.CommonX.Constants;
 using daltebex.CommonX.Enumerations;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
-using daltebex.Helpers.FileIO;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -6,6 +6,7 @@ using System.Text;
 
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Misc;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {

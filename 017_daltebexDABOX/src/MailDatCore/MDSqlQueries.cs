@@ -183,6 +183,11 @@ namespace daltebex.DABOX.MailDatCore
             return sql;
         }
 
+        public static string GetSQL_ZALNETO_MPUID(string customSplitName, string userOptions)
+        {
+            return GetSQL_WBSP_MPUID(customSplitName, userOptions);
+        }
+
         public static string GetSQL_WBSP_SEGID(string customSplitName, string userOptions)
         {
             // No CQT join here, because the split filter reads only CSM.

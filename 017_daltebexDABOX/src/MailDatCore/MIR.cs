@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Text;
 using daltebex.CommonX;
 using daltebex.Helpers.Misc;
+using Enumerations = daltebex.CommonX.Enumerations;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {
@@ -97,7 +99,7 @@ namespace daltebex.DABOX.MailDatCore
 
             // The lookup of JobID and PieceID to MIRID is filled only when piece IDs are being
             // renumbered; otherwise nothing is read and the method still returns true.
-            if (RenumberPieceIDValues != MDRenumberPieceIDValues.NoRenumbering)
+            if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
             {
                 SqlCommand cmd = new SqlCommand();
                 SqlConnection conn = new SqlConnection();
@@ -192,7 +194,7 @@ namespace daltebex.DABOX.MailDatCore
                 case "PIECEID":
                     fieldDataOut = fieldDataIn;
                     // Without renumbering the PieceID passes through unchanged.
-                    if (RenumberPieceIDValues != MDRenumberPieceIDValues.NoRenumbering)
+                    if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                     {
                         fieldDataOut = MDRenumberedKeys.GetMIRID(MDJobIDOrig,
                                                                         fieldDataIn);
@@ -294,7 +296,7 @@ namespace daltebex.DABOX.MailDatCore
                     case "PIECEID":
                         // PieceID is looked up only when renumbering is enabled, matching
                         // StoreRenumberedKeyFieldValues, which fills the lookup only in that case.
-                        if (RenumberPieceIDValues != MDRenumberPieceIDValues.NoRenumbering)
+                        if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             fieldValueRenumbered = MDRenumberedKeys.GetMIRID(MDJobIDOrig,
                                                                              fieldValue);

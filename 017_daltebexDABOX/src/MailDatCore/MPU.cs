@@ -4,14 +4,12 @@ using System.Text;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Files;
 using System.Data;
-using CommonX;
 using System.Data.SqlTypes;
 using daltebex.CommonX.Enumerations;
-using Net.SourceForge.Koogra.Util;
 using System.Data.SqlClient;
 using daltebex.Helpers.Data;
 using Net.SourceForge.Koogra;
-using daltebex.CommonX.DTO;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -11,6 +11,7 @@ using System.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {
@@ -395,23 +396,28 @@ namespace daltebex.DABOX.MailDatCore
                 NameUpperCase = fieldName.ToUpper();
             }
 
-            public FieldData(int position, int length, string fieldName, string ideAllianceCode)
+            public FieldData(int position, int length, string ucFieldName, string mdFieldID)
             {
                 _Position = position;
                 _Length = length;
-                _Name = fieldName;
-                NameUpperCase = fieldName.ToUpper();
-                _IDEAllianceCode = ideAllianceCode;
+                _Name = ucFieldName;
+                NameUpperCase = ucFieldName.ToUpper();
+                _IDEAllianceCode = mdFieldID;
             }
 
-            public FieldData(int position, int length, string fieldName, string ideAllianceCode, string caption)
+            public FieldData(uint position, uint length, string fieldName, string ideAllianceCode)
+                : this((int)position, (int)length, fieldName, ideAllianceCode)
             {
-                _Position = position;
-                _Length = length;
+            }
+
+            public FieldData(int startPosition, int fieldLength, string fieldName, string fieldDefinitionNumber, string optionalDescription = null)
+            {
+                _Position = startPosition;
+                _Length = fieldLength;
                 _Name = fieldName;
                 NameUpperCase = fieldName.ToUpper();
-                _IDEAllianceCode = ideAllianceCode;
-                _Caption = caption;
+                _IDEAllianceCode = fieldDefinitionNumber;
+                _Caption = optionalDescription;
             }
             string _IDEAllianceCode;
 
@@ -826,6 +832,11 @@ namespace daltebex.DABOX.MailDatCore
         public virtual string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)
         {
             //PTS97428
+            return "SELECT " + this.SqlFixedLengthOutputString + " FROM " + this.TableNameFinal;
+        }
+
+        public virtual string GetSQLSplitByZALNETOForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)
+        {
             return "SELECT " + this.SqlFixedLengthOutputString + " FROM " + this.TableNameFinal;
         }
 

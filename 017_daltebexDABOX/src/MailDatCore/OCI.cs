@@ -4,9 +4,6 @@ using System.Data;
 using System.Text;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
-using daltebex.DataAccess;
-using daltebex.DataAccess.Entities;
-using daltebex.DataAccess.Interfaces.SQL;
 
 namespace daltebex.DABOX.MailDatCore
 {

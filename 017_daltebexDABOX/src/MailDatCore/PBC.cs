@@ -10,6 +10,7 @@ using daltebex.Helpers;         // Includes DataHelpers, DataConnectionHelpers, 
 using daltebex.Helpers.Data;    // Includes DataExtensionMethods: ExecuteOleDbCommand, ExecuteOleDbDataReader, ExecuteSqlCommand, ExecuteSqlDataReader.
 using daltebex.Helpers.Files;   // File related helpers.
 using daltebex.Helpers.Misc;    // Miscelaneous helpers.
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Text;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Mailers;
-using daltebex.CommonX.MailerServices;
 using daltebex.Helpers.Misc;
 using Log = daltebex.Helpers.Misc.Log;
 
@@ -155,7 +153,7 @@ namespace daltebex.DABOX.MailDatCore
             // Always true. No branch below changes it.
             bool reBuildRockingListXML = true;
 
-            if (this.RenumberPieceIDValues != MergerOptionPieceIdEnum.NoChange)
+            if (this.RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
             {
                 SqlCommand getProperty = new SqlCommand();
 
@@ -246,7 +244,7 @@ namespace daltebex.DABOX.MailDatCore
                     con.Dispose();
                     getProperty.Dispose();
                 }
-            } // end (if( this.RenumberPieceIDValues != MergerOptionPieceIdEnum.NoChange )
+            } // end (if( this.RenumberPieceIDValues != MergerOptionPieceIdEnum.None )
 
             return reBuildRockingListXML;
         }
@@ -327,7 +325,7 @@ namespace daltebex.DABOX.MailDatCore
                     case "PIECEID":
                         // Without renumbering no PieceID map was built, so the lookup is skipped
                         // rather than trusting an empty result.
-                        if (this.RenumberPieceIDValues != MergerOptionPieceIdEnum.NoChange)
+                        if (this.RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             // new keys might not have been generated if there's no renumberpieceids
                             updateValue = this.MDRenumberedKeys.GetPDRID(this.MDJobIDOrig, srcValue);

@@ -9,7 +9,6 @@ using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Files;
-using wbMsgX.Schemas.Dabox.RenumberedKeysData;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.DataTableHelpers;
 using daltebex.Helpers.Misc;
 
 namespace daltebex.DABOX.MailDatCore
@@ -270,7 +269,7 @@ namespace daltebex.DABOX.MailDatCore
                             // IDs of any type other than "C" are renumbered only when piece ID
                             // renumbering is Required. Otherwise the field is skipped and no
                             // assignment is added.
-                            if (RenumberPieceIDValues != MDRenumerberPieceIdDetail.Required)
+                            if (RenumberPieceIDValues == MergerOptionPieceIdEnum.None)
                                 continue;
 
                             // The PBC map is tried first with the rightmost 9 characters, and the

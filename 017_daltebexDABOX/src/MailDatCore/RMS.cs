@@ -9,15 +9,12 @@ namespace daltebex.DABOX.MailDatCore
     using System.Xml.Linq;
     using System.Data.SqlClient;
     using CsvHelper;
-    using daltebex.StorageProvider;
     using daltebex.Helpers.Misc;
-    using daltebex.Helpers.IO;
-    using daltebex.Helpers.IO.StreamReaderFunctions;
     using daltebex.Helpers.Files;
     using daltebex.Helpers.Data;
     using daltebex.CommonX.Enumerations;
 
-    using static daltebex.Helpers.Data.DBAccessCore;
+    using daltebex.DABOX.Properties;
 
     /// <summary>
     /// Campaign record table of the mailing data format. Each nested version class supplies its own

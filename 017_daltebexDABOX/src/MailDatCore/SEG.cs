@@ -10,7 +10,7 @@ using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.StorageProvider;
+using daltebex.DABOX.Properties;
 
 namespace daltebex.DABOX.MailDatCore
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Misc;
-using daltebex.StorageProvider;
 
 namespace daltebex.DABOX.MailDatCore
 {
@@ -204,7 +203,7 @@ namespace daltebex.DABOX.MailDatCore
                     case "PIECEID":
                         // When renumbering is switched off, no PieceID assignment is added. The
                         // statement then stays at its bare "Update ... set " prefix.
-                        if (RenumberPieceIDValues != MDReNumberPieceIDKeyValues.DoNotRenumberPieceID)
+                        if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             keyID = MDRenumberedKeys.GetPDRID(MDJobIDOrig, data);
                             // An assignment is only written when the renumbered key differs from

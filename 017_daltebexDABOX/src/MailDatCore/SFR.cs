@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Misc;
-using daltebex.Shasta.Framework.Data.Csv;
 
 namespace daltebex.DABOX.MailDatCore
 {
@@ -230,7 +229,7 @@ namespace daltebex.DABOX.MailDatCore
                     // flat-file path, this path looks up only the PDR renumbering.
                     case "PIECEID":
                         //datapackages can renumber letter-piece ids as well as parcel-piece ids.
-                        if (RenumberPieceIDValues == true)
+                        if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             //Get renumbered piece id
                             newValue = MDRenumberedKeys.GetPDRID(MDJobIDOrig, fieldData);

@@ -1,7 +1,5 @@
 namespace daltebex.DABOX.MailDatCore
 {
-    using CommonX.DataTypes;
-    using CommonX.Types.Interfaces;
     using Helpers.Misc;
     using System;
     using System.Data;

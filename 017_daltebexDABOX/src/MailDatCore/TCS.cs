@@ -26,6 +26,13 @@ namespace daltebex.DABOX.MailDatCore
         public TCS(MDMessageLogger msgLogger, bool fileIsRequired) : base(msgLogger, fileIsRequired) { }
         public TCS(bool fileIsRequired) : base(fileIsRequired) { }
 
+        // Error masks of the TCS rules: a skipped file reports nothing, a warning is non-fatal, an
+        // error flags a missing mandatory value, a hard error also an invalid one.
+        const MDImportErrorMask MDImportErrorMaskSkipFile = MDImportErrorMask.None;
+        const MDImportErrorMask MDImportErrorMaskFileWarning = MDImportErrorMask.ErrorMandatoryField | MDImportErrorMask.ErrorEntryEmptyForMandatoryField | MDImportErrorMask.ErrorNonFatalOrInformational;
+        const MDImportErrorMask MDImportErrorMaskFileError = MDImportErrorMask.ErrorMandatoryField | MDImportErrorMask.ErrorEntryEmptyForMandatoryField;
+        const MDImportErrorMask MDImportErrorMaskFileHardError = MDImportErrorMaskFileError | MDImportErrorMask.ErrorInvalidValue;
+
         protected override void InitComplianceValidationData()
         {
             //           Field                       Tag        Field           Version Version           Piece Level Required  Bit              Edit Problem       Tray Level Required  Bit              Problem            Pallet Level Required  Bit              Problem            Mail Complete Required  Bit

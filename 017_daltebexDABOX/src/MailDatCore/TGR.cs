@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using wbMsgX;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Misc;
 

@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 
-using daltebex.Helpers.Regex;
 using daltebex.Helpers.Misc;
-using daltebex.StorageProvider.Enumerations;
 
-using daltebex.CommonX.Log;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Data;
 using System.Resources;
 
 namespace daltebex.DABOX.MailDatCore

@@ -5,7 +5,6 @@ using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
-using daltebex.DABOX.MailDatCore.Interfaces;
 using daltebex.DABOX.MailDatCore.Writers;
 
 namespace daltebex.DABOX.MailDatCore

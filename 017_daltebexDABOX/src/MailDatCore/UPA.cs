@@ -444,7 +444,7 @@ namespace daltebex.DABOX.MailDatCore
                         }
                     case "PIECEID":
                         {
-                            if (RenumberPieceIDValues != RenumberingOptions.NO)
+                            if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                             {
                                 // When RenumberPieceIDValues is NO, PieceID is left unchanged in
                                 // the UPDATE.

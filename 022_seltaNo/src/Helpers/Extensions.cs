@@ -9,7 +9,7 @@ using System.Net;
 using System.Text;
 using seltaNo.Models;
 using seltaNo.Service;
-using evlaVan;
+using wbXMLRequest;
 
 namespace seltaNo.Helpers
 {
@@ -323,14 +323,14 @@ namespace seltaNo.Helpers
                 {
                     //Delivery
                     var delivery = source.verifications.delivery;
-                    verificationType.Delivery = new evlaVan.Verification
+                    verificationType.Delivery = new wbXMLRequest.Verification
                     {
                         Success = delivery.success
                     };
                     // The errors list must be non-null here.
                     if (delivery.errors.Any())
                     {
-                        var errors = verificationType.Delivery.Errors = new evlaVan.Verification.ErrorsLocalType();
+                        var errors = verificationType.Delivery.Errors = new wbXMLRequest.Verification.ErrorsLocalType();
                         errors.Error = new List<FieldErrorType>();
                         foreach (var err in delivery.errors)
                         {
@@ -344,7 +344,7 @@ namespace seltaNo.Helpers
                     }
                     if (delivery.details != null)
                     {
-                        verificationType.Delivery.Details = new evlaVan.Verification.DetailsLocalType
+                        verificationType.Delivery.Details = new wbXMLRequest.Verification.DetailsLocalType
                         {
                             latitude = delivery.details.latitude,
                             longitude = delivery.details.longitude,

@@ -1,6 +1,6 @@
 using System.Linq;
 using renveVel.Models;
-using evlaVan;
+using wbXMLRequest;
 using ToAddress = renveVel.Models.ToAddress;
 
 namespace renveVel.Helpers

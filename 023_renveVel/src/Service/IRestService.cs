@@ -1,7 +1,7 @@
 using System;
 using renveVel.Helpers;
 using renveVel.Models;
-using evlaVan;
+using wbXMLRequest;
 
 namespace renveVel.Service
 {

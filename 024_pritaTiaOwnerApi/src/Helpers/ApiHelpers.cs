@@ -9,7 +9,6 @@ namespace pritaTiaOwnerApi.Helpers
 {
     using System.Globalization;
 
-    using RestSharp;
 
     public class ApiHelpers
     {

@@ -1,5 +1,4 @@
 using System;
-using RestSharp;
 using pritaTiaOwnerApi.Helpers;
 using pritaTiaOwnerApi.Models;
 using daltebex.CommonX.Cryptography;

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
-using evlaVan;
+using wbXMLRequest;
 
 namespace daltebex.RPTX.Helpers
 {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 using Xml.Schema.Linq;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 using System.IO;

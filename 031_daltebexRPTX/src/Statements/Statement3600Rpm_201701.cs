@@ -3,7 +3,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Printing;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using wbXMLRequest.wbState;
 using daltebex.Common;
 using daltebex.Helpers.Statements;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.IO;
 using System.Xml.Linq;
 using daltebex.RPTX.Properties;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

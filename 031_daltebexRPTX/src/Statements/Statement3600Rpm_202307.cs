@@ -6,7 +6,7 @@ using System.Linq;
 using System.IO;
 using daltebex.RPTX.Properties;
 using System.Xml.Linq;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using static daltebex.RPTX.Helpers.XMLHelper;
 using static daltebex.RPTX.Helpers.DrawerHelper;
 

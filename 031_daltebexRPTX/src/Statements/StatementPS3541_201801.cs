@@ -6,8 +6,8 @@ using System.Xml.Linq;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
-using evlaVan;
-using evlaVan.eltaRia;
+using wbXMLRequest;
+using static wbXMLRequest.wbNPS;
 namespace daltebex.RPTX.Statements
 {
     /// <summary>

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Xml.Schema.Linq;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 

@@ -10,7 +10,7 @@ using System.Windows.Xps.Packaging;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using FileMode = System.IO.FileMode;
 
 namespace daltebex.RPTX.Statements

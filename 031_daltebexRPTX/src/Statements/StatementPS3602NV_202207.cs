@@ -9,7 +9,7 @@ using System.Windows.Xps.Packaging;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using PageContent = System.Windows.Documents.PageContent;
 
 namespace daltebex.RPTX.Statements

@@ -1,6 +1,6 @@
 using System;
-using evlaVan;
-using evlaVan.eltaRia;
+using wbXMLRequest;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

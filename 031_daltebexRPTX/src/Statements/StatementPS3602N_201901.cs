@@ -2,7 +2,7 @@ namespace daltebex.RPTX.Statements
 {
     using System;
     using System.IO;
-    using evlaVan;
+    using wbXMLRequest;
 
     /// <summary>
     /// Builds the 3602-N statement for the 2019-01 layout by handing the form and attachment

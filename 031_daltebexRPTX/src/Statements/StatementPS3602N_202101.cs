@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using evlaVan;
+using wbXMLRequest;
 using daltebex.RPTX.Enums;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Statements.Enums;

@@ -7,7 +7,7 @@ using daltebex.Helpers;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Statements.PS3700;
 using daltebex.RPTX.Properties;
-using daltebex.wbXMLRequest;
+using wbXMLRequest;
 using daltebex.wbXSD;
 
 namespace daltebex.RPTX.Statements

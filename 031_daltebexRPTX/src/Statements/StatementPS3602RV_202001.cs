@@ -10,7 +10,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
 using wbUtilX;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using CultureInfo = System.Globalization.CultureInfo;
 using FileAccess = System.IO.FileAccess;
 using Point = System.Windows.Point;

@@ -10,8 +10,8 @@ using System.Windows.Xps.Packaging;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
-using daltebex.wbXMLRequest;
-using daltebex.wbXMLRequest.wbNPS;
+using wbXMLRequest;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

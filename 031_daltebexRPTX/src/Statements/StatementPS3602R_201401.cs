@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Linq;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.DataX.Entity;
 using daltebex.Utility;

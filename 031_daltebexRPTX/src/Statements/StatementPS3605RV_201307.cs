@@ -1,7 +1,7 @@
 using System;
 using daltebex.RPTX.Properties;
-using evlaVan;
-using evlaVan.eltaRia;
+using wbXMLRequest;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

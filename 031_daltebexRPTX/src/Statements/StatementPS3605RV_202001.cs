@@ -13,7 +13,7 @@ namespace daltebex.RPTX.Statements
     using PdfSharp.Pdf.IO;
     using PdfSharp.Xps;
 
-    using wbXMLRequest.wbNPS.StatementMgrLocalType;
+    using static wbXMLRequest.wbNPS.StatementMgrLocalType;
 
     /// <summary>
     /// The statement ps 3605 rv.

@@ -12,7 +12,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
 
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using Documents;
 
 namespace daltebex.RPTX.Statements

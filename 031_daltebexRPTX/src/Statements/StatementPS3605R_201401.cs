@@ -1,6 +1,6 @@
 using System.IO;
 using System.Xml.Linq;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 
 namespace daltebex.RPTX.Statements

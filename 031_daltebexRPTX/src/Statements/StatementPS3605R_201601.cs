@@ -1,6 +1,6 @@
 using System;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements;
 

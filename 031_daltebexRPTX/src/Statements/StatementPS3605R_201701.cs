@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows;
 using daltebex.RPTX.Properties;
 using System.Xml.Linq;
-using wbXMLRequest = daltebex.XMLRequest;
+using wbXMLRequest;
 
 
 namespace daltebex.RPTX.Statements

@@ -4,7 +4,7 @@ using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Properties;
 using wbUtilX;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 using wbUtilX;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Properties;

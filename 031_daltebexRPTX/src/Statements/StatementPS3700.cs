@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using daltebex.RPTX.Statements.PS3700;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

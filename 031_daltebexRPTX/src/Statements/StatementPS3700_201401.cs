@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace daltebex.RPTX.Statements
 {

@@ -3,7 +3,7 @@ using wbGalmeRixApi.OnboardingAPI.Models;
 using wbGalmeRixApi.OnboardingAPI.Helpers;
 using wbGalmeRixApi.Service;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace wbGalmeRixApi.OnboardingAPI
 {

@@ -8,7 +8,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using daltebex.Shasta.Framework;
 using wbXMLRequest;
-using wbXMLRequest.wbNPS;
+using static wbXMLRequest.wbNPS;
 
 namespace wbGalmeRixApi.V2
 {

@@ -71,11 +71,11 @@ namespace daltebex.PlugIns {
 		/// </summary>
 		public PlugInBase() {
 			AllowQueuing = true;
-			DailyFrequency = enum_DailyFrequencyType.Once;
+			DailyFrequency = enum_DailyFrequencyType.OccursOnceAt;
 			DailyRecursEndingAt = new TimeSpan(23, 59, 0);
 			DailyRecursOnceAt = new TimeSpan(15, 0, 0);
 			DailyRecursStartingAt = new TimeSpan(0, 0, 0);
-			Frequency = enum_FrequencyType.Daily;
+			Frequency = enum_FrequencyType.DAILY;
 			MaxConcurrentInstances = 10;
 			MaxScheduledInstances = int.MaxValue;
 			NumRetries = 0;

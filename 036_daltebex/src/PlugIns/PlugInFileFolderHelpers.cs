@@ -9,7 +9,6 @@ using NLog;
 
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using tallaRix;
 
 namespace daltebex.PlugIns
 {

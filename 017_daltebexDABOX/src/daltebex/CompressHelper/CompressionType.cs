@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using ICSharpCode.SharpZipLib.Zip;
 using daltebex.DABOX;
+using FileTransferProcess = daltebex.DABOX.FileTransferProcess;
 
 namespace daltebex.CompressHelper
 {

@@ -1,7 +1,5 @@
-using daltebex.Interfaces;
 
 using ICSharpCode.SharpZipLib.Zip;
-using daltebex.Vocab;
 
 namespace daltebex.CompressHelper
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text.RegularExpressions;
 using ICSharpCode.SharpZipLib.Zip;
 using daltebex.DABOX;
+using FileTransferProcess = daltebex.DABOX.FileTransferProcess;
 
 namespace daltebex.CompressHelper
 {

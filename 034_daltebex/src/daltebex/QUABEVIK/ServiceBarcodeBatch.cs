@@ -43,7 +43,7 @@ namespace daltebex.QUABEVIK
                     catch (System.Exception ex)
                     {
                         // The response slot stays unset when the batch or the parse fails.
-                        aRoot.Exception = Helpers.Misc.StringHelpers.GetExceptionMessage(ex);
+                        aRoot.Exception = daltebex.Helpers.Misc.StringHelpers.GetExceptionMessage(ex);
                         return aRoot;
                     }
                 }

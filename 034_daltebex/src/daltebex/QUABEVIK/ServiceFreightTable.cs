@@ -3,17 +3,13 @@ using System.Windows;
 using daltebex.CommonX.Structures;
 using wbXMLRequest;
 using daltebex.QUABEVIK;
-using daltebex.DABOX.Shasta;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using daltebex.DABOX.Destination;
 using daltebex.Helpers.Data;
 using System.Data.OleDb;
 using daltebex.DABOX.FileTransferProcess;
-using daltebex.DABOX.WBIMsi;
 using daltebex.DABOX;
 using daltebex.Helpers.Misc;
-using daltebex.DABOX.Abstract;
 
 namespace daltebex.QUABEVIK
 {

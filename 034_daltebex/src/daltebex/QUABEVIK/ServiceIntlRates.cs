@@ -8,7 +8,7 @@ namespace daltebex.QUABEVIK
     /// </summary>
     public class ServiceIntlRates
     {
-        public daltebex.QUABEVIK.wbXMLRequest.wbNPS Run(daltebex.QUABEVIK.wbXMLRequest.wbNPS aRoot, bool testMode)
+        public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode)
         {
             // Serializes calls on this instance; two requests sharing it never run at the same
             // time.

@@ -11,7 +11,7 @@ namespace daltebex.QUABEVIK
         /// <summary>
         /// The lock stops two imports on the same instance from overlapping.
         /// </summary>
-        public daltebex.QUABEVIK.wbXMLRequest.wbNPS Run(daltebex.QUABEVIK.wbXMLRequest.wbNPS aRoot, bool testMode)
+        public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode)
         {
             lock (this._threadLocker)
             {

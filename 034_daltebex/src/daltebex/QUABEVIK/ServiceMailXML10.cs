@@ -123,7 +123,7 @@ namespace daltebex.QUABEVIK
                         {
                             // Any failure, from the proxy settings through the call to XML
                             // parsing, ends here; the response slot is then left unset.
-                            aRoot.Exception = Helpers.Misc.StringHelpers.GetExceptionMessage(e);
+                            aRoot.Exception = daltebex.Helpers.Misc.StringHelpers.GetExceptionMessage(e);
                             return aRoot;
                         }
                     }

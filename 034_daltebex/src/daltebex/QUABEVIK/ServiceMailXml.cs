@@ -1,6 +1,6 @@
 using System.Xml;
 using System.Xml.XPath;
-using daltebex.QUABEVIK.wbXMLRequest;
+using wbXMLRequest;
 using MailXml70 = daltebex.MailXml70;
 
 namespace daltebex.QUABEVIK

@@ -7,7 +7,7 @@ namespace daltebex.QUABEVIK
     /// </summary>
     public class ServiceNPSVersion
     {
-        public daltebex.QUABEVIK.wbXMLRequest.wbNPS Run(daltebex.QUABEVIK.wbXMLRequest.wbNPS aRoot, bool testMode)
+        public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode)
         {
             lock (this._threadLocker)
             {
@@ -17,7 +17,7 @@ namespace daltebex.QUABEVIK
                 // document is returned as it came.
                 if ((npsVersion.NPSVersionRequest != null))
                 {
-                    npsVersion.NPSVersionResponse = new daltebex.QUABEVIK.wbXMLRequest.wbNPS.NPSVersionLocalType.NPSVersionResponseLocalType();
+                    npsVersion.NPSVersionResponse = new wbXMLRequest.wbNPS.NPSVersionLocalType.NPSVersionResponseLocalType();
 
                     // Get current version from assembly
                     var attribs = System.Reflection.Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(System.Reflection.AssemblyFileVersionAttribute), false);

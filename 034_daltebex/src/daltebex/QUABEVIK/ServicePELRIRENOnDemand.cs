@@ -25,7 +25,7 @@ namespace daltebex.QUABEVIK
       {
         try
         {
-          PlugInBase plugInBase = new PluginClientBase();
+          daltebex.PlugIns.PlugInBase plugInBase = new PluginClientBase();
 
           var performNow = new PerformInfo
           {

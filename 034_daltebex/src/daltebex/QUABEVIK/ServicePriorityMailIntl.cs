@@ -8,7 +8,7 @@ namespace daltebex.QUABEVIK
     /// </summary>
     public class ServicePriorityMailIntl
     {
-        public daltebex.QUABEVIK.wbXMLRequest.wbNPS Run(daltebex.QUABEVIK.wbXMLRequest.wbNPS aRoot, bool testMode)
+        public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode)
         {
             lock (this._threadLocker)
             {

@@ -134,7 +134,7 @@ namespace daltebex.QUABEVIK
             {
                 // On failure, the response may already hold results from requests processed before
                 // the error.
-                aRoot.Exception = Helpers.Misc.StringHelpers.GetExceptionMessage(e);
+                aRoot.Exception = daltebex.Helpers.Misc.StringHelpers.GetExceptionMessage(e);
                 return aRoot;
             }
 
@@ -208,7 +208,7 @@ namespace daltebex.QUABEVIK
             }
             catch (System.Exception e)
             {
-                aRoot.Exception = Helpers.Misc.StringHelpers.GetExceptionMessage(e);
+                aRoot.Exception = daltebex.Helpers.Misc.StringHelpers.GetExceptionMessage(e);
                 return aRoot;
             }
 
@@ -282,7 +282,7 @@ namespace daltebex.QUABEVIK
             }
             catch (System.Exception e)
             {
-                aRoot.Exception = Helpers.Misc.StringHelpers.GetExceptionMessage(e);
+                aRoot.Exception = daltebex.Helpers.Misc.StringHelpers.GetExceptionMessage(e);
                 return aRoot;
             }
 

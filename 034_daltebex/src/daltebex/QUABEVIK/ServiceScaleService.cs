@@ -8,7 +8,7 @@ namespace daltebex.QUABEVIK
     /// </summary>
     public class ServiceScaleService
     {
-        public daltebex.QUABEVIK.wbXMLRequest.wbNPS Run(daltebex.QUABEVIK.wbXMLRequest.wbNPS aRoot, bool testMode, wbScaleReadingsProvider provider)
+        public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode, wbScaleReadingsProvider provider)
         {
             lock (this._threadLocker)
             {

@@ -62,7 +62,7 @@ namespace daltebex.QUABEVIK
                 else
                 {
                     IniFileReader iniReader = new IniFileReader();
-                    Dictionary<string, string> iniValues = iniReader.ReadIniFile(statsRequest.UNCPathFileName);
+                    var iniValues = iniReader.ReadIniFile(statsRequest.UNCPathFileName);
                     if (iniValues.Count == 0)
                     {
                         response.ProcessResult = false;

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Linq;
 using daltebex.DimeX;
-using daltebex.QUABEVIK.wbXMLRequest;
+using wbXMLRequest;
 
 namespace daltebex.QUABEVIK
 {
@@ -85,7 +85,7 @@ namespace daltebex.QUABEVIK
                                 throw new Exception("ServiceName is not Valid");
                             }
                     } // End Select
-                    var dimeResponse = new daltebex.QUABEVIK.wbXMLRequest.wbNPS.TELROVIODimeLocalType.DalteBexTELROVIODimeResponseLocalType();
+                    var dimeResponse = new wbXMLRequest.wbNPS.TELROVIODimeLocalType.DalteBexTELROVIODimeResponseLocalType();
                     // Both URLs are passed on, so the handler can choose the test or production
                     // endpoint from testMode.
                     var dsh = new DimeServiceHandler(testMode, this._UserID, this._Password, this._ServiceName, this._Payload.ToString(), this._SiteID, this._CustomerNumber, this._UrlTest, this._UrlProd);

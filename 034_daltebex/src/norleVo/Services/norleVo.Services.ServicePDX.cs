@@ -7,7 +7,7 @@ using System.Web.Script.Serialization;
 using wbXMLRequest;
 using daltebex.CommonX.Structures;
 using daltebex.Helpers.Misc;
-using daltebex.QUABEVIK.Helpers;
+using static daltebex.QUABEVIK.Helpers;
 
 namespace norleVo.Services
 {

@@ -1,3 +1,4 @@
+namespace rallavia.veltavex.com.dime {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
 [System.ServiceModel.ServiceContractAttribute(Namespace="http://rallavia.veltavex.com/dime", ConfigurationName="IDime")]
 public interface IDime {
@@ -52,6 +53,7 @@ public interface IDime {
 
     [System.ServiceModel.OperationContractAttribute(Action="http://rallavia.veltavex.com/dime/IDime/VerifyAddress", ReplyAction="http://rallavia.veltavex.com/dime/IDime/VerifyAddressResponse")]
     bool VerifyAddress(rallavia.veltavex.com.dime.ServiceIdentity serviceIdentity, ref rallavia.veltavex.com.dime.VerifyAddressContract[] request, out rallavia.veltavex.com.dime.ServiceError serviceError);
+}
 }
 
 namespace Telrovio.RallaVia.Dime {

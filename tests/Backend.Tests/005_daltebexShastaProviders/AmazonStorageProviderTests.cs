@@ -1,0 +1,71 @@
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Text;
+using daltebex.Shasta.Framework;
+using daltebex.Shasta.Framework.DynamoDBTable;
+using daltebex.Shasta.Providers;
+using Xunit;
+
+namespace Backend.Tests.ShastaProvidersTests
+{
+    [Collection("ShastaAws")]
+    public class AmazonStorageProviderTests
+    {
+        static AmazonStorageProvider NewProvider()
+        {
+            ShastaAws.Use();
+            var provider = new AmazonStorageProvider();
+            provider.Initialize(new StorageSettings { AccessKey = MiscHelper.AWSAccessKey(), SecretKey = MiscHelper.AWSSecretAccessKey() });
+            return provider;
+        }
+
+        [Fact]
+        public void BlobIsStoredReadListedAndDeleted()
+        {
+            var provider = NewProvider();
+            var bucket = ShastaAws.Unique("blobs-");
+
+            provider.PutPrivateBlockBlob(new MemoryStream(Encoding.UTF8.GetBytes("statement body")), bucket, "stmt/1.txt", new NameValueCollection(), "text/plain");
+
+            var blob = provider.GetBlobStream(bucket, "stmt/1.txt");
+            using (var reader = new StreamReader(blob.BlobStream))
+                Assert.Equal("statement body", reader.ReadToEnd());
+            Assert.Equal("1.txt", Assert.Single(provider.ListBlobs(bucket, "stmt/")).Name);
+            Assert.Equal(new[] { "stmt/1.txt" }, provider.ListObjects(bucket, "stmt/"));
+
+            provider.DeleteBlob(bucket, "stmt/1.txt");
+            Assert.False(provider.BlobExists(bucket, "stmt/1.txt"));
+        }
+
+        [Fact]
+        public void QueueMessageIsSentReceivedAndDeleted()
+        {
+            var provider = NewProvider();
+            var queue = QueueHelper.CompanyInboundQ(System.Math.Abs(System.Guid.NewGuid().GetHashCode()) + 1);
+
+            provider.AddQueueMessage(queue, "edocs ready", msgType: QueueMessageType.EDocsReady);
+            var message = provider.GetMessage(queue, System.TimeSpan.FromSeconds(30));
+
+            Assert.True(message.HasMessage);
+            Assert.Equal("edocs ready", message.Message);
+            Assert.Equal(QueueMessageType.EDocsReady, message.MessageType);
+            provider.DeleteMessage(queue, message);
+            Assert.Equal(0, provider.GetQueueMessageCount(queue, true));
+        }
+
+        [Fact]
+        public void DynamoDBEntityIsSavedAndQueried()
+        {
+            var dynamo = NewProvider().DynamoDB;
+            dynamo.EntityFactory<EmailSuppression>();
+            var address = ShastaAws.Unique("user") + "@example.com";
+
+            dynamo.AddEntity(new EmailSuppression { EmailAddress = address, RequestSource = "test" });
+
+            var saved = Assert.Single(dynamo.Query<EmailSuppression>(address));
+            Assert.Equal("test", saved.RequestSource);
+            Assert.True(dynamo.EmailSuppressions.Any(e => e.EmailAddress == address));
+        }
+    }
+}

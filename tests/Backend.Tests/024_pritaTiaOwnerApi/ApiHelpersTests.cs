@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Net;
+using pritaTiaOwnerApi.Helpers;
+using WbiApi;
+using Xunit;
+
+namespace Backend.Tests.PritaTiaOwnerApiTests
+{
+    public class ApiHelpersTests
+    {
+        static int Send(Uri url, Uri signedFor, string key)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = "POST";
+            foreach (var header in ApiHelpers.GetAuthHeader(signedFor, "access-1", key))
+                request.Headers.Add(header.Key, header.Value);
+            using (var writer = new StreamWriter(request.GetRequestStream()))
+                writer.Write("{\"RequestValue\":\"123456\",\"CompanyID\":7,\"CompanyLocID\":3}");
+            try { using (var response = (HttpWebResponse)request.GetResponse()) return (int)response.StatusCode; }
+            catch (WebException ex) when (ex.Response != null) { return (int)((HttpWebResponse)ex.Response).StatusCode; }
+        }
+
+        [Fact]
+        public void SignedRequestIsAcceptedOnlyForItsKeyAndPath()
+        {
+            using (var server = new WbiApiServer("access-1", "key-1"))
+            {
+                var byMid = ApiHelpers.GetServiceUri(server.BaseUrl, "api", "MailOwner", "GetMailOwnerByMID");
+                var byCrid = ApiHelpers.GetServiceUri(server.BaseUrl, "api", "MailOwner", "GetMailOwnerByCRID");
+                Assert.Equal(200, Send(byMid, byMid, "key-1"));
+                Assert.Equal("7/3", server.Synced["MID:123456"]);
+                Assert.Equal(401, Send(byMid, byMid, "key-2"));
+                Assert.Equal(401, Send(byCrid, byMid, "key-1"));
+            }
+        }
+    }
+}
+
+namespace Backend.Tests.PritaTiaOwnerApiTests
+{
+    using System.Xml.Linq;
+    using pritaTiaOwnerApi;
+    using wbXMLRequest;
+
+    public class ServiceControllerTests
+    {
+        [Fact]
+        public void SyncEndsInAnErrorReplyWithoutTheProvisioningDatabase()
+        {
+            var request = new wbNPS.MailOwnerApiLocalType { Untyped = XElement.Parse("<MailOwnerApi><MailOwnerRequest><APIMailOwnerSyncRequest><RequestValue>123456</RequestValue>" +
+                                   "<RequestApiType>MailOwnerByMID</RequestApiType></APIMailOwnerSyncRequest></MailOwnerRequest></MailOwnerApi>") };
+            ServiceController.SyncMailOwners(request, "Server=127.0.0.1,1;Database=wbDB;User Id=sa;Password=x;Connect Timeout=2");
+            Assert.Null(request.MailOwnerResponse);
+            Assert.Equal("An unknown exception!", request.ApiErrorResponse.Code);
+
+            var empty = new wbNPS.MailOwnerApiLocalType { Untyped = new XElement("MailOwnerApi") };
+            ServiceController.SyncMailOwners(empty, "");
+            Assert.Equal("Bad request", empty.ApiErrorResponse.Message);
+        }
+    }
+}
