@@ -1907,7 +1907,7 @@ namespace wbXMLRequest
         public string PostmarkDate { get { return XTypedServices.ParseValue<string>(this.GetElement("PostmarkDate"), XsdTypes.String); } set { this.SetElement("PostmarkDate", value, XsdTypes.String); } }
         public string RequestId { get { return XTypedServices.ParseValue<string>(this.GetElement("RequestId"), XsdTypes.String); } set { this.SetElement("RequestId", value, XsdTypes.String); } }
         public ToAddressType ToAddress { get { return XTypedServices.ToXTypedElement<ToAddressType>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
-        public UspsLocalType Usps { get { return XTypedServices.ToXTypedElement<UspsLocalType>(this.GetElement("Usps"), null); } set { this.SetElement("Usps", value); } }
+        public PriceRequestType.UspsPriceLocalType Usps { get { return XTypedServices.ToXTypedElement<PriceRequestType.UspsPriceLocalType>(this.GetElement("Usps"), null); } set { this.SetElement("Usps", value); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
 
@@ -1950,30 +1950,6 @@ namespace wbXMLRequest
             public string Rubberstamp1 { get { return XTypedServices.ParseValue<string>(this.GetElement("Rubberstamp1"), XsdTypes.String); } set { this.SetElement("Rubberstamp1", value, XsdTypes.String); } }
             public string Rubberstamp2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Rubberstamp2"), XsdTypes.String); } set { this.SetElement("Rubberstamp2", value, XsdTypes.String); } }
             public string Rubberstamp3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Rubberstamp3"), XsdTypes.String); } set { this.SetElement("Rubberstamp3", value, XsdTypes.String); } }
-        }
-
-        public partial class UspsLocalType : XTypedElement
-        {
-            public string DduFacilityName { get { return XTypedServices.ParseValue<string>(this.GetElement("DduFacilityName"), XsdTypes.String); } set { this.SetElement("DduFacilityName", value, XsdTypes.String); } }
-            public string EntryFacility { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryFacility"), XsdTypes.String); } set { this.SetElement("EntryFacility", value, XsdTypes.String); } }
-            public string ImageSize { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageSize"), XsdTypes.String); } set { this.SetElement("ImageSize", value, XsdTypes.String); } }
-            public string MailClass { get { return XTypedServices.ParseValue<string>(this.GetElement("MailClass"), XsdTypes.String); } set { this.SetElement("MailClass", value, XsdTypes.String); } }
-            public OpenAndDistributeLocalType OpenAndDistribute { get { return XTypedServices.ToXTypedElement<OpenAndDistributeLocalType>(this.GetElement("OpenAndDistribute"), null); } set { this.SetElement("OpenAndDistribute", value); } }
-            public string POZIPCode { get { return XTypedServices.ParseValue<string>(this.GetElement("POZIPCode"), XsdTypes.String); } set { this.SetElement("POZIPCode", value, XsdTypes.String); } }
-            public ServicesLocalType Services { get { return XTypedServices.ToXTypedElement<ServicesLocalType>(this.GetElement("Services"), null); } set { this.SetElement("Services", value); } }
-            public string Shape { get { return XTypedServices.ParseValue<string>(this.GetElement("Shape"), XsdTypes.String); } set { this.SetElement("Shape", value, XsdTypes.String); } }
-            public bool? WaiveCustomsForApo { get { return XTypedServices.ParseValue<bool?>(this.GetElement("WaiveCustomsForApo"), XsdTypes.Boolean); } set { this.SetElement("WaiveCustomsForApo", value, XsdTypes.Boolean); } }
-
-            public partial class OpenAndDistributeLocalType : XTypedElement
-            {
-                public string EnclosedMailClass { get { return XTypedServices.ParseValue<string>(this.GetElement("EnclosedMailClass"), XsdTypes.String); } set { this.SetElement("EnclosedMailClass", value, XsdTypes.String); } }
-                public string EnclosedShape { get { return XTypedServices.ParseValue<string>(this.GetElement("EnclosedShape"), XsdTypes.String); } set { this.SetElement("EnclosedShape", value, XsdTypes.String); } }
-            }
-
-            public partial class ServicesLocalType : XTypedElement
-            {
-                public IList<string> Service { get { return new XSimpleList<string>(this, XsdTypes.String, "Service"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Service"); } }
-            }
         }
     }
 
@@ -2334,6 +2310,7 @@ namespace wbXMLRequest
             public string DduFacilityName { get { return XTypedServices.ParseValue<string>(this.GetElement("DduFacilityName"), XsdTypes.String); } set { this.SetElement("DduFacilityName", value, XsdTypes.String); } }
             public string EntryFacility { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryFacility"), XsdTypes.String); } set { this.SetElement("EntryFacility", value, XsdTypes.String); } }
             public string EntryFacilityName { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryFacilityName"), XsdTypes.String); } set { this.SetElement("EntryFacilityName", value, XsdTypes.String); } }
+            public string ImageSize { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageSize"), XsdTypes.String); } set { this.SetElement("ImageSize", value, XsdTypes.String); } }
             public string MailClass { get { return XTypedServices.ParseValue<string>(this.GetElement("MailClass"), XsdTypes.String); } set { this.SetElement("MailClass", value, XsdTypes.String); } }
             public string NassCode { get { return XTypedServices.ParseValue<string>(this.GetElement("NassCode"), XsdTypes.String); } set { this.SetElement("NassCode", value, XsdTypes.String); } }
             public OpenAndDistributeLocalType OpenAndDistribute { get { return XTypedServices.ToXTypedElement<OpenAndDistributeLocalType>(this.GetElement("OpenAndDistribute"), null); } set { this.SetElement("OpenAndDistribute", value); } }

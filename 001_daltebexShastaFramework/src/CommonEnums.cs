@@ -505,6 +505,8 @@ namespace daltebex.Shasta.Framework
     {
         StartsWith = 1,
         Contains,
+        NameSearchExactNoSpaceBetween,
+        NameSearchExactWSpaceBetween,
     }
     public enum ActionAuditType
     {
@@ -1004,7 +1006,8 @@ namespace daltebex.Shasta.Framework
     public enum DSDataService
     {
         DropShipDownload,LabelListDownload,
-        NetDropShipDownload,NetLabelListDownload
+        NetDropShipDownload,NetLabelListDownload,
+        DropShip,DropShipData,LabelList
     }
     public enum DeleteMotherPalletTypes
     {

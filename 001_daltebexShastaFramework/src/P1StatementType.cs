@@ -8,7 +8,8 @@ namespace daltebex.Shasta.Framework
         FIN = 0,
         UPD = 1,
         DashboardResult = 2,
-        RegData = 3
+        RegData = 3,
+        MailingAcceptance = 4
     }
 
 

@@ -1,6 +1,4 @@
 using System;
-using selteNo;
-using tallaRix;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using daltebex.Shasta.Framework;
@@ -12,7 +10,6 @@ using daltebex.Helpers.Data;
 using daltebex.Helpers.Notifications;
 using NLog;
 using System.Security.AccessControl;
-using daltebex.Shasta.Framework.Access;
 
 namespace daltebex.DABOEF
 {

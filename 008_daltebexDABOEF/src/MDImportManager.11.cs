@@ -12,7 +12,6 @@ using daltebex.DABOX;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.StorageProvider;
 using System.Linq;
 using NLog;
 using MDFiles = daltebex.CommonX.Enumerations.MDFiles;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Interfaces;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Shasta.Framework;
 using daltebex.Helpers.Misc;

@@ -7,7 +7,6 @@ using System.Linq;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatCore.FileParsers;
 using daltebex.DABOX.MailDatCore.SplitData;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;

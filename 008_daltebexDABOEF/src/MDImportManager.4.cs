@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.WorkflowBase;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;

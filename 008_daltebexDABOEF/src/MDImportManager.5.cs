@@ -9,12 +9,10 @@ namespace daltebex.DABOEF
     using daltebex.Helpers.Files;
     using daltebex.Helpers.Misc;
     using daltebex.CommonX.Enumerations;
-    using daltebex.CommonX.XSD.IPSExportXSD;
     using daltebex.DABOEF.Helpers;
     using daltebex.DABOX.MailDatCore;
     using daltebex.DABOEF.Properties;
     using daltebex.DABOX.MailDatCore.SplitData;
-    using daltebex.Helpers.ExtensionMethods;
 
     using Newtonsoft.Json;
 

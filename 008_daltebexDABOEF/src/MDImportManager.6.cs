@@ -6,10 +6,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 
-using daltebex.CommonX.BusinessObjects;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOEF.MDFinalDBTables;
-using daltebex.DABOEF.MDTempDBTables;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;

@@ -6,16 +6,11 @@ using System.Linq;
 using System.Net.Mail;
 using System.Security.Cryptography;
 
-using MsLogger = daltebex.DABOEF.MailDatCommon.MsLogger;
-using DataSync = daltebex.DABOEF.MailDatCommon.DataSync;
 
-using Common = daltebex.DABOX.MailDatCore.MDfConstants;
-using mdEnums = daltebex.DABOX.MailDatCore.MDfEnums;
 
 using DABOX = daltebex.DABOX;
 
 using System.Data.Entity;
-using System.Data.Entity.Infrastructure;
 using System.Web;
 
 using HtmlAgilityPack;

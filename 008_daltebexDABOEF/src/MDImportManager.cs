@@ -10,7 +10,6 @@ using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using wbDBContext = daltebex.DABOEF.wbDBEntities;
-using wbDBPropertyConfigEntry = daltebex.DABOEF.ClientPropertyConfigurationEntry;
 using daltebex.DABOX;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;

@@ -1,11 +1,6 @@
 using System;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Exceptions;
 using daltebex.DABOX;
-using daltebex.DABOX.Enumerations;
-using daltebex.DABOX.Imports;
-using daltebex.DABOX.MDExtensions;
-using daltebex.DABOX.Misc;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Misc;
 using daltebex.Shasta.Framework;

@@ -4,7 +4,6 @@ using System.Linq;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.Helpers.Misc;
-using daltebex.ORM.MD;
 
 namespace daltebex.DABOEF
 {

@@ -6,7 +6,6 @@ using NLog;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatCore.MailDatDBTypes;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;

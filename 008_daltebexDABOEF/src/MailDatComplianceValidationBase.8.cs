@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailSystem;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.CommonX.ProductManager;

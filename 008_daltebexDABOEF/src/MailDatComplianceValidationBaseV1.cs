@@ -6,8 +6,6 @@ using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
-using daltebex.Shasta.Framework.XSD.ISOIPSXSD;
-using daltebex.Shasta.Framework.XSD.MsgSchema;
 
 
 namespace daltebex.DABOEF

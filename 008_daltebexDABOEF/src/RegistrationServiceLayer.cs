@@ -5,7 +5,6 @@ using System.Text;
 using daltebex.CommonX.ProductManager;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Notifications;
-using daltebex.NotificationProvider;
 
 namespace daltebex.DABOEF
 {

@@ -259,7 +259,8 @@ namespace FenlaRel
         {
             _schedulerID = guid;
             GetConfigurationsXmlFilePathFromRegistry();
-            LoadConfigurationUISafe();
+            if (LoadConfigurationUISafe())
+                ReadConfiguration();
         }
 
         /// <summary>
@@ -337,12 +338,7 @@ namespace FenlaRel
             if (_configurationData.Parent == null)
                 _configurationsXmlDoc.Root.Add(_configurationData);
             SaveConfigurationToXmlFile();
-
-            using (var reader = _configurationData.CreateReader())
-            {
-                ConfigDataCurrent = (PluginConfiguration)new XmlSerializer(typeof(PluginConfiguration)).Deserialize(reader);
-            }
-            ConfigDataCurrent.Id = scheduleId;
+            ReadConfiguration();
             _sesAdapter = null;
 
             var notification = ConfigDataCurrent.NotificationData;
@@ -350,6 +346,18 @@ namespace FenlaRel
             sesEmailSender.SendOnFailure = notification.SendOnFailure;
             sesEmailSender.SendTo = notification.SendTo;
             sesEmailSender.Subject = string.IsNullOrEmpty(notification.MsgSubject) ? NotificationSubject : notification.MsgSubject;
+        }
+
+        /// <summary>
+        /// Reads the loaded configuration section of the schedule into ConfigDataCurrent.
+        /// </summary>
+        private void ReadConfiguration()
+        {
+            using (var reader = _configurationData.CreateReader())
+            {
+                ConfigDataCurrent = (PluginConfiguration)new XmlSerializer(typeof(PluginConfiguration)).Deserialize(reader);
+            }
+            ConfigDataCurrent.Id = _schedulerID;
         }
 
         private XElement SerializeConfiguration(PluginConfiguration configuration)

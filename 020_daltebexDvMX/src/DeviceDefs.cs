@@ -15,7 +15,8 @@ public enum DeviceDefs
 	SB_7010,
 	WT_7620_Serial,
 	WT_7623_Serial,
-	WT_7815_Serial
+	WT_7815_Serial,
+	Simulated
 }
 
 public enum DeviceManufacturers

@@ -25,6 +25,7 @@ public static class wbScaleFactory
 			case "WT76XX":		return new WT_7620_Serial();
 			case "WT7623":		return new WT_7623_Serial();
 			case "WT7815":		return new WT_7815_Serial();
+			case "SIM":			return new SimulatedScale();
 			default:			throw new ArgumentException( "Unknown scale: " + alias );
 		}
 	}

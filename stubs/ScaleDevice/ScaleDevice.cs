@@ -6,6 +6,10 @@
 //   NCI     Weigh-Tronix 7600 series: "W" CR -> LF weight unit CR LF status CR ETX
 //   ULTEGRA Fairbanks Ultegra: "W" [CR] -> STX weight unit status-letter CR
 //   7010    Salter Brecknell 7010: sends "ST|US,GS,weight unit" CR LF on its own every 200 ms
+//   SIM     no pseudo-terminal: the reading is kept in a file (PortName) as daltebex.DvMX's
+//           SimulatedScale reads it, "2.50 lb S" (S stable, M in motion), rewritten every 100 ms.
+//           Mono's SerialPort cannot open a pseudo-terminal on current Linux kernels (its DTR/RTS
+//           ioctls fail with ENOTTY), so under Mono the drivers are run against this mode.
 // "Z" (zero) takes the current weight as the new zero.
 using System;
 using System.Globalization;
@@ -46,6 +50,15 @@ namespace ScaleDevice
         public ScaleDevice(string protocol)
         {
             _protocol = protocol.ToUpperInvariant();
+            if (_protocol == "SIM")
+            {
+                _master = -1;
+                PortName = System.IO.Path.GetTempFileName();
+                WriteReadingFile();
+                _thread = new Thread(Run) { IsBackground = true };
+                _thread.Start();
+                return;
+            }
             _master = posix_openpt(O_RDWR | O_NOCTTY);
             if (_master < 0 || grantpt(_master) != 0 || unlockpt(_master) != 0)
                 throw new InvalidOperationException("No pseudo-terminal: errno " + Marshal.GetLastWin32Error());
@@ -64,6 +77,11 @@ namespace ScaleDevice
         {
             byte[] buffer = new byte[256];
             DateTime nextSend = DateTime.MinValue;
+            while (!_stopped && _master < 0)
+            {
+                WriteReadingFile();
+                Thread.Sleep(100);
+            }
             while (!_stopped)
             {
                 long n = (long)read(_master, buffer, (IntPtr)buffer.Length);
@@ -80,6 +98,14 @@ namespace ScaleDevice
                 else
                     Thread.Sleep(20);
             }
+        }
+
+        private void WriteReadingFile()
+        {
+            string temp = PortName + ".new";
+            System.IO.File.WriteAllText(temp, WeightText("0.00") + " " + Unit + " " + (InMotion ? "M" : "S"));
+            System.IO.File.Copy(temp, PortName, true);
+            System.IO.File.Delete(temp);
         }
 
         private void Answer()
@@ -118,7 +144,10 @@ namespace ScaleDevice
         {
             _stopped = true;
             _thread.Join(1000);
-            close(_master);
+            if (_master >= 0)
+                close(_master);
+            else
+                System.IO.File.Delete(PortName);
         }
 
         /// <summary>ScaleDevice.exe [protocol] [weight] [unit]: prints the port name and serves until Enter.</summary>

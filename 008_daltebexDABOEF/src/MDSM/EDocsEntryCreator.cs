@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using NLog;
 using daltebex.DABOX;
 using System.Data.Entity;
-using daltebex.DABOEF.wbDBModel;
-using wbMsgX = daltebex.wbMsgX.dbModelLcl;
 using daltebex.Helpers.Files;
 using System.Text.RegularExpressions;
 using daltebex.Shasta.Framework;

@@ -20,12 +20,6 @@ using daltebex.DABOEF.Helpers;
 
 using NLog;
 
-using daltebex.NotificationProvider;
-using daltebex.Shasta.BOL.ScanForm;
-using daltebex.Shasta.BOL.MailObjects;
-using daltebex.USPS.MDSM.Data;
-using wbJSONInterface.JSONClient;       // V6.15 for USPS Account Manager Service
-using wbJSONInterface.APIBO;            // V6.15 for USPS Account Manager Service
 using daltebex.DABOEF.MDSM;
 
 namespace daltebex.DABOEF.MDSM

@@ -10,15 +10,10 @@ using HtmlAgilityPack;
 
 using daltebex.CommonX;
 using daltebex.CommonX.Cryptography;
-using daltebex.DABOEF.WBAA;
-using daltebex.DABOEF.WBAA.Utility;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Notifications;
-using daltebex.Helpers.XmlDataProcessors.Edocs;
-using daltebex.NotificationProvider;
-using daltebex.Shasta.Framework.Edocs;
 
 using NLog;
 

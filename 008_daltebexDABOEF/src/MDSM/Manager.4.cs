@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Entity.Validation;
 using System.Data.Objects.DataClasses;
 using System.Diagnostics;
 using System.Globalization;
@@ -16,12 +15,9 @@ using System.Xml.Serialization;
 using daltebex.DABOEF.Helpers;
 using daltebex.DABOEF.Properties;
 using daltebex.Helpers.Misc;
-using MDSM;
-using Helpers.Mail;
-using Helpers.Notifications;
-using Helpers.Data;
+using daltebex.Helpers.Notifications;
+using daltebex.Helpers.Data;
 using daltebex.DABOX;
-using daltebex.StorageProvider;
 
 namespace daltebex.DABOEF.MDSM
 {

@@ -13,16 +13,10 @@ using daltebex.Helpers.Misc;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using daltebex.StorageProvider.Constants;
-using daltebex.StorageProvider.DataObjects;
 using daltebex.Helpers.Files;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using daltebex.Helpers.IPS;
 using System.Drawing.Imaging;
-using daltebex.wbMsgX.XSD.Schema;
-using sp = daltebex.StorageProvider.Constants;
-using daltebex.NotificationProvider.Constants;
 
 namespace daltebex.DABOEF.MDSM
 {

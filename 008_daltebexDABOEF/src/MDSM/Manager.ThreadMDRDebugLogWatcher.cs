@@ -3,12 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using NLog;
-using daltebex.DABOEF.MDSM.Common;
 using daltebex.Helpers.Misc;
 
 namespace daltebex.DABOEF.MDSM
 {
-    using Connection;
 
     public partial class Manager
     {

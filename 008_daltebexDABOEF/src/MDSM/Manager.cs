@@ -7,14 +7,9 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
-using daltebex.DABO.SchedulerService;
-using daltebex.DABO.MDS;
 using System.Diagnostics;
-using daltebex.eService;
 using NLog;
 using daltebex.Shasta.Framework;
-using QueueStorage;
-using daltebex.DABO.ExportService;
 
 namespace daltebex.DABOEF.MDSM
 {

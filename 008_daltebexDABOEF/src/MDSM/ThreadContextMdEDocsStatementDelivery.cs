@@ -11,7 +11,6 @@ using daltebex.Shasta.Framework;
 using daltebex.Shasta.Providers;
 using daltebex.Helpers.Misc;
 using System.IO;
-using NotificationEventType = daltebex.Shasta.Framework.NotificationEventType;
 
 namespace daltebex.DABOEF.MDSM
 {

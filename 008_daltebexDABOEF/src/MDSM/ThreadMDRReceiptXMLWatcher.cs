@@ -2,8 +2,6 @@ using HtmlAgilityPack;
 using NLog;
 using System.Collections.Generic;
 using System.Data.Common;
-using daltebex.BarCodeHelper;
-using daltebex.Data;
 using daltebex.DABOEF.Helpers;
 using daltebex.Helpers.Data;
 using System.Data;

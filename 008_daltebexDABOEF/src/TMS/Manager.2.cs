@@ -7,21 +7,12 @@ using NLog;
 using System.Xml.Linq;
 
 using daltebex.Shasta.Framework;
-using daltebex.SchemasXSD.IPS;
-using daltebex.DABO;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Notifications;
-using daltebex.DABO.TMS;
-using daltebex.DABOEF.TMSData;
-using System.Data.Entity.Validation;
-using maJu = daltebex.StorageProvider.Models;
-using daltebex.StorageProvider;
-using selroBex;
 using HtmlAgilityPack;
 using System.Web;
-using tallaRix;
 using System.Security.Policy;
 using System.IO.Compression;
 

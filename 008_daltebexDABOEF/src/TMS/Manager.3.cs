@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using daltebex.DABOX.TMS;
 using daltebex.Shasta.Framework;
 using System.Globalization;
 using System.IO;

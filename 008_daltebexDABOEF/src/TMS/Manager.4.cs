@@ -11,7 +11,6 @@ using daltebex.DABOEF.Helpers;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using daltebex.DABOEF.Helpers.Enums;
-using daltebex.StorageProvider;
 
 
 namespace daltebex.DABOEF.TMS

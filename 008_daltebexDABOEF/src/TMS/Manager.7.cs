@@ -16,13 +16,10 @@ using daltebex;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using daltebex.StorageProvider.Misc;
 using daltebex.Shasta.Framework;
 
 using Xml.Schema.Linq;
-using wbMsgX;
 
-using wbIPSXSD;
 
 
 namespace daltebex.DABOEF.TMS

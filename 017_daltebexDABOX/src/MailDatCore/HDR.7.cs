@@ -181,7 +181,7 @@ namespace daltebex.DABOX.MailDatCore
                 string targetMDVersion = GetMailDatVersion(targetVersionID);
 
                 // copy to a v12 file
-                if (targetVersionID <= Enumerations.MailDatVersionIDTypes.v12)
+                if (targetVersionID <= Enumerations.MailDatVersionIDTypes._2009_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1201From1202(targetMDVersion));
@@ -190,7 +190,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion0901From1101(targetMDVersion));
                 }
                 // copy to a v13 file 
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v13)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2011_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1201From1202(targetMDVersion));
@@ -198,60 +198,60 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1101From1102(targetMDVersion));
                 }
                 // copy to v14
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v14)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2011_2)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1201From1202(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1102From1201(targetMDVersion));
                 }
                 // copy to v15
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v15)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2012_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1201From1202(targetMDVersion));
                 }
                 // copy to v16 
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v16)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2012_2)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(targetMDVersion));
                 }
-                else if(targetVersionID == Enumerations.MailDatVersionIDTypes.v17)
+                else if(targetVersionID == Enumerations.MailDatVersionIDTypes._2013_1)
                 {
                     // This statement has no WHERE clause, so every row in the final table gets the
                     // version string. No columns are moved or reshaped for this target.
                     _listSqlCopyDataToDifferentMailDatVersion.Add("Update " + TableNameFinal + " Set IDEAllianceVersion = '13-1'");
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v18)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2014_1)
                 {
                     // Sets '14-1' on every row of the final table and changes no columns. Only the
                     // version label differs from the v17 branch.
                     _listSqlCopyDataToDifferentMailDatVersion.Add("Update " + TableNameFinal + " Set IDEAllianceVersion = '14-1'");
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v19)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2014_2)
                 {
                     // The upgrade chain starts here. Every later target repeats this same first
                     // step and then adds one more conversion per version.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v20)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2015_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v21)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2017_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1701From1501(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v22)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2017_2)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1701From1501(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1701(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v23)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2018_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
@@ -259,7 +259,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1701(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1702(targetMDVersion));
                 }                
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v24)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2019_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
@@ -268,7 +268,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1702(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1901From1801(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v25)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2021_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
@@ -278,7 +278,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1901From1801(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1901(targetMDVersion));
                 }
-                else if (targetVersionID == Enumerations.MailDatVersionIDTypes.v26)
+                else if (targetVersionID == Enumerations.MailDatVersionIDTypes._2022_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));
@@ -289,7 +289,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1901(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101(targetMDVersion));
                 }
-                else if (targetVersionID >= Enumerations.MailDatVersionIDTypes.v27)
+                else if (targetVersionID >= Enumerations.MailDatVersionIDTypes._2023_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301(targetMDVersion));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1402(targetMDVersion));

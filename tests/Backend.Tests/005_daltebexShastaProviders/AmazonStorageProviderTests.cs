@@ -39,6 +39,20 @@ namespace Backend.Tests.ShastaProvidersTests
         }
 
         [Fact]
+        public void ClientEncryptedBlobIsStoredUnreadableAndReadBack()
+        {
+            var provider = NewProvider();
+            var bucket = ShastaAws.Unique("secure-");
+
+            provider.PutPrivateBlockBlobClientEncypt(new MemoryStream(Encoding.UTF8.GetBytes("account 1234")), bucket, "k.txt", new NameValueCollection(), "text/plain");
+
+            using (var stored = new StreamReader(provider.GetBlobStream(bucket, "k.txt").BlobStream))
+                Assert.DoesNotContain("account 1234", stored.ReadToEnd());
+            using (var reader = new StreamReader(provider.GetBlobStreamClientEncrypt(bucket, "k.txt").BlobStream))
+                Assert.Equal("account 1234", reader.ReadToEnd());
+        }
+
+        [Fact]
         public void QueueMessageIsSentReceivedAndDeleted()
         {
             var provider = NewProvider();
@@ -52,6 +66,23 @@ namespace Backend.Tests.ShastaProvidersTests
             Assert.Equal(QueueMessageType.EDocsReady, message.MessageType);
             provider.DeleteMessage(queue, message);
             Assert.Equal(0, provider.GetQueueMessageCount(queue, true));
+        }
+
+        [Fact]
+        public void SimpleDBEntityIsAddedQueriedAndDeleted()
+        {
+            var provider = NewProvider();
+            var entry = (ILogEntry)provider.EntityFactory<ILogEntry>();
+            entry.Message = "job failed";
+            var logged = entry.Timestamp;
+
+            provider.AddEntity(entry);
+            var found = Assert.Single(provider.LogEntryQuery(l => l.RowKey == entry.RowKey));
+
+            Assert.Equal("job failed", found.Message);
+            Assert.Equal(logged, found.Timestamp.ToUniversalTime(), System.TimeSpan.FromMilliseconds(1));
+            provider.DeleteEntity(entry);
+            Assert.Empty(provider.LogEntryQuery(l => l.RowKey == entry.RowKey));
         }
 
         [Fact]

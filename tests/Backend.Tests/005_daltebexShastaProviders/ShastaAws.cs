@@ -15,6 +15,7 @@ namespace Backend.Tests.ShastaProvidersTests
             Environment.SetEnvironmentVariable("AWSSQSServiceURL", url);
             Environment.SetEnvironmentVariable("AWSDynamoDBServiceURL", url);
             Environment.SetEnvironmentVariable("AWSSESServiceURL", url);
+            Environment.SetEnvironmentVariable("SIMPLEDB_STANDIN_PATH", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "shasta-simpledb"));
         }
 
         public static string Unique(string prefix)
