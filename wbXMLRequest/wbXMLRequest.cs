@@ -343,6 +343,35 @@ namespace wbXMLRequest
         }
     }
 
+    public partial class AddressTypeEP : XTypedElement
+    {
+        public string CarrierFacility { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierFacility"), XsdTypes.String); } set { this.SetElement("CarrierFacility", value, XsdTypes.String); } }
+        public string City { get { return XTypedServices.ParseValue<string>(this.GetElement("City"), XsdTypes.String); } set { this.SetElement("City", value, XsdTypes.String); } }
+        public string CompanyName { get { return XTypedServices.ParseValue<string>(this.GetElement("CompanyName"), XsdTypes.String); } set { this.SetElement("CompanyName", value, XsdTypes.String); } }
+        public string CountryCode { get { return XTypedServices.ParseValue<string>(this.GetElement("CountryCode"), XsdTypes.String); } set { this.SetElement("CountryCode", value, XsdTypes.String); } }
+        public string EPAddressID { get { return XTypedServices.ParseValue<string>(this.GetElement("EPAddressID"), XsdTypes.String); } set { this.SetElement("EPAddressID", value, XsdTypes.String); } }
+        public string Email { get { return XTypedServices.ParseValue<string>(this.GetElement("Email"), XsdTypes.String); } set { this.SetElement("Email", value, XsdTypes.String); } }
+        public string FederalTaxID { get { return XTypedServices.ParseValue<string>(this.GetElement("FederalTaxID"), XsdTypes.String); } set { this.SetElement("FederalTaxID", value, XsdTypes.String); } }
+        public string FirstName { get { return XTypedServices.ParseValue<string>(this.GetElement("FirstName"), XsdTypes.String); } set { this.SetElement("FirstName", value, XsdTypes.String); } }
+        public string LastName { get { return XTypedServices.ParseValue<string>(this.GetElement("LastName"), XsdTypes.String); } set { this.SetElement("LastName", value, XsdTypes.String); } }
+        public string Line1 { get { return XTypedServices.ParseValue<string>(this.GetElement("Line1"), XsdTypes.String); } set { this.SetElement("Line1", value, XsdTypes.String); } }
+        public string Line2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Line2"), XsdTypes.String); } set { this.SetElement("Line2", value, XsdTypes.String); } }
+        public string MiddleName { get { return XTypedServices.ParseValue<string>(this.GetElement("MiddleName"), XsdTypes.String); } set { this.SetElement("MiddleName", value, XsdTypes.String); } }
+        public string Name { get { return XTypedServices.ParseValue<string>(this.GetElement("Name"), XsdTypes.String); } set { this.SetElement("Name", value, XsdTypes.String); } }
+        public string PhoneNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("PhoneNumber"), XsdTypes.String); } set { this.SetElement("PhoneNumber", value, XsdTypes.String); } }
+        public string PostalCode { get { return XTypedServices.ParseValue<string>(this.GetElement("PostalCode"), XsdTypes.String); } set { this.SetElement("PostalCode", value, XsdTypes.String); } }
+        public bool? Residential { get { return XTypedServices.ParseValue<bool?>(this.GetElement("Residential"), XsdTypes.Boolean); } set { this.SetElement("Residential", value, XsdTypes.Boolean); } }
+        public string Sms { get { return XTypedServices.ParseValue<string>(this.GetElement("Sms"), XsdTypes.String); } set { this.SetElement("Sms", value, XsdTypes.String); } }
+        public string State { get { return XTypedServices.ParseValue<string>(this.GetElement("State"), XsdTypes.String); } set { this.SetElement("State", value, XsdTypes.String); } }
+        public string StateTaxID { get { return XTypedServices.ParseValue<string>(this.GetElement("StateTaxID"), XsdTypes.String); } set { this.SetElement("StateTaxID", value, XsdTypes.String); } }
+        public VerificationsLocalType Verifications { get { return XTypedServices.ToXTypedElement<VerificationsLocalType>(this.GetElement("Verifications"), null); } set { this.SetElement("Verifications", value); } }
+
+        public partial class VerificationsLocalType : XTypedElement
+        {
+            public Verification Delivery { get { return XTypedServices.ToXTypedElement<Verification>(this.GetElement("Delivery"), null); } set { this.SetElement("Delivery", value); } }
+        }
+    }
+
     public partial class ArrayOfAddOnV4 : XTypedElement
     {
     }
@@ -421,15 +450,10 @@ namespace wbXMLRequest
     public partial class CreateManifestRequestType : XTypedElement
     {
         public string ImageFormat { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFormat"), XsdTypes.String); } set { this.SetElement("ImageFormat", value, XsdTypes.String); } }
-        public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+        public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
         public string RequestId { get { return XTypedServices.ParseValue<string>(this.GetElement("RequestId"), XsdTypes.String); } set { this.SetElement("RequestId", value, XsdTypes.String); } }
         public UspsManifestRequestLocalType UspsManifestRequest { get { return XTypedServices.ToXTypedElement<UspsManifestRequestLocalType>(this.GetElement("UspsManifestRequest"), null); } set { this.SetElement("UspsManifestRequest", value); } }
-
-        public partial class ImagePathLocalType : XTypedElement
-        {
-            public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-        }
 
         public partial class UspsManifestRequestLocalType : XTypedElement
         {
@@ -457,14 +481,9 @@ namespace wbXMLRequest
 
     public partial class CreateShipmentType : XTypedElement
     {
-        public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+        public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
         public PriceEPRequestType PriceRequest { get { return XTypedServices.ToXTypedElement<PriceEPRequestType>(this.GetElement("PriceRequest"), null); } set { this.SetElement("PriceRequest", value); } }
-
-        public partial class ImagePathLocalType : XTypedElement
-        {
-            public string OriginalString { get { return XTypedServices.ParseValue<string>(this.GetElement("OriginalString"), XsdTypes.String); } set { this.SetElement("OriginalString", value, XsdTypes.String); } }
-        }
 
         public partial class PriceRequestLocalType : XTypedElement
         {
@@ -1207,6 +1226,7 @@ namespace wbXMLRequest
         public partial class PSForm3600RpmLocalType : XTypedElement
         {
             public bool A { get { return XTypedServices.ParseValue<bool>(this.GetElement("A"), XsdTypes.Boolean); } set { this.SetElement("A", value, XsdTypes.Boolean); } }
+            public bool B { get { return XTypedServices.ParseValue<bool>(this.GetElement("B"), XsdTypes.Boolean); } set { this.SetElement("B", value, XsdTypes.Boolean); } }
             public bool C { get { return XTypedServices.ParseValue<bool>(this.GetElement("C"), XsdTypes.Boolean); } set { this.SetElement("C", value, XsdTypes.Boolean); } }
             public bool D { get { return XTypedServices.ParseValue<bool>(this.GetElement("D"), XsdTypes.Boolean); } set { this.SetElement("D", value, XsdTypes.Boolean); } }
             public bool E { get { return XTypedServices.ParseValue<bool>(this.GetElement("E"), XsdTypes.Boolean); } set { this.SetElement("E", value, XsdTypes.Boolean); } }
@@ -1901,13 +1921,14 @@ namespace wbXMLRequest
         public string DimensionsUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("DimensionsUnit"), XsdTypes.String); } set { this.SetElement("DimensionsUnit", value, XsdTypes.String); } }
         public FromAddressType FromAddress { get { return XTypedServices.ToXTypedElement<FromAddressType>(this.GetElement("FromAddress"), null); } set { this.SetElement("FromAddress", value); } }
         public string ImageFormat { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFormat"), XsdTypes.String); } set { this.SetElement("ImageFormat", value, XsdTypes.String); } }
-        public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+        public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
         public MetadataLocalType Metadata { get { return XTypedServices.ToXTypedElement<MetadataLocalType>(this.GetElement("Metadata"), null); } set { this.SetElement("Metadata", value); } }
         public string PostmarkDate { get { return XTypedServices.ParseValue<string>(this.GetElement("PostmarkDate"), XsdTypes.String); } set { this.SetElement("PostmarkDate", value, XsdTypes.String); } }
         public string RequestId { get { return XTypedServices.ParseValue<string>(this.GetElement("RequestId"), XsdTypes.String); } set { this.SetElement("RequestId", value, XsdTypes.String); } }
         public ToAddressType ToAddress { get { return XTypedServices.ToXTypedElement<ToAddressType>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
         public PriceRequestType.UspsPriceLocalType Usps { get { return XTypedServices.ToXTypedElement<PriceRequestType.UspsPriceLocalType>(this.GetElement("Usps"), null); } set { this.SetElement("Usps", value); } }
+        public double? Value { get { return XTypedServices.ParseValue<double?>(this.GetElement("Value"), XsdTypes.Double); } set { this.SetElement("Value", value, XsdTypes.Double); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
 
@@ -1932,12 +1953,6 @@ namespace wbXMLRequest
         {
             public string Height { get { return XTypedServices.ParseValue<string>(this.GetElement("Height"), XsdTypes.String); } set { this.SetElement("Height", value, XsdTypes.String); } }
             public string Width { get { return XTypedServices.ParseValue<string>(this.GetElement("Width"), XsdTypes.String); } set { this.SetElement("Width", value, XsdTypes.String); } }
-        }
-
-        public partial class ImagePathLocalType : XTypedElement
-        {
-            public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-            public string OriginalString { get { return XTypedServices.ParseValue<string>(this.GetElement("OriginalString"), XsdTypes.String); } set { this.SetElement("OriginalString", value, XsdTypes.String); } }
         }
 
         public partial class MetadataLocalType : XTypedElement
@@ -2212,10 +2227,10 @@ namespace wbXMLRequest
         public DeliveryDaysLocalType DeliveryDays { get { return XTypedServices.ToXTypedElement<DeliveryDaysLocalType>(this.GetElement("DeliveryDays"), null); } set { this.SetElement("DeliveryDays", value); } }
         public DimensionsType Dimensions { get { return XTypedServices.ToXTypedElement<DimensionsType>(this.GetElement("Dimensions"), null); } set { this.SetElement("Dimensions", value); } }
         public string DimensionsUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("DimensionsUnit"), XsdTypes.String); } set { this.SetElement("DimensionsUnit", value, XsdTypes.String); } }
-        public FromAddressType FromAddress { get { return XTypedServices.ToXTypedElement<FromAddressType>(this.GetElement("FromAddress"), null); } set { this.SetElement("FromAddress", value); } }
+        public AddressTypeEP FromAddress { get { return XTypedServices.ToXTypedElement<AddressTypeEP>(this.GetElement("FromAddress"), null); } set { this.SetElement("FromAddress", value); } }
         public string NonDeliveryOption { get { return XTypedServices.ParseValue<string>(this.GetElement("NonDeliveryOption"), XsdTypes.String); } set { this.SetElement("NonDeliveryOption", value, XsdTypes.String); } }
         public string PostmarkDate { get { return XTypedServices.ParseValue<string>(this.GetElement("PostmarkDate"), XsdTypes.String); } set { this.SetElement("PostmarkDate", value, XsdTypes.String); } }
-        public ToAddressType ToAddress { get { return XTypedServices.ToXTypedElement<ToAddressType>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
+        public AddressTypeEP ToAddress { get { return XTypedServices.ToXTypedElement<AddressTypeEP>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
         public UspsPriceLocalType UspsPrice { get { return XTypedServices.ToXTypedElement<UspsPriceLocalType>(this.GetElement("UspsPrice"), null); } set { this.SetElement("UspsPrice", value); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
@@ -2279,6 +2294,7 @@ namespace wbXMLRequest
         public string RequestId { get { return XTypedServices.ParseValue<string>(this.GetElement("RequestId"), XsdTypes.String); } set { this.SetElement("RequestId", value, XsdTypes.String); } }
         public ToAddressType ToAddress { get { return XTypedServices.ToXTypedElement<ToAddressType>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
         public UspsPriceLocalType UspsPrice { get { return XTypedServices.ToXTypedElement<UspsPriceLocalType>(this.GetElement("UspsPrice"), null); } set { this.SetElement("UspsPrice", value); } }
+        public double? Value { get { return XTypedServices.ParseValue<double?>(this.GetElement("Value"), XsdTypes.Double); } set { this.SetElement("Value", value, XsdTypes.Double); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
 
@@ -2407,6 +2423,7 @@ namespace wbXMLRequest
         public string Carrier { get { return XTypedServices.ParseValue<string>(this.GetElement("Carrier"), XsdTypes.String); } set { this.SetElement("Carrier", value, XsdTypes.String); } }
         public string CarrierAccountID { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierAccountID"), XsdTypes.String); } set { this.SetElement("CarrierAccountID", value, XsdTypes.String); } }
         public string Mode { get { return XTypedServices.ParseValue<string>(this.GetElement("Mode"), XsdTypes.String); } set { this.SetElement("Mode", value, XsdTypes.String); } }
+        public double Rate { get { return XTypedServices.ParseValue<double>(this.GetElement("Rate"), XsdTypes.Double); } set { this.SetElement("Rate", value, XsdTypes.Double); } }
         public string RateID { get { return XTypedServices.ParseValue<string>(this.GetElement("RateID"), XsdTypes.String); } set { this.SetElement("RateID", value, XsdTypes.String); } }
         public string Service { get { return XTypedServices.ParseValue<string>(this.GetElement("Service"), XsdTypes.String); } set { this.SetElement("Service", value, XsdTypes.String); } }
         public string ShipmentID { get { return XTypedServices.ParseValue<string>(this.GetElement("ShipmentID"), XsdTypes.String); } set { this.SetElement("ShipmentID", value, XsdTypes.String); } }
@@ -2414,6 +2431,7 @@ namespace wbXMLRequest
         public string currency { get { return XTypedServices.ParseValue<string>(this.GetElement("currency"), XsdTypes.String); } set { this.SetElement("currency", value, XsdTypes.String); } }
         public string delivery_date { get { return XTypedServices.ParseValue<string>(this.GetElement("delivery_date"), XsdTypes.String); } set { this.SetElement("delivery_date", value, XsdTypes.String); } }
         public bool? delivery_date_guaranteed { get { return XTypedServices.ParseValue<bool?>(this.GetElement("delivery_date_guaranteed"), XsdTypes.Boolean); } set { this.SetElement("delivery_date_guaranteed", value, XsdTypes.Boolean); } }
+        public int delivery_days { get { return XTypedServices.ParseValue<int>(this.GetElement("delivery_days"), XsdTypes.Int); } set { this.SetElement("delivery_days", value, XsdTypes.Int); } }
         public int? est_delivery_days { get { return XTypedServices.ParseValue<int?>(this.GetElement("est_delivery_days"), XsdTypes.Int); } set { this.SetElement("est_delivery_days", value, XsdTypes.Int); } }
         public string list_currency { get { return XTypedServices.ParseValue<string>(this.GetElement("list_currency"), XsdTypes.String); } set { this.SetElement("list_currency", value, XsdTypes.String); } }
         public string list_rate { get { return XTypedServices.ParseValue<string>(this.GetElement("list_rate"), XsdTypes.String); } set { this.SetElement("list_rate", value, XsdTypes.String); } }
@@ -2477,15 +2495,10 @@ namespace wbXMLRequest
 
     public partial class ShipmentLabelType : XTypedElement
     {
-        public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+        public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
         public string RateID { get { return XTypedServices.ParseValue<string>(this.GetElement("RateID"), XsdTypes.String); } set { this.SetElement("RateID", value, XsdTypes.String); } }
         public string ShipmentID { get { return XTypedServices.ParseValue<string>(this.GetElement("ShipmentID"), XsdTypes.String); } set { this.SetElement("ShipmentID", value, XsdTypes.String); } }
-
-        public partial class ImagePathLocalType : XTypedElement
-        {
-            public string OriginalString { get { return XTypedServices.ParseValue<string>(this.GetElement("OriginalString"), XsdTypes.String); } set { this.SetElement("OriginalString", value, XsdTypes.String); } }
-        }
     }
 
     public partial class ShipmentResponseType : XTypedElement
@@ -2547,10 +2560,10 @@ namespace wbXMLRequest
 
     public partial class SimpleEstimateResponseType : XTypedElement
     {
-        public string Committed { get { return XTypedServices.ParseValue<string>(this.GetElement("Committed"), XsdTypes.String); } set { this.SetElement("Committed", value, XsdTypes.String); } }
+        public bool Committed { get { return XTypedServices.ParseValue<bool>(this.GetElement("Committed"), XsdTypes.Boolean); } set { this.SetElement("Committed", value, XsdTypes.Boolean); } }
         public string PrequoteId { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteId"), XsdTypes.String); } set { this.SetElement("PrequoteId", value, XsdTypes.String); } }
         public ShipmentsLocalType Shipments { get { return XTypedServices.ToXTypedElement<ShipmentsLocalType>(this.GetElement("Shipments"), null); } set { this.SetElement("Shipments", value); } }
-        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+        public double Total { get { return XTypedServices.ParseValue<double>(this.GetElement("Total"), XsdTypes.Double); } set { this.SetElement("Total", value, XsdTypes.Double); } }
 
         public partial class ShipmentsLocalType : XTypedElement
         {
@@ -2560,10 +2573,10 @@ namespace wbXMLRequest
 
     public partial class SimpleEstimateType : XTypedElement
     {
-        public string Committed { get { return XTypedServices.ParseValue<string>(this.GetElement("Committed"), XsdTypes.String); } set { this.SetElement("Committed", value, XsdTypes.String); } }
+        public bool Committed { get { return XTypedServices.ParseValue<bool>(this.GetElement("Committed"), XsdTypes.Boolean); } set { this.SetElement("Committed", value, XsdTypes.Boolean); } }
         public string PrequoteId { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteId"), XsdTypes.String); } set { this.SetElement("PrequoteId", value, XsdTypes.String); } }
         public ShipmentsLocalType Shipments { get { return XTypedServices.ToXTypedElement<ShipmentsLocalType>(this.GetElement("Shipments"), null); } set { this.SetElement("Shipments", value); } }
-        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+        public double Total { get { return XTypedServices.ParseValue<double>(this.GetElement("Total"), XsdTypes.Double); } set { this.SetElement("Total", value, XsdTypes.Double); } }
 
         public partial class ShipmentsLocalType : XTypedElement
         {
@@ -2710,16 +2723,11 @@ namespace wbXMLRequest
         public DimensionsType Dimensions { get { return XTypedServices.ToXTypedElement<DimensionsType>(this.GetElement("Dimensions"), null); } set { this.SetElement("Dimensions", value); } }
         public string DimensionsUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("DimensionsUnit"), XsdTypes.String); } set { this.SetElement("DimensionsUnit", value, XsdTypes.String); } }
         public string ImageFormat { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFormat"), XsdTypes.String); } set { this.SetElement("ImageFormat", value, XsdTypes.String); } }
-        public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+        public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public string PostmarkDate { get { return XTypedServices.ParseValue<string>(this.GetElement("PostmarkDate"), XsdTypes.String); } set { this.SetElement("PostmarkDate", value, XsdTypes.String); } }
         public string TrackingNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingNumber"), XsdTypes.String); } set { this.SetElement("TrackingNumber", value, XsdTypes.String); } }
         public decimal? Weight { get { return XTypedServices.ParseValue<decimal?>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
-
-        public partial class ImagePathLocalType : XTypedElement
-        {
-            public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-        }
     }
 
     public partial class UpdatePackageResponseType : XTypedElement
@@ -2738,6 +2746,7 @@ namespace wbXMLRequest
         public ToAddressType ToAddress { get { return XTypedServices.ToXTypedElement<ToAddressType>(this.GetElement("ToAddress"), null); } set { this.SetElement("ToAddress", value); } }
         public double TotalAmount { get { return XTypedServices.ParseValue<double>(this.GetElement("TotalAmount"), XsdTypes.Double); } set { this.SetElement("TotalAmount", value, XsdTypes.Double); } }
         public UspsResponseType UspsResponse { get { return XTypedServices.ToXTypedElement<UspsResponseType>(this.GetElement("UspsResponse"), null); } set { this.SetElement("UspsResponse", value); } }
+        public double Value { get { return XTypedServices.ParseValue<double>(this.GetElement("Value"), XsdTypes.Double); } set { this.SetElement("Value", value, XsdTypes.Double); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
 
@@ -2844,6 +2853,7 @@ namespace wbXMLRequest
         public string MailClass { get { return XTypedServices.ParseValue<string>(this.GetElement("MailClass"), XsdTypes.String); } set { this.SetElement("MailClass", value, XsdTypes.String); } }
         public string RequestId { get { return XTypedServices.ParseValue<string>(this.GetElement("RequestId"), XsdTypes.String); } set { this.SetElement("RequestId", value, XsdTypes.String); } }
         public ServicesLocalType Services { get { return XTypedServices.ToXTypedElement<ServicesLocalType>(this.GetElement("Services"), null); } set { this.SetElement("Services", value); } }
+        public int Value { get { return XTypedServices.ParseValue<int>(this.GetElement("Value"), XsdTypes.Int); } set { this.SetElement("Value", value, XsdTypes.Int); } }
         public bool WaiveSignature { get { return XTypedServices.ParseValue<bool>(this.GetElement("WaiveSignature"), XsdTypes.Boolean); } set { this.SetElement("WaiveSignature", value, XsdTypes.Boolean); } }
 
         public partial class ServicesLocalType : XTypedElement
@@ -2865,6 +2875,8 @@ namespace wbXMLRequest
 
     public partial class Verification : XTypedElement
     {
+        public DetailsLocalType Details { get { return XTypedServices.ToXTypedElement<DetailsLocalType>(this.GetElement("Details"), null); } set { this.SetElement("Details", value); } }
+        public ErrorsLocalType Errors { get { return XTypedServices.ToXTypedElement<ErrorsLocalType>(this.GetElement("Errors"), null); } set { this.SetElement("Errors", value); } }
         public bool Success { get { return XTypedServices.ParseValue<bool>(this.GetElement("Success"), XsdTypes.Boolean); } set { this.SetElement("Success", value, XsdTypes.Boolean); } }
 
         public partial class DetailsLocalType : XTypedElement
@@ -2876,6 +2888,7 @@ namespace wbXMLRequest
 
         public partial class ErrorsLocalType : XTypedElement
         {
+            public IList<FieldErrorType> Error { get { return new XTypedList<FieldErrorType>(this, null, "Error"); } set { XTypedList<FieldErrorType>.Initialize(this, null, value, "Error"); } }
         }
     }
 
@@ -2893,7 +2906,6 @@ namespace wbXMLRequest
     {
         public static wbNPS Parse(string xml) { return new wbNPS { Untyped = XElement.Parse(xml) }; }
         public static wbNPS Load(string xmlFile) { return new wbNPS { Untyped = XElement.Load(xmlFile) }; }
-        public static wbNPS Load(System.IO.TextReader reader) { return new wbNPS { Untyped = XElement.Load(reader) }; }
         public AddressValidationLocalType AddressValidation { get { return XTypedServices.ToXTypedElement<AddressValidationLocalType>(this.GetElement("AddressValidation"), null); } set { this.SetElement("AddressValidation", value); } }
         public BarcodeBatchLocalType BarcodeBatch { get { return XTypedServices.ToXTypedElement<BarcodeBatchLocalType>(this.GetElement("BarcodeBatch"), null); } set { this.SetElement("BarcodeBatch", value); } }
         public BarcodesLocalType Barcodes { get { return XTypedServices.ToXTypedElement<BarcodesLocalType>(this.GetElement("Barcodes"), null); } set { this.SetElement("Barcodes", value); } }
@@ -2932,6 +2944,7 @@ namespace wbXMLRequest
         public MSIFreightTableLocalType MSIFreightTable { get { return XTypedServices.ToXTypedElement<MSIFreightTableLocalType>(this.GetElement("MSIFreightTable"), null); } set { this.SetElement("MSIFreightTable", value); } }
         public MSSQLLocalType MSSQL { get { return XTypedServices.ToXTypedElement<MSSQLLocalType>(this.GetElement("MSSQL"), null); } set { this.SetElement("MSSQL", value); } }
         public MSSQLSpaceCheckLocalType MSSQLSpaceCheck { get { return XTypedServices.ToXTypedElement<MSSQLSpaceCheckLocalType>(this.GetElement("MSSQLSpaceCheck"), null); } set { this.SetElement("MSSQLSpaceCheck", value); } }
+        public MailOwnerApiLocalType MailOwnerApi { get { return XTypedServices.ToXTypedElement<MailOwnerApiLocalType>(this.GetElement("MailOwnerApi"), null); } set { this.SetElement("MailOwnerApi", value); } }
         public MailXmlLocalType MailXml { get { return XTypedServices.ToXTypedElement<MailXmlLocalType>(this.GetElement("MailXml"), null); } set { this.SetElement("MailXml", value); } }
         public MailXml_IDLocalType MailXml_ID { get { return XTypedServices.ToXTypedElement<MailXml_IDLocalType>(this.GetElement("MailXml_ID"), null); } set { this.SetElement("MailXml_ID", value); } }
         public MidCridAPILocalType MidCridAPI { get { return XTypedServices.ToXTypedElement<MidCridAPILocalType>(this.GetElement("MidCridAPI"), null); } set { this.SetElement("MidCridAPI", value); } }
@@ -3063,7 +3076,7 @@ namespace wbXMLRequest
 
             public partial class DeleteLogsResponseLocalType : XTypedElement
             {
-                public string DeletedRecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletedRecordsCount"), XsdTypes.String); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.String); } }
+                public int DeletedRecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeletedRecordsCount"), XsdTypes.Int); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.Int); } }
             }
 
             public partial class InsertLogsRequestLocalType : XTypedElement
@@ -3073,7 +3086,7 @@ namespace wbXMLRequest
 
             public partial class InsertLogsResponseLocalType : XTypedElement
             {
-                public string InsertedCount { get { return XTypedServices.ParseValue<string>(this.GetElement("InsertedCount"), XsdTypes.String); } set { this.SetElement("InsertedCount", value, XsdTypes.String); } }
+                public int InsertedCount { get { return XTypedServices.ParseValue<int>(this.GetElement("InsertedCount"), XsdTypes.Int); } set { this.SetElement("InsertedCount", value, XsdTypes.Int); } }
             }
         }
 
@@ -3952,19 +3965,9 @@ namespace wbXMLRequest
             {
                 public string ApiKey { get { return XTypedServices.ParseValue<string>(this.GetElement("ApiKey"), XsdTypes.String); } set { this.SetElement("ApiKey", value, XsdTypes.String); } }
                 public string EndPoint { get { return XTypedServices.ParseValue<string>(this.GetElement("EndPoint"), XsdTypes.String); } set { this.SetElement("EndPoint", value, XsdTypes.String); } }
-                public JsonRequestFileFullNameLocalType JsonRequestFileFullName { get { return XTypedServices.ToXTypedElement<JsonRequestFileFullNameLocalType>(this.GetElement("JsonRequestFileFullName"), null); } set { this.SetElement("JsonRequestFileFullName", value); } }
-                public JsonResponseFileFullNameLocalType JsonResponseFileFullName { get { return XTypedServices.ToXTypedElement<JsonResponseFileFullNameLocalType>(this.GetElement("JsonResponseFileFullName"), null); } set { this.SetElement("JsonResponseFileFullName", value); } }
+                public System.Uri JsonRequestFileFullName { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("JsonRequestFileFullName"), XsdTypes.AnyUri); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.AnyUri); } }
+                public System.Uri JsonResponseFileFullName { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("JsonResponseFileFullName"), XsdTypes.AnyUri); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.AnyUri); } }
                 public SimpleEstimateRequestType SimpleEstimate { get { return XTypedServices.ToXTypedElement<SimpleEstimateRequestType>(this.GetElement("SimpleEstimate"), null); } set { this.SetElement("SimpleEstimate", value); } }
-
-                public partial class JsonRequestFileFullNameLocalType : XTypedElement
-                {
-                    public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-                }
-
-                public partial class JsonResponseFileFullNameLocalType : XTypedElement
-                {
-                    public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-                }
             }
 
             public partial class SimpleEstimateResponseLocalType : XTypedElement
@@ -4078,8 +4081,8 @@ namespace wbXMLRequest
                 public CreateManifestRequestType CreateManifestRequest { get { return XTypedServices.ToXTypedElement<CreateManifestRequestType>(this.GetElement("CreateManifestRequest"), null); } set { this.SetElement("CreateManifestRequest", value); } }
                 public string EndPoint { get { return XTypedServices.ParseValue<string>(this.GetElement("EndPoint"), XsdTypes.String); } set { this.SetElement("EndPoint", value, XsdTypes.String); } }
                 public GetLabelRequestLocalType GetLabelRequest { get { return XTypedServices.ToXTypedElement<GetLabelRequestLocalType>(this.GetElement("GetLabelRequest"), null); } set { this.SetElement("GetLabelRequest", value); } }
-                public JsonRequestFileFullNameLocalType JsonRequestFileFullName { get { return XTypedServices.ToXTypedElement<JsonRequestFileFullNameLocalType>(this.GetElement("JsonRequestFileFullName"), null); } set { this.SetElement("JsonRequestFileFullName", value); } }
-                public JsonResponseFileFullNameLocalType JsonResponseFileFullName { get { return XTypedServices.ToXTypedElement<JsonResponseFileFullNameLocalType>(this.GetElement("JsonResponseFileFullName"), null); } set { this.SetElement("JsonResponseFileFullName", value); } }
+                public System.Uri JsonRequestFileFullName { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("JsonRequestFileFullName"), XsdTypes.AnyUri); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.AnyUri); } }
+                public System.Uri JsonResponseFileFullName { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("JsonResponseFileFullName"), XsdTypes.AnyUri); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.AnyUri); } }
                 public LabelRequestType LabelRequest { get { return XTypedServices.ToXTypedElement<LabelRequestType>(this.GetElement("LabelRequest"), null); } set { this.SetElement("LabelRequest", value); } }
                 public string Password { get { return XTypedServices.ParseValue<string>(this.GetElement("Password"), XsdTypes.String); } set { this.SetElement("Password", value, XsdTypes.String); } }
                 public PriceRequestType PriceRequest { get { return XTypedServices.ToXTypedElement<PriceRequestType>(this.GetElement("PriceRequest"), null); } set { this.SetElement("PriceRequest", value); } }
@@ -4091,23 +4094,8 @@ namespace wbXMLRequest
                 public partial class GetLabelRequestLocalType : XTypedElement
                 {
                     public string ImageFormat { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFormat"), XsdTypes.String); } set { this.SetElement("ImageFormat", value, XsdTypes.String); } }
-                    public ImagePathLocalType ImagePath { get { return XTypedServices.ToXTypedElement<ImagePathLocalType>(this.GetElement("ImagePath"), null); } set { this.SetElement("ImagePath", value); } }
+                    public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
                     public string TrackingNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingNumber"), XsdTypes.String); } set { this.SetElement("TrackingNumber", value, XsdTypes.String); } }
-
-                    public partial class ImagePathLocalType : XTypedElement
-                    {
-                        public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-                    }
-                }
-
-                public partial class JsonRequestFileFullNameLocalType : XTypedElement
-                {
-                    public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
-                }
-
-                public partial class JsonResponseFileFullNameLocalType : XTypedElement
-                {
-                    public string LocalPath { get { return XTypedServices.ParseValue<string>(this.GetElement("LocalPath"), XsdTypes.String); } set { this.SetElement("LocalPath", value, XsdTypes.String); } }
                 }
 
                 public partial class VoidLabelRequestLocalType : XTypedElement

@@ -169,12 +169,14 @@ namespace daltebex.Shasta.Framework
         public string Service { get; set; }
         public string Version { get; set; }
         public string Converter { get; set; }
-        public string TransactionKey { get; set; }
+        public Guid TransactionKey { get; set; }
         public long FileSize { get; set; }
         public bool FullSet { get; set; }
         public DateTime UTCDate { get; set; }
         public bool DataAvailable { get; set; }
         public DownloadServiceFile S3File { get; set; }
+        public bool ConverterAvailable { get; set; }
+        public DownloadServiceFile ConverterFile { get; set; }
     }
 
     public class DownloadServiceFile

@@ -1781,7 +1781,7 @@ namespace daltebex.Shasta.Framework
 
         public static string RalnelorApiHost()
         {
-            return currentEnvironment.WbiApiHost();
+            return MiscSettings.Get("RalnelorApiHost", currentEnvironment.WbiApiHost());
         }
 
         public static string RalnelorApiAccessID()

@@ -13,6 +13,7 @@ using wbXMLRequest;
 
 using static wbXMLRequest.wbNPS;
 using daltebex.Shasta.Framework;
+using LogLevel = NLog.LogLevel;
 
 namespace daltebex.DABOEF
 {

@@ -7,7 +7,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="AWAMFMRuleOperand")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="AWAMFMRuleOperand")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class AWAMFMRuleOperand : global::System.Data.Objects.DataClasses.EntityObject
@@ -216,7 +216,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule")]
         public global::daltebex.DABOEF.AWAMFMRule AWAMFMRule
         {
             get
@@ -224,14 +224,14 @@ namespace daltebex.DABOEF
                 // The association and role names are matched as strings against the model at run
                 // time. A misspelling fails only when this line runs, not at compile time. Value
                 // is null when no related rule is attached or loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("torlaRex.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("wbDBModel.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule").Value;
             }
             // Assigning null here does remove the link, unlike the null check on
             // AWAMFMRuleOperand. Assigning another rule moves this operand to it, and the
             // framework updates the other end.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("torlaRex.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("wbDBModel.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule").Value = value;
             }
         }
         /// <summary>
@@ -246,7 +246,7 @@ namespace daltebex.DABOEF
                 // This returns the EntityReference object, not the rule. Use it to test IsLoaded
                 // or to call Load, or to reach the key of the related rule without the rule being
                 // loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("torlaRex.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("wbDBModel.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule");
             }
             set
             {
@@ -255,7 +255,7 @@ namespace daltebex.DABOEF
                 // takes a reference object that is not yet owned by another entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("torlaRex.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRule>("wbDBModel.FK_AWAMFMRuleOperand_AWAMFMRule", "AWAMFMRule", value);
                 }
             }
         }
@@ -266,7 +266,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1")]
         public global::System.Data.Objects.DataClasses.EntityCollection<global::daltebex.DABOEF.AWAMFMRuleOperand> AWAMFMRuleOperand1
         {
             get
@@ -277,7 +277,7 @@ namespace daltebex.DABOEF
                 // graph can contain cycles. The class-level DataContract IsReference=true setting
                 // lets the serializer write each operand once and refer back to it, instead of
                 // recursing.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1");
             }
             set
             {
@@ -286,7 +286,7 @@ namespace daltebex.DABOEF
                 // other entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand1", value);
                 }
             }
         }
@@ -297,7 +297,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand")]
         public global::daltebex.DABOEF.AWAMFMRuleOperand AWAMFMRuleOperand2
         {
             get
@@ -307,11 +307,11 @@ namespace daltebex.DABOEF
                 // reference and the AWAMFMRuleOperand1 collection are the two ends of one
                 // self-referencing association. If a.AWAMFMRuleOperand2 = b, the framework puts a
                 // into b.AWAMFMRuleOperand1 within the same graph.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand").Value = value;
             }
         }
         /// <summary>
@@ -323,7 +323,7 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand");
             }
             set
             {
@@ -331,7 +331,7 @@ namespace daltebex.DABOEF
                 // set AWAMFMRuleOperand2 to null.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg1", "AWAMFMRuleOperand", value);
                 }
             }
         }
@@ -342,7 +342,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1")]
         public global::System.Data.Objects.DataClasses.EntityCollection<global::daltebex.DABOEF.AWAMFMRuleOperand> AWAMFMRuleOperand11
         {
             get
@@ -352,13 +352,13 @@ namespace daltebex.DABOEF
                 // (reference). The two associations are independent: one operand can hold a
                 // different partner in each, and a change through one pair never shows up in the
                 // other.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand1", value);
                 }
             }
         }
@@ -369,7 +369,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand")]
         public global::daltebex.DABOEF.AWAMFMRuleOperand AWAMFMRuleOperand3
         {
             get
@@ -377,11 +377,11 @@ namespace daltebex.DABOEF
                 // The role string is again "AWAMFMRuleOperand", while the property is numbered 3.
                 // If a.AWAMFMRuleOperand3 = c, then c.AWAMFMRuleOperand11 contains a, and
                 // a.AWAMFMRuleOperand2 is not affected.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand").Value = value;
             }
         }
         /// <summary>
@@ -393,13 +393,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("torlaRex.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::daltebex.DABOEF.AWAMFMRuleOperand>("wbDBModel.FK_AWAMFMRuleOperandId_AWAMFMRuleOperandArg2", "AWAMFMRuleOperand", value);
                 }
             }
         }
@@ -411,7 +411,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="Country")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="Country")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class Country : global::System.Data.Objects.DataClasses.EntityObject
@@ -777,7 +777,7 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Phone_Country", "Phone")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Phone_Country", "Phone")]
         public global::System.Data.Objects.DataClasses.EntityCollection<global::daltebex.DABOEF.Phone> Phone
         {
             get
@@ -785,7 +785,7 @@ namespace daltebex.DABOEF
                 // These are the phones linked through FK_Phone_Country. Adding a Phone here also
                 // sets that phone's end of the association. Removing it detaches the link, not the
                 // Phone.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.Phone>("torlaRex.FK_Phone_Country", "Phone");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::daltebex.DABOEF.Phone>("wbDBModel.FK_Phone_Country", "Phone");
             }
             set
             {
@@ -793,7 +793,7 @@ namespace daltebex.DABOEF
                 // null; use Clear.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.Phone>("torlaRex.FK_Phone_Country", "Phone", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::daltebex.DABOEF.Phone>("wbDBModel.FK_Phone_Country", "Phone", value);
                 }
             }
         }
@@ -805,7 +805,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="DBVH")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="DBVH")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class DBVH : global::System.Data.Objects.DataClasses.EntityObject
@@ -1099,7 +1099,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="DSCityZip")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="DSCityZip")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public partial class DSCityZip : global::System.Data.Objects.DataClasses.EntityObject

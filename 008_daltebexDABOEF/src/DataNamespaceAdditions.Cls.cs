@@ -19,7 +19,7 @@ namespace daltebex.DABOEF
     /// same XTable instance without looping.
     /// </summary>
     [Serializable]
-    [EdmEntityType(NamespaceName = "torlaRex", Name = "XTable")]
+    [EdmEntityType(NamespaceName = "wbDBModel", Name = "XTable")]
     [DataContract(IsReference = true)]
     public class XTable : EntityObject
     {
@@ -313,14 +313,14 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_MDComplianceField_XTable_MDFileName", "MDComplianceField")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_MDComplianceField_XTable_MDFileName", "MDComplianceField")]
         public EntityCollection<MDComplianceField> MDComplianceField
         {
             get
             {
                 // The relationship name and role string must match the model exactly. A mismatch
                 // fails at run time, not at compile time.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceField>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "MDComplianceField");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceField>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "MDComplianceField");
             }
             set
             {
@@ -330,7 +330,7 @@ namespace daltebex.DABOEF
                 // holds for every navigation setter below.
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceField>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "MDComplianceField", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceField>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "MDComplianceField", value);
                 }
             }
         }
@@ -342,18 +342,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule")]
         public EntityCollection<MDComplianceRule> MDComplianceRule
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRule>("torlaRex.FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRule>("wbDBModel.FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRule>("torlaRex.FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRule>("wbDBModel.FK_MDComplianceRule_XTable_MDComplianceLevel", "MDComplianceRule", value);
                 }
             }
         }
@@ -361,18 +361,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_EMail_XTable", "EMail")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_EMail_XTable", "EMail")]
         public EntityCollection<EMail> EMail
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EMail>("torlaRex.FK_EMail_XTable", "EMail");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EMail>("wbDBModel.FK_EMail_XTable", "EMail");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EMail>("torlaRex.FK_EMail_XTable", "EMail", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EMail>("wbDBModel.FK_EMail_XTable", "EMail", value);
                 }
             }
         }
@@ -380,18 +380,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_NamesCat_XTable", "NamesCat")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_NamesCat_XTable", "NamesCat")]
         public EntityCollection<NamesCat> NamesCat
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<NamesCat>("torlaRex.FK_NamesCat_XTable", "NamesCat");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<NamesCat>("wbDBModel.FK_NamesCat_XTable", "NamesCat");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<NamesCat>("torlaRex.FK_NamesCat_XTable", "NamesCat", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<NamesCat>("wbDBModel.FK_NamesCat_XTable", "NamesCat", value);
                 }
             }
         }
@@ -399,18 +399,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Phone_XTable", "Phone")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Phone_XTable", "Phone")]
         public EntityCollection<Phone> Phone
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Phone>("torlaRex.FK_Phone_XTable", "Phone");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Phone>("wbDBModel.FK_Phone_XTable", "Phone");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Phone>("torlaRex.FK_Phone_XTable", "Phone", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Phone>("wbDBModel.FK_Phone_XTable", "Phone", value);
                 }
             }
         }
@@ -422,18 +422,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Address_XTable_AddressType", "Address")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Address_XTable_AddressType", "Address")]
         public EntityCollection<Address> Addresses
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Address>("torlaRex.FK_Address_XTable_AddressType", "Address");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Address>("wbDBModel.FK_Address_XTable_AddressType", "Address");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Address>("torlaRex.FK_Address_XTable_AddressType", "Address", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Address>("wbDBModel.FK_Address_XTable_AddressType", "Address", value);
                 }
             }
         }
@@ -447,18 +447,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Names_XTable_Prefix", "Name")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Names_XTable_Prefix", "Name")]
         public EntityCollection<Names> Names
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("torlaRex.FK_Names_XTable_Prefix", "Name");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Prefix", "Name");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("torlaRex.FK_Names_XTable_Prefix", "Name", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Prefix", "Name", value);
                 }
             }
         }
@@ -469,18 +469,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Names_XTable_Suffix", "Name")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Names_XTable_Suffix", "Name")]
         public EntityCollection<Names> Names1
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("torlaRex.FK_Names_XTable_Suffix", "Name");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Suffix", "Name");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("torlaRex.FK_Names_XTable_Suffix", "Name", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Suffix", "Name", value);
                 }
             }
         }
@@ -491,18 +491,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Names_XTable_Title", "Name")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Names_XTable_Title", "Name")]
         public EntityCollection<Names> Names2
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("torlaRex.FK_Names_XTable_Title", "Name");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Title", "Name");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("torlaRex.FK_Names_XTable_Title", "Name", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("wbDBModel.FK_Names_XTable_Title", "Name", value);
                 }
             }
         }
@@ -514,18 +514,18 @@ namespace daltebex.DABOEF
         [XmlIgnore]
         [SoapIgnore]
         [DataMember]
-        [EdmRelationshipNavigationProperty("torlaRex", "FK_Names_XTable_NameCodeType", "Name")]
+        [EdmRelationshipNavigationProperty("wbDBModel", "FK_Names_XTable_NameCodeType", "Name")]
         public EntityCollection<Names> Names_1
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("torlaRex.FK_Names_XTable_NameCodeType", "Name");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Names>("wbDBModel.FK_Names_XTable_NameCodeType", "Name");
             }
             set
             {
                 if (value != null)
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("torlaRex.FK_Names_XTable_NameCodeType", "Name", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Names>("wbDBModel.FK_Names_XTable_NameCodeType", "Name", value);
                 }
             }
         }

@@ -7,7 +7,7 @@ namespace daltebex.DABOEF
     /// UniqueMachineID telling machines apart. Only the key, IsPrivate and SiteID are required;
     /// every string column may be null.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="RegHive")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="RegHive")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public class RegHive : global::System.Data.Objects.DataClasses.EntityObject

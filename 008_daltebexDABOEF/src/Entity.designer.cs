@@ -13,7 +13,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="FASTCloseIrr")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="FASTCloseIrr")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class FASTCloseIrr : EntityObject
@@ -131,16 +131,16 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_FASTCloseIrr_FASTAppointment", "FASTAppointment")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_FASTCloseIrr_FASTAppointment", "FASTAppointment")]
         public FASTAppointment FASTAppointment
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("torlaRex.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("wbDBModel.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("torlaRex.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("wbDBModel.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment").Value = value;
             }
         }
         /// <summary>
@@ -152,13 +152,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("torlaRex.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTAppointment>("wbDBModel.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTAppointment>("torlaRex.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTAppointment>("wbDBModel.FK_FASTCloseIrr_FASTAppointment", "FASTAppointment", value);
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="FASTContainer")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="FASTContainer")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class FASTContainer : EntityObject
@@ -834,16 +834,16 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_FASTContainer_FASTData", "FASTData")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_FASTContainer_FASTData", "FASTData")]
         public FASTData FASTData
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("torlaRex.FK_FASTContainer_FASTData", "FASTData").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("wbDBModel.FK_FASTContainer_FASTData", "FASTData").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("torlaRex.FK_FASTContainer_FASTData", "FASTData").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("wbDBModel.FK_FASTContainer_FASTData", "FASTData").Value = value;
             }
         }
         /// <summary>
@@ -855,13 +855,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("torlaRex.FK_FASTContainer_FASTData", "FASTData");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTData>("wbDBModel.FK_FASTContainer_FASTData", "FASTData");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTData>("torlaRex.FK_FASTContainer_FASTData", "FASTData", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTData>("wbDBModel.FK_FASTContainer_FASTData", "FASTData", value);
                 }
             }
         }
@@ -871,18 +871,18 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM")]
         public EntityCollection<FASTContainerCSM> FASTContainerCSMs
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<FASTContainerCSM>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<FASTContainerCSM>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<FASTContainerCSM>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<FASTContainerCSM>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainerCSM", value);
                 }
             }
         }
@@ -892,7 +892,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="FASTContainerCSM")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="FASTContainerCSM")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public partial class FASTContainerCSM : EntityObject
@@ -1008,16 +1008,16 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnore()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_FASTContainerCSM_FASTContainer", "FASTContainer")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_FASTContainerCSM_FASTContainer", "FASTContainer")]
         public FASTContainer FASTContainer
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainer").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainer").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainer").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainer").Value = value;
             }
         }
         /// <summary>
@@ -1029,13 +1029,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainer");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FASTContainer>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTContainer>("torlaRex.FK_FASTContainerCSM_FASTContainer", "FASTContainer", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FASTContainer>("wbDBModel.FK_FASTContainerCSM_FASTContainer", "FASTContainer", value);
                 }
             }
         }

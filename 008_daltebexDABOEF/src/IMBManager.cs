@@ -3215,21 +3215,21 @@ FROM wbdb.dbo.IMBM AS IMP
             switch (lengthUspsMailerId)
             {
                 case 6:
-                    baseValue = _IMBType == (int)IMBM.IMBTypes.IMTypeL ? IMTL6HybridMin : IMCL6HybridMin;
+                    baseValue = _IMBType == (int)IMBM.IMBTypes.IMTL ? IMTL6HybridMin : IMCL6HybridMin;
                     lowRangeValue = isHybridGeneration ? baseValue : 1;
-                    maxRangeValue = isHybridGeneration ? _IMBType == (int)IMBM.IMBTypes.IMTypeL ? IMTL6HybridMax : IMCL6HybridMax : baseValue - 1;
+                    maxRangeValue = isHybridGeneration ? _IMBType == (int)IMBM.IMBTypes.IMTL ? IMTL6HybridMax : IMCL6HybridMax : baseValue - 1;
                     break;
                 case 9:
-                    baseValue = _IMBType == (int)IMBM.IMBTypes.IMTypeL ? IMTL9HybridMin : IMCL9HybridMin;
+                    baseValue = _IMBType == (int)IMBM.IMBTypes.IMTL ? IMTL9HybridMin : IMCL9HybridMin;
                     lowRangeValue = isHybridGeneration ? baseValue : 1;
-                    maxRangeValue = isHybridGeneration ? _IMBType == (int)IMBM.IMBTypes.IMTypeL ? IMTL9HybridMax : IMCL9HybridMax : baseValue - 1;
+                    maxRangeValue = isHybridGeneration ? _IMBType == (int)IMBM.IMBTypes.IMTL ? IMTL9HybridMax : IMCL9HybridMax : baseValue - 1;
                     break;
                 default:
                     LogMessage($@"The USPS Mailer ID must have a length of 6 or 9 only. Current USPS Mailer ID is '{_USPSMailerID}' and its length is '{_USPSMailerID.Length}' characters.", LogLevel.Error);
                     return false;
             }
 
-            if (_IMBType != (int)IMBM.IMBTypes.IMTypeL && _IMBType != (int)IMBM.IMBTypes.IMLConnect)
+            if (_IMBType != (int)IMBM.IMBTypes.IMTL && _IMBType != (int)IMBM.IMBTypes.IMCL)
             {
                 LogMessage($@"The IMB type must be 1 or 2 only. Current IMB Type is {_IMBType}.", LogLevel.Error);
                 return false;
@@ -3564,7 +3564,7 @@ FROM wbdb.dbo.IMBM AS IMP
 
             switch (_IMBType)
             {
-                case (int)IMBM.IMBTypes.IMTypeL:
+                case (int)IMBM.IMBTypes.IMTL:
                     switch (_USPSMailerID.Trim().Length)
                     {
                         case 6:
@@ -3575,7 +3575,7 @@ FROM wbdb.dbo.IMBM AS IMP
                             break;
                     }
                     break;
-                case (int)IMBM.IMBTypes.IMLConnect:
+                case (int)IMBM.IMBTypes.IMCL:
                     switch (_USPSMailerID.Trim().Length)
                     {
                         case 6:
@@ -3794,7 +3794,7 @@ FROM wbdb.dbo.IMBM AS IMP
             {
                 switch (_IMBType)
                 {
-                    case (int)IMBM.IMBTypes.IMTypeL:
+                    case (int)IMBM.IMBTypes.IMTL:
                         IMBTypeCheck = long.Parse(_IMB24BarcodeBase.Substring(_IMB24BarcodeBase.Length - 1, 1));
                         switch (IMBTypeCheck)
                         {
@@ -3818,7 +3818,7 @@ FROM wbdb.dbo.IMBM AS IMP
                             return;
                         }
                         break;
-                    case (int)IMBM.IMBTypes.IMLConnect:
+                    case (int)IMBM.IMBTypes.IMCL:
                         if (_IMB24BarcodeBase.Length == 0)
                         {
                             LogMessage($@"Not a valid BarcodeBase value: {_IMB24BarcodeBase}", LogLevel.Error);
@@ -3892,11 +3892,11 @@ FROM wbdb.dbo.IMBM AS IMP
                     {
                         switch (imbType)
                         {
-                            case (int)IMBM.IMBTypes.IMTypeL:
+                            case (int)IMBM.IMBTypes.IMTL:
                                 imb24Barcode = imb24Barcode.Substring(0, imb24Barcode.Length - 1); //SN from csv comes appended with 1 or 8
                                 sequenceNumberStrippedStr = imb24Barcode.Substring(15);
                                 break;
-                            case (int)IMBM.IMBTypes.IMLConnect:
+                            case (int)IMBM.IMBTypes.IMCL:
                                 sequenceNumberStrippedStr = imb24Barcode.Substring(9);
                                 break;
                         }
@@ -3907,11 +3907,11 @@ FROM wbdb.dbo.IMBM AS IMP
                     {
                         switch (imbType)
                         {
-                            case (int)IMBM.IMBTypes.IMTypeL:
+                            case (int)IMBM.IMBTypes.IMTL:
                                 imb24Barcode = imb24Barcode.Substring(0, imb24Barcode.Length - 1); //SN from csv comes appended with 1 or 8
                                 sequenceNumberStrippedStr = imb24Barcode.Substring(18);
                                 break;
-                            case (int)IMBM.IMBTypes.IMLConnect:
+                            case (int)IMBM.IMBTypes.IMCL:
                                 sequenceNumberStrippedStr = imb24Barcode.Substring(12);
                                 break;
                         }
@@ -3936,7 +3936,7 @@ FROM wbdb.dbo.IMBM AS IMP
                 sequenceNumberStrippedStr = sequenceNumberStrippedStr.Replace('-', '0');
             }
 
-            if (imbType == (int)IMBM.IMBTypes.IMLConnect)
+            if (imbType == (int)IMBM.IMBTypes.IMCL)
             {
                 try
                 {

@@ -76,7 +76,7 @@ namespace daltebex.DABOEF
 
             switch(IType)
             {
-                case (int)IMBVersions.IMTL:
+                case (int)IMBM.IMBTypes.IMTL:
                     BarcodeLenght = 24;
                     switch(MIDLenght)
                     {
@@ -96,7 +96,7 @@ namespace daltebex.DABOEF
                             break;
                     }
                     break;
-                case (int)IMBVersions.IMCL:
+                case (int)IMBM.IMBTypes.IMCL:
                     BarcodeLenght = 21;
                     switch(MIDLenght)
                     {

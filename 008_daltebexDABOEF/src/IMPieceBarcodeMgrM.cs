@@ -12,7 +12,7 @@ namespace daltebex.DABOEF
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Xml.Linq;
-    using Helpers.Misc;
+    using daltebex.Helpers.Misc;
     using NLog;
     using NLog.Config;
     using NLog.Filters;

@@ -13,7 +13,7 @@ namespace daltebex.DABOEF
     /// </summary>
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="LLUsage")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="LLUsage")]
     public class LLUsage : EntityObject
     {
         /// <summary>
@@ -109,18 +109,18 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_LLUsage_LLVersion", "LLVersion")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_LLUsage_LLVersion", "LLVersion")]
         public LLVersion LLVersion
         {
             get
             {
                 // Reading Value returns null when the version is not loaded or not set; load
                 // through LLVersionReference first when lazy loading is off.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("torlaRex.FK_LLUsage_LLVersion", "LLVersion").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("wbDBModel.FK_LLUsage_LLVersion", "LLVersion").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("torlaRex.FK_LLUsage_LLVersion", "LLVersion").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("wbDBModel.FK_LLUsage_LLVersion", "LLVersion").Value = value;
             }
         }
         /// <summary>
@@ -133,7 +133,7 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("torlaRex.FK_LLUsage_LLVersion", "LLVersion");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LLVersion>("wbDBModel.FK_LLUsage_LLVersion", "LLVersion");
             }
             set
             {
@@ -141,7 +141,7 @@ namespace daltebex.DABOEF
                 // serializers set it without breaking the relationship.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LLVersion>("torlaRex.FK_LLUsage_LLVersion", "LLVersion", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LLVersion>("wbDBModel.FK_LLUsage_LLVersion", "LLVersion", value);
                 }
             }
         }

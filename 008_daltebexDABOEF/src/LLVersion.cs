@@ -12,7 +12,7 @@ namespace daltebex.DABOEF
     /// </summary>
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="LLVersion")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="LLVersion")]
     public class LLVersion : EntityObject
     {
         /// <summary>
@@ -364,14 +364,14 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_LLUsage_LLVersion", "LLUsage")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_LLUsage_LLVersion", "LLUsage")]
         public EntityCollection<LLUsage> LLUsage
         {
             get
             {
                 // The collection may be empty until loaded; an empty result does not prove the
                 // version has no usages in the store.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LLUsage>("torlaRex.FK_LLUsage_LLVersion", "LLUsage");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LLUsage>("wbDBModel.FK_LLUsage_LLVersion", "LLUsage");
             }
             set
             {
@@ -379,7 +379,7 @@ namespace daltebex.DABOEF
                 // collection is only initialized, never replaced by null.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LLUsage>("torlaRex.FK_LLUsage_LLVersion", "LLUsage", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LLUsage>("wbDBModel.FK_LLUsage_LLVersion", "LLUsage", value);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace daltebex.DABOEF
     /// </summary>
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="MDComplianceField")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="MDComplianceField")]
     public class MDComplianceField : EntityObject
     {
         /// <summary>
@@ -232,18 +232,18 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDComplianceField_XTable_MDFileName", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDComplianceField_XTable_MDFileName", "XTable")]
         public XTable XTable
         {
             get
             {
                 // Null when no XTable is linked or it is not loaded; load through XTableReference
                 // when lazy loading is off.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "XTable").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "XTable").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "XTable").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "XTable").Value = value;
             }
         }
         [Browsable(false)]
@@ -252,14 +252,14 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "XTable");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "XTable");
             }
             set
             {
                 // A null assignment is ignored, so this never clears the XTable link.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_MDComplianceField_XTable_MDFileName", "XTable", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_MDComplianceField_XTable_MDFileName", "XTable", value);
                 }
             }
         }
@@ -270,18 +270,18 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule")]
         public EntityCollection<MDComplianceRule> MDComplianceRule
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRule>("torlaRex.FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRule>("wbDBModel.FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRule>("torlaRex.FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRule>("wbDBModel.FK_MDComplianceRule_MDComplianceField_MDComplianceFieldID", "MDComplianceRule", value);
                 }
             }
         }
@@ -293,18 +293,18 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField")]
         public EntityCollection<MDComplianceRuleField> MDComplianceRuleField
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRuleField>("torlaRex.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRuleField>("wbDBModel.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRuleField>("torlaRex.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRuleField>("wbDBModel.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldID", "MDComplianceRuleField", value);
                 }
             }
         }
@@ -317,19 +317,19 @@ namespace daltebex.DABOEF
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField")]
         public EntityCollection<MDComplianceRuleField> MDComplianceRuleField1
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRuleField>("torlaRex.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDComplianceRuleField>("wbDBModel.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField");
             }
             set
             {
                 // Null is ignored so the existing collection is kept.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRuleField>("torlaRex.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDComplianceRuleField>("wbDBModel.FK_MDComplianceRuleField_MDComplianceField_MDComplianceFieldIDLookup", "MDComplianceRuleField", value);
                 }
             }
         }

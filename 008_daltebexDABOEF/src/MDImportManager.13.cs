@@ -24,26 +24,6 @@ namespace daltebex.DABOEF
     /// </summary>
     public partial class MDImportManager : MailDatCore
     {
-        #region Private Members
-
-        DbHelperInstance _dbHelperInst;
-        bool _keepInputFiles = false;
-        MailDatRenumberedKeyFields MDRenumberedKeys;
-        MDMergerOptions _mdMergeOptions;
-        bool _dataPassedComplianceValidation;
-        string _mdDeadMailFilesPath;
-        string _mdFlatFilesBaseNameOriginal;
-        List<string> _mdInputFileFullNamesList;
-        MDOptionsBase _mdOptions;
-        string _mdWorkPathInputFlatFiles;
-        string _mdWorkPathInputZipFiles;
-        string _mdWorkPathOutputFlatFiles;
-        string _mdWorkZipFileFullName;
-        private string DBNameMerge { get; set; }
-        private MDFiles _PieceDetailFileType;
-
-        #endregion Private Members
-
         private void SetPieceDetailFileType()
         {
             try

@@ -18,13 +18,6 @@ namespace daltebex.DABOEF
 {
     public partial class MDImportManager : MailDatCore
     {
-        public class DataTableHasBeenLoadedEventArgs : EventArgs
-        {
-            public CommonX.Enumerations.MDFiles MailDatFileType { get; set; }
-            public MailDatTableImportBase MailDatTableInfo { get; set; }
-            public DataTable MailDatDataTable { get; set; }
-        }
-
         public class BadFileException : Exception
         {
             public BadFileException(string message) : base(message) { }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 
 using daltebex.CommonX;
+using Enumerations = daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Misc;
 
@@ -12,13 +13,6 @@ namespace daltebex.DABOEF
 	{
         internal partial class ThreadSplitTable
         {
-            private static string EscapeSqlLiteral(string value)
-            {
-                // Doubles each single quote so the value can sit inside a quoted SQL literal. Null
-                // is returned unchanged.
-                return value == null ? value : value.Replace("'", "''");
-            }
-
             /// <summary>
             /// Writes one output file for each unit and segment pair in SplitList, using the query
             /// that matches the current table type. Returns the result of the last write, so a

@@ -4,8 +4,6 @@ using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Notifications;
-using daltebex.Helpers.Notifications.ResourceProperties.NotificationDataContexts;
-using daltebex.Helpers.Notifications.WorkerProcs;
 using daltebex.Shasta.Framework;
 
 namespace daltebex.DABOEF

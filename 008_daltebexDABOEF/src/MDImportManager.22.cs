@@ -7,7 +7,7 @@ using System.Linq;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatCore.SplitData;
+using static daltebex.DABOX.MailDatCore.SplitData;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;

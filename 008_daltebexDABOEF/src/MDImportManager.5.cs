@@ -12,7 +12,7 @@ namespace daltebex.DABOEF
     using daltebex.DABOEF.Helpers;
     using daltebex.DABOX.MailDatCore;
     using daltebex.DABOEF.Properties;
-    using daltebex.DABOX.MailDatCore.SplitData;
+    using static daltebex.DABOX.MailDatCore.SplitData;
 
     using Newtonsoft.Json;
 

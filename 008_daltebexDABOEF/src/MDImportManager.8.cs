@@ -537,9 +537,9 @@ namespace daltebex.DABOEF
                 errorFree = false;
             }
 
-            string processCompletionMsg = "MDImportManager " + processName + " " + Helpers.Misc.TimeHelpers.FinishedNowMsg(errorFree);
+            string processCompletionMsg = "MDImportManager " + processName + " " + daltebex.Helpers.Misc.TimeHelpers.FinishedNowMsg(errorFree);
 
-            LogMessageInfo(processCompletionMsg + " for JobID " + MDJobIDOriginal + ". " + Helpers.Misc.TimeHelpers.DurationInSeconds((DateTime.Now - processStartTime)), true);
+            LogMessageInfo(processCompletionMsg + " for JobID " + MDJobIDOriginal + ". " + daltebex.Helpers.Misc.TimeHelpers.DurationInSeconds((DateTime.Now - processStartTime)), true);
         }
 
         #endregion

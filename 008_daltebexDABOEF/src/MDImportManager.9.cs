@@ -13,6 +13,7 @@ using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using daltebex.Shasta.Framework;
 using daltebex.DABOX.MailDatCore;
+using DeleteMotherPalletTypes = daltebex.DABOX.MailDatCore.DeleteMotherPalletTypes;
 
 namespace daltebex.DABOEF {
     #region MDImportManager Class

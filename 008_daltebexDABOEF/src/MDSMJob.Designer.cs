@@ -10,7 +10,7 @@ namespace daltebex.DABOEF
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="MDSMJob")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="MDSMJob")]
     public partial class MDSMJob : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory Method
@@ -1396,16 +1396,16 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMJob_MDSMComputer", "MDSMComputer")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMJob_MDSMComputer", "MDSMComputer")]
         public MDSMComputer MDSMComputer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("torlaRex.FK_MDSMJob_MDSMComputer", "MDSMComputer").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("wbDBModel.FK_MDSMJob_MDSMComputer", "MDSMComputer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("torlaRex.FK_MDSMJob_MDSMComputer", "MDSMComputer").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("wbDBModel.FK_MDSMJob_MDSMComputer", "MDSMComputer").Value = value;
             }
         }
         /// <summary>
@@ -1417,13 +1417,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("torlaRex.FK_MDSMJob_MDSMComputer", "MDSMComputer");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMComputer>("wbDBModel.FK_MDSMJob_MDSMComputer", "MDSMComputer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MDSMComputer>("torlaRex.FK_MDSMJob_MDSMComputer", "MDSMComputer", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MDSMComputer>("wbDBModel.FK_MDSMJob_MDSMComputer", "MDSMComputer", value);
                 }
             }
         }
@@ -1433,18 +1433,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMDL_MDSMJob", "MDSMDL")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMDL_MDSMJob", "MDSMDL")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMDL> MDSMDL
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMDL>("torlaRex.FK_MDSMDL_MDSMJob", "MDSMDL");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMDL>("wbDBModel.FK_MDSMDL_MDSMJob", "MDSMDL");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMDL>("torlaRex.FK_MDSMDL_MDSMJob", "MDSMDL", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMDL>("wbDBModel.FK_MDSMDL_MDSMJob", "MDSMDL", value);
                 }
             }
         }
@@ -1454,18 +1454,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMEvent_MDSMJob", "MDSMEvent")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMEvent_MDSMJob", "MDSMEvent")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMEvent> MDSMEvent
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMEvent>("torlaRex.FK_MDSMEvent_MDSMJob", "MDSMEvent");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMEvent>("wbDBModel.FK_MDSMEvent_MDSMJob", "MDSMEvent");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMEvent>("torlaRex.FK_MDSMEvent_MDSMJob", "MDSMEvent", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMEvent>("wbDBModel.FK_MDSMEvent_MDSMJob", "MDSMEvent", value);
                 }
             }
         }
@@ -1475,18 +1475,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMReceipt_MDSMJob", "MDSMReceipt")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMReceipt_MDSMJob", "MDSMReceipt")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMReceipt> MDSMReceipt
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMReceipt>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMReceipt");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMReceipt>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMReceipt");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMReceipt>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMReceipt", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMReceipt>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMReceipt", value);
                 }
             }
         }
@@ -1496,18 +1496,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMStage_MDSMJob", "MDSMStage")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMStage_MDSMJob", "MDSMStage")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMStage> MDSMStage
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMStage>("torlaRex.FK_MDSMStage_MDSMJob", "MDSMStage");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMStage>("wbDBModel.FK_MDSMStage_MDSMJob", "MDSMStage");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMStage>("torlaRex.FK_MDSMStage_MDSMJob", "MDSMStage", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMStage>("wbDBModel.FK_MDSMStage_MDSMJob", "MDSMStage", value);
                 }
             }
         }
@@ -1517,18 +1517,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMStatus_MDSMJob", "MDSMStatus")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMStatus_MDSMJob", "MDSMStatus")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMStatus> MDSMStatus
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMStatus>("torlaRex.FK_MDSMStatus_MDSMJob", "MDSMStatus");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMStatus>("wbDBModel.FK_MDSMStatus_MDSMJob", "MDSMStatus");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMStatus>("torlaRex.FK_MDSMStatus_MDSMJob", "MDSMStatus", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMStatus>("wbDBModel.FK_MDSMStatus_MDSMJob", "MDSMStatus", value);
                 }
             }
         }
@@ -1538,18 +1538,18 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMVL_MDSMJob", "MDSMVL")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMVL_MDSMJob", "MDSMVL")]
         public global::System.Data.Objects.DataClasses.EntityCollection<MDSMVL> MDSMVL
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMVL>("torlaRex.FK_MDSMVL_MDSMJob", "MDSMVL");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<MDSMVL>("wbDBModel.FK_MDSMVL_MDSMJob", "MDSMVL");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMVL>("torlaRex.FK_MDSMVL_MDSMJob", "MDSMVL", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<MDSMVL>("wbDBModel.FK_MDSMVL_MDSMJob", "MDSMVL", value);
                 }
             }
         }

@@ -5,7 +5,7 @@ namespace daltebex.DABOEF
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="MDSMReceipt")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="MDSMReceipt")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public class MDSMReceipt : global::System.Data.Objects.DataClasses.EntityObject
@@ -1335,16 +1335,16 @@ namespace daltebex.DABOEF
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_MDSMReceipt_MDSMJob", "MDSMJob")]
+        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_MDSMReceipt_MDSMJob", "MDSMJob")]
         public MDSMJob MDSMJob
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMJob").Value;
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMJob").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMJob").Value = value;
+                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMJob").Value = value;
             }
         }
         /// <summary>
@@ -1356,13 +1356,13 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMJob");
+                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<MDSMJob>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMJob");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MDSMJob>("torlaRex.FK_MDSMReceipt_MDSMJob", "MDSMJob", value);
+                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<MDSMJob>("wbDBModel.FK_MDSMReceipt_MDSMJob", "MDSMJob", value);
                 }
             }
         }

@@ -3,7 +3,7 @@ namespace daltebex.DABOEF
 	using System;
 	using CommonX.Enumerations;
 	using DABOX.MailDatCore;
-	using Helpers.Misc;
+	using daltebex.Helpers.Misc;
 
 	partial class MailDatComplianceValidationBase
 	{

@@ -2,7 +2,7 @@ namespace daltebex.DABOEF
 {
     using System.Data.Objects.DataClasses;
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="ProvisionInfo")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="ProvisionInfo")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public class ProvisionInfo : global::System.Data.Objects.DataClasses.EntityObject

@@ -2,7 +2,7 @@ namespace daltebex.DABOEF
 {
     using System.Data.Objects.DataClasses;
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="Registration")]
+    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="Registration")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
     public class Registration : global::System.Data.Objects.DataClasses.EntityObject

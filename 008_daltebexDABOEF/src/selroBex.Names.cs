@@ -13,7 +13,7 @@ namespace daltebex.DABOEF {
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="Names")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="Names")]
     [DataContractAttribute(IsReference=true)]
     public partial class Names : EntityObject {
         /// <summary>
@@ -347,19 +347,19 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Address_Names", "Address")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Address_Names", "Address")]
         public EntityCollection<Address> Addresses {
             get {
                 // GetRelatedCollection returns the tracked collection for FK_Address_Names; an
                 // unloaded collection is empty, not null, so an empty result does not prove no
                 // addresses exist.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Address>("torlaRex.FK_Address_Names", "Address");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Address>("wbDBModel.FK_Address_Names", "Address");
             }
             set {
                 // A null assignment is ignored, which lets serializers that write null leave the
                 // existing collection in place instead of clearing it.
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Address>("torlaRex.FK_Address_Names", "Address", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Address>("wbDBModel.FK_Address_Names", "Address", value);
                 }
             }
         }
@@ -369,16 +369,16 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_EMail_Names", "EMail")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_EMail_Names", "EMail")]
         public EntityCollection<EMail> EMails {
             get {
                 // Same pattern as Addresses: the collection may be empty only because it has not
                 // been loaded yet.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EMail>("torlaRex.FK_EMail_Names", "EMail");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EMail>("wbDBModel.FK_EMail_Names", "EMail");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EMail>("torlaRex.FK_EMail_Names", "EMail", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EMail>("wbDBModel.FK_EMail_Names", "EMail", value);
                 }
             }
         }
@@ -388,7 +388,7 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Names_XTable_Prefix", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Names_XTable_Prefix", "XTable")]
         public XTable XTable {
             // XTable, XTable1, XTable2 and XTable_1 all point to the XTable type; only the
             // relationship name tells them apart (prefix, suffix, title, name code type), so pick
@@ -396,10 +396,10 @@ namespace daltebex.DABOEF {
             get {
                 // Value is null when no prefix row is attached or the reference is not loaded;
                 // callers must check for null before dereferencing.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Prefix", "XTable").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Prefix", "XTable").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Prefix", "XTable").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Prefix", "XTable").Value = value;
             }
         }
         /// <summary>
@@ -411,13 +411,13 @@ namespace daltebex.DABOEF {
             get {
                 // Returns the reference object itself, which is where Load and EntityKey live, as
                 // opposed to the related entity returned by XTable.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Prefix", "XTable");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Prefix", "XTable");
             }
             set {
                 // InitializeRelatedReference is used only for a non-null value, so a null
                 // assignment leaves the current reference in place.
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_Names_XTable_Prefix", "XTable", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Prefix", "XTable", value);
                 }
             }
         }
@@ -427,15 +427,15 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Names_XTable_Suffix", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Names_XTable_Suffix", "XTable")]
         public XTable XTable1 {
             get {
                 // Suffix lookup over FK_Names_XTable_Suffix; setting Value to null detaches that
                 // suffix from this name.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Suffix", "XTable").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Suffix", "XTable").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Suffix", "XTable").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Suffix", "XTable").Value = value;
             }
         }
         /// <summary>
@@ -445,11 +445,11 @@ namespace daltebex.DABOEF {
         [DataMemberAttribute()]
         public EntityReference<XTable> XTable1Reference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Suffix", "XTable");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Suffix", "XTable");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_Names_XTable_Suffix", "XTable", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Suffix", "XTable", value);
                 }
             }
         }
@@ -459,14 +459,14 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Names_XTable_Title", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Names_XTable_Title", "XTable")]
         public XTable XTable2 {
             get {
                 // Title lookup over FK_Names_XTable_Title; null when none is set or not loaded.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Title", "XTable").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Title", "XTable").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Title", "XTable").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Title", "XTable").Value = value;
             }
         }
         /// <summary>
@@ -476,11 +476,11 @@ namespace daltebex.DABOEF {
         [DataMemberAttribute()]
         public EntityReference<XTable> XTable2Reference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_Title", "XTable");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Title", "XTable");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_Names_XTable_Title", "XTable", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_Names_XTable_Title", "XTable", value);
                 }
             }
         }
@@ -490,17 +490,17 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_NamesCat_Names", "NamesCat")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_NamesCat_Names", "NamesCat")]
         public EntityCollection<NamesCat> NamesCats {
             get {
                 // Categories linked through FK_NamesCat_Names; each NamesCat points back through
                 // its Name property, so adding here and setting NamesCat.Name update the same
                 // relationship.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<NamesCat>("torlaRex.FK_NamesCat_Names", "NamesCat");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<NamesCat>("wbDBModel.FK_NamesCat_Names", "NamesCat");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<NamesCat>("torlaRex.FK_NamesCat_Names", "NamesCat", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<NamesCat>("wbDBModel.FK_NamesCat_Names", "NamesCat", value);
                 }
             }
         }
@@ -510,15 +510,15 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Phone_Names", "Phone")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Phone_Names", "Phone")]
         public EntityCollection<Phone> Phones {
             get {
                 // Phones follow the same lazy collection rules as Addresses and EMails.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Phone>("torlaRex.FK_Phone_Names", "Phone");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<Phone>("wbDBModel.FK_Phone_Names", "Phone");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Phone>("torlaRex.FK_Phone_Names", "Phone", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<Phone>("wbDBModel.FK_Phone_Names", "Phone", value);
                 }
             }
         }
@@ -528,15 +528,15 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_Names_XTable_NameCodeType", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_Names_XTable_NameCodeType", "XTable")]
         public XTable XTable_1 {
             get {
                 // Name code type lookup, separate from NameCode; the string and this reference are
                 // stored independently and nothing here keeps them in step.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_NameCodeType", "XTable").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_NameCodeType", "XTable").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_NameCodeType", "XTable").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_NameCodeType", "XTable").Value = value;
             }
         }
         /// <summary>
@@ -546,11 +546,11 @@ namespace daltebex.DABOEF {
         [DataMemberAttribute()]
         public EntityReference<XTable> XTable_1Reference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_Names_XTable_NameCodeType", "XTable");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_Names_XTable_NameCodeType", "XTable");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_Names_XTable_NameCodeType", "XTable", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_Names_XTable_NameCodeType", "XTable", value);
                 }
             }
         }
@@ -560,16 +560,16 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_FASTTrailerInfo_Names", "FASTTrailerInfo")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_FASTTrailerInfo_Names", "FASTTrailerInfo")]
         public EntityCollection<FASTTrailerInfo> FASTTrailerInfoes {
             get {
                 // Trailer records joined through FK_FASTTrailerInfo_Names; an empty collection may
                 // mean not yet loaded.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<FASTTrailerInfo>("torlaRex.FK_FASTTrailerInfo_Names", "FASTTrailerInfo");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<FASTTrailerInfo>("wbDBModel.FK_FASTTrailerInfo_Names", "FASTTrailerInfo");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<FASTTrailerInfo>("torlaRex.FK_FASTTrailerInfo_Names", "FASTTrailerInfo", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<FASTTrailerInfo>("wbDBModel.FK_FASTTrailerInfo_Names", "FASTTrailerInfo", value);
                 }
             }
         }

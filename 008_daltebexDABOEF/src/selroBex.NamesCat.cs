@@ -12,7 +12,7 @@ namespace daltebex.DABOEF {
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [EdmEntityTypeAttribute(NamespaceName="torlaRex", Name="NamesCat")]
+    [EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="NamesCat")]
     [DataContractAttribute(IsReference=true)]
     public partial class NamesCat : EntityObject {
         /// <summary>
@@ -124,14 +124,14 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_NamesCat_XTable", "XTable")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_NamesCat_XTable", "XTable")]
         public XTable XTable {
             get {
                 // Category lookup over FK_NamesCat_XTable; Value is null when unset or unloaded.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_NamesCat_XTable", "XTable").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_NamesCat_XTable", "XTable").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_NamesCat_XTable", "XTable").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_NamesCat_XTable", "XTable").Value = value;
             }
         }
         /// <summary>
@@ -141,11 +141,11 @@ namespace daltebex.DABOEF {
         [DataMemberAttribute()]
         public EntityReference<XTable> XTableReference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("torlaRex.FK_NamesCat_XTable", "XTable");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<XTable>("wbDBModel.FK_NamesCat_XTable", "XTable");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("torlaRex.FK_NamesCat_XTable", "XTable", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<XTable>("wbDBModel.FK_NamesCat_XTable", "XTable", value);
                 }
             }
         }
@@ -155,15 +155,15 @@ namespace daltebex.DABOEF {
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("torlaRex", "FK_NamesCat_Names", "Name")]
+        [EdmRelationshipNavigationPropertyAttribute("wbDBModel", "FK_NamesCat_Names", "Name")]
         public Names Name {
             get {
                 // The owning Names entity; assigning here also adds this category to that name's
                 // NamesCats collection, and assigning null removes it.
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("torlaRex.FK_NamesCat_Names", "Name").Value;
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("wbDBModel.FK_NamesCat_Names", "Name").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("torlaRex.FK_NamesCat_Names", "Name").Value = value;
+                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("wbDBModel.FK_NamesCat_Names", "Name").Value = value;
             }
         }
         /// <summary>
@@ -173,13 +173,13 @@ namespace daltebex.DABOEF {
         [DataMemberAttribute()]
         public EntityReference<Names> NameReference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("torlaRex.FK_NamesCat_Names", "Name");
+                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Names>("wbDBModel.FK_NamesCat_Names", "Name");
             }
             set {
                 // A null reference object is ignored rather than clearing the link; to detach, set
                 // Name to null instead.
                 if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Names>("torlaRex.FK_NamesCat_Names", "Name", value);
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Names>("wbDBModel.FK_NamesCat_Names", "Name", value);
                 }
             }
         }

@@ -5,7 +5,7 @@ namespace daltebex.brineTia
     using System.Data.SqlClient;
     using System.Linq;
     using daltebex.DABOEF;
-    using APIwbDB;
+    using static APIwbDB;
     using System.Data.Objects;
 
     public class brineTiaManager : IDisposable

@@ -27,7 +27,6 @@ namespace daltebex.DABOX
 
         private string _StatsDataFileFullName;
 
-        AzureStorageProvider _AzureStorage = new AzureStorageProvider(false);
         AmazonStorageProvider _AmazonStorage = new AmazonStorageProvider();
         MessageLogger _MsgLogger = new MessageLogger(XLogProcesses.UploadStatisticsData);
         List<StatsFileData> _PromoDataList = new List<StatsFileData>();

@@ -1,7 +1,6 @@
 using System;
 
 using daltebex.CommonX.ProductManager;
-using daltebex.CommonX.XML;
 using daltebex.EnterpriseInformationService;
 using daltebex.EnterpriseInformationService.Communication;
 using daltebex.EnterpriseInformationService.Config;

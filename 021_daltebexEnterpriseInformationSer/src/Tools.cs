@@ -468,6 +468,11 @@ namespace daltebex.EnterpriseInformationService
 			Tools.LogMessage(new Tools(), exc, target, severity, ShowDetailsInLog);
 		}
 
+		public static void LogMessage(IOperationLogging calledBy, Exception exc)
+		{
+			LogMessage(calledBy, exc, System.Diagnostics.TraceEventType.Error);
+		}
+
 		public static void LogMessage(IOperationLogging calledBy, Exception exc, System.Diagnostics.TraceEventType severity)
 		{
 			if(calledBy != null && calledBy.EnableLogging == true)

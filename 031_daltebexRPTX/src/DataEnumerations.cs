@@ -22,13 +22,6 @@ namespace daltebex.RPTX
 		,ASCIITSV = 5
 	}
 
-	public enum RowState
-	{
-		  Always
-		, Optional
-		, Additional
-	}
-
 	/// <summary>
 	/// None is 0, so a default value leaves alignment unset. The order does not match Excel's
 	/// constants.
@@ -36,6 +29,7 @@ namespace daltebex.RPTX
 	public enum HAlignment
 	{
 		None,
+		Undefined = None,
 		Right,
 		Left,
 		Center
@@ -44,6 +38,7 @@ namespace daltebex.RPTX
 	public enum VAlignment
 	{
 		  None
+		, Undefined = None
 		, Top
 		, Bottom
 		, Center

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using daltebex;
 using daltebex.DABOX;
-using daltebex.XML.Linq;
 
 namespace daltebex.RPTX
 {

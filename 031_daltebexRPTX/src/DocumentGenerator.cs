@@ -4,9 +4,6 @@ using System.Xml.Schema;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows;
-using daltebex.Helpers.Transactions;
-using DalteBex.Util;
-using DalteBex.Msg;
 
 namespace daltebex.RPTX
 {

@@ -2,8 +2,6 @@ using System.IO;
 using System.Xml;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
-using daltebex.Helpers.Configuration;
-using daltebex.Helpers.Database;
 
 using System.Xml.Serialization;
 

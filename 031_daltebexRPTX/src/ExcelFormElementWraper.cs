@@ -1,4 +1,3 @@
-using DalteBex.Msg;
 namespace daltebex.RPTX
 {
 	/// <summary>

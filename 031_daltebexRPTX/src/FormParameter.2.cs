@@ -1,4 +1,3 @@
-using daltebex.WBIPS.RPTX;
 using System.Xml;
 
 namespace daltebex.RPTX

@@ -26,7 +26,8 @@ using Size = System.Windows.Size;
 using TableColumn = System.Windows.Documents.TableColumn;
 using TableRow = System.Windows.Documents.TableRow;
 
-namespace daltebex.RPTX {
+namespace daltebex.RPTX.Statements {
+  using Table = System.Windows.Documents.Table;
   #region Statement8125CXpsDrawer_2013
 
   /// <summary>

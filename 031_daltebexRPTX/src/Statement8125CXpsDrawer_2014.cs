@@ -1,7 +1,9 @@
 // This is a C# source file
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     using System;
+    using daltebex.RPTX.Statements;
     using System.Collections.Generic;
     using System.IO;
     using System.IO.Packaging;

@@ -1,4 +1,5 @@
 using System;
+using daltebex.RPTX.Statements;
 using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
@@ -28,8 +29,9 @@ using TableCell = System.Windows.Documents.TableCell;
 using TableRow = System.Windows.Documents.TableRow;
 using Thickness = System.Windows.Thickness;
 
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+  using Table = System.Windows.Documents.Table;
   public class StatementPS3602CXpsDrawer_2012
     {
         readonly string _pathToReportFile;

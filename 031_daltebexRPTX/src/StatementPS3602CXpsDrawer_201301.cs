@@ -1,4 +1,5 @@
 using System;
+using daltebex.RPTX.Statements;
 using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
@@ -23,8 +24,9 @@ using TableRow = System.Windows.Documents.TableRow;
 using TableRowGroup = System.Windows.Documents.TableRowGroup;
 using TextAlignment = System.Windows.TextAlignment;
 
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Lays out the statement as a WPF FlowDocument table, paginates it with a repeated header and
     /// footer, saves it as XPS and converts that file to PDF.

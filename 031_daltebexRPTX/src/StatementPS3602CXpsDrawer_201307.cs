@@ -1,4 +1,5 @@
 using System;
+using daltebex.RPTX.Statements;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
@@ -15,8 +16,9 @@ using TextAlignment = System.Windows.TextAlignment;
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
 using daltebex.Helpers.Data;
 
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+  using Table = System.Windows.Documents.Table;
   // ReSharper disable once InconsistentNaming
   public class StatementPS3602CXpsDrawer_201307
   {

@@ -1,5 +1,5 @@
-using PimpedPaginator;
 using System;
+using daltebex.RPTX.Statements;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -14,8 +14,9 @@ using System.Windows.Media;
 using System.Windows.Xps.Packaging;
 using System.Windows.Xps.Serialization;
 
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+	using Table = System.Windows.Documents.Table;
 	public class StatementPS3602CXpsDrawer_201401
 	{
 		private readonly string _pathToReportFile;
@@ -315,7 +316,7 @@ namespace daltebex.RPTX
 
 		public void CreateRepeatedHeader(FlowDocument doc)
 		{
-			var definition = new Definition
+			var definition = new PimpedPaginator.Definition
 			{
 				HeaderHeight = 230,
 				Header = HeaderMy,
@@ -323,7 +324,7 @@ namespace daltebex.RPTX
 				FooterHeight = 80,
 				PageSize = new Size(1056, 816)
 			};
-			PimpedPaginator.PimpedPaginator fdp = new PimpedPaginator.PimpedPaginator(doc, definition);
+			PimpedPaginator fdp = new PimpedPaginator(doc, definition);
 			SaveXps(_pathToReportFile, fdp);
 		}
 

@@ -1,6 +1,8 @@
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     using System;
+    using daltebex.RPTX.Statements;
     using System.Collections.Generic;
     using System.Drawing.Printing;
     using System.Globalization;
@@ -16,7 +18,7 @@ namespace daltebex.RPTX
     using System.Windows.Xps.Serialization;
     using System.Xml.Linq;
     using System.Xml.Serialization;
-    using Helpers.Data;
+    using daltebex.Helpers.Data;
 
     public class StatementPS3602CXpsDrawer_201409
     {

@@ -1,4 +1,5 @@
 using System;
+using daltebex.RPTX.Statements;
 using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
@@ -12,8 +13,9 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using daltebex.Helpers.Data;
 
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class StatementPS3602CXpsDrawer_201504
     {
 

@@ -1,8 +1,11 @@
-namespace daltebex.RPTX
+namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     #region Using Directives
 
     using System;
+
+    using daltebex.RPTX.Statements;
     using System.Collections.Generic;
     using System.IO;
     using System.IO.Packaging;
@@ -15,7 +18,6 @@ namespace daltebex.RPTX
     using System.Xml.Linq;
     using System.Xml.Serialization;
     using daltebex.Helpers.Data;
-    using landaLio;
 
     #endregion
 

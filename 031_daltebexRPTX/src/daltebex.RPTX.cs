@@ -18,6 +18,7 @@ namespace daltebex.RPTX
 		Left  = 1,
 		Right = 2,
 		Top   = 4,
-		Bottom = 8
+		Bottom = 8,
+		All = Left | Right | Top | Bottom
 	}
 }

@@ -122,8 +122,8 @@ namespace GalmeRixApi
             if (string.IsNullOrWhiteSpace((string)company?["CompanyName"])) errors.Add("CompanyName is required");
             if (string.IsNullOrWhiteSpace((string)user?["Username"])) errors.Add("Username is required");
             if (((string)user?["Password"] ?? "").Length < 8) errors.Add("Password must have at least 8 characters");
-            var email = (string)company?["ContactInfo"]?["Email"];
-            if (email != null && !email.Contains("@")) errors.Add("Email is not valid");
+            foreach (var email in body.Descendants().OfType<JProperty>().Where(p => p.Name == "Email" || p.Name == "AltEmail").Select(p => (string)p.Value))
+                if (!string.IsNullOrEmpty(email) && !email.Contains("@")) { errors.Add("Email is not valid"); break; }
             if (errors.Count > 0) return LoopbackResponse.Json(400, new JObject { ["errors"] = new JArray(errors) }.ToString());
             lock (_users)
             {

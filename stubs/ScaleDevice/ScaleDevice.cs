@@ -7,7 +7,7 @@
 //   ULTEGRA Fairbanks Ultegra: "W" [CR] -> STX weight unit status-letter CR
 //   7010    Salter Brecknell 7010: sends "ST|US,GS,weight unit" CR LF on its own every 200 ms
 //   SIM     no pseudo-terminal: the reading is kept in a file (PortName) as daltebex.DvMX's
-//           SimulatedScale reads it, "2.50 lb S" (S stable, M in motion), rewritten every 100 ms.
+//           SimulatedScale reads it, "2.50 lb S" (S stable, M in motion), rewritten on every change.
 //           Mono's SerialPort cannot open a pseudo-terminal on current Linux kernels (its DTR/RTS
 //           ioctls fail with ENOTTY), so under Mono the drivers are run against this mode.
 // "Z" (zero) takes the current weight as the new zero.
@@ -39,11 +39,22 @@ namespace ScaleDevice
         private volatile bool _stopped;
         private decimal _zero;
 
+        private decimal _weight;
+        private string _unit = "lb";
+        private bool _inMotion;
+
         /// <summary>The weight on the scale (before zeroing), in Unit.</summary>
-        public decimal Weight { get; set; }
+        public decimal Weight { get { return _weight; } set { _weight = value; Changed(); } }
         /// <summary>"lb" or "kg".</summary>
-        public string Unit { get; set; } = "lb";
-        public bool InMotion { get; set; }
+        public string Unit { get { return _unit; } set { _unit = value; Changed(); } }
+        public bool InMotion { get { return _inMotion; } set { _inMotion = value; Changed(); } }
+
+        private void Changed()
+        {
+            if (_protocol == "SIM" && PortName != null)
+                WriteReadingFile();
+        }
+
         /// <summary>The device name the driver opens, e.g. /dev/pts/3.</summary>
         public string PortName { get; }
 
@@ -55,8 +66,6 @@ namespace ScaleDevice
                 _master = -1;
                 PortName = System.IO.Path.GetTempFileName();
                 WriteReadingFile();
-                _thread = new Thread(Run) { IsBackground = true };
-                _thread.Start();
                 return;
             }
             _master = posix_openpt(O_RDWR | O_NOCTTY);
@@ -77,11 +86,6 @@ namespace ScaleDevice
         {
             byte[] buffer = new byte[256];
             DateTime nextSend = DateTime.MinValue;
-            while (!_stopped && _master < 0)
-            {
-                WriteReadingFile();
-                Thread.Sleep(100);
-            }
             while (!_stopped)
             {
                 long n = (long)read(_master, buffer, (IntPtr)buffer.Length);
@@ -102,10 +106,13 @@ namespace ScaleDevice
 
         private void WriteReadingFile()
         {
-            string temp = PortName + ".new";
-            System.IO.File.WriteAllText(temp, WeightText("0.00") + " " + Unit + " " + (InMotion ? "M" : "S"));
-            System.IO.File.Copy(temp, PortName, true);
-            System.IO.File.Delete(temp);
+            lock (_received)
+            {
+                string temp = PortName + ".new";
+                System.IO.File.WriteAllText(temp, WeightText("0.00") + " " + Unit + " " + (InMotion ? "M" : "S"));
+                System.IO.File.Copy(temp, PortName, true);
+                System.IO.File.Delete(temp);
+            }
         }
 
         private void Answer()
@@ -143,7 +150,7 @@ namespace ScaleDevice
         public void Dispose()
         {
             _stopped = true;
-            _thread.Join(1000);
+            _thread?.Join(1000);
             if (_master >= 0)
                 close(_master);
             else

@@ -104,7 +104,7 @@ namespace USPSWebTools
                 case "IntlRateV2":
                     return new XElement(responseName, request.Elements("Package").Select(IntlRate));
                 case "TrackV2":
-                    return new XElement("TrackResponse", request.Elements("TrackID").Select(id => Track(id, request.Attribute("Revision") != null)));
+                    return new XElement("TrackResponse", request.Elements("TrackID").Select(id => Track(id, request.Name.LocalName == "TrackFieldRequest")));
                 case "CarrierPickupAvailability":
                 case "CarrierPickupSchedule":
                 case "CarrierPickupInquiry":

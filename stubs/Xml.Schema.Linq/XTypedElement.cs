@@ -8,17 +8,12 @@ using System.Xml.Schema;
 
 namespace Xml.Schema.Linq
 {
-    public class XTypedElement
+    public class XTypedElement : IXMetaData
     {
         private XElement xElement;
 
         public XTypedElement()
         {
-        }
-
-        public XTypedElement(XElement xe)
-        {
-            Untyped = xe;
         }
 
         /// <summary>The element this object reads and writes; created on first use when none was given.</summary>
@@ -48,13 +43,40 @@ namespace Xml.Schema.Linq
 
         private XName DefaultName()
         {
-            IXMetaData meta = this as IXMetaData;
-            if (meta != null && meta.SchemaName != null)
-                return meta.SchemaName;
-            string name = GetType().Name;
-            if (name.EndsWith("LocalType", StringComparison.Ordinal) && name.Length > "LocalType".Length)
-                name = name.Substring(0, name.Length - "LocalType".Length);
-            return XName.Get(name, "");
+            return ((IXMetaData)this).SchemaName;
+        }
+
+        // Defaults for classes that do not declare their own metadata: the element is named after the
+        // class (a local type "XxxLocalType" after its element "Xxx"), in no namespace.
+        XName IXMetaData.SchemaName
+        {
+            get
+            {
+                string name = GetType().Name;
+                if (name.EndsWith("LocalType", StringComparison.Ordinal) && name.Length > "LocalType".Length)
+                    name = name.Substring(0, name.Length - "LocalType".Length);
+                return XName.Get(name, "");
+            }
+        }
+
+        System.Collections.Generic.Dictionary<XName, Type> IXMetaData.LocalElementsDictionary
+        {
+            get { return new System.Collections.Generic.Dictionary<XName, Type>(); }
+        }
+
+        SchemaOrigin IXMetaData.TypeOrigin
+        {
+            get { return SchemaOrigin.Fragment; }
+        }
+
+        ILinqToXsdTypeManager IXMetaData.TypeManager
+        {
+            get { return null; }
+        }
+
+        ContentModelEntity IXMetaData.GetContentModel()
+        {
+            return ContentModelEntity.Default;
         }
 
         /// <summary>Typed queries over the element's tree.</summary>
@@ -153,16 +175,6 @@ namespace Xml.Schema.Linq
         public void Save(string xmlFile)
         {
             Untyped.Save(xmlFile);
-        }
-
-        public void Save(System.IO.TextWriter tw)
-        {
-            Untyped.Save(tw);
-        }
-
-        public void Save(System.Xml.XmlWriter xmlWriter)
-        {
-            Untyped.Save(xmlWriter);
         }
 
         public override string ToString()

@@ -53,11 +53,6 @@ namespace Xml.Schema.Linq
             return element == null ? default(T) : (T)FromXmlString(element.Value, typeof(T));
         }
 
-        public static T ParseValue<T>(XElement element, XmlSchemaDatatype datatype, T defaultValue)
-        {
-            return element == null ? defaultValue : (T)FromXmlString(element.Value, typeof(T));
-        }
-
         public static T ParseValue<T>(XAttribute attribute, XmlSchemaDatatype datatype)
         {
             return attribute == null ? default(T) : (T)FromXmlString(attribute.Value, typeof(T));
@@ -71,11 +66,6 @@ namespace Xml.Schema.Linq
         public static IList<T> ParseListValue<T>(XAttribute attribute, XmlSchemaDatatype datatype)
         {
             return attribute == null ? null : ParseList<T>(attribute.Value);
-        }
-
-        public static IList<T> ParseListValue<T>(XElement element, XmlSchemaDatatype datatype)
-        {
-            return element == null ? null : ParseList<T>(element.Value);
         }
 
         private static IList<T> ParseList<T>(string text)

@@ -149,7 +149,7 @@ namespace daltebex.DABOEF.TMS
                                                 ref List<TMSJob> tmsJobsList, ref List<TMSContCoPal> tmsContainerCoPalsList, ref List<TMSTray> tmsTraysList, ref List<TMSError> tmsErrorsList)
         {
             // TMSH
-            tmsHeader.ProcessStatus = TMSProcessStatuses.WithErrors;
+            tmsHeader.ProcessStatus = (int)TMSProcessStatuses.WithErrors;
             // TMSJob
             TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == 0);
             if (tmsJobInfo == null)
@@ -189,7 +189,7 @@ namespace daltebex.DABOEF.TMS
                                                 ref List<TMSJob> tmsJobsList, ref List<TMSContCoPal> tmsContainerCoPalsList, ref List<TMSTray> tmsTraysList, ref List<TMSError> tmsErrorsList)
         {
             // TMSH
-            tmsHeader.ProcessStatus = TMSProcessStatuses.WithErrors;
+            tmsHeader.ProcessStatus = (int)TMSProcessStatuses.WithErrors;
             // TMSJob
             TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == 0);
             if (tmsJobInfo == null)
@@ -273,7 +273,7 @@ namespace daltebex.DABOEF.TMS
                 {
                     foreach (var imbml in imbmls)
                     {
-                        imbml.ProcessStatus = ProcessStatuses.WaitingForBePrinted;
+                        imbml.ProcessStatus = (int)GlobalProcessStatuses.WaitingForBePrinted;
                     }
                 }
             }
@@ -329,7 +329,7 @@ namespace daltebex.DABOEF.TMS
                 {
                     foreach (var imbml in imbmls)
                     {
-                        imbml.ProcessStatus = ProcessStatuses.WaitingForBePrinted;
+                        imbml.ProcessStatus = (int)GlobalProcessStatuses.WaitingForBePrinted;
                     }
                 }
             }

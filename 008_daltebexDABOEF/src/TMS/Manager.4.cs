@@ -10,7 +10,6 @@ using daltebex.Helpers.Misc;
 using daltebex.DABOEF.Helpers;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using daltebex.DABOEF.Helpers.Enums;
 
 
 namespace daltebex.DABOEF.TMS
@@ -107,7 +106,7 @@ namespace daltebex.DABOEF.TMS
 
             try
             {
-                var mlmbQueryStart = _dbContext.IMBMLs.Where(i => i.IMBType == (int)IMBTypes.ITB && i.ProcessStatus == (int)GlobalProcessStatuses.Pending);
+                var mlmbQueryStart = _dbContext.IMBMLs.Where(i => i.IMBType == (int)IMBM.IMBTypes.IMTL && i.ProcessStatus == (int)GlobalProcessStatuses.Pending);
                 if (_tmsConfigOptions.MailingJobDateType != MailingJobDateTypes.IgnoreMailingJobDates)
                 {
                     mlmbQueryStart = mlmbQueryStart.Where(i => i.DateOfMailing >= mailingDateOldest
@@ -186,7 +185,7 @@ namespace daltebex.DABOEF.TMS
             try
             {
                 string query = string.Format("Select * from IMBML Where IMBType = {0} and ProcessStatus={1} and ClaSysID in ({2}) Order By DateTimeUpdated"
-                                                    , (int)IMBTypes.ITB, (int)GlobalProcessStatuses.Pending, claSysIDs);
+                                                    , (int)IMBM.IMBTypes.IMTL, (int)GlobalProcessStatuses.Pending, claSysIDs);
                 var tmsMails = _dbContext.ExecuteStoreQuery<IMBML>(query, "IMBMLs", MergeOption.PreserveChanges).ToList();
 
                 //Filter the dates using cached data from in-memory to speed up the process
@@ -363,7 +362,7 @@ namespace daltebex.DABOEF.TMS
                 barcodesSB.Remove(barcodesSB.Length - 1, 1); //Remove the last comma
 
                 string query = string.Format("Select * from IMBM Where IMBType = {0} and IMB24Barcode in ({1}) Order By DateTimeUpdated"
-                                                    , (int)IMBTypes.ICB, barcodesSB.ToString());
+                                                    , (int)IMBM.IMBTypes.IMCL, barcodesSB.ToString());
                 var imtlEntities = _dbContext.ExecuteStoreQuery<IMBM>(query, "IMBMs", MergeOption.PreserveChanges).ToList();
 
                 allEntitiesFound.AddRange(imtlEntities);
@@ -406,7 +405,7 @@ namespace daltebex.DABOEF.TMS
                 barcodesSB.Remove(barcodesSB.Length - 1, 1); //Remove the last comma
 
                 string query = string.Format("Select * from IMBM Where IMBType = {0} and IMB24Barcode in ({1}) Order By DateTimeUpdated"
-                                                    , (int)IMBTypes.ITB, barcodesSB.ToString());
+                                                    , (int)IMBM.IMBTypes.IMTL, barcodesSB.ToString());
                 var imtlEntities = _dbContext.ExecuteStoreQuery<IMBM>(query, "IMBMs", MergeOption.PreserveChanges).ToList();
 
                 allEntitiesFound.AddRange(imtlEntities);
@@ -494,7 +493,7 @@ namespace daltebex.DABOEF.TMS
                 barcodesSB.Remove(barcodesSB.Length - 1, 1); //Remove the last comma
 
                 string query = string.Format("Select * from IMBM Where IMBType = {0} and IMB24Barcode in ({1}) and ClaSysID in ({2}) Order By DateTimeUpdated"
-                                                    , (int)IMBTypes.ITB, barcodesSB, claSysIDs);
+                                                    , (int)IMBM.IMBTypes.IMTL, barcodesSB, claSysIDs);
                 var imtlEntities = _dbContext.ExecuteStoreQuery<IMBM>(query, "IMBMs", MergeOption.PreserveChanges).ToList();
 
                 allEntitiesFound.AddRange(imtlEntities);

@@ -13,32 +13,18 @@ namespace daltebex.DABOEF.TMS
         /// <summary>
         /// special class to deserialize the xml response from the Confirm service
         /// </summary>
-        internal class CarterXMLData
+        internal partial class CarterXMLData
         {
             /// <summary>
             /// class to expose items found in a tray record
             /// </summary>
-            public class TrayRecords
+            public partial class TrayRecords
             {
                 /// <summary>
                 /// exposes nested CSA Infos.
                 /// </summary>
-                public class CSAInfos
+                public partial class CSAInfos
                 {
-                    /// <summary>
-                    /// Only the raw CSA effective date text is kept here. The normalised copy built
-                    /// in the setter is used just for parsing and is never stored.
-                    /// </summary>
-                    private string _CSA_Effective_Date;
-
-                    private string _Trip_Number;
-                    private string _Publication_Number;
-                    private string _Trip_Volume;
-                    private string _Container_Destination_Zip_Code;
-                    private string _Minimum_Load_For_Containers;
-                    private string _Separation;
-                    private string _Label_ZIP;
-
                     /// <summary>
                     /// exposes the CSA effective date value per dispatch.
                     /// </summary>

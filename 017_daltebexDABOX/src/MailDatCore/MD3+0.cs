@@ -160,7 +160,14 @@ namespace daltebex.DABOX.MailDatCore
         [Description("+SEG ID to Piece ID")]
         SegIdPlusPieceId = 200,
         [Description("+JOB ID to Piece ID")]
-        JobIdPlusPieceId = 201
+        JobIdPlusPieceId = 201,
+        /// <summary>
+        /// Names 015 and 034 use for the same options.
+        /// </summary>
+        SP_RenumberPDRPieceIDValues = Sequential,
+        SegmentIndependant = Sequential,
+        SegmentDependant = SegIdPlusPieceId,
+        RenumberWithDashIntegerPrefix = JobIdPlusPieceId
     };
 
     /// @enum MergerOptionSegmentDescriptionJobInfoEnum

@@ -40,10 +40,11 @@ namespace daltebex.DABOX.MailDatCore
         protected MDImportFileTerminators _LineTerminatorType = MDImportFileTerminators.None;
         protected int _MDComplianceLevel;
         protected string _mdInputFilesPath = string.Empty;
-        protected string _mdInputFileName = string.Empty;
         protected string _mdDBConnectionString = string.Empty;
-        protected string _mdWorkPathInputFlatFiles = string.Empty;
         protected decimal _PctRead;
+        protected string _MDJobIDUnique = string.Empty;
+        protected bool _MDImportLogEnabled;
+        protected bool _MDBulkInsertLogEnabled;
         #endregion
 
         #region constructor
@@ -66,9 +67,21 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
-        /// When true only errors are written to the message logger; info and warnings are dropped.
+        /// The process error messages logged so far (ProcessError and ProcessFatal).
         /// </summary>
-        public bool MessagesErrorsOnly { get; set; }
+        public MDMessageLogger MessagesErrorsOnly
+        {
+            get
+            {
+                var errors = new MDMessageLogger();
+                foreach (MDMessage message in _MsgLogger.Messages.ToList())
+                {
+                    if (message.ErrorLevel == MDImportErrorLevels.ProcessError || message.ErrorLevel == MDImportErrorLevels.ProcessFatal)
+                        errors.Messages.Add(message);
+                }
+                return errors;
+            }
+        }
 
         public string DBName { get; set; }
         public string DefaultDBName { get; set; }
@@ -106,6 +119,24 @@ namespace daltebex.DABOX.MailDatCore
             get { return _PctRead; }
         }
         #endregion
+
+        /// <summary>
+        /// Clears the state of the last job so nothing carries into the next one.
+        /// </summary>
+        public virtual void ResetContent()
+        {
+            _CurrentStep = ImportManagerSteps.None;
+            _WorkerProcessingCanceled = false;
+            _LineTerminatorSize = 0;
+            _LineTerminatorType = MDImportFileTerminators.None;
+            _PctRead = 0;
+            LineTerminators = null;
+            DBName = string.Empty;
+            MDVersion = string.Empty;
+            MDVersionOriginal = string.Empty;
+            MDFileSetName = string.Empty;
+            MDJobIDOriginal = string.Empty;
+        }
 
         #region cancel
         public bool WorkerProcessingCanceled()
@@ -261,6 +292,22 @@ namespace daltebex.DABOX.MailDatCore
             return GetTablesForVersionInitialized(_MsgLogger, mdVersion, dbName, _MDComplianceLevel);
         }
 
+        // Files a manifest (WBIMD/EII) job produces.
+        private static readonly Type[] _MDManifestTableTypes =
+        {
+            typeof(HDR), typeof(SEG), typeof(MPU), typeof(MCR), typeof(CPT), typeof(CCR), typeof(CSM), typeof(CQT), typeof(PQT), typeof(PDR)
+        };
+
+        /// <summary>
+        /// The initialized table definitions of a version that a manifest (WBIMD/EII) job writes.
+        /// </summary>
+        public List<MailDatTableImportBase> GetTablesForVersionInitializedEII(string mdVersion, string dbName)
+        {
+            return GetTablesForVersionInitialized(mdVersion, dbName)
+                .Where(t => _MDManifestTableTypes.Any(type => type.IsInstanceOfType(t)))
+                .ToList();
+        }
+
         public MailDatTableImportBase GetHeaderTableForVersionInitialized(string mdVersion, string dbName)
         {
             MailDatTableImportBase table = CreateTableForVersion(typeof(HDR), _MsgLogger, mdVersion);
@@ -315,38 +362,32 @@ namespace daltebex.DABOX.MailDatCore
 
         public void LogMessageProcessWarning(string message)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageWarning(message);
+            _MsgLogger.LogMessageWarning(message);
         }
 
         public void LogMessageProcessWarning(string message, string location)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageWarning(string.Empty, location, MDImportErrorNumbers.NO_CONDITION_MET, message);
+            _MsgLogger.LogMessageWarning(string.Empty, location, MDImportErrorNumbers.NO_CONDITION_MET, message);
         }
 
         public void LogMessageProcessInfo(string message, string location)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageInfo(string.Empty, location, MDImportErrorNumbers.IMPORT_COMPLETED, message);
+            _MsgLogger.LogMessageInfo(string.Empty, location, MDImportErrorNumbers.IMPORT_COMPLETED, message);
         }
 
         public void LogMessageInfo(string message)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageInfo(message);
+            _MsgLogger.LogMessageInfo(message);
         }
 
         public void LogMessageInfo(string message, bool logToUI)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageInfo(message, logToUI);
+            _MsgLogger.LogMessageInfo(message, logToUI);
         }
 
         public void LogMessageInfo(string message, DateTime processStartTime)
         {
-            if (!MessagesErrorsOnly)
-                _MsgLogger.LogMessageInfo(message, processStartTime);
+            _MsgLogger.LogMessageInfo(message, processStartTime);
         }
 
         public void LogMessageWarning(string message)
@@ -355,12 +396,19 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
-        /// Copies the messages a worker thread logged into this manager's logger.
+        /// Copies the messages the worker threads logged into this manager's logger; false when
+        /// any worker did not finish error free.
         /// </summary>
-        public void LogWorkerThreadMessages(MDMessageLogger workerMsgLogger)
+        protected bool LogWorkerThreadMessages(List<MDWorkerThreadContextBase> contextsList)
         {
-            if (workerMsgLogger != null && !ReferenceEquals(workerMsgLogger, _MsgLogger))
-                _MsgLogger.Append(workerMsgLogger);
+            bool errorFree = true;
+            foreach (MDWorkerThreadContextBase context in contextsList)
+            {
+                if (context.MsgLogger != null && !ReferenceEquals(context.MsgLogger, _MsgLogger))
+                    _MsgLogger.Append(context.MsgLogger);
+                errorFree &= context.ErrorFree;
+            }
+            return errorFree;
         }
 
         protected void WriteTraceMessage(string msg)

@@ -68,6 +68,14 @@ namespace daltebex.DABOX.MailDatCore
         //Interface methods
         public abstract void InitTableInfo(string dbName, string tableNameTemp, string tableNameFinal, int mdComplianceLevel);
 
+        /// <summary>
+        /// Sets the table up under its standard names (XXXTemp, XXX) with no compliance level.
+        /// </summary>
+        public void InitTableInfo(string dbName)
+        {
+            InitTableInfo(dbName, MailDatCore.MDFileTempName(TableNameType), TableNameType.ToString(), 0);
+        }
+
         List<FieldData> _FieldDataMapping = new List<FieldData>();
         public List<FieldData> FieldMapping
         {

@@ -1,10 +1,7 @@
 using System.IO;
 
 using daltebex.CommonX;
-using daltebex.CommonX.RegistryX;
 using daltebex.EnterpriseInformationService.Registration;
-using daltebex.EnterpriseInformationService.Registration.Config;
-using RKX = daltebex.EnterpriseInformationService.Registration.RKCommon.EISRegistryKeys;
 
 namespace daltebex.EnterpriseInformationService.Config
 {

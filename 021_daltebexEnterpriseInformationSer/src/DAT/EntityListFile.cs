@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 
 using daltebex.CommonX;
 using daltebex.EnterpriseInformationService.DAT;
-using daltebex.EnterpriseInformationService.EIO;
 using daltebex.EnterpriseInformationService.RSM;
 
 namespace daltebex.EnterpriseInformationService.DAT

@@ -1,7 +1,6 @@
 using System;
 
 using daltebex.CommonX.ExceptionHandler;
-using daltebex.CommonX.PersistentData;
 using daltebex.EnterpriseInformationService.Communication.Common;
 using daltebex.EnterpriseInformationService.Communication.Config;
 using daltebex.EnterpriseInformationService.DAT;

@@ -6,14 +6,10 @@ using daltebex.CommonX;
 using daltebex.CommonX.ProductManager;
 using daltebex.EnterpriseInformationService.DAT.Contracts;
 using daltebex.EnterpriseInformationService.Exceptions;
-using daltebex.EnterpriseInformationService.Exceptions.Registration;
 using daltebex.EnterpriseInformationService.ServerManager;
-using daltebex.EnterpriseInformationService.ExceptionMessages;
 using daltebex.MsgX;
 using daltebex.EnterpriseInformationService.EISRegistry;
 
-using daltebex.EnterpriseInformationService.RegistrationManager;
-using daltebex.EnterpriseInformationService.Client.RegistrationManager;
 
 #endregion
 
@@ -84,7 +80,7 @@ namespace daltebex.EnterpriseInformationService.Registration
     {
       get
       {
-        if (m_RSMgrContext.UsedVersion.DataSourceVersion == DBConfigVersion.Standard)
+        if (m_RSMgrContext.UsedVersion.DataSourceVersion == DBConfigVersion.Default)
           return m_RSMgrContext.Database;
 
         if (m_ProductNode == null)

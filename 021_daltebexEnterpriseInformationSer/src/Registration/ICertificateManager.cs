@@ -1,5 +1,4 @@
 using daltebex.CommonX.ProductManager;
-using daltebex.CommonX.IOManager;
 
 namespace daltebex.EnterpriseInformationService.Registration
 {

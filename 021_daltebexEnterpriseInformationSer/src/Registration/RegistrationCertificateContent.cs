@@ -11,8 +11,6 @@ using daltebex.CommonX.Assemblies;
 using daltebex.CommonX.ProductManager;
 using daltebex.EnterpriseInformationService.DAT.Contracts;
 
-using daltebex.EnterpriseInformationService.RegistrationManager;
-using daltebex.EnterpriseInformationService.Client.RegistrationManager;
 
 #endregion
 

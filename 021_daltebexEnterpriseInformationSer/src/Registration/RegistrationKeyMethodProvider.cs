@@ -7,25 +7,6 @@ using daltebex.EnterpriseInformationService.Exceptions;
 
 namespace daltebex.EnterpriseInformationService.Registration
 {
-    /// <summary>
-    /// Zip helpers the provider exposes through this interface; the class implements them
-    /// explicitly and forwards to its statics.
-    /// </summary>
-    interface IRegistrationKeyMethodProvider
-    {
-        bool NumericZipCode(RegistrationKeyEntity entity);
-
-        bool NumericZipCode(string zipCode);
-
-        bool ZipCodeIsUSACompatible(RegistrationKeyEntity entity);
-
-        bool ZipCodeEqual(string zip, RegistrationKeyEntity entity);
-
-        string GetPureZip(string zip, int zipLength);
-
-        string GetPureZip(string zip);
-    }
-
     internal class RegistrationKeyMethodProvider : IRegistrationKeyMethodProvider
     {
         private static readonly DateTime m_MinimalDate;

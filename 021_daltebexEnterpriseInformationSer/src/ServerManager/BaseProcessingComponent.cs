@@ -50,7 +50,7 @@ namespace daltebex.EnterpriseInformationService.ServerManager
         public void Start()
         {
             // Start only when the service is not running
-            if (this.m_Status == EISServiceStatus.SERVICE_StateUnknown ||
+            if (this.m_Status == EISServiceStatus.SERVICE_Unstarted ||
                m_Status == EISServiceStatus.SERVICE_Stopped)
             {
                 m_ServiceThread = new Thread(OnProcessing);

@@ -15,12 +15,10 @@ using daltebex.CommonX;
 using daltebex.CommonX.ExceptionHandler;
 using daltebex.EnterpriseInformationService.Exceptions;
 using daltebex.EnterpriseInformationService.Communication.Common;
-using daltebex.EnterpriseInformationService.Configuration;
 #endregion
 
 namespace daltebex.EnterpriseInformationService.ServerManager
 {
-    using daltebex.EnterpriseInformationService.AppMonitor.Common;
 
     #region SERVER CLASSES
     /// <summary>

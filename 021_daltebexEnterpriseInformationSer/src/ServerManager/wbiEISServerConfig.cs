@@ -207,9 +207,9 @@ namespace daltebex.EnterpriseInformationService.ServerManager
                 return (String.IsNullOrEmpty(m_WBIClientStatService) || m_WBIClientStatService == "https://wbeis.daltebex.example/ClientStatisticalService.svc"
                     || String.IsNullOrEmpty(m_WBIClientRegService) || m_WBIClientRegService == "https://wbeis.daltebex.example/ClientRegistrationService.svc"
                     || String.IsNullOrEmpty(m_WBIClientMsgService) || m_WBIClientMsgService == "https://wbeis.daltebex.example/MessageService.svc"
-                    || EISSyncSchedule.NotScheduled == m_MsgServiceSchedule
-                    || EISSyncSchedule.NotScheduled == m_StatServiceSchedule
-                    || EISSyncSchedule.NotScheduled == m_RegistrationServiceSchedule)
+                    || EISSyncSchedule.Synchronize_Never == m_MsgServiceSchedule
+                    || EISSyncSchedule.Synchronize_Never == m_StatServiceSchedule
+                    || EISSyncSchedule.Synchronize_Never == m_RegistrationServiceSchedule)
                     && base.isEmptyOrDefault;
             }
         }

@@ -216,8 +216,8 @@ namespace seltaNo.Helpers
             createParam.Add("shipment[parcel][predefined_package]", priceReq.UspsPrice.Shape);
             SetShippingDate(priceReq.PostmarkDate, createParam);
             InitExtraServicesList(createParam);
-            var toAddress = ToDto(priceReq.ToAddress, createParam, (Int32)AddressType.to);
-            ToDto(priceReq.FromAddress, createParam, (Int32)AddressType.from);
+            var toAddress = ToDto(priceReq.ToAddress, createParam, (Int32)AddressType.To);
+            ToDto(priceReq.FromAddress, createParam, (Int32)AddressType.From);
 
             SetWeight(priceReq.Weight, priceReq.WeightUnit, createParam);
             SetDimension(priceReq.Dimensions, priceReq.DimensionsUnit, createParam);
@@ -248,8 +248,8 @@ namespace seltaNo.Helpers
             createParam.Add("shipment[parcel][predefined_package]", source.UspsPrice.Shape);
             SetShippingDate(source.PostmarkDate, createParam);
             InitExtraServicesList(createParam);
-            var toAddress = ToDto(priceReq.ToAddress, createParam, (Int32)AddressType.to);
-            ToDto(priceReq.FromAddress, createParam, (Int32)AddressType.from);
+            var toAddress = ToDto(priceReq.ToAddress, createParam, (Int32)AddressType.To);
+            ToDto(priceReq.FromAddress, createParam, (Int32)AddressType.From);
 
             SetWeight(source.Weight, source.WeightUnit, createParam);
             SetDimension(source.Dimensions, source.DimensionsUnit, createParam);

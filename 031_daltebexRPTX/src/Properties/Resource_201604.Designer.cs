@@ -37,5 +37,10 @@ namespace daltebex.RPTX.Properties {
                 return ResourceManager.GetString("StaticContent_3602R_201604", resourceCulture);
             }
         }
+        public static string StaticContent3700_201604 {
+            get {
+                return ResourceManager.GetString("StaticContent3700_201604", resourceCulture);
+            }
+        }
     }
 }

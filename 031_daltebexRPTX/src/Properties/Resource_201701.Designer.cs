@@ -32,5 +32,70 @@ namespace daltebex.RPTX.Properties {
                 return ResourceManager.GetString("GenerateStatementRequest3605RCancel", resourceCulture);
             }
         }
+        public static string PS3541PartBDescription {
+            get {
+                return ResourceManager.GetString("PS3541PartBDescription", resourceCulture);
+            }
+        }
+        public static string PS3541PartCDescription {
+            get {
+                return ResourceManager.GetString("PS3541PartCDescription", resourceCulture);
+            }
+        }
+        public static string PS3541PartDDescription {
+            get {
+                return ResourceManager.GetString("PS3541PartDDescription", resourceCulture);
+            }
+        }
+        public static string PS3541PartEDescription {
+            get {
+                return ResourceManager.GetString("PS3541PartEDescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartADescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartADescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartDDescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartDDescription", resourceCulture);
+            }
+        }
+        public static string StaticContent3541_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent3541_201701RL", resourceCulture);
+            }
+        }
+        public static string StaticContent3600PM_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent3600PM_201701RL", resourceCulture);
+            }
+        }
+        public static string StaticContent3605R_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent3605R_201701RL", resourceCulture);
+            }
+        }
+        public static string StaticContent3700_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent3700_201701RL", resourceCulture);
+            }
+        }
+        public static string StaticContentPS3602C_201701 {
+            get {
+                return ResourceManager.GetString("StaticContentPS3602C_201701", resourceCulture);
+            }
+        }
+        public static string StaticContent_3602_N_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent_3602_N_201701RL", resourceCulture);
+            }
+        }
+        public static string StaticContent_3602_R_201701RL {
+            get {
+                return ResourceManager.GetString("StaticContent_3602_R_201701RL", resourceCulture);
+            }
+        }
     }
 }

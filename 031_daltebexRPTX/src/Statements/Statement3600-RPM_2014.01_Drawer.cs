@@ -18,6 +18,7 @@ using daltebex.DABOX.BarCodeServiceLayer;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class Statement3600Rpm_201401_Drawer
     {
         private readonly string _pathToReportFile;

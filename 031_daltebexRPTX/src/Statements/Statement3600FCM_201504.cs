@@ -176,7 +176,7 @@ namespace daltebex.RPTX.Statements
                 var img = new RptxImage(BarCodeServiceLayer.GenerateDataMatrix(_request.Page1Data.CustomBarcodeData2DMatrix, 750.0f, 50.0f, 1600, true));
                 // The horizontal position is written as a 30-point margin plus a 335-point offset,
                 // 365 in total.
-                img.XPosition = (float) 30 + 335;
+                img.XPosition = 30 + 335;
                 img.YPosition = 30;
                 // This image uses 600 dpi, while the round stamp uses 300 dpi.
                 img.Dpi = 600;

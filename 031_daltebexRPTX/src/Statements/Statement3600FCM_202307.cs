@@ -6,9 +6,6 @@ using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 using System.IO;
-using daltebex.RPTX.DataProcessing;
-using daltebex.RPTX.Statements.Content;
-using daltebex.RPTX.Exceptions;
 
 namespace daltebex.RPTX.Statements
 {

@@ -17,6 +17,7 @@ using daltebex.DABOX.BarCodeServiceLayer;
 using Bitmap = System.Drawing.Bitmap;
 namespace daltebex.RPTX.Statements
 {
+   using Table = System.Windows.Documents.Table;
    public class Statement3600Rpm_201409_Drawer
    {
    #region Properties

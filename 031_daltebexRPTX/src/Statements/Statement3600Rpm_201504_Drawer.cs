@@ -27,6 +27,7 @@ using daltebex.DABOX.BarCodeServiceLayer;
 
 namespace daltebex.RPTX.Statements
 {
+  using Table = System.Windows.Documents.Table;
   public class Statement3600Rpm_201504_Drawer
   {
     #region Properties

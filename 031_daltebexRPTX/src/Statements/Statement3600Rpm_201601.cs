@@ -18,14 +18,9 @@ using daltebex.RPTX;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements;
 
-using wbwb = daltebex.wb;
 
 using wbXMLRequest;
-using wbXMLResponse;
 
-using wbUtil;
-using wbUtil.Common;
-using wbUtil.Common.MsgType;
 
 namespace daltebex.RPTX.Statements
 {

@@ -29,6 +29,7 @@ using Table = System.Windows.Documents.Table;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class Statement3600Rpm_201601_Drawer
     {
         private readonly string _pathToReportFile;

@@ -4,13 +4,8 @@ using System.IO;
 using System.Printing;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;
-using wbXMLRequest.wbState;
-using daltebex.Common;
-using daltebex.Helpers.Statements;
 using daltebex.RPTX.Properties;
-using daltebex.RPTX.TestStatements;
 using daltebex.RPTX.Statements;
-using daltebex.RPTX.Exceptions;
 
 namespace daltebex.RPTX.Statements
 {

@@ -9,10 +9,10 @@ using System.Windows.Xps.Packaging;
 using System.Xml.Linq;
 using PdfSharp.Xps;
 using daltebex.DABOX.BarCodeServiceLayer;
-using daltebex.RPTX.WorksheetXmlModel;
 
 namespace daltebex.RPTX.Statements
 {
+	using Table = System.Windows.Documents.Table;
 	public class Statement3600Rpm_201701_Drawer
 	{
 		private readonly string _pathToReportFile;

@@ -20,6 +20,7 @@ using PdfSharp.Xps;
 
 namespace daltebex.RPTX.Statements
 {
+	using Table = System.Windows.Documents.Table;
 	#region Not stable work 
     /// <summary>
     /// Класс для построения бланков с заданной доступной областью печати.

@@ -11,9 +11,9 @@ namespace daltebex.RPTX.Statements
     /// Builds the 3600 statement from the 2020-01 static content. Every part description, S
     /// included, comes from the 2020-01 resources.
     /// </summary>
-    public class Statement3600Rpm_202001 : StatementBase<cyvaDorRequest.GenerateStatementRequest3600RpmType_201504>
+    public class Statement3600Rpm_202001 : StatementBase<wbXMLRequest.GenerateStatementRequest3600RpmType_201504>
     {
-        public override string CreateStatement(cyvaDorRequest.eltaRia.StatementMgrLocalType request)
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
             _request = request.GenerateStatementRequest3600PM_201504;
             _statementType = request.StatementType;

@@ -11,9 +11,9 @@ namespace daltebex.RPTX.Statements
     /// Builds the 3600 statement from the 2022-07 static content. Parts B, C and S use the 2022-07
     /// descriptions; parts A, D, E and F use the 2020-01 descriptions.
     /// </summary>
-    public class Statement3600Rpm_202207 : StatementBase<cyvaDorRequest.GenerateStatementRequest3600RpmType_201504>
+    public class Statement3600Rpm_202207 : StatementBase<wbXMLRequest.GenerateStatementRequest3600RpmType_201504>
     {
-        public override string CreateStatement(cyvaDorRequest.eltaRia.StatementMgrLocalType request)
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
             _request = request.GenerateStatementRequest3600PM_201504;
             _statementType = request.StatementType;

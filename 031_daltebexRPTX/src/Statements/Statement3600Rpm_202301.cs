@@ -1,5 +1,4 @@
 using daltebex.RPTX.Helpers;
-using daltebex.RPTX.Statements.PS3600RPM;
 using daltebex.RPTX.Statements.PS3700;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using daltebex.RPTX.Helpers;
-using daltebex.RPTX.Statements.PS3600RPM;
 using daltebex.RPTX.Statements.PS3700;
 using System;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.IO;
 using daltebex.RPTX.Properties;
 using System.Xml.Linq;
 using static wbXMLRequest.wbNPS;
-using static daltebex.RPTX.Helpers.XMLHelper;
 using static daltebex.RPTX.Helpers.DrawerHelper;
 
 namespace daltebex.RPTX.Statements

@@ -7,7 +7,6 @@ using System.Windows.Xps;
 using System.Windows.Xps.Packaging;
 using System.Windows;
 using System.Drawing.Imaging;
-using daltebex.RPTX.Utils;
 namespace daltebex.RPTX.Statements
 {
     /// <summary>

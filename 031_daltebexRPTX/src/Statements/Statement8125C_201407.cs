@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using daltebex.DABOX.BarCodeServiceLayer;
 using daltebex.RPTX.Properties;
-using daltebex.RPTX.Utils;
 using wbXMLRequest;
 
 namespace daltebex.RPTX.Statements

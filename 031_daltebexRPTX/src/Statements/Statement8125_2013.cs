@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml.Linq;
 using daltebex.DABOX.BarCodeServiceLayer;
 using daltebex.RPTX.Properties;
-using daltebex.RPTX.Utils;
 using wbXMLRequest;
 
 namespace daltebex.RPTX.Statements

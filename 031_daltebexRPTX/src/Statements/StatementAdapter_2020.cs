@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Media;
 using System.Xml.Linq;
-using daltebex.RPTX.Model;
 using daltebex.RPTX.Helpers;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -12,10 +11,7 @@ using System.Windows;
 using System.Xml.XPath;
 using System.Windows.Markup;
 using PdfSharp.Drawing;
-using evlaVan.Helpers;
-using daltebex.RPTX.Reader;
 using PdfSharp.Drawing.Layout;
-using daltebex.Common.Models.PackageElement;
 using PdfSharp.Fonts;
 using Windows = System.Windows.Documents;
 

@@ -20,6 +20,7 @@ using FooterFigures = daltebex.RPTX.Statements.FooterFigures;
 
 namespace daltebex.RPTX.Statements
 {
+  using Table = System.Windows.Documents.Table;
   public class StatementDrawer_2012
   {
     private readonly string _pathToReportFile;

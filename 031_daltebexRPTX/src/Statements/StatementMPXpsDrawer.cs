@@ -18,6 +18,7 @@ using PdfSharp.Xps;
 using Glyphs = System.Windows.Documents.Glyphs;
 
 namespace daltebex.RPTX.Statements {
+    using Table = System.Windows.Documents.Table;
     public class StatementMPXpsDrawer {
         private int CurrentPage { get; set; }
         private const double DetailFontSize = 11;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO;
 using wbXMLRequest;
 using daltebex.RPTX.Statements.PS3700;
-using daltebex.RPTX.Utility;
 
 namespace daltebex.RPTX.Statements
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Xps.Packaging;
 using System.Windows.Xps;
 using System.Windows;
-using daltebex.HELPER;
 using wbXMLRequest;
 using daltebex.RPTX.Properties;
 

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Xps.Packaging;
 using System.Windows.Xps;
 using System.Windows;
-using daltebex.HELPER;
 using wbXMLRequest;
 using daltebex.RPTX.Properties;
 using Xml.Schema.Linq;

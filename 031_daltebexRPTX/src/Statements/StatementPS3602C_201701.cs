@@ -2,7 +2,6 @@ using System.IO;
 using System.Xml.Linq;
 using wbXMLRequest;
 using daltebex.RPTX.Statements.PS3700;
-using daltebex.RPTX.Utility;
 
 namespace daltebex.RPTX.Statements
 {

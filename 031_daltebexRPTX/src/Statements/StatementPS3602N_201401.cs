@@ -5,7 +5,6 @@ using System.Windows;
 using System.Xml.Linq;
 using System.IO;
 using wbXMLRequest;
-using wbIPSXSD;
 
 
 #endregion

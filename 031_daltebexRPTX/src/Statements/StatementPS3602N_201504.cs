@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using wbIPSXSD;
 using _201504 = daltebex.RPTX.Properties.Resource_201504;
 namespace daltebex.RPTX.Statements
 {

@@ -4,14 +4,9 @@ using PdfSharp.Pdf;
 using PdfSharp.Xps;
 
 using daltebex.RPTX.Properties;
-using daltebex.Common.Data;
-using wbBLL.Plugins.Documents.Data;
-using daltebex.Common.Globals;
-using daltebex.Helpers.DocumentTemplate.Serialization;
 using System.Windows.Controls;
 using System.Data;
 using System.Windows;
-using daltebex.Common.BOLookup;
 
 namespace daltebex.RPTX.Statements
 {
@@ -60,7 +55,7 @@ namespace daltebex.RPTX.Statements
                 // below.
                 if (xElForm != null && xElAttachment != null)
                 {
-                    var drawer = new Drawer.Drawer3602Nmodern2017_01(xElForm, xElAttachment, tempXpsFile, Resource_201701.StaticContent_3602_N_201701RL);
+                    var drawer = new Drawer3602Nmodern2017_01(xElForm, xElAttachment, tempXpsFile, Resource_201701.StaticContent_3602_N_201701RL);
                     drawer.CreateStatement(true);
                     return pdfFile;
                 }
@@ -101,7 +96,7 @@ namespace daltebex.RPTX.Statements
             {
                 throw new Exception(string.Format("Statement request node '{0}' not found.", FormNodeName));
             }
-            var drawer = new Drawer.Drawer3602Nmodern2017_01(formEl, attachmentEl, tempXpsFile, Resource_201701.StaticContent_3602_N_201701RL);
+            var drawer = new Drawer3602Nmodern2017_01(formEl, attachmentEl, tempXpsFile, Resource_201701.StaticContent_3602_N_201701RL);
             // The preview path passes false to the drawer, where the final statement passes true.
             drawer.CreateStatement(false);
 

@@ -17,7 +17,7 @@ namespace daltebex.RPTX.Statements
         /// node wins when both are present. The returned path is the .pdf name, while the drawer is
         /// given the .xps name.
         /// </summary>
-        public override string CreateStatement(evlaVan.eltaRia.StatementMgrLocalType request)
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
             if (request.GenerateStatementRequest3602N_201504 != null)
             {
@@ -73,7 +73,7 @@ namespace daltebex.RPTX.Statements
         /// Requires the NV-wrapped request and returns the .xps path itself, unlike
         /// CreateStatement, which returns a .pdf name.
         /// </summary>
-        public string CreateStatementForRV(evlaVan.eltaRia.StatementMgrLocalType request)
+        public string CreateStatementForRV(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
             if (request.GenerateStatementRequest3602NV_201504 == null)
             {

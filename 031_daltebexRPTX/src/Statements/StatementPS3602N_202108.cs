@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using wbXMLRequest;
-using daltebex.RPTX.Enums;
 using daltebex.RPTX.Helpers;
-using daltebex.RPTX.Statements.Enums;
 using daltebex.RPTX.Statements.PS3700;
 
 namespace daltebex.RPTX.Statements
@@ -17,7 +15,7 @@ namespace daltebex.RPTX.Statements
     {
         public int PagesCount { get; private set; }
 
-        public override string CreateStatement(evlaVan.eltaRia.StatementMgrLocalType request)
+        public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
             // Only the plain request node is read, so an NV-wrapped request leaves _request null
             // and fails in CreateStatementForRV.

@@ -1,14 +1,11 @@
 using System;
 using System.Linq;
 using System.Xml.Linq;
-using daltebex.Common;
-using daltebex.wbMsgX;
 using daltebex.Helpers;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Statements.PS3700;
 using daltebex.RPTX.Properties;
 using wbXMLRequest;
-using daltebex.wbXSD;
 
 namespace daltebex.RPTX.Statements
 {

@@ -9,7 +9,6 @@ using System.Windows.Xps.Packaging;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
-using wbUtilX;
 using static wbXMLRequest.wbNPS;
 using CultureInfo = System.Globalization.CultureInfo;
 using FileAccess = System.IO.FileAccess;

@@ -4,8 +4,6 @@ using System.Xml.Linq;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;
 using daltebex.RPTX.Properties;
-using daltebex.DataX.Entity;
-using daltebex.Utility;
 
 namespace daltebex.RPTX.Statements
 {

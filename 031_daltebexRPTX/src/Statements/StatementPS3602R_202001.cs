@@ -5,10 +5,7 @@ using System.IO;
 
 using daltebex.RPTX.Helpers;
 using wbXMLRequest;
-using daltebex.ContactManager;
-using daltebex.AccountManager;
 using daltebex.RPTX.Statements.PS3700;
-using daltebex.RPTX.PS3700;
 
 namespace daltebex.RPTX.Statements
 {

@@ -14,6 +14,7 @@ namespace daltebex.RPTX.Statements
     using PdfSharp.Xps;
 
     using static wbXMLRequest.wbNPS.StatementMgrLocalType;
+    using static wbXMLRequest.wbNPS;
 
     /// <summary>
     /// The statement ps 3605 rv.

@@ -13,7 +13,6 @@ using PdfSharp.Pdf.IO;
 using PdfSharp.Xps;
 
 using static wbXMLRequest.wbNPS;
-using Documents;
 
 namespace daltebex.RPTX.Statements
 {

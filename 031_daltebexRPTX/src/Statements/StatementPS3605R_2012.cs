@@ -2,7 +2,6 @@ using System;
 using daltebex.RPTX.Properties;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;
-using torvoVan;
 
 namespace daltebex.RPTX.Statements
 {

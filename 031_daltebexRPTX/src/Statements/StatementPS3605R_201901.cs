@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Properties;
-using wbUtilX;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;
 

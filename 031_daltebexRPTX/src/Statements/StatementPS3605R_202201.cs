@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;
-using wbUtilX;
 using daltebex.RPTX.Helpers;
 using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;

@@ -9,6 +9,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public static class TableDecorHelper
     {
         private static TableRow _currentRow;
@@ -2087,15 +2088,15 @@ namespace daltebex.RPTX.Statements
         /// The order selects matching entry code, text and subtotal fields. Second uses set 5,
         /// Third uses set 6, and any other order uses set 3.
         /// </summary>
-        public static void DrawSubtotal(PartEntityPackage statement, TableRow currentRow, Helpers.SequenceNumber order)
+        public static void DrawSubtotal(PartEntityPackage statement, TableRow currentRow, SequenceNumber order)
         {
             string entryCode = null;
             switch (order)
             {
-                case Helpers.SequenceNumber.Second:
+                case SequenceNumber.Second:
                     entryCode = statement.Part.TableContent.EntryCode5;
                     break;
-                case Helpers.SequenceNumber.Third:
+                case SequenceNumber.Third:
                     entryCode = statement.Part.TableContent.EntryCode6;
                     break;
                 default:
@@ -2106,10 +2107,10 @@ namespace daltebex.RPTX.Statements
             string tableContent = null;
             switch (order)
             {
-                case Helpers.SequenceNumber.Second:
+                case SequenceNumber.Second:
                     tableContent = statement.Part.TableContent.TableContent5;
                     break;
-                case Helpers.SequenceNumber.Third:
+                case SequenceNumber.Third:
                     tableContent = statement.Part.TableContent.TableContent6;
                     break;
                 default:
@@ -2120,10 +2121,10 @@ namespace daltebex.RPTX.Statements
             string tableContentEnd = null;
             switch (order)
             {
-                case Helpers.SequenceNumber.Second:
+                case SequenceNumber.Second:
                     tableContentEnd = statement.Part.TableContent.TableContent5End;
                     break;
-                case Helpers.SequenceNumber.Third:
+                case SequenceNumber.Third:
                     tableContentEnd = statement.Part.TableContent.TableContent6End;
                     break;
                 default:
@@ -2134,10 +2135,10 @@ namespace daltebex.RPTX.Statements
             string subtotal = null;
             switch (order)
             {
-                case Helpers.SequenceNumber.Second:
+                case SequenceNumber.Second:
                     subtotal = statement.SubTotalItem.Total2;
                     break;
-                case Helpers.SequenceNumber.Third:
+                case SequenceNumber.Third:
                     subtotal = statement.SubTotalItem.Total3;
                     break;
                 default:
@@ -2173,7 +2174,7 @@ namespace daltebex.RPTX.Statements
             SetColSpan(StaticDataHelper.Content.ColSpan.SpanTotalRow, currentRow, false);
         }
 
-        public static void AddNotesAndSubtotal(string notes, double fontSize, TableRow currentRow, PartEntityPackage statement, Helpers.SequenceNumber order)
+        public static void AddNotesAndSubtotal(string notes, double fontSize, TableRow currentRow, PartEntityPackage statement, SequenceNumber order)
         {
             // The header row, then the spacer row from DrawSubtotal, then the subtotal row.
             AddHeaderTotal(notes, fontSize, currentRow);

@@ -12,13 +12,13 @@ using System.Windows.Xps.Serialization;
 using System.IO;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using ipswin_bsn_xsa.Request.WinService;
 using System.IO.Packaging;
 using Xml.Schema.Linq;
 using Paragraph = System.Windows.Documents.Paragraph;
 
 namespace daltebex.RPTX.Statements
 {
+	using Table = System.Windows.Documents.Table;
 	/// <summary>
 	/// Static helpers that append rows and cells to a WPF FlowDocument Table for one statement
 	/// part. The helpers keep no state; all position is carried by the rows already in the table's

@@ -5,6 +5,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_201307
     {
         TableRow _currentRow;

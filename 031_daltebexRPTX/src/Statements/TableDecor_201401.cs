@@ -11,6 +11,7 @@ using daltebex.RPTX;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_201401
     {
         #region private variable

@@ -7,6 +7,7 @@ using System.Windows.Media;
 using StaticDataHelper = daltebex.RPTX.Statements.StaticDataHelper;
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Lays out one statement part into a WPF flow document, one page section per entry table, and
     /// tracks the row that the next content is written into.

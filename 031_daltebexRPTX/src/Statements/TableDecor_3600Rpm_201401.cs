@@ -4,11 +4,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using daltebex.Extensions;
-using StaticDataHelper = alraTro.CrossPlatform.StaticDataHelper;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Draws one statement part into a flow document. Every entry table that exists opens a new
     /// page section, and _currentRow always points into the row group of the newest section.

@@ -8,6 +8,7 @@ using daltebex.Helpers;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_3600Rpm_201601
     {
         #region global variable

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using daltebex.RPTX.Tables.BaseTableDecorators;
-using daltebex.RPTX.Tables.Helpers;
-using daltebex.RPTX.Utility;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Renders one part of the statement into a FlowDocument table. All drawing appends rows after
     /// _currentRow, so each step relies on the rows left by the step before it.

@@ -10,6 +10,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Lays out one lettered part of the statement as flow-document tables. Every drawing step
     /// follows the same rule: the last row of the current row group is an empty row waiting to be

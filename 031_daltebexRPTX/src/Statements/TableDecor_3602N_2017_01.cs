@@ -7,6 +7,7 @@ using System.Windows.Controls;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_3602N_2017_01
     {
         private TableRow _currentRow;

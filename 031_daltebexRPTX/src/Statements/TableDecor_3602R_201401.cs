@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using wbIPSXSD.ipsStatement;
 
 namespace daltebex.RPTX.Statements
 {

@@ -2,8 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using wbIPSXSD;
-using wbIPSXSD.Extensions;
 
 namespace daltebex.RPTX.Statements
 {

@@ -6,6 +6,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Lays out one part of the postage statement as WPF flow-document tables. Each table is
     /// appended as a new Section in the FlowDocument that owns the starting table. _currentRow

@@ -17,7 +17,7 @@ namespace daltebex.Helpers.Data
         /// <summary>XML text of obj (no XML declaration).</summary>
         public static string XmlSerialize<T>(T obj)
         {
-            return XmlSerialize<T>(obj, null);
+            return XmlSerialize<T>(obj, (string)null);
         }
 
         /// <summary>XML text of obj with defaultNamespace as the default namespace (no XML declaration).</summary>
@@ -26,6 +26,19 @@ namespace daltebex.Helpers.Data
             XmlSerializer serializer = new XmlSerializer(typeof(T), defaultNamespace);
             XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
             namespaces.Add(string.Empty, defaultNamespace ?? string.Empty);
+
+            StringBuilder sb = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(sb, _writerSettings))
+            {
+                serializer.Serialize(writer, obj, namespaces);
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>XML text of obj written with the given namespace prefixes (no XML declaration).</summary>
+        public static string XmlSerialize<T>(T obj, XmlSerializerNamespaces namespaces)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
 
             StringBuilder sb = new StringBuilder();
             using (XmlWriter writer = XmlWriter.Create(sb, _writerSettings))

@@ -29,7 +29,12 @@ namespace Backend.Tests.Dime224XTests
         public void Dispose() { Host.Dispose(); }
     }
 
-    public class Dime224HandlerTests : IClassFixture<DimeStandIn>
+    /// <summary>One stand-in for the DIME tests of both handler versions.</summary>
+    [CollectionDefinition("DIME stand-in")]
+    public class DimeStandInCollection : ICollectionFixture<DimeStandIn> { }
+
+    [Collection("DIME stand-in")]
+    public class Dime224HandlerTests
     {
         private static readonly XNamespace Ns = "http://rallavia.veltavex.com/dime/";
         private readonly DimeStandIn _dime;

@@ -110,3 +110,153 @@ namespace Backend.Tests.Dabox
         }
     }
 }
+
+namespace Backend.Tests.Dabox
+{
+    using daltebex.DABOX.BarCodeServiceLayer;
+    using daltebex.DABOX.TagGeneratorServiceLayer;
+
+    public class DaboxImageTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "daboximg_" + Guid.NewGuid().ToString("N"));
+
+        public DaboxImageTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose() { try { Directory.Delete(_dir, true); } catch { } }
+
+        [Fact]
+        public void Barcodes_Code128AndDataMatrix_AreDrawn()
+        {
+            using (var code128 = new BarCodeServiceLayer().GenerateBarcodeCode128("12345678", 0.5f, 0.015f, 300f, true))
+            using (var dataMatrix = BarCodeServiceLayer.GenerateDataMatrix("ABC123", 0.5f, 0.02f, 300f, false))
+            {
+                Assert.True(code128.Width > code128.Height);
+                Assert.True(dataMatrix.Width > 0);
+            }
+        }
+
+        [Fact]
+        public void TagGenerator_TrayTag_SavesImageAndReportsIt()
+        {
+            string request =
+                "<TagGeneratorRequest><GenType>IMTL</GenType>" +
+                "<ImageInfo><GenImageType>Png</GenImageType><IMTLPrinterResolutionDPI>200</IMTLPrinterResolutionDPI><IMTLBarcodeXDim_Mils>15</IMTLBarcodeXDim_Mils></ImageInfo>" +
+                "<PrintFields>" +
+                "<PrintField><Name>DestinationZip</Name><Bold>true</Bold><FontType>Arial</FontType><FontSize>12</FontSize><Show>true</Show></PrintField>" +
+                "<PrintField><Name>ContentsLine</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>8</FontSize><Show>true</Show></PrintField>" +
+                "</PrintFields>" +
+                "<Data><Item><IMTL><DestinationZip>12345</DestinationZip><ContentsLine>FCM LTR 5D</ContentsLine>" +
+                "<IMTL_Barcode>123451234567890123456789</IMTL_Barcode></IMTL></Item></Data></TagGeneratorRequest>";
+
+            string resp = new TagGeneratorServiceLayer().DoRequest(request, _dir);
+
+            var gen = XDocument.Parse(resp).Root.Element("Data").Element("Item").Element("IMTL");
+            Assert.Equal("12345", gen.Element("DestinationZip").Value);
+            string image = Path.Combine(_dir, gen.Element("GenImageFileName").Value);
+            using (var bmp = new System.Drawing.Bitmap(image))
+                Assert.Equal(650, bmp.Width); // 3.25 in at 200 dpi
+        }
+
+        [Fact]
+        public void TagGenerator_NoResolution_AnswersException()
+        {
+            string resp = new TagGeneratorServiceLayer().DoRequest(
+                "<TagGeneratorRequest><GenType>IMTL</GenType><ImageInfo/><PrintFields><PrintField><Name>Job</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>8</FontSize><Show>true</Show></PrintField></PrintFields>" +
+                "<Data><Item><IMTL><JobNumber>1</JobNumber></IMTL></Item></Data></TagGeneratorRequest>", _dir);
+            Assert.Contains("IMCLPrinterResolutionDPI", resp);
+        }
+    }
+}
+
+namespace Backend.Tests.Dabox
+{
+    using daltebex.DABOX.FileTransferProcess;
+    using LoopbackHttp;
+
+    public class DaboxTransferTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "daboxftp_" + Guid.NewGuid().ToString("N"));
+
+        public DaboxTransferTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose() { try { Directory.Delete(_dir, true); } catch { } }
+
+        [Fact]
+        public void FileTransfer_HttpDownload_WritesFileAndReportsSuccess()
+        {
+            using (var server = new LoopbackHttpServer(r => r.Path == "/files/job.txt"
+                ? new LoopbackResponse { ContentType = "text/plain", Body = "mail data" }
+                : new LoopbackResponse { Status = 404, Body = "" }, false))
+            {
+                string resp = new FileTransferProcess().DoRequest(
+                    "<TransferRequest transferDirection='Download'>" +
+                    $"<ServerName>{server.BaseUrl}</ServerName><HostSubdirectory>files</HostSubdirectory><LocalPath>{_dir}</LocalPath>" +
+                    "<Files><File><FileName>job.txt</FileName></File></Files></TransferRequest>");
+
+                var root = XDocument.Parse(resp).Root;
+                Assert.Equal("AllSuccessful", (string)root.Attribute("status"));
+                Assert.Equal("mail data", File.ReadAllText(Path.Combine(_dir, "job.txt")));
+            }
+        }
+    }
+}
+
+namespace Backend.Tests.Dabox
+{
+    using System.Collections.Generic;
+    using System.Threading;
+    using Backend.Tests.ShastaProvidersTests;
+    using daltebex.Shasta.Framework;
+    using daltebex.Shasta.Providers;
+
+    public class DaboxStatsTests
+    {
+        // The stats zip is AES-encrypted with the appSettings password "ZipEncryptionPassword";
+        // the test assembly has no config file, so the setting is added to the loaded
+        // configuration (Mono keeps it in its client config system's Configuration object).
+        static void SetZipPassword()
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
+            var manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            if (((System.Collections.Specialized.NameValueCollection)manager.GetProperty("AppSettings").GetValue(null))["ZipEncryptionPassword"] != null)
+                return;
+            object system = manager.GetField("configSystem", flags).GetValue(null);
+            object configuration = system.GetType().GetField("cfg", flags).GetValue(system);
+            object section = configuration.GetType().GetProperty("AppSettings").GetValue(configuration);
+            object settings = section.GetType().GetProperty("Settings").GetValue(section);
+            settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { "ZipEncryptionPassword", "stats-test-password" });
+        }
+
+        [Fact]
+        public void StatsUpload_ZipsToS3AndQueuesBlobName()
+        {
+            ShastaAws.Use();
+            SetZipPassword();
+            var provider = new AmazonStorageProvider();
+            provider.Initialize(new StorageSettings { AccessKey = MiscHelper.AWSAccessKey(), SecretKey = MiscHelper.AWSSecretAccessKey() });
+            string queue = QueueHelper.StatsServiceQueueV2(false), container = MiscHelper.StatsServiceContainerV2();
+
+            Assert.True(new StatisticsMgr().UploadStatsDataToAmazoneBlobAsync(
+                new List<StatsFileData> { new StatsFileData { Section = "Usage", SettingName = "Jobs", SettingValue = "3" } }, true));
+
+            IProviderQueueMessage message = null;
+            for (int i = 0; i < 60 && (message == null || !message.HasMessage); i++)
+            {
+                Thread.Sleep(500);
+                try { message = provider.GetMessage(queue, TimeSpan.FromSeconds(30)); } catch (Exception) { }
+            }
+            Assert.True(message != null && message.HasMessage);
+            Assert.EndsWith(".zip", message.Message);
+            Assert.True(provider.BlobExists(container, message.Message));
+        }
+
+        [Fact]
+        public void HeaderConversion_FileVersion18_1_QueuesStepsUpFrom14_2()
+        {
+            // The header's version read from a file (18-1) must meet the v1801 branch of the 14-2 layout.
+            var hdr = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "14-2", "db", 0).OfType<HDR>().Single();
+            hdr.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("18-1"));
+            Assert.Equal(4, hdr.GetListSqlCopyDataToDifferentMailDatVersion().Count);
+        }
+    }
+}

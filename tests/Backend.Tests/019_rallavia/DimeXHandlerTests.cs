@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Backend.Tests.DimeXTests
 {
-    public class DimeXHandlerTests : IClassFixture<DimeStandIn>
+    [Collection("DIME stand-in")]
+    public class DimeXHandlerTests
     {
         private static readonly XNamespace Ns = "http://rallavia.veltavex.com/dime/";
         private readonly DimeStandIn _dime;

@@ -60,3 +60,49 @@ namespace Backend.Tests.PritaTiaOwnerApiTests
         }
     }
 }
+
+namespace Backend.Tests.PritaTiaOwnerApiTests
+{
+    using System;
+    using daltebex.CommonX.Cryptography;
+    using pritaTiaOwnerApi;
+    using pritaTiaOwnerApi.Service;
+    using APIMailOwnerSyncRequest = daltebex.Shasta.Framework.APIMailOwnerSyncRequest;
+    using MiscHelper = daltebex.Shasta.Framework.MiscHelper;
+    using WbiApi;
+
+    public class RestServiceTests
+    {
+        [Fact]
+        public void SyncsMailOwnersByCridAndMidAndRefreshesAll()
+        {
+            // The deployment's own placeholder access id and key sign the single-owner calls.
+            using (var server = new WbiApiServer(MiscHelper.ShastaApiAccessID(), MiscHelper.ShastaApiKey()))
+            {
+                Environment.SetEnvironmentVariable("ApiHost", server.BaseUrl);
+                try
+                {
+                    var request = new APIMailOwnerSyncRequest { CompanyID = 7, CompanyLocID = 3, RequestValue = "5001234" };
+                    new RestService(MailOwnerSyncRequestType.MailOwnerByCRID, "", "").GetSingleMailOwner(request);
+                    request.RequestValue = "901234";
+                    new RestService(MailOwnerSyncRequestType.MailOwnerByMID, "", "").GetSingleMailOwner(request);
+                    Assert.Equal("7/3", server.Synced["CRID:5001234"]);
+                    Assert.Equal("7/3", server.Synced["MID:901234"]);
+
+                    request.RequestValue = "12AB";
+                    Assert.ThrowsAny<Exception>(() => new RestService(MailOwnerSyncRequestType.MailOwnerByMID, "", "").GetSingleMailOwner(request));
+                    Assert.False(server.Synced.ContainsKey("MID:12AB"));
+
+                    var crypto = new RijndaelCryptoHelper();
+                    new RestService(MailOwnerSyncRequestType.AllMailOwners, crypto.Encrypt(MiscHelper.ShastaApiAccessID()), crypto.Encrypt(MiscHelper.ShastaApiKey()))
+                        .GetAllMailOwners(new APIMailOwnerSyncRequest { CompanyID = 7, CompanyLocID = 3 });
+                    Assert.Equal(new[] { "7/3" }, server.RefreshedLocations);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("ApiHost", null);
+                }
+            }
+        }
+    }
+}

@@ -8,8 +8,6 @@ using draleRex.Core.Helper;
 using draleRex.Core.IoC;
 using draleRex.Core.Operands;
 using draleRex.Core.Shell.Errors;
-using selroBex.Core.Helpers;
-using daltebex.Helpers.Data.Extensions;
 using NLog;
 using daltebex.CommonX.Enumerations;
 

@@ -14,7 +14,7 @@ using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOEF;
 using daltebex.DABOX.MailDatCore;
-using daltebex.Helpers.CommonTypes;
+using daltebex.CompressHelper;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;

@@ -15,6 +15,7 @@ namespace draleRex.Core.Operands
     public enum FieldEditorType
     {
         Text = 0,
-        Selectable = 100
+        Selectable = 100,
+        Format = 200
     }
 }

@@ -20,6 +20,11 @@ namespace draleRex.Core.Operands
         public OperandBase Operand { get; private set; }
         public ObservableCollection<string> ErrorMessages { get; private set; }
 
+        public ErrorInfo(draleRex.Core.Rules.Rule rule)
+            : this(rule, null)
+        {
+        }
+
         public ErrorInfo(draleRex.Core.Rules.Rule rule, OperandBase operand)
         {
             this.Rule = rule;

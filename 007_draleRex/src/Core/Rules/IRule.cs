@@ -37,7 +37,9 @@ namespace draleRex.Core.Rules
     {
         Default = 0,
         Normal = 100,
-        Reject = 200
+        Reject = 200,
+        Shadow = 300,
+        WorkFlowRuleDefault = 400
     }
 
     public enum RuleState

@@ -6,11 +6,6 @@ using draleRex.Core.Operands;
 
 namespace draleRex.Core.Rules
 {
-    /// <summary>
-    /// XmlSerializer only reads and writes the subclasses listed here. A new operand type must be
-    /// added to this list, or serializing a rule that contains it fails.
-    /// </summary>
-    [XmlInclude(typeof(ReturnOperand)), XmlInclude(typeof(ImportOperand)), XmlInclude(typeof(AndOperand)), XmlInclude(typeof(EqualOperand)), XmlInclude(typeof(GreaterOrEqualOperand)), XmlInclude(typeof(GreaterOperand)), XmlInclude(typeof(NotOperand)), XmlInclude(typeof(LessOperand)), XmlInclude(typeof(LessOrEqualOperand)), XmlInclude(typeof(OrOperand)), XmlInclude(typeof(FalseOperand)), XmlInclude(typeof(TrueOperand)), XmlInclude(typeof(XorOperand)), XmlInclude(typeof(NotEqualOperand)), XmlInclude(typeof(NotDefinedOperand)), XmlInclude(typeof(OCROperand)), XmlInclude(typeof(MFieldOperand)), XmlInclude(typeof(MTextOperand)), XmlInclude(typeof(LeftFieldValueOperand)), XmlInclude(typeof(DateLengthOperand)), XmlInclude(typeof(LengthOperand)), XmlInclude(typeof(MSeriesOperand)), XmlInclude(typeof(PageCountOperand)), XmlInclude(typeof(PlusOperand)), XmlInclude(typeof(DateOperand))]
     [Serializable]
     public class Operand : IOperand, System.ComponentModel.INotifyPropertyChanged
     {

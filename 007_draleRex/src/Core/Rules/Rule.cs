@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using System.Extensions;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using draleRex.Core.Interfaces;
 using draleRex.Core.Operands;
 
 namespace draleRex.Core.Rules

@@ -2,7 +2,6 @@ namespace draleRex.Core.Shell
 {
     using System;
     using System.Collections.Generic;
-    using System.Extensions;
     using System.Linq;
     using NLog;
     using draleRex.Core.Fields;
@@ -86,7 +85,7 @@ namespace draleRex.Core.Shell
 
             // Waves run in reverse of the order CalculateWavefront gives. Every argument must
             // already have a stored result when its consumer runs, or the lookup throws.
-            foreach (var wave in children.Reverse())
+            foreach (var wave in children.AsEnumerable().Reverse())
             {
                 var wl = new List<IShellOperandBase<OperandBase>>();
                 foreach (var operand in wave)

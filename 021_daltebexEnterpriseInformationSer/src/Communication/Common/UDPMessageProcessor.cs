@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 
-using obdatec.I.T.E.C;
 using daltebex.CommonX.ExceptionHandler;
 using System.Diagnostics;
 using System.Net.NetworkInformation;

@@ -1,8 +1,6 @@
 using System.Net;
-using daltebex.CommonX.DataBaseManager;
 using daltebex.CommonX.ProductManager;
 using daltebex.EnterpriseInformationService.Communication;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 
 namespace daltebex.EnterpriseInformationService.DAT.Contracts
 {

@@ -1,6 +1,5 @@
 using System;
 using daltebex.EnterpriseInformationService.Communication;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 namespace daltebex.EnterpriseInformationService.DAT.Contracts
 {
     /// <summary>

@@ -1,6 +1,4 @@
-using daltebex.CommonX.DataBaseManager;
 using daltebex.EnterpriseInformationService.Communication;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 
 namespace daltebex.EnterpriseInformationService.DAT.Contracts
 {

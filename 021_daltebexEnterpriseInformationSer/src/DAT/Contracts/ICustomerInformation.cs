@@ -1,4 +1,3 @@
-using daltebex.CommonX.DataBaseManager;
 using daltebex.EnterpriseInformationService.Communication;
 
 namespace daltebex.EnterpriseInformationService.DAT.Contracts

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using daltebex.CommonX.DataBaseManager;
 using daltebex.CommonX.ProductManager;
 using daltebex.EnterpriseInformationService.Communication;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 using daltebex.EnterpriseInformationService.Registration;
 
 

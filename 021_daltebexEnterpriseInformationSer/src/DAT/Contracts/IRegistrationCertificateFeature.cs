@@ -1,4 +1,3 @@
-using daltebex.CommonX.DataBaseManager;
 using daltebex.CommonX.ProductManager;
 using daltebex.EnterpriseInformationService.Communication;
 

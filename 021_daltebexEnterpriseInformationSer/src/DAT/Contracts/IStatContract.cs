@@ -1,6 +1,5 @@
 using daltebex.EnterpriseInformationService.Communication;
 using daltebex.EnterpriseInformationService.DAT.Contracts;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 
 namespace daltebex.EnterpriseInformationService.DAT.Contracts
 {

@@ -1,7 +1,5 @@
 using System;
 using daltebex.EnterpriseInformationService.Communication;
-using daltebex.CommonX.DataBaseManager;
-using wI = daltebex.EnterpriseInformationService.Communication.wbiEISDataField;
 
 namespace daltebex.EnterpriseInformationService.DAT.Contracts
 {

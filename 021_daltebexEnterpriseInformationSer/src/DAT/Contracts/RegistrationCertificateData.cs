@@ -170,13 +170,13 @@ namespace daltebex.EnterpriseInformationService.DAT.Contracts
 		}
 
 		/// <summary>
-		/// A key older than version Three_B counts as empty even when key and product are set.
+		/// A key older than version R3 counts as empty even when key and product are set.
 		/// </summary>
 		public bool EmptyContract { 
 			get{ 
 				return (string.IsNullOrEmpty (m_RegistrationKey)) ||
 				(m_ProductID == ProductManager.ProductIDs.NONE) ||
-				(KeyVersion < RKVersion.Three_B);
+				(KeyVersion < RKVersion.R3);
 			} 
 		}
 		#endregion

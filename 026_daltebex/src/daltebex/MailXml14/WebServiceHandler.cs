@@ -32,8 +32,8 @@ namespace daltebex.MailXml14 {
         private string _RegistrationID = string.Empty;
         private string _ProcessID = string.Empty;
 
-        private string _Tem_ServiceEndPoint = "https://mailxmltem.uspspostalone.com/Transportation/WebServices";
-        private string _Prod_ServiceEndPoint = "https://p1webservices.uspspostalone.com/Transportation/WebServices";
+        private string _Tem_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlTemServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlTemServiceEndPoint") ?? "https://mailxmltem.uspspostalone.com/Transportation/WebServices";
+        private string _Prod_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlProdServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlProdServiceEndPoint") ?? "https://p1webservices.uspspostalone.com/Transportation/WebServices";
 
         private EndpointAddress _EndpointAddress;
 
@@ -297,6 +297,8 @@ namespace daltebex.MailXml14 {
                     } else {
                         throw new Exception(_ClassTitle, e);
                     }
+                } else {
+                    throw;
                 }
             } finally {
                 // Each delete waits 500 ms first, which adds up to one second to every call,

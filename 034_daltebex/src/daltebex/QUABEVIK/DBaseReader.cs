@@ -80,7 +80,7 @@ namespace daltebex.QUABEVIK
       }
 
       string separator = exportType == ExportType.CSV ? "," : "\t";
-      using (var writer = new StreamWriter(outputFile, false, Encoding.UTF8))
+      using (var writer = new StreamWriter(outputFile, false, new UTF8Encoding(false)))
       {
         writer.WriteLine(string.Join(separator, _table.Columns.Cast<DataColumn>().Select(c => Quote(c.ColumnName, exportType))));
         foreach (DataRow row in _table.Rows)

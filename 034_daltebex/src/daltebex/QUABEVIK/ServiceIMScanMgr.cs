@@ -11,9 +11,9 @@ namespace daltebex.QUABEVIK
     using System.Xml.Linq;
     using DABOEF;
     using DABOX.MailDatCore;
-    using Helpers.Data;
-    using Helpers.Files;
-    using Helpers.Misc;
+    using daltebex.Helpers.Data;
+    using daltebex.Helpers.Files;
+    using daltebex.Helpers.Misc;
     using wbXMLRequest;
     using static wbXMLRequest.wbQUABEVIK;
 

@@ -11,9 +11,9 @@ namespace daltebex.QUABEVIK
     using System.Xml;
     using System.Windows;
     using wbXMLRequest;
-    using Helpers.Misc;
-    using Helpers.Files;
-    using Helpers.Data;
+    using daltebex.Helpers.Misc;
+    using daltebex.Helpers.Files;
+    using daltebex.Helpers.Data;
     using DABOEF.Statements;
     using RPTX.Statements;
     using System.Linq;

@@ -13,6 +13,14 @@ namespace daltebex.QUABEVIK
 		/// </summary>
 		public static XmlNode GetXmlNode(this XElement element)
 		{
+			return element.GetXmlDocument();
+		}
+
+		/// <summary>
+		/// A document whose DocumentElement is a copy of the element.
+		/// </summary>
+		public static XmlDocument GetXmlDocument(this XElement element)
+		{
 			var document = new XmlDocument();
 			using (XmlReader reader = element.CreateReader()) {
 				document.Load(reader);

@@ -8,13 +8,13 @@ namespace daltebex.QUABEVIK
     using System.Collections.Generic;
     using System.Web;
     using System.Xml.Linq;
-    using dbHelper = Helpers.Data.dbHelper;
-    using DbIO = Helpers.Data.dbHelper.IO;
-    using DbInput = Helpers.Data.dbHelper.Input;
+    using dbHelper = daltebex.Helpers.Data.dbHelper;
+    using DbIO = daltebex.Helpers.Data.dbHelper.IO;
+    using DbInput = daltebex.Helpers.Data.dbHelper.Input;
     using wbXMLRequest;
     using daltebex.DABOEF;
     using daltebex.DABOEF.TMS;
-    using Misc = Helpers.Misc;
+    using Misc = daltebex.Helpers.Misc;
     using System.Linq;
     using System.Text;
     using System.IO;

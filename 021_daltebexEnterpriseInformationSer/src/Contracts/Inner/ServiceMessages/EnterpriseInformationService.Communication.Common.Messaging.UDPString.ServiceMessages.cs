@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.ServiceModel;
 
-using obdatec.I.T.E.C;
 using daltebex.EnterpriseInformationService.Communication.Common;
 
 namespace daltebex.EnterpriseInformationService.Contracts.Inner.ServiceMessages

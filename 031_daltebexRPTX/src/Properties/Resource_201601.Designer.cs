@@ -1,0 +1,51 @@
+namespace daltebex.RPTX.Properties {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class Resource_201601 {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resource_201601() {
+        }
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if ((resourceMan == null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("daltebex.RPTX.Properties.Resource_201601", typeof(Resource_201601).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        public static string StaticContent3600PM_201601 {
+            get {
+                return ResourceManager.GetString("StaticContent3600PM_201601", resourceCulture);
+            }
+        }
+        public static string StaticContent3605R_201601 {
+            get {
+                return ResourceManager.GetString("StaticContent3605R_201601", resourceCulture);
+            }
+        }
+        public static string StaticContent3606_201601 {
+            get {
+                return ResourceManager.GetString("StaticContent3606_201601", resourceCulture);
+            }
+        }
+        public static string StaticContent3700_201601 {
+            get {
+                return ResourceManager.GetString("StaticContent3700_201601", resourceCulture);
+            }
+        }
+    }
+}

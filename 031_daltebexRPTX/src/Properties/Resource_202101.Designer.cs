@@ -1,0 +1,101 @@
+namespace daltebex.RPTX.Properties {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    public class Resource_202101 {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resource_202101() {
+        }
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if ((resourceMan == null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("daltebex.RPTX.Properties.Resource_202101", typeof(Resource_202101).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        public static string PS3600RpmPartSDescription {
+            get {
+                return ResourceManager.GetString("PS3600RpmPartSDescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartADescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartADescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartBDescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartBDescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartCDescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartCDescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartDDescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartDDescription", resourceCulture);
+            }
+        }
+        public static string PS3600fcmPartSDescription {
+            get {
+                return ResourceManager.GetString("PS3600fcmPartSDescription", resourceCulture);
+            }
+        }
+        public static string PS3602NPartSDescription {
+            get {
+                return ResourceManager.GetString("PS3602NPartSDescription", resourceCulture);
+            }
+        }
+        public static string PS3605RPartSDescription {
+            get {
+                return ResourceManager.GetString("PS3605RPartSDescription", resourceCulture);
+            }
+        }
+        public static string StaticContent3541_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent3541_202101", resourceCulture);
+            }
+        }
+        public static string StaticContent3600FCM_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent3600FCM_202101", resourceCulture);
+            }
+        }
+        public static string StaticContent3600PM_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent3600PM_202101", resourceCulture);
+            }
+        }
+        public static string StaticContent3605R_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent3605R_202101", resourceCulture);
+            }
+        }
+        public static string StaticContent_3602_N_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent_3602_N_202101", resourceCulture);
+            }
+        }
+        public static string StaticContent_3602_R_202101 {
+            get {
+                return ResourceManager.GetString("StaticContent_3602_R_202101", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using daltebex.Helpers.Data;
+using daltebex.Helpers.Misc;
+using wbXMLRequest;
+
+namespace daltebex.QUABEVIK
+{
+	/// <summary>
+	/// The NPS request program: reads one request document (the file named by the first argument,
+	/// else standard input), runs the handler of the request element it holds and writes the
+	/// returned document to standard output. Environment "TEST" runs the handler in test mode.
+	/// </summary>
+	public static class Program
+	{
+		/// <summary>Request element -> the handler that reads it.</summary>
+		private static readonly Dictionary<string, Func<wbNPS, bool, wbNPS>> Handlers = new Dictionary<string, Func<wbNPS, bool, wbNPS>>
+		{
+			{ "AddressValidation", (r, t) => new ServiceAddressVerification().Run(r, t) },
+			{ "Barcodes", (r, t) => new ServiceBarcodes().Run(r, t) },
+			{ "CSAImport", (r, t) => new ServiceCSAImport().Run(r, t) },
+			{ "CSAImportCSV", (r, t) => new ServiceCSAImport().RunCSV(r, t) },
+			{ "CarrierPickup", (r, t) => new ServiceCarrierPickup().Run(r, t) },
+			{ "CityStateLookup", (r, t) => new ServiceCityStateLookup().Run(r, t) },
+			{ "CustomsForms", (r, t) => new ServiceCustomsForms().Run(r, t) },
+			{ "DBaseReader", (r, t) => new ServiceDBaseReader().Run(r) },
+			{ "DomesticRatesV3", (r, t) => new ServiceDomesticRatesV3().Run(r, t) },
+			{ "ExpressMailIntl", (r, t) => new ServiceExpressMailIntl().Run(r, t) },
+			{ "FirstClassMailIntl", (r, t) => new ServiceFirstClassMailIntl().Run(r, t) },
+			{ "FreightTable", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTable") },
+			{ "FreightTableImportWBI2011", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTableImportWBI2011") },
+			{ "GalmeRixApi", (r, t) => new ServiceGalmeRix().Run(r) },
+			{ "GalmeRixApiV2", (r, t) => new ServiceGalmeRixV2().Run(r) },
+			{ "GalmeRixCreateAccount", (r, t) => new ServiceIXVANORCreateAccount().Run(r) },
+			{ "IBApi", (r, t) => new ServiceIB().Run(r) },
+			{ "IntlRates", (r, t) => new ServiceIntlRates().Run(r, t) },
+			{ "MSIFreightTable", (r, t) => new ServiceMSIFreightTable().Run(r, t) },
+			{ "MSSQL", (r, t) => new ServiceMSSQL().Run(r, t, dbHelper.InstanceTypes.NPS) },
+			{ "NPSVersion", (r, t) => new ServiceNPSVersion().Run(r, t) },
+			{ "PriorityMailIntl", (r, t) => new ServicePriorityMailIntl().Run(r, t) },
+			{ "Registration", (r, t) => new ServiceRegistration().Run(r, t) },
+			{ "ScaleService", (r, t) => new ServiceScaleService().Run(r, t, new daltebex.DvMX.wbScaleReadingsProvider()) },
+			{ "Stats", (r, t) => new ServiceStats().Run(r, t) },
+			{ "TagGenerator", (r, t) => new ServiceTagGenerator().Run(r, t) },
+			{ "TrackConfirm", (r, t) => new ServiceTrackConfirm().Run(r, t) },
+			{ "TrackFields", (r, t) => new ServiceTrackFields().Run(r, t) },
+			{ "ZipCodeLookup", (r, t) => new ServiceZipCodeLookup().Run(r, t) },
+			{ "wbAddressCorrection", (r, t) => new ServicewbAddressCorrection().Run(r, t) },
+			{ "wbCompression", (r, t) => new ServiceCompression().Run(r, t) },
+			{ "wbPDX", (r, t) => new norleVo.Services.ServicePDX().Run(r) },
+			{ "wbZoneCalculator", (r, t) => new ServicewbZoneCalculator().Run(r, t) },
+			{ "wbZoneChart", (r, t) => new ServicewbZoneChart().Run(r, t) },
+		};
+
+		public static int Main(string[] args)
+		{
+			string request = args.Length > 0 ? File.ReadAllText(args[0]) : Console.In.ReadToEnd();
+			Console.Out.WriteLine(Dispatch(request));
+			return 0;
+		}
+
+		/// <summary>Runs one request document and returns the reply document.</summary>
+		public static string Dispatch(string requestXml)
+		{
+			wbNPS aRoot;
+			try {
+				aRoot = wbNPS.Parse(requestXml);
+			} catch (Exception ex) {
+				return new wbNPS { Exception = ex.GetExceptionMessage() }.Untyped.ToString();
+			}
+
+			XElement request = aRoot.Untyped.Elements().FirstOrDefault(e => Handlers.ContainsKey(e.Name.LocalName));
+			if (request == null) {
+				aRoot.Exception = "Unknown service request.";
+				return aRoot.Untyped.ToString();
+			}
+
+			bool testMode = aRoot.Environment == "TEST";
+			return Handlers[request.Name.LocalName](aRoot, testMode).Untyped.ToString();
+		}
+	}
+}

@@ -1,0 +1,105 @@
+using System;
+using System.ComponentModel;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using daltebex.EnterpriseInformationService;
+using daltebex.EnterpriseInformationService.Communication.Common;
+using daltebex.EnterpriseInformationService.ServerManager;
+using daltebex.EnterpriseInformationService.TaskManager;
+using daltebex.EnterpriseInformationService.WinRegistry;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Backend.Tests.EisTests
+{
+    public class EisTests
+    {
+        [Fact]
+        public void ScheduledTaskRunsWhenItIsDue()
+        {
+            DateTime due = DateTime.Now.AddMilliseconds(500);
+            DateTime ranAt = EisService.Program.RunScheduled(due, TimeSpan.FromSeconds(5));
+
+            Assert.True(ranAt >= due);
+        }
+
+        [Fact]
+        public void FailingTaskReportsItsExceptionAndSkipsTheSuppressedCallback()
+        {
+            using (var manager = new EISTaskManager())
+            {
+                var failed = new ManualResetEvent(false);
+                bool called = false;
+                uint id = manager.AddTask(EISSyncSchedule.Synchronize_Daily, () => { throw new InvalidOperationException("boom"); },
+                    () => called = true, ex => { if (ex.Message == "boom") failed.Set(); }, true);
+                manager.RunOnce(id);
+
+                Assert.True(failed.WaitOne(5000));
+                Thread.Sleep(200);
+                Assert.False(called);
+            }
+        }
+
+        [Fact]
+        public void ServerConfigurationKeepsItsDatabaseCredentialsThroughTheConverter()
+        {
+            var converter = TypeDescriptor.GetProperties(typeof(wbiEISServerConfig))["DatabaseServer"].Converter;
+            var server = new wbiEISServerConfig();
+            server.DatabaseServer = (wbiEISDataSourceConfig)converter.ConvertFrom("Data Source=127.0.0.1,1;Initial Catalog=wbDb;User ID=eis;Password=secret");
+
+            Assert.Contains("Password=secret", server.DatabaseServer.GetString(true));
+            // The property grid text and the base configuration keep no credentials.
+            Assert.DoesNotContain("secret", (string)converter.ConvertTo(server.DatabaseServer, typeof(string)));
+            var plain = new wbiEISConfiguration();
+            plain.DatabaseServer = server.DatabaseServer;
+            Assert.DoesNotContain("secret", plain.DatabaseServer.GetString(true));
+            Assert.Contains("Initial Catalog=wbDb", plain.DatabaseServer.GetString(true));
+        }
+
+        [Fact]
+        public void DatabaseSettingsAreWrittenToTheRegistryKeyAndReadBack()
+        {
+            var written = new wbiEISDataSourceConfig();
+            written.BuildConnectionString("Data Source=127.0.0.1,1;Initial Catalog=wbDb;User ID=eis;Password=secret", true);
+            // Each RegistryInfo gets its own root key: Mono drops a key's handle when another key of
+            // the same path (RegistryInfo's parent) is closed.
+            try
+            {
+                new RegistryInfo(Registry.CurrentUser.CreateSubKey(@"Software\DalteBexTests"), "EIS").Key.SetValue("DatabaseServer", written.GetString(true));
+                var read = new wbiEISDataSourceConfig();
+                read.BuildConnectionString((string)new RegistryInfo(Registry.CurrentUser.CreateSubKey(@"Software\DalteBexTests"), "EIS").Key.GetValue("DatabaseServer"), true);
+
+                Assert.Equal(written.GetString(true), read.GetString(true));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\DalteBexTests");
+            }
+        }
+
+        [Fact]
+        public void ServerUriIsParsedIntoTheConfigurationAndBuiltBack()
+        {
+            var config = wbiEISConfiguration.DefaultInstance();
+            config.ServerURI = "net.tcp://eishost:43005/";
+
+            Assert.Equal("eishost", config.ServerName);
+            Assert.Equal(43005, config.DATServicePort);
+            Assert.Equal(BindingType.TCP, config.ServerBindingType);
+            config.DATServicePort = 43006;
+            Assert.StartsWith("net.tcp://eishost:43006", config.ServerURI);
+        }
+
+        [Fact]
+        public void ConnectionServiceAnswersOverLoopback()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            Assert.Equal("wbEIService", EisService.Program.AskServiceName(new Uri("http://127.0.0.1:" + port + "/ConnectionService")));
+        }
+    }
+}

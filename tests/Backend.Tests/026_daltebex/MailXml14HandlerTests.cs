@@ -1,0 +1,65 @@
+using System;
+using System.Xml.Linq;
+using MailXmlService;
+using Xunit;
+
+namespace Backend.Tests.MailXml14
+{
+    [Collection("MailXmlService")]
+    public class MailXml14HandlerTests : IDisposable
+    {
+        private const string Id = "http://idealliance.org/Specs/mailxml14.0A/mailxml_id";
+        private const string Request = "<USPSMIDCreateValidateRequest xmlns=\"" + Id + "\"><MIDEntry><MailerID>901234567</MailerID></MIDEntry></USPSMIDCreateValidateRequest>";
+        private readonly MailXmlServer _server = new MailXmlServer();
+
+        public MailXml14HandlerTests()
+        {
+            _server.AddAccount("mailer1", "secret");
+            Environment.SetEnvironmentVariable("MailXmlTemServiceEndPoint", _server.Url("/Identification/WebServices"));
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+        }
+
+        private static string Run(string password, string serviceName)
+        {
+            return new daltebex.MailXml14.WebServiceHandler(true, "mailer1", password, serviceName, Request, "R1", "P1").Run();
+        }
+
+        private static XElement Parse(string xml)
+        {
+            return XElement.Parse(daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(xml));
+        }
+
+        [Fact]
+        public void USPSMIDCreateValidate_returns_the_service_reply()
+        {
+            var result = Parse(Run("secret", "USPSMIDCreateValidateRequest"));
+
+            Assert.Equal("false", (string)result.Attribute("Error"));
+            var entry = result.Element(XName.Get("USPSMIDCreateValidateResponse", Id)).Element(XName.Get("MIDEntry", Id));
+            Assert.Equal("901234567", (string)entry.Element(XName.Get("MailerID", Id)));
+        }
+
+        [Fact]
+        public void Fault_of_the_service_is_thrown_as_error_response()
+        {
+            var ex = Assert.Throws<Exception>(() => Run("wrong", "USPSMIDCreateValidateRequest"));
+
+            var result = Parse(ex.Message);
+            Assert.Equal("true", (string)result.Attribute("Error"));
+            Assert.Contains("Authentication failed for user 'mailer1'", result.Value);
+        }
+
+        [Fact]
+        public void Other_service_names_are_refused_without_a_call()
+        {
+            var ex = Assert.Throws<Exception>(() => Run("secret", "MessageResponseRetrievalRequest"));
+
+            Assert.Contains("Method unknown", Parse(ex.Message).Value);
+            Assert.Empty(_server.Received);
+        }
+    }
+}

@@ -1,0 +1,308 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Xml.Linq;
+using daltebex.QUABEVIK;
+using USPSWebTools;
+using Xunit;
+
+namespace Backend.Tests.NorleVoTests
+{
+    /// <summary>The USPS Web Tools stand-in on 127.0.0.1, named by the settings the router reads.</summary>
+    public sealed class WebToolsHost : IDisposable
+    {
+        readonly USPSWebToolsServer server;
+
+        public WebToolsHost()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new USPSWebToolsServer("http://127.0.0.1:" + port + "/");
+            Environment.SetEnvironmentVariable("USPSWebToolsAPI", "http://127.0.0.1:" + port + "/ShippingAPI.dll");
+            Environment.SetEnvironmentVariable("USPSWebToolsAPITest", "http://127.0.0.1:" + port + "/ShippingAPITest.dll");
+        }
+
+        public void Dispose() { server.Dispose(); }
+    }
+
+    public class ProgramTests : IClassFixture<WebToolsHost>
+    {
+        public ProgramTests(WebToolsHost host) { }
+
+        /// <summary>Runs a request document through the program's dispatch and returns the reply root.</summary>
+        static XElement Run(string body, string environment = "TEST")
+        {
+            return XElement.Parse(Program.Dispatch("<wbNPS><Environment>" + environment + "</Environment>" + body + "</wbNPS>"));
+        }
+
+        static string Text(XElement reply, string name)
+        {
+            return (string)reply.Descendants(name).First();
+        }
+
+        const string User = " USERID=\"NPSUSER\"";
+
+        [Fact]
+        public void AddressValidationNormalisesTheAddress()
+        {
+            var reply = Run("<AddressValidation><AddressValidateRequest" + User + "><Address ID=\"0\"><Address2>6406 Ivy Lane</Address2><City>x</City><State>MD</State><Zip5>20770</Zip5></Address></AddressValidateRequest></AddressValidation>");
+            var address = reply.Element("AddressValidation").Element("AddressValidateResponse").Element("Address");
+            Assert.Equal("6406 IVY LANE", (string)address.Element("Address2"));
+            Assert.Equal("GREENBELT", (string)address.Element("City"));
+        }
+
+        [Fact]
+        public void CityStateLookupFindsTheCityOfAZip()
+        {
+            var reply = Run("<CityStateLookup><CityStateLookupRequest" + User + "><ZipCode ID=\"0\"><Zip5>60614</Zip5></ZipCode></CityStateLookupRequest></CityStateLookup>");
+            Assert.Equal("CHICAGO", Text(reply.Element("CityStateLookup").Element("CityStateLookupResponse"), "City"));
+        }
+
+        [Fact]
+        public void ZipCodeLookupFindsTheZipOfACity()
+        {
+            var reply = Run("<ZipCodeLookup><ZipCodeLookupRequest" + User + "><Address ID=\"0\"><Address2>1 Main St</Address2><City>Seattle</City><State>WA</State></Address></ZipCodeLookupRequest></ZipCodeLookup>");
+            Assert.Equal("98101", Text(reply.Element("ZipCodeLookup").Element("ZipCodeLookupResponse"), "Zip5"));
+        }
+
+        [Fact]
+        public void DomesticRatesGrowWithDistance()
+        {
+            Func<string, decimal> rate = to => decimal.Parse(Text(Run("<DomesticRatesV3><RateV3Request" + User + "><Package ID=\"1\"><Service>PRIORITY</Service><ZipOrigination>10001</ZipOrigination><ZipDestination>" + to + "</ZipDestination><Pounds>2</Pounds><Ounces>0</Ounces></Package></RateV3Request></DomesticRatesV3>"), "Rate"), System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(rate("90001") > rate("20001"));
+        }
+
+        [Fact]
+        public void IntlRatesComeBackAsDecodedXml()
+        {
+            var reply = Run("<IntlRates><IntlRateV2Request" + User + "><Package ID=\"0\"><Pounds>3</Pounds><Ounces>0</Ounces><Country>Canada</Country></Package></IntlRateV2Request></IntlRates>");
+            var services = reply.Element("IntlRates").Element("IntlRateV2Response").Descendants("SvcDescription").Select(e => e.Value).ToList();
+            Assert.Equal(3, services.Count);
+            Assert.Equal("Priority Mail International\u00ae", services[1]);
+        }
+
+        [Fact]
+        public void IntlLabelImagesAreSavedInTheReturnFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nps-labels-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (var kind in new[] { "ExpressMailIntl", "FirstClassMailIntl" })
+            {
+                var reply = Run("<" + kind + "><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><" + kind + "Request" + User + "><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry><ImageType>PDF</ImageType></" + kind + "Request></" + kind + ">");
+                string file = Text(reply, "LabelImage");
+                Assert.Equal(folder, Path.GetDirectoryName(file));
+                Assert.StartsWith("%PDF", File.ReadAllText(file));
+            }
+            var priority = Run("<PriorityMailIntl><PriorityMailIntlRequest" + User + "><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry></PriorityMailIntlRequest></PriorityMailIntl>");
+            Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Text(priority, "LabelImage"))));
+        }
+
+        [Fact]
+        public void CustomsFormsAnswerBothForms()
+        {
+            var reply = Run("<CustomsForms><UNCPathForReturnedFiles></UNCPathForReturnedFiles><CustomsCN22V2Request" + User + "><ToCountry>France</ToCountry></CustomsCN22V2Request><CustomsCP72V3Request" + User + "><ToCountry>Peru</ToCountry></CustomsCP72V3Request></CustomsForms>").Element("CustomsForms");
+            Assert.StartsWith("LZ", Text(reply.Element("CustomsCN22V2Response"), "BarcodeNumber"));
+            Assert.NotNull(reply.Element("CustomsCP72V3Response").Element("LabelImage"));
+        }
+
+        [Fact]
+        public void TrackingAnswersEachNumberAndRejectsMalformedOnes()
+        {
+            var reply = Run("<TrackConfirm><TrackRequest" + User + "><TrackID ID=\"9400111899223197428490\"/><TrackID ID=\"12\"/></TrackRequest></TrackConfirm>");
+            var infos = reply.Descendants("TrackInfo").ToList();
+            Assert.Contains("9400111899223197428490", (string)infos[0].Element("TrackSummary"));
+            Assert.NotNull(infos[1].Element("Error"));
+            var fields = Run("<TrackFields><TrackFieldRequest" + User + "><Revision>1</Revision><TrackID ID=\"EZ123456789US\"/></TrackFieldRequest></TrackFields>");
+            Assert.Equal("20260", Text(fields, "EventZIPCode"));
+        }
+
+        [Fact]
+        public void CarrierPickupRunsTheRequestNamedByServiceRequested()
+        {
+            var reply = Run("<CarrierPickup><ServiceRequested>carrier_pickup_cancel_request</ServiceRequested><CarrierPickupCancelRequest" + User + "><ZIP5>77058</ZIP5><ConfirmationNumber>WTC123</ConfirmationNumber></CarrierPickupCancelRequest></CarrierPickup>");
+            Assert.Equal("Your pickup request was cancelled.", Text(reply, "Status"));
+            var missing = Run("<CarrierPickup><CarrierPickupCancelRequest" + User + "/></CarrierPickup>");
+            Assert.NotNull(missing.Element("Exception"));
+        }
+
+        [Fact]
+        public void CompanyZoneAndAddressToolsAnswer()
+        {
+            Assert.Equal("8", Text(Run("<wbZoneCalculator><wbZoneCalculationRequest" + User + "><ZipOrigination>10001</ZipOrigination><ZipDestination>98101</ZipDestination></wbZoneCalculationRequest></wbZoneCalculator>"), "Zone"));
+            Assert.Equal(10, Run("<wbZoneChart><wbZoneChartRequest" + User + "><ZipOrigination>30301</ZipOrigination></wbZoneChartRequest></wbZoneChart>").Descendants("Zone").Count());
+            Assert.Equal("20770", Text(Run("<wbAddressCorrection><wbAddressCorrectionRequest" + User + "><Address ID=\"0\"><Address2>1 Elm St</Address2><Zip5>20770</Zip5></Address></wbAddressCorrectionRequest></wbAddressCorrection>"), "Zip5"));
+        }
+
+        [Fact]
+        public void WebToolsErrorsAreReturnedInTheDocument()
+        {
+            var reply = Run("<CityStateLookup><CityStateLookupRequest><ZipCode ID=\"0\"><Zip5>60614</Zip5></ZipCode></CityStateLookupRequest></CityStateLookup>");
+            Assert.Contains("Authorization failure", Text(reply.Element("CityStateLookup").Element("CityStateLookupResponse"), "Description"));
+        }
+
+        [Fact]
+        public void ProductionRequestsNeedTheProductionSetting()
+        {
+            string production = Environment.GetEnvironmentVariable("USPSWebToolsAPI");
+            Environment.SetEnvironmentVariable("USPSWebToolsAPI", null);
+            try
+            {
+                var reply = Run("<ZipCodeLookup><ZipCodeLookupRequest" + User + "/></ZipCodeLookup>", "PROD");
+                Assert.Contains("USPSWebToolsAPI", (string)reply.Element("Exception"));
+            }
+            finally { Environment.SetEnvironmentVariable("USPSWebToolsAPI", production); }
+        }
+
+        [Fact]
+        public void BarcodesAreDrawnIntoTheReturnFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nps-barcodes-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var reply = Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\"><Text><Value>NPS42</Value></Text></BarcodeRequest></Barcodes>");
+            Assert.True(File.Exists(Path.Combine(folder, Text(reply, "Image"))));
+        }
+
+        [Fact]
+        public void VersionRequestIsAnswered()
+        {
+            Assert.NotNull(Run("<NPSVersion><NPSVersionRequest/></NPSVersion>").Descendants("VersionNumber").Single());
+        }
+
+        [Fact]
+        public void DBaseTableIsExportedAsCsvSkippingDeletedRecords()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nps-dbf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string dbf = Path.Combine(folder, "zips.dbf");
+            File.WriteAllBytes(dbf, Dbf(new[] { " 10001NEW YORK", "*99999GONE    ", " 60601CHICAGO " }));
+            var reply = Run("<DBaseReader><DBaseReaderRequest><InputDBFilePath>" + dbf + "</InputDBFilePath><OutputFolder>" + folder + "</OutputFolder><OutputType>CSV</OutputType></DBaseReaderRequest></DBaseReader>");
+            Assert.Equal(new[] { "ZIP,CITY", "10001,NEW YORK", "60601,CHICAGO" }, File.ReadAllLines(Text(reply, "OutputFileName")));
+            Assert.NotNull(Run("<DBaseReader><DBaseReaderRequest><InputDBFilePath>" + dbf + "</InputDBFilePath><OutputFolder>" + folder + "</OutputFolder><OutputType>PDF</OutputType></DBaseReaderRequest></DBaseReader>").Element("Exception"));
+        }
+
+        /// <summary>A dBase III table with fields ZIP C(5) and CITY C(8).</summary>
+        static byte[] Dbf(string[] records)
+        {
+            var bytes = new System.Collections.Generic.List<byte> { 3, 126, 1, 1 };
+            bytes.AddRange(BitConverter.GetBytes(records.Length));
+            bytes.AddRange(BitConverter.GetBytes((short)97));
+            bytes.AddRange(BitConverter.GetBytes((short)14));
+            bytes.AddRange(new byte[20]);
+            foreach (var field in new[] { Tuple.Create("ZIP", 5), Tuple.Create("CITY", 8) })
+            {
+                var descriptor = new byte[32];
+                System.Text.Encoding.ASCII.GetBytes(field.Item1).CopyTo(descriptor, 0);
+                descriptor[11] = (byte)'C';
+                descriptor[16] = (byte)field.Item2;
+                bytes.AddRange(descriptor);
+            }
+            bytes.Add(0x0D);
+            foreach (var record in records) bytes.AddRange(System.Text.Encoding.ASCII.GetBytes(record));
+            return bytes.ToArray();
+        }
+
+        static string TempFolder(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "nps-" + name + "-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        [Fact]
+        public void CompressionZipsTheMatchingFiles()
+        {
+            string folder = TempFolder("zip");
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(folder, "b.log"), "b");
+            var reply = Run("<wbCompression><CompressionRequest CompressionType=\"ZIP\" CreateNonExtantTargetUNCPath=\"true\" OverwriteExisting=\"true\"><Compress><TargetFileName>out.zip</TargetFileName><TargetUNCPath>" + folder + "/out</TargetUNCPath><SourceUNCPath>" + folder + "</SourceUNCPath><FileSpec>*.txt</FileSpec></Compress></CompressionRequest></wbCompression>");
+            Assert.Equal(new[] { "a.txt" }, reply.Descendants("FileName").Select(e => e.Value));
+            Assert.True(File.Exists(Path.Combine(folder, "out", "out.zip")));
+            var wrongType = Run("<wbCompression><CompressionRequest CompressionType=\"Zip\"><Compress><TargetFileName>x.zip</TargetFileName></Compress></CompressionRequest></wbCompression>");
+            Assert.Equal("9999", Text(wrongType, "ErrorCode"));
+        }
+
+        [Fact]
+        public void TrayTagsAreDrawnPerItem()
+        {
+            string folder = TempFolder("tags");
+            string field = "<PrintField><Name>{0}</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>10</FontSize><Show>true</Show></PrintField>";
+            string item = "<Item><NON_IM_TRAY><TwoOfFive_Barcode>{0}</TwoOfFive_Barcode><DestinationLine>{1}</DestinationLine><OriginMailerLine>ACME NY</OriginMailerLine></NON_IM_TRAY></Item>";
+            var reply = Run("<TagGenerator><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><TagGeneratorRequest><GenType>NON_IM_TRAY</GenType><ImageInfo><GenImageType>Png</GenImageType><IMCLPrinterResolutionDPI>203</IMCLPrinterResolutionDPI></ImageInfo><PrintFields>"
+                + string.Format(field, "DestinationLine") + string.Format(field, "OriginMailerLine") + "</PrintFields><Data>" + string.Format(item, "60601234", "SCF CHICAGO") + string.Format(item, "75201234", "ADC DALLAS") + "</Data></TagGeneratorRequest></TagGenerator>");
+            var files = reply.Descendants("GenImageFileName").Select(e => e.Value).ToList();
+            Assert.Equal(2, files.Count);
+            Assert.All(files, f => Assert.True(File.Exists(Path.Combine(folder, f))));
+        }
+
+        const string CsaRow = "12345,2345678,1012026,Active,08:00,11:30,Monday,1,77,PUB1,Full,{0},L1,FC,LT,P1,SCF,6,07:30,1,SCF,{0},N";
+
+        [Fact]
+        public void CsaFileIsImportedAndRewrittenAsCsv()
+        {
+            string folder = TempFolder("csa");
+            string csa = Path.Combine(folder, "csa.csv");
+            File.WriteAllLines(csa, new[] { "CSA ID,x", string.Format(CsaRow, "60601"), string.Format(CsaRow, "75201") });
+            var reply = Run("<CSAImport><CSAImportRequest><FileName>" + csa + "</FileName></CSAImportRequest></CSAImport>");
+            Assert.Equal(new[] { "60601", "75201" }, reply.Descendants("LabelZIPCode").Select(e => e.Value));
+            Assert.Equal("01012026", Text(reply, "CSAEffectiveDate"));
+            string target = Path.Combine(folder, "out", "csa.csv");
+            Run("<CSAImportCSV><CSAImportCSVRequest><FileName>" + csa + "</FileName><TargetFileName>" + target + "</TargetFileName></CSAImportCSVRequest></CSAImportCSV>");
+            Assert.Equal(2, File.ReadAllLines(target).Length);
+        }
+
+        [Fact]
+        public void FreightTablesAreImportedAndBadFacilityTypesMarked()
+        {
+            string folder = TempFolder("freight");
+            string wbi = Path.Combine(folder, "wbi.csv");
+            File.WriteAllLines(wbi, new[] { "1,1,60601,606,S,CWT,12.5,150,25,LBS,500,10,PCT,2,2,1,62,1,L1", "1,2,75201,752,X,CWT,14,175,25,LBS,500,10,PCT,2,3,1,62,1,L2" });
+            var reply = Run("<ServiceRequested>FreightTableImportWBI2011</ServiceRequested><FreightTableImportWBI2011><FreightTableImportWBI2011Request><ImportType>STANDARD</ImportType><FileName>" + wbi + "</FileName></FreightTableImportWBI2011Request></FreightTableImportWBI2011>");
+            Assert.Equal(new[] { "S", "Invalid" }, reply.Descendants("FacilityType").Select(e => e.Value));
+            string msi = Path.Combine(folder, "msi.csv");
+            File.WriteAllLines(msi, new[] { "SCF,60601,SCF CHICAGO,,710,500,10,45,12.5,1.1,0.02,150,3.25,20,18,19,12/31/2026,S1" });
+            Assert.Equal("710", Text(Run("<MSIFreightTable><MSIFreightTableImportRequest><ImportType>MSICSV</ImportType><FileName>" + msi + "</FileName></MSIFreightTableImportRequest></MSIFreightTable>"), "DistanceMiles"));
+            Assert.NotNull(Run("<MSIFreightTable><MSIFreightTableImportRequest><ImportType>XLS</ImportType><FileName>" + msi + "</FileName></MSIFreightTableImportRequest></MSIFreightTable>").Element("Exception"));
+        }
+
+        [Fact]
+        public void DatabaseJobsWithoutAServerEndInTheConnectionError()
+        {
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<MSSQL><ConnectionRequest/></MSSQL>").Element("Exception"));
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested></Registration>").Element("Exception"));
+        }
+
+        [Fact]
+        public void StatsFileIsCheckedBeforeItIsUploaded()
+        {
+            Backend.Tests.ShastaProvidersTests.ShastaAws.Use();
+            string folder = TempFolder("stats");
+            string ini = Path.Combine(folder, "stats.ini"), empty = Path.Combine(folder, "empty.ini");
+            File.WriteAllText(ini, "[Usage]\nJobs=3\n");
+            File.WriteAllText(empty, "");
+            Func<string, XElement> stats = file => Run("<Stats><StatsRequest><UNCPathFileName>" + file + "</UNCPathFileName></StatsRequest></Stats>").Descendants("StatsResponse").Single();
+            Assert.Equal("true", (string)stats(ini).Element("ProcessResult"));
+            Assert.Contains("has no INI entries", (string)stats(empty).Element("ProcessStatusMsg"));
+            Assert.Contains("does not exist", (string)stats(Path.Combine(folder, "none.ini")).Element("ProcessStatusMsg"));
+        }
+
+        [Fact]
+        public void CarrierApiRequestsReachTheirHandlers()
+        {
+            // Unknown service names: each handler only resets its response (their jobs are tested in 023 and 033).
+            Assert.NotNull(Run("<IBApi><ServiceRequested>none</ServiceRequested></IBApi>").Descendants("IBResponse").SingleOrDefault());
+            Assert.NotNull(Run("<GalmeRixApi><ServiceRequested>none</ServiceRequested></GalmeRixApi>").Descendants("EstimateResponse").SingleOrDefault());
+            Assert.NotNull(Run("<GalmeRixApiV2><ServiceRequested>none</ServiceRequested></GalmeRixApiV2>").Descendants("SimpleEstimateResponse").SingleOrDefault());
+        }
+
+        [Fact]
+        public void UnknownOrBrokenDocumentsGetAnExceptionReply()
+        {
+            Assert.Equal("Unknown service request.", (string)Run("<NoSuchService/>").Element("Exception"));
+            Assert.NotNull(XElement.Parse(Program.Dispatch("<wbNPS><Open>")).Element("Exception"));
+        }
+    }
+}
