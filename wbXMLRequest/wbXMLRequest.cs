@@ -807,7 +807,7 @@ namespace wbXMLRequest
 
         public partial class AttachmentLocalType : XTypedElement
         {
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class PartsLocalType : XTypedElement
@@ -836,7 +836,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -874,7 +874,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -912,7 +912,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -948,16 +948,16 @@ namespace wbXMLRequest
     public partial class GenerateStatementRequest3600FCMType_201504 : XTypedElement
     {
         public AttachmentLocalType Attachment { get { return XTypedServices.ToXTypedElement<AttachmentLocalType>(this.GetElement("Attachment"), null); } set { this.SetElement("Attachment", value); } }
-        public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+        public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
         public Page1DataLocalType Page1Data { get { return XTypedServices.ToXTypedElement<Page1DataLocalType>(this.GetElement("Page1Data"), null); } set { this.SetElement("Page1Data", value); } }
 
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
-            public string Spoilage { get { return XTypedServices.ParseValue<string>(this.GetElement("Spoilage"), XsdTypes.String); } set { this.SetElement("Spoilage", value, XsdTypes.String); } }
-            public string SpoilageDetail { get { return XTypedServices.ParseValue<string>(this.GetElement("SpoilageDetail"), XsdTypes.String); } set { this.SetElement("SpoilageDetail", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.SpoilageLocalType Spoilage { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageLocalType>(this.GetElement("Spoilage"), null); } set { this.SetElement("Spoilage", value); } }
+            public PostageStatementAttachmentType.SpoilageDetailLocalType SpoilageDetail { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageDetailLocalType>(this.GetElement("SpoilageDetail"), null); } set { this.SetElement("SpoilageDetail", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -994,16 +994,16 @@ namespace wbXMLRequest
     public partial class GenerateStatementRequest3600FCM_201301_Type : XTypedElement
     {
         public AttachmentLocalType Attachment { get { return XTypedServices.ToXTypedElement<AttachmentLocalType>(this.GetElement("Attachment"), null); } set { this.SetElement("Attachment", value); } }
-        public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+        public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
         public Page1DataLocalType Page1Data { get { return XTypedServices.ToXTypedElement<Page1DataLocalType>(this.GetElement("Page1Data"), null); } set { this.SetElement("Page1Data", value); } }
 
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
-            public string Spoilage { get { return XTypedServices.ParseValue<string>(this.GetElement("Spoilage"), XsdTypes.String); } set { this.SetElement("Spoilage", value, XsdTypes.String); } }
-            public string SpoilageDetail { get { return XTypedServices.ParseValue<string>(this.GetElement("SpoilageDetail"), XsdTypes.String); } set { this.SetElement("SpoilageDetail", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.SpoilageLocalType Spoilage { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageLocalType>(this.GetElement("Spoilage"), null); } set { this.SetElement("Spoilage", value); } }
+            public PostageStatementAttachmentType.SpoilageDetailLocalType SpoilageDetail { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageDetailLocalType>(this.GetElement("SpoilageDetail"), null); } set { this.SetElement("SpoilageDetail", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1039,16 +1039,16 @@ namespace wbXMLRequest
     public partial class GenerateStatementRequest3600FCM_201401_Type : XTypedElement
     {
         public AttachmentLocalType Attachment { get { return XTypedServices.ToXTypedElement<AttachmentLocalType>(this.GetElement("Attachment"), null); } set { this.SetElement("Attachment", value); } }
-        public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+        public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
         public Page1DataLocalType Page1Data { get { return XTypedServices.ToXTypedElement<Page1DataLocalType>(this.GetElement("Page1Data"), null); } set { this.SetElement("Page1Data", value); } }
 
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
-            public string Spoilage { get { return XTypedServices.ParseValue<string>(this.GetElement("Spoilage"), XsdTypes.String); } set { this.SetElement("Spoilage", value, XsdTypes.String); } }
-            public string SpoilageDetail { get { return XTypedServices.ParseValue<string>(this.GetElement("SpoilageDetail"), XsdTypes.String); } set { this.SetElement("SpoilageDetail", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.SpoilageLocalType Spoilage { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageLocalType>(this.GetElement("Spoilage"), null); } set { this.SetElement("Spoilage", value); } }
+            public PostageStatementAttachmentType.SpoilageDetailLocalType SpoilageDetail { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageDetailLocalType>(this.GetElement("SpoilageDetail"), null); } set { this.SetElement("SpoilageDetail", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1105,7 +1105,7 @@ namespace wbXMLRequest
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
             public HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
-            public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
@@ -1248,7 +1248,7 @@ namespace wbXMLRequest
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
             public HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
-            public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
@@ -1420,10 +1420,10 @@ namespace wbXMLRequest
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
             public HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
-            public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
-            public string Spoilage { get { return XTypedServices.ParseValue<string>(this.GetElement("Spoilage"), XsdTypes.String); } set { this.SetElement("Spoilage", value, XsdTypes.String); } }
-            public string SpoilageDetail { get { return XTypedServices.ParseValue<string>(this.GetElement("SpoilageDetail"), XsdTypes.String); } set { this.SetElement("SpoilageDetail", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.SpoilageLocalType Spoilage { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageLocalType>(this.GetElement("Spoilage"), null); } set { this.SetElement("Spoilage", value); } }
+            public PostageStatementAttachmentType.SpoilageDetailLocalType SpoilageDetail { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageDetailLocalType>(this.GetElement("SpoilageDetail"), null); } set { this.SetElement("SpoilageDetail", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1447,26 +1447,126 @@ namespace wbXMLRequest
 
                 public partial class PartLocalType : XTypedElement
                 {
-                    public string Carton { get { return XTypedServices.ParseValue<string>(this.GetElement("Carton"), XsdTypes.String); } set { this.SetElement("Carton", value, XsdTypes.String); } }
+                    public IList<CartonLocalType> Carton { get { return new XTypedList<CartonLocalType>(this, null, "Carton"); } set { XTypedList<CartonLocalType>.Initialize(this, null, value, "Carton"); } }
                     public IList<string> Code { get { return new XSimpleList<string>(this, XsdTypes.String, "Code"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Code"); } }
-                    public string ContainerizationDiscount { get { return XTypedServices.ParseValue<string>(this.GetElement("ContainerizationDiscount"), XsdTypes.String); } set { this.SetElement("ContainerizationDiscount", value, XsdTypes.String); } }
-                    public string EntriesLess3Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3Oz"), XsdTypes.String); } set { this.SetElement("EntriesLess3Oz", value, XsdTypes.String); } }
-                    public string EntriesLess3OzNon { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3OzNon"), XsdTypes.String); } set { this.SetElement("EntriesLess3OzNon", value, XsdTypes.String); } }
-                    public string EntriesLess3OzWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3OzWith"), XsdTypes.String); } set { this.SetElement("EntriesLess3OzWith", value, XsdTypes.String); } }
-                    public string EntriesOver3Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3Oz"), XsdTypes.String); } set { this.SetElement("EntriesOver3Oz", value, XsdTypes.String); } }
-                    public string EntriesOver3OzNon { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzNon"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzNon", value, XsdTypes.String); } }
-                    public string EntriesOver3OzNonWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzNonWith"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzNonWith", value, XsdTypes.String); } }
-                    public string EntriesOver3OzWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzWith"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzWith", value, XsdTypes.String); } }
-                    public string ExtraServices { get { return XTypedServices.ParseValue<string>(this.GetElement("ExtraServices"), XsdTypes.String); } set { this.SetElement("ExtraServices", value, XsdTypes.String); } }
-                    public string MarketMail { get { return XTypedServices.ParseValue<string>(this.GetElement("MarketMail"), XsdTypes.String); } set { this.SetElement("MarketMail", value, XsdTypes.String); } }
-                    public string MarriageMailIncentive2Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("MarriageMailIncentive2Oz"), XsdTypes.String); } set { this.SetElement("MarriageMailIncentive2Oz", value, XsdTypes.String); } }
-                    public IList<string> Option { get { return new XSimpleList<string>(this, XsdTypes.String, "Option"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Option"); } }
-                    public string PalletFee { get { return XTypedServices.ParseValue<string>(this.GetElement("PalletFee"), XsdTypes.String); } set { this.SetElement("PalletFee", value, XsdTypes.String); } }
-                    public string Parcels { get { return XTypedServices.ParseValue<string>(this.GetElement("Parcels"), XsdTypes.String); } set { this.SetElement("Parcels", value, XsdTypes.String); } }
-                    public string PartTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("PartTotal"), XsdTypes.String); } set { this.SetElement("PartTotal", value, XsdTypes.String); } }
-                    public string RpnTable { get { return XTypedServices.ParseValue<string>(this.GetElement("RpnTable"), XsdTypes.String); } set { this.SetElement("RpnTable", value, XsdTypes.String); } }
-                    public string SCFPalletDiscount { get { return XTypedServices.ParseValue<string>(this.GetElement("SCFPalletDiscount"), XsdTypes.String); } set { this.SetElement("SCFPalletDiscount", value, XsdTypes.String); } }
-                    public string SubTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("SubTotal"), XsdTypes.String); } set { this.SetElement("SubTotal", value, XsdTypes.String); } }
+                    public IList<ContainerizationDiscountLocalType> ContainerizationDiscount { get { return new XTypedList<ContainerizationDiscountLocalType>(this, null, "ContainerizationDiscount"); } set { XTypedList<ContainerizationDiscountLocalType>.Initialize(this, null, value, "ContainerizationDiscount"); } }
+                    public IList<EntriesLess3OzLocalType> EntriesLess3Oz { get { return new XTypedList<EntriesLess3OzLocalType>(this, null, "EntriesLess3Oz"); } set { XTypedList<EntriesLess3OzLocalType>.Initialize(this, null, value, "EntriesLess3Oz"); } }
+                    public IList<EntriesLess3OzNonLocalType> EntriesLess3OzNon { get { return new XTypedList<EntriesLess3OzNonLocalType>(this, null, "EntriesLess3OzNon"); } set { XTypedList<EntriesLess3OzNonLocalType>.Initialize(this, null, value, "EntriesLess3OzNon"); } }
+                    public IList<EntriesLess3OzWithLocalType> EntriesLess3OzWith { get { return new XTypedList<EntriesLess3OzWithLocalType>(this, null, "EntriesLess3OzWith"); } set { XTypedList<EntriesLess3OzWithLocalType>.Initialize(this, null, value, "EntriesLess3OzWith"); } }
+                    public IList<EntriesOver3OzLocalType> EntriesOver3Oz { get { return new XTypedList<EntriesOver3OzLocalType>(this, null, "EntriesOver3Oz"); } set { XTypedList<EntriesOver3OzLocalType>.Initialize(this, null, value, "EntriesOver3Oz"); } }
+                    public IList<EntriesOver3OzNonLocalType> EntriesOver3OzNon { get { return new XTypedList<EntriesOver3OzNonLocalType>(this, null, "EntriesOver3OzNon"); } set { XTypedList<EntriesOver3OzNonLocalType>.Initialize(this, null, value, "EntriesOver3OzNon"); } }
+                    public IList<EntriesOver3OzNonWithLocalType> EntriesOver3OzNonWith { get { return new XTypedList<EntriesOver3OzNonWithLocalType>(this, null, "EntriesOver3OzNonWith"); } set { XTypedList<EntriesOver3OzNonWithLocalType>.Initialize(this, null, value, "EntriesOver3OzNonWith"); } }
+                    public IList<EntriesOver3OzWithLocalType> EntriesOver3OzWith { get { return new XTypedList<EntriesOver3OzWithLocalType>(this, null, "EntriesOver3OzWith"); } set { XTypedList<EntriesOver3OzWithLocalType>.Initialize(this, null, value, "EntriesOver3OzWith"); } }
+                    public IList<ExtraServicesLocalType> ExtraServices { get { return new XTypedList<ExtraServicesLocalType>(this, null, "ExtraServices"); } set { XTypedList<ExtraServicesLocalType>.Initialize(this, null, value, "ExtraServices"); } }
+                    public IList<MarketMailLocalType> MarketMail { get { return new XTypedList<MarketMailLocalType>(this, null, "MarketMail"); } set { XTypedList<MarketMailLocalType>.Initialize(this, null, value, "MarketMail"); } }
+                    public IList<MarriageMailIncentive2OzLocalType> MarriageMailIncentive2Oz { get { return new XTypedList<MarriageMailIncentive2OzLocalType>(this, null, "MarriageMailIncentive2Oz"); } set { XTypedList<MarriageMailIncentive2OzLocalType>.Initialize(this, null, value, "MarriageMailIncentive2Oz"); } }
+                    public IList<OptionLocalType> Option { get { return new XTypedList<OptionLocalType>(this, null, "Option"); } set { XTypedList<OptionLocalType>.Initialize(this, null, value, "Option"); } }
+                    public IList<PalletFeeLocalType> PalletFee { get { return new XTypedList<PalletFeeLocalType>(this, null, "PalletFee"); } set { XTypedList<PalletFeeLocalType>.Initialize(this, null, value, "PalletFee"); } }
+                    public IList<ParcelsLocalType> Parcels { get { return new XTypedList<ParcelsLocalType>(this, null, "Parcels"); } set { XTypedList<ParcelsLocalType>.Initialize(this, null, value, "Parcels"); } }
+                    public IList<PartTotalLocalType> PartTotal { get { return new XTypedList<PartTotalLocalType>(this, null, "PartTotal"); } set { XTypedList<PartTotalLocalType>.Initialize(this, null, value, "PartTotal"); } }
+                    public IList<RpnTableLocalType> RpnTable { get { return new XTypedList<RpnTableLocalType>(this, null, "RpnTable"); } set { XTypedList<RpnTableLocalType>.Initialize(this, null, value, "RpnTable"); } }
+                    public IList<SCFPalletDiscountLocalType> SCFPalletDiscount { get { return new XTypedList<SCFPalletDiscountLocalType>(this, null, "SCFPalletDiscount"); } set { XTypedList<SCFPalletDiscountLocalType>.Initialize(this, null, value, "SCFPalletDiscount"); } }
+                    public IList<SubTotalLocalType> SubTotal { get { return new XTypedList<SubTotalLocalType>(this, null, "SubTotal"); } set { XTypedList<SubTotalLocalType>.Initialize(this, null, value, "SubTotal"); } }
+
+                    public partial class CartonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ContainerizationDiscountLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzNonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzNonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzNonWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ExtraServicesLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MarketMailLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MarriageMailIncentive2OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class OptionLocalType : XTypedElement
+                    {
+                        public string NumberOfPieces { get { return XTypedServices.ParseValue<string>(this.GetElement("NumberOfPieces"), XsdTypes.String); } set { this.SetElement("NumberOfPieces", value, XsdTypes.String); } }
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                    }
+
+                    public partial class PalletFeeLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PartTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
+
+                    public partial class RpnTableLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class SCFPalletDiscountLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class SubTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
                 }
             }
         }
@@ -1523,10 +1623,10 @@ namespace wbXMLRequest
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
             public HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
-            public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
-            public string Spoilage { get { return XTypedServices.ParseValue<string>(this.GetElement("Spoilage"), XsdTypes.String); } set { this.SetElement("Spoilage", value, XsdTypes.String); } }
-            public string SpoilageDetail { get { return XTypedServices.ParseValue<string>(this.GetElement("SpoilageDetail"), XsdTypes.String); } set { this.SetElement("SpoilageDetail", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.SpoilageLocalType Spoilage { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageLocalType>(this.GetElement("Spoilage"), null); } set { this.SetElement("Spoilage", value); } }
+            public PostageStatementAttachmentType.SpoilageDetailLocalType SpoilageDetail { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.SpoilageDetailLocalType>(this.GetElement("SpoilageDetail"), null); } set { this.SetElement("SpoilageDetail", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1550,27 +1650,132 @@ namespace wbXMLRequest
 
                 public partial class PartLocalType : XTypedElement
                 {
-                    public string Carton { get { return XTypedServices.ParseValue<string>(this.GetElement("Carton"), XsdTypes.String); } set { this.SetElement("Carton", value, XsdTypes.String); } }
+                    public IList<CartonLocalType> Carton { get { return new XTypedList<CartonLocalType>(this, null, "Carton"); } set { XTypedList<CartonLocalType>.Initialize(this, null, value, "Carton"); } }
                     public IList<string> Code { get { return new XSimpleList<string>(this, XsdTypes.String, "Code"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Code"); } }
-                    public string ContainerizationDiscount { get { return XTypedServices.ParseValue<string>(this.GetElement("ContainerizationDiscount"), XsdTypes.String); } set { this.SetElement("ContainerizationDiscount", value, XsdTypes.String); } }
-                    public string EntriesLess3Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3Oz"), XsdTypes.String); } set { this.SetElement("EntriesLess3Oz", value, XsdTypes.String); } }
-                    public string EntriesLess3OzNon { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3OzNon"), XsdTypes.String); } set { this.SetElement("EntriesLess3OzNon", value, XsdTypes.String); } }
-                    public string EntriesLess3OzNonWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3OzNonWith"), XsdTypes.String); } set { this.SetElement("EntriesLess3OzNonWith", value, XsdTypes.String); } }
-                    public string EntriesLess3OzWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesLess3OzWith"), XsdTypes.String); } set { this.SetElement("EntriesLess3OzWith", value, XsdTypes.String); } }
-                    public string EntriesOver3Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3Oz"), XsdTypes.String); } set { this.SetElement("EntriesOver3Oz", value, XsdTypes.String); } }
-                    public string EntriesOver3OzNon { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzNon"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzNon", value, XsdTypes.String); } }
-                    public string EntriesOver3OzNonWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzNonWith"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzNonWith", value, XsdTypes.String); } }
-                    public string EntriesOver3OzWith { get { return XTypedServices.ParseValue<string>(this.GetElement("EntriesOver3OzWith"), XsdTypes.String); } set { this.SetElement("EntriesOver3OzWith", value, XsdTypes.String); } }
-                    public string ExtraServices { get { return XTypedServices.ParseValue<string>(this.GetElement("ExtraServices"), XsdTypes.String); } set { this.SetElement("ExtraServices", value, XsdTypes.String); } }
-                    public string MarketMail { get { return XTypedServices.ParseValue<string>(this.GetElement("MarketMail"), XsdTypes.String); } set { this.SetElement("MarketMail", value, XsdTypes.String); } }
-                    public string MarriageMailIncentive2Oz { get { return XTypedServices.ParseValue<string>(this.GetElement("MarriageMailIncentive2Oz"), XsdTypes.String); } set { this.SetElement("MarriageMailIncentive2Oz", value, XsdTypes.String); } }
-                    public IList<string> Option { get { return new XSimpleList<string>(this, XsdTypes.String, "Option"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Option"); } }
-                    public string PalletFee { get { return XTypedServices.ParseValue<string>(this.GetElement("PalletFee"), XsdTypes.String); } set { this.SetElement("PalletFee", value, XsdTypes.String); } }
-                    public string Parcels { get { return XTypedServices.ParseValue<string>(this.GetElement("Parcels"), XsdTypes.String); } set { this.SetElement("Parcels", value, XsdTypes.String); } }
-                    public string PartTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("PartTotal"), XsdTypes.String); } set { this.SetElement("PartTotal", value, XsdTypes.String); } }
-                    public string RpnTable { get { return XTypedServices.ParseValue<string>(this.GetElement("RpnTable"), XsdTypes.String); } set { this.SetElement("RpnTable", value, XsdTypes.String); } }
-                    public string SCFPalletDiscount { get { return XTypedServices.ParseValue<string>(this.GetElement("SCFPalletDiscount"), XsdTypes.String); } set { this.SetElement("SCFPalletDiscount", value, XsdTypes.String); } }
-                    public string SubTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("SubTotal"), XsdTypes.String); } set { this.SetElement("SubTotal", value, XsdTypes.String); } }
+                    public IList<ContainerizationDiscountLocalType> ContainerizationDiscount { get { return new XTypedList<ContainerizationDiscountLocalType>(this, null, "ContainerizationDiscount"); } set { XTypedList<ContainerizationDiscountLocalType>.Initialize(this, null, value, "ContainerizationDiscount"); } }
+                    public IList<EntriesLess3OzLocalType> EntriesLess3Oz { get { return new XTypedList<EntriesLess3OzLocalType>(this, null, "EntriesLess3Oz"); } set { XTypedList<EntriesLess3OzLocalType>.Initialize(this, null, value, "EntriesLess3Oz"); } }
+                    public IList<EntriesLess3OzNonLocalType> EntriesLess3OzNon { get { return new XTypedList<EntriesLess3OzNonLocalType>(this, null, "EntriesLess3OzNon"); } set { XTypedList<EntriesLess3OzNonLocalType>.Initialize(this, null, value, "EntriesLess3OzNon"); } }
+                    public IList<EntriesLess3OzNonWithLocalType> EntriesLess3OzNonWith { get { return new XTypedList<EntriesLess3OzNonWithLocalType>(this, null, "EntriesLess3OzNonWith"); } set { XTypedList<EntriesLess3OzNonWithLocalType>.Initialize(this, null, value, "EntriesLess3OzNonWith"); } }
+                    public IList<EntriesLess3OzWithLocalType> EntriesLess3OzWith { get { return new XTypedList<EntriesLess3OzWithLocalType>(this, null, "EntriesLess3OzWith"); } set { XTypedList<EntriesLess3OzWithLocalType>.Initialize(this, null, value, "EntriesLess3OzWith"); } }
+                    public IList<EntriesOver3OzLocalType> EntriesOver3Oz { get { return new XTypedList<EntriesOver3OzLocalType>(this, null, "EntriesOver3Oz"); } set { XTypedList<EntriesOver3OzLocalType>.Initialize(this, null, value, "EntriesOver3Oz"); } }
+                    public IList<EntriesOver3OzNonLocalType> EntriesOver3OzNon { get { return new XTypedList<EntriesOver3OzNonLocalType>(this, null, "EntriesOver3OzNon"); } set { XTypedList<EntriesOver3OzNonLocalType>.Initialize(this, null, value, "EntriesOver3OzNon"); } }
+                    public IList<EntriesOver3OzNonWithLocalType> EntriesOver3OzNonWith { get { return new XTypedList<EntriesOver3OzNonWithLocalType>(this, null, "EntriesOver3OzNonWith"); } set { XTypedList<EntriesOver3OzNonWithLocalType>.Initialize(this, null, value, "EntriesOver3OzNonWith"); } }
+                    public IList<EntriesOver3OzWithLocalType> EntriesOver3OzWith { get { return new XTypedList<EntriesOver3OzWithLocalType>(this, null, "EntriesOver3OzWith"); } set { XTypedList<EntriesOver3OzWithLocalType>.Initialize(this, null, value, "EntriesOver3OzWith"); } }
+                    public IList<ExtraServicesLocalType> ExtraServices { get { return new XTypedList<ExtraServicesLocalType>(this, null, "ExtraServices"); } set { XTypedList<ExtraServicesLocalType>.Initialize(this, null, value, "ExtraServices"); } }
+                    public IList<MarketMailLocalType> MarketMail { get { return new XTypedList<MarketMailLocalType>(this, null, "MarketMail"); } set { XTypedList<MarketMailLocalType>.Initialize(this, null, value, "MarketMail"); } }
+                    public IList<MarriageMailIncentive2OzLocalType> MarriageMailIncentive2Oz { get { return new XTypedList<MarriageMailIncentive2OzLocalType>(this, null, "MarriageMailIncentive2Oz"); } set { XTypedList<MarriageMailIncentive2OzLocalType>.Initialize(this, null, value, "MarriageMailIncentive2Oz"); } }
+                    public IList<OptionLocalType> Option { get { return new XTypedList<OptionLocalType>(this, null, "Option"); } set { XTypedList<OptionLocalType>.Initialize(this, null, value, "Option"); } }
+                    public IList<PalletFeeLocalType> PalletFee { get { return new XTypedList<PalletFeeLocalType>(this, null, "PalletFee"); } set { XTypedList<PalletFeeLocalType>.Initialize(this, null, value, "PalletFee"); } }
+                    public IList<ParcelsLocalType> Parcels { get { return new XTypedList<ParcelsLocalType>(this, null, "Parcels"); } set { XTypedList<ParcelsLocalType>.Initialize(this, null, value, "Parcels"); } }
+                    public IList<PartTotalLocalType> PartTotal { get { return new XTypedList<PartTotalLocalType>(this, null, "PartTotal"); } set { XTypedList<PartTotalLocalType>.Initialize(this, null, value, "PartTotal"); } }
+                    public IList<RpnTableLocalType> RpnTable { get { return new XTypedList<RpnTableLocalType>(this, null, "RpnTable"); } set { XTypedList<RpnTableLocalType>.Initialize(this, null, value, "RpnTable"); } }
+                    public IList<SCFPalletDiscountLocalType> SCFPalletDiscount { get { return new XTypedList<SCFPalletDiscountLocalType>(this, null, "SCFPalletDiscount"); } set { XTypedList<SCFPalletDiscountLocalType>.Initialize(this, null, value, "SCFPalletDiscount"); } }
+                    public IList<SubTotalLocalType> SubTotal { get { return new XTypedList<SubTotalLocalType>(this, null, "SubTotal"); } set { XTypedList<SubTotalLocalType>.Initialize(this, null, value, "SubTotal"); } }
+
+                    public partial class CartonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ContainerizationDiscountLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzNonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzNonWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesLess3OzWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzNonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzNonWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class EntriesOver3OzWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ExtraServicesLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MarketMailLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MarriageMailIncentive2OzLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class OptionLocalType : XTypedElement
+                    {
+                        public string NumberOfPieces { get { return XTypedServices.ParseValue<string>(this.GetElement("NumberOfPieces"), XsdTypes.String); } set { this.SetElement("NumberOfPieces", value, XsdTypes.String); } }
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                    }
+
+                    public partial class PalletFeeLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PartTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
+
+                    public partial class RpnTableLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class SCFPalletDiscountLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class SubTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
                 }
             }
         }
@@ -1621,7 +1826,7 @@ namespace wbXMLRequest
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
             public HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
-            public string LastTable { get { return XTypedServices.ParseValue<string>(this.GetElement("LastTable"), XsdTypes.String); } set { this.SetElement("LastTable", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.LastTableLocalType LastTable { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.LastTableLocalType>(this.GetElement("LastTable"), null); } set { this.SetElement("LastTable", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
             public string UserNotes { get { return XTypedServices.ParseValue<string>(this.GetElement("UserNotes"), XsdTypes.String); } set { this.SetElement("UserNotes", value, XsdTypes.String); } }
 
@@ -1645,39 +1850,204 @@ namespace wbXMLRequest
 
                 public partial class PartLocalType : XTypedElement
                 {
-                    public string CarrierRouteFlats { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierRouteFlats"), XsdTypes.String); } set { this.SetElement("CarrierRouteFlats", value, XsdTypes.String); } }
-                    public string CarrierRouteFlatsFss { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierRouteFlatsFss"), XsdTypes.String); } set { this.SetElement("CarrierRouteFlatsFss", value, XsdTypes.String); } }
-                    public string CarrierRouteFlatsWith { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierRouteFlatsWith"), XsdTypes.String); } set { this.SetElement("CarrierRouteFlatsWith", value, XsdTypes.String); } }
-                    public string CarrierRouteParcels { get { return XTypedServices.ParseValue<string>(this.GetElement("CarrierRouteParcels"), XsdTypes.String); } set { this.SetElement("CarrierRouteParcels", value, XsdTypes.String); } }
+                    public IList<CarrierRouteFlatsLocalType> CarrierRouteFlats { get { return new XTypedList<CarrierRouteFlatsLocalType>(this, null, "CarrierRouteFlats"); } set { XTypedList<CarrierRouteFlatsLocalType>.Initialize(this, null, value, "CarrierRouteFlats"); } }
+                    public IList<CarrierRouteFlatsFssLocalType> CarrierRouteFlatsFss { get { return new XTypedList<CarrierRouteFlatsFssLocalType>(this, null, "CarrierRouteFlatsFss"); } set { XTypedList<CarrierRouteFlatsFssLocalType>.Initialize(this, null, value, "CarrierRouteFlatsFss"); } }
+                    public IList<CarrierRouteFlatsWithLocalType> CarrierRouteFlatsWith { get { return new XTypedList<CarrierRouteFlatsWithLocalType>(this, null, "CarrierRouteFlatsWith"); } set { XTypedList<CarrierRouteFlatsWithLocalType>.Initialize(this, null, value, "CarrierRouteFlatsWith"); } }
+                    public IList<CarrierRouteParcelsLocalType> CarrierRouteParcels { get { return new XTypedList<CarrierRouteParcelsLocalType>(this, null, "CarrierRouteParcels"); } set { XTypedList<CarrierRouteParcelsLocalType>.Initialize(this, null, value, "CarrierRouteParcels"); } }
                     public IList<string> Code { get { return new XSimpleList<string>(this, XsdTypes.String, "Code"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Code"); } }
-                    public string ExtraServices { get { return XTypedServices.ParseValue<string>(this.GetElement("ExtraServices"), XsdTypes.String); } set { this.SetElement("ExtraServices", value, XsdTypes.String); } }
-                    public string IrregularParcels { get { return XTypedServices.ParseValue<string>(this.GetElement("IrregularParcels"), XsdTypes.String); } set { this.SetElement("IrregularParcels", value, XsdTypes.String); } }
-                    public string LibraryMail { get { return XTypedServices.ParseValue<string>(this.GetElement("LibraryMail"), XsdTypes.String); } set { this.SetElement("LibraryMail", value, XsdTypes.String); } }
-                    public string MachinableParcels { get { return XTypedServices.ParseValue<string>(this.GetElement("MachinableParcels"), XsdTypes.String); } set { this.SetElement("MachinableParcels", value, XsdTypes.String); } }
-                    public string MediaMail { get { return XTypedServices.ParseValue<string>(this.GetElement("MediaMail"), XsdTypes.String); } set { this.SetElement("MediaMail", value, XsdTypes.String); } }
-                    public string NonpresortedFlats { get { return XTypedServices.ParseValue<string>(this.GetElement("NonpresortedFlats"), XsdTypes.String); } set { this.SetElement("NonpresortedFlats", value, XsdTypes.String); } }
-                    public string NonpresortedParcels { get { return XTypedServices.ParseValue<string>(this.GetElement("NonpresortedParcels"), XsdTypes.String); } set { this.SetElement("NonpresortedParcels", value, XsdTypes.String); } }
-                    public IList<string> Option { get { return new XSimpleList<string>(this, XsdTypes.String, "Option"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Option"); } }
-                    public string Packages { get { return XTypedServices.ParseValue<string>(this.GetElement("Packages"), XsdTypes.String); } set { this.SetElement("Packages", value, XsdTypes.String); } }
-                    public string PackagesEntry { get { return XTypedServices.ParseValue<string>(this.GetElement("PackagesEntry"), XsdTypes.String); } set { this.SetElement("PackagesEntry", value, XsdTypes.String); } }
-                    public string PackagesNon { get { return XTypedServices.ParseValue<string>(this.GetElement("PackagesNon"), XsdTypes.String); } set { this.SetElement("PackagesNon", value, XsdTypes.String); } }
-                    public string PackagesOver { get { return XTypedServices.ParseValue<string>(this.GetElement("PackagesOver"), XsdTypes.String); } set { this.SetElement("PackagesOver", value, XsdTypes.String); } }
-                    public string PackagesSimple { get { return XTypedServices.ParseValue<string>(this.GetElement("PackagesSimple"), XsdTypes.String); } set { this.SetElement("PackagesSimple", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundBalloon { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundBalloon"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundBalloon", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier1 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier1"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier1", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier10 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier10"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier10", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier2 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier2"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier2", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier3 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier3"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier3", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier4 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier4"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier4", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier5 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier5"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier5", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier6 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier6"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier6", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier7 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier7"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier7", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier8 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier8"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier8", value, XsdTypes.String); } }
-                    public string ParcelSelectGroundCubicTier9 { get { return XTypedServices.ParseValue<string>(this.GetElement("ParcelSelectGroundCubicTier9"), XsdTypes.String); } set { this.SetElement("ParcelSelectGroundCubicTier9", value, XsdTypes.String); } }
-                    public string PartTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("PartTotal"), XsdTypes.String); } set { this.SetElement("PartTotal", value, XsdTypes.String); } }
-                    public string PresortedFlats { get { return XTypedServices.ParseValue<string>(this.GetElement("PresortedFlats"), XsdTypes.String); } set { this.SetElement("PresortedFlats", value, XsdTypes.String); } }
-                    public string PresortedParcels { get { return XTypedServices.ParseValue<string>(this.GetElement("PresortedParcels"), XsdTypes.String); } set { this.SetElement("PresortedParcels", value, XsdTypes.String); } }
-                    public string SubTotal { get { return XTypedServices.ParseValue<string>(this.GetElement("SubTotal"), XsdTypes.String); } set { this.SetElement("SubTotal", value, XsdTypes.String); } }
+                    public IList<ExtraServicesLocalType> ExtraServices { get { return new XTypedList<ExtraServicesLocalType>(this, null, "ExtraServices"); } set { XTypedList<ExtraServicesLocalType>.Initialize(this, null, value, "ExtraServices"); } }
+                    public IList<IrregularParcelsLocalType> IrregularParcels { get { return new XTypedList<IrregularParcelsLocalType>(this, null, "IrregularParcels"); } set { XTypedList<IrregularParcelsLocalType>.Initialize(this, null, value, "IrregularParcels"); } }
+                    public IList<LibraryMailLocalType> LibraryMail { get { return new XTypedList<LibraryMailLocalType>(this, null, "LibraryMail"); } set { XTypedList<LibraryMailLocalType>.Initialize(this, null, value, "LibraryMail"); } }
+                    public IList<MachinableParcelsLocalType> MachinableParcels { get { return new XTypedList<MachinableParcelsLocalType>(this, null, "MachinableParcels"); } set { XTypedList<MachinableParcelsLocalType>.Initialize(this, null, value, "MachinableParcels"); } }
+                    public IList<MediaMailLocalType> MediaMail { get { return new XTypedList<MediaMailLocalType>(this, null, "MediaMail"); } set { XTypedList<MediaMailLocalType>.Initialize(this, null, value, "MediaMail"); } }
+                    public IList<NonpresortedFlatsLocalType> NonpresortedFlats { get { return new XTypedList<NonpresortedFlatsLocalType>(this, null, "NonpresortedFlats"); } set { XTypedList<NonpresortedFlatsLocalType>.Initialize(this, null, value, "NonpresortedFlats"); } }
+                    public IList<NonpresortedParcelsLocalType> NonpresortedParcels { get { return new XTypedList<NonpresortedParcelsLocalType>(this, null, "NonpresortedParcels"); } set { XTypedList<NonpresortedParcelsLocalType>.Initialize(this, null, value, "NonpresortedParcels"); } }
+                    public IList<OptionLocalType> Option { get { return new XTypedList<OptionLocalType>(this, null, "Option"); } set { XTypedList<OptionLocalType>.Initialize(this, null, value, "Option"); } }
+                    public IList<PackagesLocalType> Packages { get { return new XTypedList<PackagesLocalType>(this, null, "Packages"); } set { XTypedList<PackagesLocalType>.Initialize(this, null, value, "Packages"); } }
+                    public IList<PackagesEntryLocalType> PackagesEntry { get { return new XTypedList<PackagesEntryLocalType>(this, null, "PackagesEntry"); } set { XTypedList<PackagesEntryLocalType>.Initialize(this, null, value, "PackagesEntry"); } }
+                    public IList<PackagesNonLocalType> PackagesNon { get { return new XTypedList<PackagesNonLocalType>(this, null, "PackagesNon"); } set { XTypedList<PackagesNonLocalType>.Initialize(this, null, value, "PackagesNon"); } }
+                    public IList<PackagesOverLocalType> PackagesOver { get { return new XTypedList<PackagesOverLocalType>(this, null, "PackagesOver"); } set { XTypedList<PackagesOverLocalType>.Initialize(this, null, value, "PackagesOver"); } }
+                    public IList<PackagesSimpleLocalType> PackagesSimple { get { return new XTypedList<PackagesSimpleLocalType>(this, null, "PackagesSimple"); } set { XTypedList<PackagesSimpleLocalType>.Initialize(this, null, value, "PackagesSimple"); } }
+                    public IList<ParcelSelectGroundBalloonLocalType> ParcelSelectGroundBalloon { get { return new XTypedList<ParcelSelectGroundBalloonLocalType>(this, null, "ParcelSelectGroundBalloon"); } set { XTypedList<ParcelSelectGroundBalloonLocalType>.Initialize(this, null, value, "ParcelSelectGroundBalloon"); } }
+                    public IList<ParcelSelectGroundCubicTier1LocalType> ParcelSelectGroundCubicTier1 { get { return new XTypedList<ParcelSelectGroundCubicTier1LocalType>(this, null, "ParcelSelectGroundCubicTier1"); } set { XTypedList<ParcelSelectGroundCubicTier1LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier1"); } }
+                    public IList<ParcelSelectGroundCubicTier10LocalType> ParcelSelectGroundCubicTier10 { get { return new XTypedList<ParcelSelectGroundCubicTier10LocalType>(this, null, "ParcelSelectGroundCubicTier10"); } set { XTypedList<ParcelSelectGroundCubicTier10LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier10"); } }
+                    public IList<ParcelSelectGroundCubicTier2LocalType> ParcelSelectGroundCubicTier2 { get { return new XTypedList<ParcelSelectGroundCubicTier2LocalType>(this, null, "ParcelSelectGroundCubicTier2"); } set { XTypedList<ParcelSelectGroundCubicTier2LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier2"); } }
+                    public IList<ParcelSelectGroundCubicTier3LocalType> ParcelSelectGroundCubicTier3 { get { return new XTypedList<ParcelSelectGroundCubicTier3LocalType>(this, null, "ParcelSelectGroundCubicTier3"); } set { XTypedList<ParcelSelectGroundCubicTier3LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier3"); } }
+                    public IList<ParcelSelectGroundCubicTier4LocalType> ParcelSelectGroundCubicTier4 { get { return new XTypedList<ParcelSelectGroundCubicTier4LocalType>(this, null, "ParcelSelectGroundCubicTier4"); } set { XTypedList<ParcelSelectGroundCubicTier4LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier4"); } }
+                    public IList<ParcelSelectGroundCubicTier5LocalType> ParcelSelectGroundCubicTier5 { get { return new XTypedList<ParcelSelectGroundCubicTier5LocalType>(this, null, "ParcelSelectGroundCubicTier5"); } set { XTypedList<ParcelSelectGroundCubicTier5LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier5"); } }
+                    public IList<ParcelSelectGroundCubicTier6LocalType> ParcelSelectGroundCubicTier6 { get { return new XTypedList<ParcelSelectGroundCubicTier6LocalType>(this, null, "ParcelSelectGroundCubicTier6"); } set { XTypedList<ParcelSelectGroundCubicTier6LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier6"); } }
+                    public IList<ParcelSelectGroundCubicTier7LocalType> ParcelSelectGroundCubicTier7 { get { return new XTypedList<ParcelSelectGroundCubicTier7LocalType>(this, null, "ParcelSelectGroundCubicTier7"); } set { XTypedList<ParcelSelectGroundCubicTier7LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier7"); } }
+                    public IList<ParcelSelectGroundCubicTier8LocalType> ParcelSelectGroundCubicTier8 { get { return new XTypedList<ParcelSelectGroundCubicTier8LocalType>(this, null, "ParcelSelectGroundCubicTier8"); } set { XTypedList<ParcelSelectGroundCubicTier8LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier8"); } }
+                    public IList<ParcelSelectGroundCubicTier9LocalType> ParcelSelectGroundCubicTier9 { get { return new XTypedList<ParcelSelectGroundCubicTier9LocalType>(this, null, "ParcelSelectGroundCubicTier9"); } set { XTypedList<ParcelSelectGroundCubicTier9LocalType>.Initialize(this, null, value, "ParcelSelectGroundCubicTier9"); } }
+                    public IList<PartTotalLocalType> PartTotal { get { return new XTypedList<PartTotalLocalType>(this, null, "PartTotal"); } set { XTypedList<PartTotalLocalType>.Initialize(this, null, value, "PartTotal"); } }
+                    public IList<PresortedFlatsLocalType> PresortedFlats { get { return new XTypedList<PresortedFlatsLocalType>(this, null, "PresortedFlats"); } set { XTypedList<PresortedFlatsLocalType>.Initialize(this, null, value, "PresortedFlats"); } }
+                    public IList<PresortedParcelsLocalType> PresortedParcels { get { return new XTypedList<PresortedParcelsLocalType>(this, null, "PresortedParcels"); } set { XTypedList<PresortedParcelsLocalType>.Initialize(this, null, value, "PresortedParcels"); } }
+                    public IList<SubTotalLocalType> SubTotal { get { return new XTypedList<SubTotalLocalType>(this, null, "SubTotal"); } set { XTypedList<SubTotalLocalType>.Initialize(this, null, value, "SubTotal"); } }
+
+                    public partial class CarrierRouteFlatsFssLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class CarrierRouteFlatsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class CarrierRouteFlatsWithLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class CarrierRouteParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ExtraServicesLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class IrregularParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class LibraryMailLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MachinableParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class MediaMailLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class NonpresortedFlatsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class NonpresortedParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class OptionLocalType : XTypedElement
+                    {
+                        public string NumberOfPieces { get { return XTypedServices.ParseValue<string>(this.GetElement("NumberOfPieces"), XsdTypes.String); } set { this.SetElement("NumberOfPieces", value, XsdTypes.String); } }
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                    }
+
+                    public partial class PackagesEntryLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PackagesLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PackagesNonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PackagesOverLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PackagesSimpleLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundBalloonLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier10LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier1LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier2LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier3LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier4LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier5LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier6LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier7LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier8LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class ParcelSelectGroundCubicTier9LocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PartTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
+
+                    public partial class PresortedFlatsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class PresortedParcelsLocalType : XTypedElement
+                    {
+                        public IList<EntryItemPackageType> EntryItemPackage { get { return new XTypedList<EntryItemPackageType>(this, null, "EntryItemPackage"); } set { XTypedList<EntryItemPackageType>.Initialize(this, null, value, "EntryItemPackage"); } }
+                    }
+
+                    public partial class SubTotalLocalType : XTypedElement
+                    {
+                        public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
+                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
+                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
+                    }
                 }
             }
         }
@@ -1723,7 +2093,7 @@ namespace wbXMLRequest
 
         public partial class AttachmentLocalType : XTypedElement
         {
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class PartsLocalType : XTypedElement
@@ -1753,7 +2123,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1782,7 +2152,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1811,7 +2181,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -1840,7 +2210,7 @@ namespace wbXMLRequest
         public partial class AttachmentLocalType : XTypedElement
         {
             public FooterInfoLocalType FooterInfo { get { return XTypedServices.ToXTypedElement<FooterInfoLocalType>(this.GetElement("FooterInfo"), null); } set { this.SetElement("FooterInfo", value); } }
-            public string HeaderInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderInfo"), XsdTypes.String); } set { this.SetElement("HeaderInfo", value, XsdTypes.String); } }
+            public PostageStatementAttachmentType.HeaderInfoLocalType HeaderInfo { get { return XTypedServices.ToXTypedElement<PostageStatementAttachmentType.HeaderInfoLocalType>(this.GetElement("HeaderInfo"), null); } set { this.SetElement("HeaderInfo", value); } }
             public PartsLocalType Parts { get { return XTypedServices.ToXTypedElement<PartsLocalType>(this.GetElement("Parts"), null); } set { this.SetElement("Parts", value); } }
 
             public partial class FooterInfoLocalType : XTypedElement
@@ -2142,6 +2512,60 @@ namespace wbXMLRequest
         public string TTL_Postage { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Postage"), XsdTypes.String); } set { this.SetElement("TTL_Postage", value, XsdTypes.String); } }
     }
 
+    public partial class MailOwnerInfo : XTypedElement
+    {
+        public bool CRIDIsActive { get { return XTypedServices.ParseValue<bool>(this.GetElement("CRIDIsActive"), XsdTypes.Boolean); } set { this.SetElement("CRIDIsActive", value, XsdTypes.Boolean); } }
+        public string Location { get { return XTypedServices.ParseValue<string>(this.GetElement("Location"), XsdTypes.String); } set { this.SetElement("Location", value, XsdTypes.String); } }
+        public string LocationCRID { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationCRID"), XsdTypes.String); } set { this.SetElement("LocationCRID", value, XsdTypes.String); } }
+        public string LocationCountryCode { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationCountryCode"), XsdTypes.String); } set { this.SetElement("LocationCountryCode", value, XsdTypes.String); } }
+        public LocationMIDLocalType LocationMID { get { return XTypedServices.ToXTypedElement<LocationMIDLocalType>(this.GetElement("LocationMID"), null); } set { this.SetElement("LocationMID", value); } }
+        public LocationNPASLocalType LocationNPAS { get { return XTypedServices.ToXTypedElement<LocationNPASLocalType>(this.GetElement("LocationNPAS"), null); } set { this.SetElement("LocationNPAS", value); } }
+        public LocationPermitsLocalType LocationPermits { get { return XTypedServices.ToXTypedElement<LocationPermitsLocalType>(this.GetElement("LocationPermits"), null); } set { this.SetElement("LocationPermits", value); } }
+        public string LocationStateID { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationStateID"), XsdTypes.String); } set { this.SetElement("LocationStateID", value, XsdTypes.String); } }
+        public string LocationZipCode { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationZipCode"), XsdTypes.String); } set { this.SetElement("LocationZipCode", value, XsdTypes.String); } }
+        public string LocationZipPlus4 { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationZipPlus4"), XsdTypes.String); } set { this.SetElement("LocationZipPlus4", value, XsdTypes.String); } }
+        public string MailOwner { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwner"), XsdTypes.String); } set { this.SetElement("MailOwner", value, XsdTypes.String); } }
+        public string MailOwnerAddress1 { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerAddress1"), XsdTypes.String); } set { this.SetElement("MailOwnerAddress1", value, XsdTypes.String); } }
+        public string MailOwnerAddress2 { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerAddress2"), XsdTypes.String); } set { this.SetElement("MailOwnerAddress2", value, XsdTypes.String); } }
+        public string MailOwnerCountryCode { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerCountryCode"), XsdTypes.String); } set { this.SetElement("MailOwnerCountryCode", value, XsdTypes.String); } }
+        public string MailOwnerNameCity { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerNameCity"), XsdTypes.String); } set { this.SetElement("MailOwnerNameCity", value, XsdTypes.String); } }
+        public string MailOwnerStateID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerStateID"), XsdTypes.String); } set { this.SetElement("MailOwnerStateID", value, XsdTypes.String); } }
+        public string MailOwnerZipCode { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerZipCode"), XsdTypes.String); } set { this.SetElement("MailOwnerZipCode", value, XsdTypes.String); } }
+        public string MailOwnerZipPlus4 { get { return XTypedServices.ParseValue<string>(this.GetElement("MailOwnerZipPlus4"), XsdTypes.String); } set { this.SetElement("MailOwnerZipPlus4", value, XsdTypes.String); } }
+
+        public partial class LocationMIDLocalType : XTypedElement
+        {
+            public IList<string> MID { get { return new XSimpleList<string>(this, XsdTypes.String, "MID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MID"); } }
+        }
+
+        public partial class LocationNPASLocalType : XTypedElement
+        {
+            public IList<string> NPAS { get { return new XSimpleList<string>(this, XsdTypes.String, "NPAS"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "NPAS"); } }
+        }
+
+        public partial class LocationPermitsLocalType : XTypedElement
+        {
+            public IList<MailOwnerLocPermit> LocPermit { get { return new XTypedList<MailOwnerLocPermit>(this, null, "LocPermit"); } set { XTypedList<MailOwnerLocPermit>.Initialize(this, null, value, "LocPermit"); } }
+        }
+    }
+
+    public partial class MailOwnerLocPermit : XTypedElement
+    {
+        public bool IsActive { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsActive"), XsdTypes.Boolean); } set { this.SetElement("IsActive", value, XsdTypes.Boolean); } }
+        public string POZipCode { get { return XTypedServices.ParseValue<string>(this.GetElement("POZipCode"), XsdTypes.String); } set { this.SetElement("POZipCode", value, XsdTypes.String); } }
+        public string POZipPlus4 { get { return XTypedServices.ParseValue<string>(this.GetElement("POZipPlus4"), XsdTypes.String); } set { this.SetElement("POZipPlus4", value, XsdTypes.String); } }
+        public string PermitNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("PermitNumber"), XsdTypes.String); } set { this.SetElement("PermitNumber", value, XsdTypes.String); } }
+        public string PermitType { get { return XTypedServices.ParseValue<string>(this.GetElement("PermitType"), XsdTypes.String); } set { this.SetElement("PermitType", value, XsdTypes.String); } }
+    }
+
+    public partial class MailOwnerMidCrid : XTypedElement
+    {
+        public string CRID { get { return XTypedServices.ParseValue<string>(this.GetElement("CRID"), XsdTypes.String); } set { this.SetElement("CRID", value, XsdTypes.String); } }
+        public bool CRIDIsActive { get { return XTypedServices.ParseValue<bool>(this.GetElement("CRIDIsActive"), XsdTypes.Boolean); } set { this.SetElement("CRIDIsActive", value, XsdTypes.Boolean); } }
+        public string MID { get { return XTypedServices.ParseValue<string>(this.GetElement("MID"), XsdTypes.String); } set { this.SetElement("MID", value, XsdTypes.String); } }
+        public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
+    }
+
     public partial class ManifestResponseType : XTypedElement
     {
         public string JsonRequestFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonRequestFileFullName"), XsdTypes.String); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.String); } }
@@ -2217,6 +2641,18 @@ namespace wbXMLRequest
             public string EntryPoint { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryPoint"), XsdTypes.String); } set { this.SetElement("EntryPoint", value, XsdTypes.String); } }
             public string HeaderMailingDate { get { return XTypedServices.ParseValue<string>(this.GetElement("HeaderMailingDate"), XsdTypes.String); } set { this.SetElement("HeaderMailingDate", value, XsdTypes.String); } }
             public string ReceiptNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("ReceiptNumber"), XsdTypes.String); } set { this.SetElement("ReceiptNumber", value, XsdTypes.String); } }
+        }
+
+        public partial class LastTableLocalType : XTypedElement
+        {
+        }
+
+        public partial class SpoilageDetailLocalType : XTypedElement
+        {
+        }
+
+        public partial class SpoilageLocalType : XTypedElement
+        {
         }
     }
 
@@ -4679,7 +5115,7 @@ namespace wbXMLRequest
             public DeletePieceBarcodeByClaSysIDAndContainerIDResponseLocalType DeletePieceBarcodeByClaSysIDAndContainerIDResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDAndContainerIDResponseLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDAndContainerIDResponse"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDAndContainerIDResponse", value); } }
             public DeletePieceBarcodeByClaSysIDRequestLocalType DeletePieceBarcodeByClaSysIDRequest { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDRequestLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDRequest"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDRequest", value); } }
             public DeletePieceBarcodeByClaSysIDResponseLocalType DeletePieceBarcodeByClaSysIDResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDResponseLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDResponse"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDResponse", value); } }
-            public string DeletePieceBarcodesByCriteriaRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletePieceBarcodesByCriteriaRequest"), XsdTypes.String); } set { this.SetElement("DeletePieceBarcodesByCriteriaRequest", value, XsdTypes.String); } }
+            public DeletePieceBarcodesByCriteriaRequestLocalType DeletePieceBarcodesByCriteriaRequest { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodesByCriteriaRequestLocalType>(this.GetElement("DeletePieceBarcodesByCriteriaRequest"), null); } set { this.SetElement("DeletePieceBarcodesByCriteriaRequest", value); } }
             public DeletePieceBarcodesByCriteriaResponseLocalType DeletePieceBarcodesByCriteriaResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodesByCriteriaResponseLocalType>(this.GetElement("DeletePieceBarcodesByCriteriaResponse"), null); } set { this.SetElement("DeletePieceBarcodesByCriteriaResponse", value); } }
             public DeleteWelleviaLogByBatchNumberRequestLocalType DeleteWelleviaLogByBatchNumberRequest { get { return XTypedServices.ToXTypedElement<DeleteWelleviaLogByBatchNumberRequestLocalType>(this.GetElement("DeleteWelleviaLogByBatchNumberRequest"), null); } set { this.SetElement("DeleteWelleviaLogByBatchNumberRequest", value); } }
             public DeleteWelleviaLogByBatchNumberResponseLocalType DeleteWelleviaLogByBatchNumberResponse { get { return XTypedServices.ToXTypedElement<DeleteWelleviaLogByBatchNumberResponseLocalType>(this.GetElement("DeleteWelleviaLogByBatchNumberResponse"), null); } set { this.SetElement("DeleteWelleviaLogByBatchNumberResponse", value); } }
@@ -4703,7 +5139,7 @@ namespace wbXMLRequest
             public QueryByClaSysContainerResponseLocalType QueryByClaSysContainerResponse { get { return XTypedServices.ToXTypedElement<QueryByClaSysContainerResponseLocalType>(this.GetElement("QueryByClaSysContainerResponse"), null); } set { this.SetElement("QueryByClaSysContainerResponse", value); } }
             public QueryByPieceBarcodeRequestLocalType QueryByPieceBarcodeRequest { get { return XTypedServices.ToXTypedElement<QueryByPieceBarcodeRequestLocalType>(this.GetElement("QueryByPieceBarcodeRequest"), null); } set { this.SetElement("QueryByPieceBarcodeRequest", value); } }
             public QueryByPieceBarcodeResponseLocalType QueryByPieceBarcodeResponse { get { return XTypedServices.ToXTypedElement<QueryByPieceBarcodeResponseLocalType>(this.GetElement("QueryByPieceBarcodeResponse"), null); } set { this.SetElement("QueryByPieceBarcodeResponse", value); } }
-            public string QueryPieceBarcodesByCriteriaRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("QueryPieceBarcodesByCriteriaRequest"), XsdTypes.String); } set { this.SetElement("QueryPieceBarcodesByCriteriaRequest", value, XsdTypes.String); } }
+            public QueryPieceBarcodesByCriteriaRequestLocalType QueryPieceBarcodesByCriteriaRequest { get { return XTypedServices.ToXTypedElement<QueryPieceBarcodesByCriteriaRequestLocalType>(this.GetElement("QueryPieceBarcodesByCriteriaRequest"), null); } set { this.SetElement("QueryPieceBarcodesByCriteriaRequest", value); } }
             public QueryPieceBarcodesByCriteriaResponseLocalType QueryPieceBarcodesByCriteriaResponse { get { return XTypedServices.ToXTypedElement<QueryPieceBarcodesByCriteriaResponseLocalType>(this.GetElement("QueryPieceBarcodesByCriteriaResponse"), null); } set { this.SetElement("QueryPieceBarcodesByCriteriaResponse", value); } }
             public QueryWelleviaLogByBatchNumberRequestLocalType QueryWelleviaLogByBatchNumberRequest { get { return XTypedServices.ToXTypedElement<QueryWelleviaLogByBatchNumberRequestLocalType>(this.GetElement("QueryWelleviaLogByBatchNumberRequest"), null); } set { this.SetElement("QueryWelleviaLogByBatchNumberRequest", value); } }
             public QueryWelleviaLogByBatchNumberResponseLocalType QueryWelleviaLogByBatchNumberResponse { get { return XTypedServices.ToXTypedElement<QueryWelleviaLogByBatchNumberResponseLocalType>(this.GetElement("QueryWelleviaLogByBatchNumberResponse"), null); } set { this.SetElement("QueryWelleviaLogByBatchNumberResponse", value); } }
@@ -4777,6 +5213,10 @@ namespace wbXMLRequest
                 public string Info { get { return XTypedServices.ParseValue<string>(this.GetElement("Info"), XsdTypes.String); } set { this.SetElement("Info", value, XsdTypes.String); } }
                 public string SourceUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceUNCPathFileName"), XsdTypes.String); } set { this.SetElement("SourceUNCPathFileName", value, XsdTypes.String); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
+            }
+
+            public partial class DeletePieceBarcodesByCriteriaRequestLocalType : XTypedElement
+            {
             }
 
             public partial class DeletePieceBarcodesByCriteriaResponseLocalType : XTypedElement
@@ -4993,6 +5433,10 @@ namespace wbXMLRequest
                 public bool ProcessResult { get { return XTypedServices.ParseValue<bool>(this.GetElement("ProcessResult"), XsdTypes.Boolean); } set { this.SetElement("ProcessResult", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
+            }
+
+            public partial class QueryPieceBarcodesByCriteriaRequestLocalType : XTypedElement
+            {
             }
 
             public partial class QueryPieceBarcodesByCriteriaResponseLocalType : XTypedElement
@@ -5269,14 +5713,14 @@ namespace wbXMLRequest
             public DeletePieceBarcodeByClaSysIDAndContainerIDResponseLocalType DeletePieceBarcodeByClaSysIDAndContainerIDResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDAndContainerIDResponseLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDAndContainerIDResponse"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDAndContainerIDResponse", value); } }
             public DeletePieceBarcodeByClaSysIDRequestLocalType DeletePieceBarcodeByClaSysIDRequest { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDRequestLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDRequest"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDRequest", value); } }
             public DeletePieceBarcodeByClaSysIDResponseLocalType DeletePieceBarcodeByClaSysIDResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodeByClaSysIDResponseLocalType>(this.GetElement("DeletePieceBarcodeByClaSysIDResponse"), null); } set { this.SetElement("DeletePieceBarcodeByClaSysIDResponse", value); } }
-            public string DeletePieceBarcodesByCriteriaRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletePieceBarcodesByCriteriaRequest"), XsdTypes.String); } set { this.SetElement("DeletePieceBarcodesByCriteriaRequest", value, XsdTypes.String); } }
+            public DeletePieceBarcodesByCriteriaRequestLocalType DeletePieceBarcodesByCriteriaRequest { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodesByCriteriaRequestLocalType>(this.GetElement("DeletePieceBarcodesByCriteriaRequest"), null); } set { this.SetElement("DeletePieceBarcodesByCriteriaRequest", value); } }
             public DeletePieceBarcodesByCriteriaResponseLocalType DeletePieceBarcodesByCriteriaResponse { get { return XTypedServices.ToXTypedElement<DeletePieceBarcodesByCriteriaResponseLocalType>(this.GetElement("DeletePieceBarcodesByCriteriaResponse"), null); } set { this.SetElement("DeletePieceBarcodesByCriteriaResponse", value); } }
             public string LogFilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("LogFilePath"), XsdTypes.String); } set { this.SetElement("LogFilePath", value, XsdTypes.String); } }
             public QueryByClaSysContainerRequestLocalType QueryByClaSysContainerRequest { get { return XTypedServices.ToXTypedElement<QueryByClaSysContainerRequestLocalType>(this.GetElement("QueryByClaSysContainerRequest"), null); } set { this.SetElement("QueryByClaSysContainerRequest", value); } }
             public QueryByClaSysContainerResponseLocalType QueryByClaSysContainerResponse { get { return XTypedServices.ToXTypedElement<QueryByClaSysContainerResponseLocalType>(this.GetElement("QueryByClaSysContainerResponse"), null); } set { this.SetElement("QueryByClaSysContainerResponse", value); } }
             public QueryByPieceBarcodeRequestLocalType QueryByPieceBarcodeRequest { get { return XTypedServices.ToXTypedElement<QueryByPieceBarcodeRequestLocalType>(this.GetElement("QueryByPieceBarcodeRequest"), null); } set { this.SetElement("QueryByPieceBarcodeRequest", value); } }
             public QueryByPieceBarcodeResponseLocalType QueryByPieceBarcodeResponse { get { return XTypedServices.ToXTypedElement<QueryByPieceBarcodeResponseLocalType>(this.GetElement("QueryByPieceBarcodeResponse"), null); } set { this.SetElement("QueryByPieceBarcodeResponse", value); } }
-            public string QueryPieceBarcodesByCriteriaRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("QueryPieceBarcodesByCriteriaRequest"), XsdTypes.String); } set { this.SetElement("QueryPieceBarcodesByCriteriaRequest", value, XsdTypes.String); } }
+            public QueryPieceBarcodesByCriteriaRequestLocalType QueryPieceBarcodesByCriteriaRequest { get { return XTypedServices.ToXTypedElement<QueryPieceBarcodesByCriteriaRequestLocalType>(this.GetElement("QueryPieceBarcodesByCriteriaRequest"), null); } set { this.SetElement("QueryPieceBarcodesByCriteriaRequest", value); } }
             public QueryPieceBarcodesByCriteriaResponseLocalType QueryPieceBarcodesByCriteriaResponse { get { return XTypedServices.ToXTypedElement<QueryPieceBarcodesByCriteriaResponseLocalType>(this.GetElement("QueryPieceBarcodesByCriteriaResponse"), null); } set { this.SetElement("QueryPieceBarcodesByCriteriaResponse", value); } }
             public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
             public SetPieceBarcodeContainerIDByContainerIDRequestLocalType SetPieceBarcodeContainerIDByContainerIDRequest { get { return XTypedServices.ToXTypedElement<SetPieceBarcodeContainerIDByContainerIDRequestLocalType>(this.GetElement("SetPieceBarcodeContainerIDByContainerIDRequest"), null); } set { this.SetElement("SetPieceBarcodeContainerIDByContainerIDRequest", value); } }
@@ -5333,6 +5777,10 @@ namespace wbXMLRequest
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
             }
 
+            public partial class DeletePieceBarcodesByCriteriaRequestLocalType : XTypedElement
+            {
+            }
+
             public partial class DeletePieceBarcodesByCriteriaResponseLocalType : XTypedElement
             {
                 public int DeletedRecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeletedRecordsCount"), XsdTypes.Int); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.Int); } }
@@ -5372,6 +5820,10 @@ namespace wbXMLRequest
                 public string DurationInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("DurationInfo"), XsdTypes.String); } set { this.SetElement("DurationInfo", value, XsdTypes.String); } }
                 public bool IsErrorPresent { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsErrorPresent"), XsdTypes.Boolean); } set { this.SetElement("IsErrorPresent", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
+            }
+
+            public partial class QueryPieceBarcodesByCriteriaRequestLocalType : XTypedElement
+            {
             }
 
             public partial class QueryPieceBarcodesByCriteriaResponseLocalType : XTypedElement
@@ -6173,13 +6625,17 @@ namespace wbXMLRequest
 
         public partial class MailXmlLocalType : XTypedElement
         {
-            public string DalteBexMailXMLRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DalteBexMailXMLRequest"), XsdTypes.String); } set { this.SetElement("DalteBexMailXMLRequest", value, XsdTypes.String); } }
+            public DalteBexMailXMLRequestLocalType DalteBexMailXMLRequest { get { return XTypedServices.ToXTypedElement<DalteBexMailXMLRequestLocalType>(this.GetElement("DalteBexMailXMLRequest"), null); } set { this.SetElement("DalteBexMailXMLRequest", value); } }
             public DalteBexMailXMLResponseLocalType DalteBexMailXMLResponse { get { return XTypedServices.ToXTypedElement<DalteBexMailXMLResponseLocalType>(this.GetElement("DalteBexMailXMLResponse"), null); } set { this.SetElement("DalteBexMailXMLResponse", value); } }
             public string Password { get { return XTypedServices.ParseValue<string>(this.GetElement("Password"), XsdTypes.String); } set { this.SetElement("Password", value, XsdTypes.String); } }
             public string ProcessID { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessID"), XsdTypes.String); } set { this.SetElement("ProcessID", value, XsdTypes.String); } }
             public string RegistrationID { get { return XTypedServices.ParseValue<string>(this.GetElement("RegistrationID"), XsdTypes.String); } set { this.SetElement("RegistrationID", value, XsdTypes.String); } }
             public string ServiceName { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceName"), XsdTypes.String); } set { this.SetElement("ServiceName", value, XsdTypes.String); } }
             public string UserID { get { return XTypedServices.ParseValue<string>(this.GetElement("UserID"), XsdTypes.String); } set { this.SetElement("UserID", value, XsdTypes.String); } }
+
+            public partial class DalteBexMailXMLRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class DalteBexMailXMLResponseLocalType : XTypedElement
             {
@@ -6188,13 +6644,17 @@ namespace wbXMLRequest
 
         public partial class MailXml_IDLocalType : XTypedElement
         {
-            public string DalteBexMailXMLRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DalteBexMailXMLRequest"), XsdTypes.String); } set { this.SetElement("DalteBexMailXMLRequest", value, XsdTypes.String); } }
+            public DalteBexMailXMLRequestLocalType DalteBexMailXMLRequest { get { return XTypedServices.ToXTypedElement<DalteBexMailXMLRequestLocalType>(this.GetElement("DalteBexMailXMLRequest"), null); } set { this.SetElement("DalteBexMailXMLRequest", value); } }
             public DalteBexMailXMLResponseLocalType DalteBexMailXMLResponse { get { return XTypedServices.ToXTypedElement<DalteBexMailXMLResponseLocalType>(this.GetElement("DalteBexMailXMLResponse"), null); } set { this.SetElement("DalteBexMailXMLResponse", value); } }
             public string Password { get { return XTypedServices.ParseValue<string>(this.GetElement("Password"), XsdTypes.String); } set { this.SetElement("Password", value, XsdTypes.String); } }
             public string ProcessID { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessID"), XsdTypes.String); } set { this.SetElement("ProcessID", value, XsdTypes.String); } }
             public string RegistrationID { get { return XTypedServices.ParseValue<string>(this.GetElement("RegistrationID"), XsdTypes.String); } set { this.SetElement("RegistrationID", value, XsdTypes.String); } }
             public string ServiceName { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceName"), XsdTypes.String); } set { this.SetElement("ServiceName", value, XsdTypes.String); } }
             public string UserID { get { return XTypedServices.ParseValue<string>(this.GetElement("UserID"), XsdTypes.String); } set { this.SetElement("UserID", value, XsdTypes.String); } }
+
+            public partial class DalteBexMailXMLRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class DalteBexMailXMLResponseLocalType : XTypedElement
             {
@@ -6227,22 +6687,22 @@ namespace wbXMLRequest
 
                 public partial class ListOfLinkedCRIDsLocalType : XTypedElement
                 {
-                    public IList<string> CRIDs { get { return new XSimpleList<string>(this, XsdTypes.String, "CRIDs"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "CRIDs"); } }
+                    public IList<MailOwnerMidCrid> CRIDs { get { return new XTypedList<MailOwnerMidCrid>(this, null, "CRIDs"); } set { XTypedList<MailOwnerMidCrid>.Initialize(this, null, value, "CRIDs"); } }
                 }
 
                 public partial class ListOfLinkedMIDsLocalType : XTypedElement
                 {
-                    public IList<string> MIDs { get { return new XSimpleList<string>(this, XsdTypes.String, "MIDs"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MIDs"); } }
+                    public IList<MailOwnerMidCrid> MIDs { get { return new XTypedList<MailOwnerMidCrid>(this, null, "MIDs"); } set { XTypedList<MailOwnerMidCrid>.Initialize(this, null, value, "MIDs"); } }
                 }
 
                 public partial class MailOwnerMidCridListLocalType : XTypedElement
                 {
-                    public IList<string> MailOwnerMidCrid { get { return new XSimpleList<string>(this, XsdTypes.String, "MailOwnerMidCrid"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MailOwnerMidCrid"); } }
+                    public IList<MailOwnerMidCrid> MailOwnerMidCrid { get { return new XTypedList<MailOwnerMidCrid>(this, null, "MailOwnerMidCrid"); } set { XTypedList<MailOwnerMidCrid>.Initialize(this, null, value, "MailOwnerMidCrid"); } }
                 }
 
                 public partial class MailOwnersLocalType : XTypedElement
                 {
-                    public IList<string> MailOwner { get { return new XSimpleList<string>(this, XsdTypes.String, "MailOwner"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MailOwner"); } }
+                    public IList<MailOwnerInfo> MailOwner { get { return new XTypedList<MailOwnerInfo>(this, null, "MailOwner"); } set { XTypedList<MailOwnerInfo>.Initialize(this, null, value, "MailOwner"); } }
                 }
             }
         }
@@ -6539,6 +6999,7 @@ namespace wbXMLRequest
             public GenerateStatementRequest3605RV_201409LocalType GenerateStatementRequest3605RV_201409 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605RV_201409LocalType>(this.GetElement("GenerateStatementRequest3605RV_201409"), null); } set { this.SetElement("GenerateStatementRequest3605RV_201409", value); } }
             public GenerateStatementRequest3605RV_201504LocalType GenerateStatementRequest3605RV_201504 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605RV_201504LocalType>(this.GetElement("GenerateStatementRequest3605RV_201504"), null); } set { this.SetElement("GenerateStatementRequest3605RV_201504", value); } }
             public GenerateStatementRequest3605R_201401LocalType GenerateStatementRequest3605R_201401 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605R_201401LocalType>(this.GetElement("GenerateStatementRequest3605R_201401"), null); } set { this.SetElement("GenerateStatementRequest3605R_201401", value); } }
+            public GenerateStatementRequest3605RType_201409 GenerateStatementRequest3605R_201409 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605RType_201409>(this.GetElement("GenerateStatementRequest3605R_201409"), null); } set { this.SetElement("GenerateStatementRequest3605R_201409", value); } }
             public GenerateStatementRequest3605RType_201504 GenerateStatementRequest3605R_201504 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605RType_201504>(this.GetElement("GenerateStatementRequest3605R_201504"), null); } set { this.SetElement("GenerateStatementRequest3605R_201504", value); } }
             public GenerateStatementRequest3606_201208_Type GenerateStatementRequest3606_201208 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3606_201208_Type>(this.GetElement("GenerateStatementRequest3606_201208"), null); } set { this.SetElement("GenerateStatementRequest3606_201208", value); } }
             public GenerateStatementRequest3700Type GenerateStatementRequest3700 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3700Type>(this.GetElement("GenerateStatementRequest3700"), null); } set { this.SetElement("GenerateStatementRequest3700", value); } }
@@ -6718,6 +7179,7 @@ namespace wbXMLRequest
             public partial class GenerateStatementRequest3605RV_201409LocalType : XTypedElement
             {
                 public GenerateStatementRequest3605C_201401LocalType GenerateStatementRequest3605C_201401 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605C_201401LocalType>(this.GetElement("GenerateStatementRequest3605C_201401"), null); } set { this.SetElement("GenerateStatementRequest3605C_201401", value); } }
+                public GenerateStatementRequest3605RType_201409 GenerateStatementRequest3605R_201409 { get { return XTypedServices.ToXTypedElement<GenerateStatementRequest3605RType_201409>(this.GetElement("GenerateStatementRequest3605R_201409"), null); } set { this.SetElement("GenerateStatementRequest3605R_201409", value); } }
 
                 public partial class GenerateStatementRequest3605C_201401LocalType : XTypedElement
                 {

@@ -317,7 +317,7 @@ namespace daltebex.DABOEF
                         MailOwnerNameCity = owner.MailOwnerNameCity,
                         MailOwnerStateID = owner.MailOwnerStateID,
                         MailOwnerZipCode = owner.MailOwnerZipCode,
-                        MailOwnerZipPlus4 = owner.LocationZipPlus4,
+                        MailOwnerZipPlus4 = owner.MailOwnerZipPlus4,
                         CRIDIsActive = owner.CRIDIsActive,
                         Location = owner.Location,
                         LocationCRID = owner.LocationCRID,

@@ -453,7 +453,7 @@ namespace daltebex.DABOEF
                     // they follow the original or the rebuilt copy.
                     this.ExportMailDatDBDataToFlatFiles(Path.GetDirectoryName(nonauziOriginalInputMDFileSetZipFile),
                         _mdFlatFilesBaseNameOriginal,
-                        Path.GetFileNameWithoutExtension(nonauziOriginalInputMDFileSetZipFile));
+                        Path.GetFileNameWithoutExtension(nonauziOriginalInputMDFileSetZipFile), false);
                 }
 
                 string targetFullName = Path.Combine(targetPath, mdFileSetZipFile);
@@ -559,7 +559,7 @@ namespace daltebex.DABOEF
 
                 MDFileWriter mdFileWriter = new MDFileWriter();
                 long numRecordsWritten = 0;
-                retVal = mdFileWriter.WriteFlatFileToDisk(mdTable, currentFlatFileName, "Select " + mdTable.SqlFixedLengthOutputString + " From " + mdTable.TableNameFinal, dbConnString, LineTerminators, out numRecordsWritten, out msgError);
+                retVal = mdFileWriter.WriteFlatFileToDisk(mdTable, currentFlatFileName, "Select " + mdTable.SqlFixedLengthOutputString + " From " + mdTable.TableNameFinal, dbConnString, LineTerminators, ref numRecordsWritten, ref msgError);
                 if (!retVal) LogMessageProcessWarning(msgError, "CreateOriginalMailDatFlatFile");
                 if (!File.Exists(currentFlatFileName))
                 {
@@ -675,7 +675,7 @@ namespace daltebex.DABOEF
                             long numRecordsWritten = 0;
                             // The HDR file is written from the final HDR table, so it reflects the
                             // database changes rather than the original header.
-                            retVal = mdFileWriter.WriteFlatFileToDisk(hdrTable, tempOriginalHDRFileName, "Select " + hdrTable.SqlFixedLengthOutputString + " From " + hdrTable.TableNameFinal, _mdDBConnectionString, LineTerminators, out numRecordsWritten, out errMsg);
+                            retVal = mdFileWriter.WriteFlatFileToDisk(hdrTable, tempOriginalHDRFileName, "Select " + hdrTable.SqlFixedLengthOutputString + " From " + hdrTable.TableNameFinal, _mdDBConnectionString, LineTerminators, ref numRecordsWritten, ref errMsg);
                             if (!retVal) LogMessageProcessWarning(errMsg, debugLogCommentString);
                             if (!File.Exists(tempOriginalHDRFileName))
                             {
@@ -995,10 +995,10 @@ namespace daltebex.DABOEF
                         MailDatVersionString = MDVersion.ToString(),
                         CreateExecInfo = base._GenerateExecInfo,
                         WeekEndingDate = base._mdJOBWeekEndingDate,
-                        Enable5x4PPP = base._mdOptions.Enable5x4PPP,
-                        Enable5x4DNDPPP = base._mdOptions.Enable5x4PPP_DND,
-                        Enable5x4GEOPPP = base._mdOptions.Enable5x4PPP_GEODIST,
-                        MDCombinedComponents = base._mdOptions.MDCombinedComponents,
+                        Enable5x4PPP = _mdOptions.Enable5x4PPP,
+                        Enable5x4DNDPPP = _mdOptions.Enable5x4PPP_DND,
+                        Enable5x4GEOPPP = _mdOptions.Enable5x4PPP_GEODIST,
+                        MDCombinedComponents = _mdOptions.MDCombinedComponents,
                         DBDataFileType = _DBDataFileType,
                         SoftwareName = _SoftwareName,
                         SoftwareVersion = _SoftwareVersion,

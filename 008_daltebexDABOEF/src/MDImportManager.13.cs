@@ -12,6 +12,7 @@ using System.Threading.Tasks;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOEF;
 using daltebex.DABOX.MailDatCore;
+using daltebex.CompressHelper;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
@@ -444,7 +445,7 @@ namespace daltebex.DABOEF
                         mailDatZipFilesInfoList.Add(new FileInfo(mailDatzipFilesNames[i]));
 
                     // Sort files according to merge option
-                    switch (_mdMergeOptions.FileProcessingOrder)
+                    switch ((MergeFileProcessingOrder)_mdMergeOptions.FileProcessingOrder)
                     {
                         case MergeFileProcessingOrder.MergeFilesByBiggestToSmallest:
                             mailDatZipFilesInfoList = mailDatZipFilesInfoList.OrderByDescending(f => f.Length).ToList();

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.IO;
 using daltebex.DABOX.MailDatCore;
+using daltebex.CompressHelper;
 using daltebex.DABOEF.AutomaticDataUpdates;
 using daltebex.Helpers.Notifications;
 using daltebex.Helpers.Data;
@@ -59,12 +60,17 @@ namespace daltebex.DABOEF
                     tablesList,
                     (mdTable) =>
                     {
-                        var threadContext = new MDWorkerThreadContextBase(mdTable.MsgLogger) { Table = mdTable, ConnStrInUse = connStringImportDB };
+                        var threadContext = new ThreadContextValidateMDData(mdTable.MsgLogger, mdTable.GetComplianceValidationData())
+                        {
+                            Table = mdTable, ConnStrInUse = connStringImportDB, MDVersionID = MDVersionID,
+                            AutoCorrectFieldData = _mdOptions.AutoCorrectFieldData, ValidateParentChildPieceCounts = _validateParentChildPieceCounts,
+                            WorkerProcessingCanceled = WorkerProcessingCanceled
+                        };
                         // The worker delegates run in parallel, and List<T> is not thread-safe, so
                         // every Add is locked.
                         lock (threadContextsList)
                             threadContextsList.Add(threadContext);
-                        mdTable.ValidateMailDatTempTable(threadContext);
+                        new ThreadValidateMDData().DoWork(threadContext);
                     }
                 );
                 // Worker messages are gathered only after Parallel.ForEach returns, when every

@@ -12,6 +12,7 @@ using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Shasta.Framework;
 using daltebex.Helpers.Misc;
+using SplitProcesses = daltebex.DABOX.MailDatCore.SplitProcesses;
 
 namespace daltebex.DABOEF
 {
@@ -592,7 +593,7 @@ namespace daltebex.DABOEF
             /// Get the SQL to link PDR/PBC and CSM on container id
             /// </summary>
             /// <param name="fromTables">From part of the query for a union query for example.</param>
-            string GetSqlSelectJoinPieceDetailCqtDBIDCsmContainerID(string fromTables)
+            string GetSqlSelectJoinPieceDetailCqtDBIDCsmContainerID(string fromTables = "")
             {
                 string sq = string.Empty;
                 // For PBC piece detail, the table joins PBC on PBC_ID. Otherwise it joins PDR on
@@ -619,7 +620,7 @@ namespace daltebex.DABOEF
             /// Get the SQL to link RMR/PBC and CSM on container id
             /// </summary>
             /// <param name="fromTables">From part of the query for a union query for example.</param>
-            string GetSqlSelectJoinRmrPieceDetailCqtDBIDCsmContainerID(string fromTables)
+            string GetSqlSelectJoinRmrPieceDetailCqtDBIDCsmContainerID(string fromTables = "")
             {
                 string sq = string.Empty;
 
@@ -708,7 +709,7 @@ namespace daltebex.DABOEF
             /// </summary>
             /// <param name="splitName">Name of the split</param>
             /// <param name="overrideOutputPath">Path to output files to</param>
-            private void BuildOutputFileName(string splitName, string overrideOutputPath)
+            private void BuildOutputFileName(string splitName, string overrideOutputPath = "")
             {
                 _OutputFileName.Remove(0, _OutputFileName.Length);
                 // The split name is trimmed at the end first, so padded database values do not
@@ -989,10 +990,8 @@ namespace daltebex.DABOEF
                 }
 
                 // clear stuff
-                SplitData.SplitTotal st = this._Context.SplitData.SplitTotals.Find(delegate(SplitData.SplitTotal sp)
-                {
-                    return sp.SplitTotalID == splitID;
-                });
+                SplitData.SplitTotal st;
+                this._Context.SplitData.SplitTotals.TryGetValue(splitID, out st);
 
                 // Both counters are reset so that the ref count returned by the HDR writer becomes
                 // the row count for this split alone. The rows counted in the reader pass above

@@ -51,7 +51,7 @@ namespace daltebex.DABOEF
                 if (!DBServerInstanceIsValid())
                     ret = false;
             _mdOptions = options;
-            _mdDBConnectionString = _dbHelperInst.GetSQLConnectionStringBuilder(mddbName).ToString();
+            _mdDBConnectionString = _dbHelperInst.SQLConnectionStringBuilder(mddbName).ToString();
             if (!_dbHelperInst.SQLTestConnection(_mdDBConnectionString))
             {
                 ret = false;
@@ -692,7 +692,7 @@ namespace daltebex.DABOEF
 
             try
             {
-                ret = ModifyFinalTableDataAsRequired(dbConnectionStr, string.Empty, changerInfoFields.GenerateIMRFileFromPDRData, changerInfoFields.GeneratePBCFileFromPDRData);
+                ret = ModifyFinalTableDataAsRequired(dbConnectionStr, string.Empty, changerInfoFields.GenerateIMRFileFromPDRData, changerInfoFields.GeneratePBCFileFromPDRData, MDMgrOperations.Converter);
                 ret &= ProcessOptionalFeatures(mdVersion, dbConnectionStr, dbName, changerInfoFields);
                 if (ret && !string.IsNullOrEmpty(changerInfoFields.JobID))
                 {

@@ -210,7 +210,7 @@ namespace daltebex.DABOEF
                     {//start of main loop body
                         // The MailDat (header) table and tables with no final records are skipped,
                         // so no worker context is created for them.
-                        if ((mdTable.TableNameType == daltebex.CommonX.Enumerations.MDFiles.MailDat) ||
+                        if ((mdTable.TableNameType == daltebex.CommonX.Enumerations.MDFiles.HDR) ||
                             (!mdTable.RecordsExistInTable(dbConnectionStr, mdTable.TableNameFinal))) { return; }//done 
 
                         daltebex.DABOEF.ThreadContextCopyMailDatDataToDifferentVersion myThreadContext = new ThreadContextCopyMailDatDataToDifferentVersion(mdTable.MsgLogger)
@@ -346,7 +346,7 @@ namespace daltebex.DABOEF
                     (sourceVersionID < daltebex.CommonX.Enumerations.MailDatVersionIDTypes._170))
                 {
                     //eDoc Sender CRID is part of Mail.dat (Header) Data File record
-                    daltebex.DABOX.MailDatCore.MailDatTableImportBase mdTable = mdTables.Find(table => table.TableNameType == daltebex.CommonX.Enumerations.MDFiles.MailDat);
+                    daltebex.DABOX.MailDatCore.MailDatTableImportBase mdTable = mdTables.Find(table => table.TableNameType == daltebex.CommonX.Enumerations.MDFiles.HDR);
                     if ((null != mdTable) && !string.IsNullOrEmpty(this._eDocSenderCRID))
                     { success = SeteDocSenderCRIDInHDRFinalTable(dbConnectionStr, mdTable, this._eDocSenderCRID); }
                 }//if ((targetVersionID >= daltebex.CommonX.Enumerations.MailDatVersionIDTypes._170)
@@ -363,13 +363,13 @@ namespace daltebex.DABOEF
 
         #region Version Conversion MailDatConverter
         private bool ConverterCleanUpWorkingFolders()
-        { return base.CleanUpWorkingFoldersMerger(false); }
+        { return CleanUpWorkingFoldersMerger(false); }
 
         private bool ConverterCreateWorkingFolders()
-        { return base.CreateWorkingFoldersMerger(); }
+        { return CreateWorkingFoldersMerger(); }
 
         private bool ConverterPrepareInputFlatFiles(string zipFileFullName)
-        { return base.PrepareInputFlatFilesMerger(zipFileFullName); }
+        { return PrepareInputFlatFilesMerger(zipFileFullName); }
 
         private bool ImportRequiredFilesToMailDatDBConverter(string mdVersionTarget, daltebex.DABOX.MailDatCore.MailDatChangerProperties changerInfoFields)
         {
@@ -396,7 +396,7 @@ namespace daltebex.DABOEF
                 {//import file 1 plus any changes for other files
                     // File 1 (the header) is always imported. If the loop also matches the header,
                     // it is added a second time.
-                    mdTablesList.Add(mdTablesAllList.Find(f => f.TableNameType == daltebex.CommonX.Enumerations.MDFiles.MailDat));//always need file 1
+                    mdTablesList.Add(mdTablesAllList.Find(f => f.TableNameType == daltebex.CommonX.Enumerations.MDFiles.HDR));//always need file 1
                     foreach (daltebex.DABOX.MailDatCore.MailDatTableImportBase mdTable in mdTablesAllList)
                     {
                         if (changerInfoFields.ChangesExistThisFile(mdTable.TableNameType))
@@ -547,7 +547,7 @@ namespace daltebex.DABOEF
                     {//start of main loop body
                         if (this._WorkerProcessingCanceled) { return; }
                         // The header table is skipped here and exported alone after the loop ends.
-                        if (mdTable.TableNameType == daltebex.CommonX.Enumerations.MDFiles.MailDat) { return; }//nothing to do, already exported
+                        if (mdTable.TableNameType == daltebex.CommonX.Enumerations.MDFiles.HDR) { return; }//nothing to do, already exported
 
                         if (mdTable.RecordsExistInTable(this._mdDBConnectionString, mdTable.TableNameFinal))
                         {
@@ -617,7 +617,7 @@ namespace daltebex.DABOEF
             {
                 // The header export receives the recordCounts filled in by the table workers, so
                 // it must come after them.
-                daltebex.DABOX.MailDatCore.MailDatTableImportBase mdTable = mdTablesList.Find(t => t.TableNameType == daltebex.CommonX.Enumerations.MDFiles.MailDat);
+                daltebex.DABOX.MailDatCore.MailDatTableImportBase mdTable = mdTablesList.Find(t => t.TableNameType == daltebex.CommonX.Enumerations.MDFiles.HDR);
                 if (null != mdTable)
                 {
                     daltebex.DABOEF.MDImportManager.ThreadContextExportTable myThreadContext =

@@ -107,7 +107,7 @@ namespace daltebex.DABOEF {
       CommonInit();
     }
 
-    public MDImportManager(string modelName, string dbName, string serverInstance, string passedInTargetDBName) {
+    public MDImportManager(string modelName, string dbName, string serverInstance, string passedInTargetDBName = "") {
       // DefaultDBName is set from the target name argument. The importer only cleans its working
       // folders when DefaultDBName is not blank, so an empty target name here leaves those folders
       // in place.
@@ -348,7 +348,7 @@ namespace daltebex.DABOEF {
       // Failed compliance does not stop the move of the exported files. It only turns the final
       // result false.
       if (successfulRun && options.ValidateOutputFiles) {
-        if (options.MDComplianceLevel != tallaRix.MDLevelCompliance.None && !_WorkerProcessingCanceled) {
+        if (options.MDComplianceLevel != (int)tallaRix.MDImportComplianceLevels.None && !_WorkerProcessingCanceled) {
           if (!ValidateDataComplianceSingleFileSet(_mdWorkZipFileFullName)) {
             _dataPassedComplianceValidation = false;
           }

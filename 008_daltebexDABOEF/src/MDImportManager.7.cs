@@ -218,7 +218,7 @@ namespace daltebex.DABOEF
 
       LogMessageInfo(_CurrentStep + " CleanUpWorkingFoldersMerger errorFree=" + runStatus);
       // Cleanup
-      CleanUpWorkingFoldersMerger(errorOccured: !runStatus);
+      CleanUpWorkingFoldersMerger(preserveDeadMailDatZipFiles: !runStatus);
 
       // The index entry reads from the output database, so it must come before the optional drops
       // below.
@@ -531,7 +531,7 @@ namespace daltebex.DABOEF
 
           // Output validation failure only clears the compliance flag. The files are still moved,
           // but the method returns false.
-          if (runStatus && options.ValidateOutputFiles && (options.MDComplianceLevel != DABOX.MailDatCore.MDComplianceLevel.None) &&
+          if (runStatus && options.ValidateOutputFiles && (options.MDComplianceLevel != (int)daltebex.CommonX.Enumerations.MDImportComplianceLevels.None) &&
             !_WorkerProcessingCanceled)
           {
             if (!ValidateDataComplianceSplitMailDatFiles())
@@ -555,7 +555,7 @@ namespace daltebex.DABOEF
 
       LogMessageInfo(_CurrentStep + " CleanUpWorkingFoldersSplitter errorFree=" + runStatus);
       // Cleanup
-      CleanUpWorkingFoldersSplitter(errorOccured: !runStatus);
+      CleanUpWorkingFoldersSplitter(preserveDeadMailDatZipFile: !runStatus);
 
       if (runStatus && options.UpdateRedirectedPostalFacilities)
       {
@@ -708,7 +708,7 @@ namespace daltebex.DABOEF
       }
       
       // Kill database in SQL Server when finished
-      CleanUpWorkingFoldersSplitter(errorOccured: false);
+      CleanUpWorkingFoldersSplitter(preserveDeadMailDatZipFile: false);
       if (!runStatus)
       {
         ConditionallyDropDB(options.OnFailureDropDB, DBName);

@@ -14,6 +14,7 @@ using daltebex.Helpers.Misc;
 using daltebex.Shasta.Framework;
 using daltebex.DABOX.MailDatCore;
 using DeleteMotherPalletTypes = daltebex.DABOX.MailDatCore.DeleteMotherPalletTypes;
+using MDImportComplianceLevels = daltebex.CommonX.Enumerations.MDImportComplianceLevels;
 
 namespace daltebex.DABOEF {
     #region MDImportManager Class

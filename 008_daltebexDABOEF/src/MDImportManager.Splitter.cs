@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
+using daltebex.CompressHelper;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
 using StringHelpers = daltebex.Helpers.Misc.StringHelpers;

@@ -302,7 +302,7 @@ namespace daltebex.DABOEF
                     ValidFieldDataChoices = "U,Y,N";
                     // Bitwise OR adds these levels to whatever mask is already set.
                     // RMS-1003/1004/1006 below instead replace the mask outright.
-                    _FieldCompValData.ErrorMask = _FieldCompValData.ErrorMask | MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION;
+                    _FieldCompValData.ErrorMask = _FieldCompValData.ErrorMask | (int)(MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION);
                     break;
 
                 case "PQT-1102":
@@ -339,14 +339,14 @@ namespace daltebex.DABOEF
                     _FieldCompValData.RequiredOption = ComplianceRequiredType.Required;
                     // Plain assignment drops any error levels set earlier for these fields,
                     // leaving only IEL_BAD.
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_BAD;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_BAD);
                     break;
 
                 case "RMS-1005":
                     // The only accepted value is C.
                     ValidFieldDataChoices = "C";
                     _FieldCompValData.RequiredOption = ComplianceRequiredType.Required;
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION);
                     break;
 
 
@@ -354,27 +354,27 @@ namespace daltebex.DABOEF
                 case "RMS-1011":
                     ValidFieldDataChoices = "Y,N";
                     _FieldCompValData.RequiredOption = ComplianceRequiredType.Required;
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION);
                     break;
                 case "RMS-1012":
                     // The value must parse as an integer and is required. A failure is flagged
                     // both NEEDSFIX and BAD.
                     _FieldCompValData.MDComplianceDataType = ComplianceFieldDataType.Integer;
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_NEEDSFIX | MDImportErrorLevels.IEL_BAD;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_NEEDSFIX | MDImportErrorLevels.IEL_BAD);
                     _FieldCompValData.RequiredOption = ComplianceRequiredType.Required;
                     break;
                 case "RMS-1013":
                     _FieldCompValData.MDComplianceDataType = ComplianceFieldDataType.Integer;
                     // RMS-1013 is integer-typed but not marked required here, and its failures
                     // carry NEEDSFIX and REVIEW rather than BAD.
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_NEEDSFIX |MDImportErrorLevels.IEL_REVIEW;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_NEEDSFIX |MDImportErrorLevels.IEL_REVIEW);
                     break;
                 case "RMS-1014":
                     // Shape codes here use the same two-letter form that the CQT checks compare
                     // RefFld2 against, such as LT, FL and CD.
                     ValidFieldDataChoices = "LT,FL,CD,MP,IR,OS,PF,CM,NP";
                     _FieldCompValData.RequiredOption = ComplianceRequiredType.Required;
-                    _FieldCompValData.ErrorMask = MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION;
+                    _FieldCompValData.ErrorMask = (int)(MDImportErrorLevels.IEL_BAD | MDImportErrorLevels.IEL_CHECKLISTVIOLATION);
                     break;
                     
                 case "RMR-1004":

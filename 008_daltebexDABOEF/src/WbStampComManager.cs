@@ -42,7 +42,15 @@ namespace daltebex.DABOEF
     {
         #region Properties
 
-        private const string WebServiceUrl = "https://swsim.testing.stamps.com/swsim/swsimv29.asmx";
+        private static string WebServiceUrl
+        {
+            get
+            {
+                return System.Configuration.ConfigurationManager.AppSettings["StampsComServiceUrl"]
+                       ?? Environment.GetEnvironmentVariable("StampsComServiceUrl")
+                       ?? "https://swsim.testing.stamps.com/swsim/swsimv29.asmx";
+            }
+        }
         private readonly EndpointAddress _remoteAddress = new EndpointAddress(WebServiceUrl);
 
         private static ImageType _localImageType = ImageType.Jpg;
@@ -575,7 +583,7 @@ namespace daltebex.DABOEF
 
             _responseValue = "CleanseAddressResponse";
             _service = _service ?? new SwsimV29SoapClient(_binding, _remoteAddress);
-            var result = _service.CleanseAddress(new CleanseAddressRequest(credentials.AuthenticatorString, (Address)credentials.Param));
+            var result = _service.CleanseAddress(new CleanseAddressRequest(credentials.AuthenticatorString, (ServiceStampComTest.Address)credentials.Param));
             _resultMessage += string.Format("{0}[{1}] finished without exception",
 Environment.NewLine, MethodBase.GetCurrentMethod().Name);
 
@@ -769,9 +777,9 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
 
         #region Address
 
-        private Address MapAddress(wbXMLRequest.wbNPS.StampDotComLocalType request)
+        private ServiceStampComTest.Address MapAddress(wbXMLRequest.wbNPS.StampDotComLocalType request)
         {
-            Address address;
+            ServiceStampComTest.Address address;
             if (request.Param != null && request.Param.Address != null)
             {
                 address = ConvertAddress(request.Param.Address);
@@ -784,9 +792,9 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
             return address;
         }
 
-        private static Address ConvertAddress(wbXMLRequest.StampAddress addressXml)
+        private static ServiceStampComTest.Address ConvertAddress(wbXMLRequest.StampAddress addressXml)
         {
-            var result = new Address
+            var result = new ServiceStampComTest.Address
             {
                 FullName = addressXml.FullName,
                 NamePrefix = addressXml.NamePrefix,
@@ -848,9 +856,9 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
 
             public string IntegratorTxID { get; set; }
             public RateV11 Rate { get; set; }
-            public Address From { get; set; }
-            public Address To { get; set; }
-            public Address RedirectTo { get; set; }
+            public ServiceStampComTest.Address From { get; set; }
+            public ServiceStampComTest.Address To { get; set; }
+            public ServiceStampComTest.Address RedirectTo { get; set; }
             public string TrackingNumber { get; set; }
             public string CustomerID { get; set; }
             public string OriginalPostageHash { get; set; }

@@ -19,6 +19,14 @@ namespace daltebex.CommonX
         }
 
         /// <summary>
+        /// Throws <see cref="ArgumentNullException"/> with the given message if the given argument is null.
+        /// </summary>
+        public static void ArgumentNotNull(object argumentValue, string argumentName, string message)
+        {
+            if( argumentValue == null ) throw new ArgumentNullException(argumentName, message);
+        }
+
+        /// <summary>
         /// Throws an exception if the given string argument is null or empty.
         /// </summary>
         public static void ArgumentNotNullOrEmptyString(string argumentValue, string argumentName)

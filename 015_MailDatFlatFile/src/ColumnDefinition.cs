@@ -15,6 +15,9 @@ namespace MailDatFlatFile
 
     public int Length { get; protected set; }
 
+    /// <summary>1-based place of the column in its row.</summary>
+    public int OrderNumber { get; set; }
+
     private string name;
     public string Name
     {

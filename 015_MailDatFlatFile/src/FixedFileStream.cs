@@ -6,6 +6,7 @@ using System.Text;
 using System.IO;
 using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile.Helpers;
+using MailDatFlatFile.Model.FixedRecords;
 
 namespace MailDatFlatFile
 {

@@ -1,6 +1,5 @@
 using MailDatFlatFile.IoC;
 using System;
-using daltebex.AWAMRM.Access.Core;
 
 namespace MailDatFlatFile
 {

@@ -504,7 +504,7 @@ namespace MailDatFlatFile
                             string msg = $"Conversion failed for {file.Key} file of Mail.dat file {Path.GetFileName(_Stream.FilePath)} with reason '{ex.Message}'";
                             NLogger.Error(msg);
                             _MsgLogger.LogMessageError(file.Key.ToString(), methodName, MDImportErrorNumbers.ValueExceedsSpecifiedDecimalPrecision, msg);
-                            _MsgLogger.LogMessageValidation(MDImportErrorLevels.FatalError, 1, file.Key.ToString(), "", "", MDImportErrorNumbers.ValueExceedsSpecifiedLength);
+                            _MsgLogger.LogMessageValidation(MDImportErrorLevels.FatalError, 1, file.Key.ToString(), "", "", MDImportErrorNumbers.ValueExceedsSpecifiedLength, msg);
                             isFatalError = true;
                             _CancelationTokenSource.Cancel();
                         }

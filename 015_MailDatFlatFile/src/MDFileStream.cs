@@ -6,9 +6,8 @@ using System.IO;
 using System.IO.Compression;
 
 using daltebex.DABOX.MailDatCore;
-using daltebex.HelpersData;
 using daltebex.CommonX;
-using draleRex.PaymentExtensionPlan;
+using Enumerations = daltebex.CommonX.Enumerations;
 
 using draleRex.Core.Model;
 using NLog;
@@ -381,7 +380,7 @@ namespace MailDatFlatFile
 
             if (mdInputFileName.ToLower().EndsWith(".zip"))
             {
-                daltebex.Helpers.Files.Compression.UnCompress(mdInputFileName, targetFolder);
+                daltebex.CompressHelper.Compression.UnCompress(mdInputFileName, targetFolder);
                 logger.Debug($"[{nameof(UnzipOriginalMailDatSet) }] Uncompressing was finished");
             }
             else
@@ -403,7 +402,7 @@ namespace MailDatFlatFile
                     logger.Debug($"[{nameof(UnzipOriginalMailDatSet)}] Source file isn't existed {unCompressPath}");
             }
 
-            var hdrFile = Directory.GetFiles(targetFolder, "*.HDR").FirstOrDefault();
+            var hdrFile = Directory.GetFiles(targetFolder).FirstOrDefault(f => f.EndsWith(".hdr", StringComparison.OrdinalIgnoreCase));
             if (string.IsNullOrEmpty(hdrFile))
             {
                 throw new Exception(string.Format("[{0}] No Mail.dat flat files exist to process in folder '{1}'.", nameof(UnzipOriginalMailDatSet), targetFolder));

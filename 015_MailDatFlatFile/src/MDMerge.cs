@@ -7,7 +7,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatEntities;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;

@@ -16,7 +16,7 @@ namespace MailDatFlatFile
     /// Splits one input data set into one output set per mail piece unit and segment group, routing
     /// each record by the keys collected in FKValues for the input stream.
     /// </summary>
-    public class MDSplit : MDProcessBase
+    public partial class MDSplit : MDProcessBase
     {
         /// <summary>
         /// Returns false when any warning or error condition is met, but after the first check it
@@ -711,7 +711,7 @@ namespace MailDatFlatFile
                 // The starting sequence number is the highest HistoricalSequenceNumber across all
                 // inputs, and it resets for each target. For example, with a maximum of 12 and two
                 // header rows, the copies get 12 and 11 and the new split row gets 10.
-                long seqNumber = FKValues.Values.SelectMany(cr => cr.HDR).Max(cr => cr.HistoricalSequenceNumber);
+                long seqNumber = FKValues.Values.SelectMany(cr => cr.HDR).Max(cr => cr.HistoricalSequenceNum);
                 long hdrPointerNumber = -1;
                 MDFileStream hdrSource = null;
 
@@ -727,12 +727,12 @@ namespace MailDatFlatFile
                     // row definition. Without custom naming conventions, the original job name is
                     // kept.
                     string jobName = _Options.CustomNamingConventions.Count > 0 ? GetCustomizedJobName(hdr.JobName,
-                        target.Value.HDR.RowDefinition.FirstOrDefault(cr => cr.Text == "1103")
+                        target.Value.HDR.RowDefinition.FirstOrDefault(cr => cr.Name == "1103")
                             .Length, target.Key, hdr.JobNumber, _Options) : hdr.JobName;
                     // The job number always passes through GetCustomizedJobName, limited by the
                     // length of field "1102".
                     string jobNumber = GetCustomizedJobName(hdr.JobNumber,
-                        target.Value.HDR.RowDefinition.FirstOrDefault(cr => cr.Text == "1102")
+                        target.Value.HDR.RowDefinition.FirstOrDefault(cr => cr.Name == "1102")
                             .Length, target.Key, hdr.JobNumber, _Options);
 
                     for (long hdrPointer = 0;

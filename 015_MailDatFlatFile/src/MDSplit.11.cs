@@ -1,4 +1,3 @@
-using MailDatFlatFile.Extensions;
 using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.ForeignKeys;
@@ -14,20 +13,14 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using daltebex.AWAMRM.Helpers;
 using daltebex.CommonX;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX;
-using daltebex.DABOX.Data;
-using daltebex.DABOX.EF;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
-using static MDConstants.MDConstants;
-using static OutputFileNameUtils;
-using CharacterEncoding = daltebex.DABOX.MailDatCore.MDOptions.CharacterEncoding;
-using NBIC = daltebex.DABOX.EF.NBIC;
+using static daltebex.DABOX.MailDatCore.MDConstants;
 
 
 namespace MailDatFlatFile

@@ -7,8 +7,6 @@ using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.ForeignKeys.Internal;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Extensions;
-using daltebex.CommonX.Messaging;
 
 namespace MailDatFlatFile
 {
@@ -170,7 +168,7 @@ namespace MailDatFlatFile
                         // Each MCR row is turned into an MpuPK key, and the groups already
                         // collected for those keys are unioned. This needs the CQT pass above to
                         // have filled mpu_to_csm first.
-                        groups = mcrRecords.Select(mcr2 => new MpuPK(mcr2.SegmentID, mcr2.ParentSegmentID)).Distinct().SelectMany(key => mpu_to_csm[key]).Distinct().ToList();
+                        groups = mcrRecords.Select(mcr2 => new MpuPK(mcr2.MailPieceUnitID, mcr2.SegmentID)).Distinct().SelectMany(key => mpu_to_csm[key]).Distinct().ToList();
                         mpa_to_csm.Add(mpa_rec.MailerPostageAccountID, groups);
                     }
 
@@ -581,7 +579,7 @@ namespace MailDatFlatFile
                     // the rows get 5, 4 and 3 and the trailer gets 2. When the maximum is below 1,
                     // the countdown starts at 9999. The value is recomputed for each output set,
                     // so every set starts from the same number.
-                    var lastSeqNum = FKValues.Values.SelectMany(keys => keys.HDR).Max(hdr3 => hdr3.SequenceNumber);
+                    var lastSeqNum = FKValues.Values.SelectMany(keys => keys.HDR).Max(hdr3 => hdr3.HistoricalSequenceNum);
                     long lastHDRRow = -1;
                     MDFileStream lastHDRFS = null;
                     if (!(_InputStream.HDR == null || _InputStream.HDR.RowsCount == 0))
@@ -593,8 +591,8 @@ namespace MailDatFlatFile
                         // The job name is customized only when naming conventions exist, while the
                         // job number always goes through customization. Both are limited to the
                         // field length taken from the HDR row definition.
-                        var jobName = _Options.CustomNamingConventions.Count > 0 ? GetCustomizedJobName(hdr.JobName, file.Value.HDR.RowDefinition.FirstOrDefault(rd => rd.QualifierID == (int)RowModelHDR.Qualifier.JobName).Length, file.Key, hdr.JobNumber, _Options) : hdr.JobName;
-                        var jobNumber = GetCustomizedJobName(hdr.JobNumber, file.Value.HDR.RowDefinition.FirstOrDefault(rd => rd.QualifierID == (int)RowModelHDR.Qualifier.JobNumber).Length, file.Key, hdr.JobNumber, _Options);
+                        var jobName = _Options.CustomNamingConventions.Count > 0 ? GetCustomizedJobName(hdr.JobName, file.Value.HDR.RowDefinition.FirstOrDefault(rd => rd.Name == "1103").Length, file.Key, hdr.JobNumber, _Options) : hdr.JobName;
+                        var jobNumber = GetCustomizedJobName(hdr.JobNumber, file.Value.HDR.RowDefinition.FirstOrDefault(rd => rd.Name == "1102").Length, file.Key, hdr.JobNumber, _Options);
 
                         
                         for (long i = 0; _InputStream.HDR != null && i < _InputStream.HDR.RowsCount; i++)

@@ -1,6 +1,4 @@
 using System.Text.RegularExpressions;
-using wbAWA.Core;
-using wbAWAModels.Data;
 using daltebex.Helpers.Misc;
 
 namespace MailDatFlatFile

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatCore.Data;
 
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Files;

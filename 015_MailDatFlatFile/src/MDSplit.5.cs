@@ -261,7 +261,7 @@ namespace MailDatFlatFile
                         // belong to.
                         foreach (RowModelMCR refRec in mcrList)
                         {
-                            foreach (KeysCQT curCqt in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.ContainerQuantityID == refRec.ContainerQuantityID))
+                            foreach (KeysCQT curCqt in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.MailPieceUnitID == refRec.MailPieceUnitID))
                             {
                                 string grp = cqtGroupList.ContainsKey(curCqt.ContainerQuantityID) ? listGroupKey : nonListGroupKey;
 
@@ -1027,9 +1027,9 @@ namespace MailDatFlatFile
                             // truncated to the field length.
                             if (_Options.CustomNamingConventions.Count > 0)
                             {
-                                originalHDR_1103JobName = GetCustomizedJobName(firstHDR.JobName, targetFileStream.Value.HDR.RowDefinition.FirstOrDefault(c => c.IDField == "1103").Length, targetFileStream.Key, firstHDR.JobNumber, _Options);
+                                originalHDR_1103JobName = GetCustomizedJobName(firstHDR.JobName, targetFileStream.Value.HDR.RowDefinition.FirstOrDefault(c => c.Name == "1103").Length, targetFileStream.Key, firstHDR.JobNumber, _Options);
                             }
-                            string originalHDR_1102JobNumber = GetCustomizedJobName(firstHDR.JobNumber, targetFileStream.Value.HDR.RowDefinition.FirstOrDefault(c => c.IDField == "1102").Length, targetFileStream.Key, firstHDR.JobNumber, _Options);
+                            string originalHDR_1102JobNumber = GetCustomizedJobName(firstHDR.JobNumber, targetFileStream.Value.HDR.RowDefinition.FirstOrDefault(c => c.Name == "1102").Length, targetFileStream.Key, firstHDR.JobNumber, _Options);
 
                             for (long i = 0; _InputStream.HDR != null && i < _InputStream.HDR.RowsCount; i++)
                             {

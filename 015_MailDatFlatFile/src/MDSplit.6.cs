@@ -112,7 +112,7 @@ namespace MailDatFlatFile
 				string outputFilePath;
 				if (autoCSM.SelectMany((KeyValuePair<string, List<KeysCSM>> c) => c.Value).Any())
 				{
-					outputFilePath = System.IO.Path.Combine(base._Options.OutputFilesPath, System.IO.Path.GetFileName(path));
+					outputFilePath = System.IO.Path.Combine(_Options.OutputFilesPath, System.IO.Path.GetFileName(path));
 				}
 				else
 				{
@@ -731,7 +731,7 @@ namespace MailDatFlatFile
 				// down, so the copied history rows and the new header row get strictly falling
 				// numbers. Example: max 3 with two input rows gives 3, 2, and then 1 for the new
 				// row.
-				long histSeq = FKValues.Values.SelectMany((DependentReferences c) => c.HDR).Max((KeysHDR k) => long.Parse(k.HistoricalSequenceNum));
+				long histSeq = FKValues.Values.SelectMany((DependentReferences c) => c.HDR).Max((KeysHDR k) => k.HistoricalSequenceNum);
 				long holdHistSeq = -1L;
 				MDFileStream holdStream = null;
 				if (_InputStream.HDR == null || _InputStream.HDR.RowsCount == 0)

@@ -416,7 +416,7 @@ namespace MailDatFlatFile
                                 // key, takes their CQT rows, and writes the row to every segment
                                 // of any CSM sharing one of those container quantities; Distinct
                                 // keeps a segment from receiving the row twice.
-                                foreach (var outfile in this.FKValues[this._InputStream].CSM.Values.Where(wx => this.FKValues[this._InputStream].CQT.Where(a => this.FKValues[this._InputStream].CSM.Any(q => q.Value.SegmentID == csmID && q.Key == a.Value.ContainerID)).Any(lm => lm.Value.ContainerQuantityID == wx.ContainerQuantityID)).Select(jj => jj.SegmentID).Distinct().Distinct())
+                                foreach (var outfile in this.FKValues[this._InputStream].CSM.Values.Where(wx => this.FKValues[this._InputStream].CQT.Where(a => this.FKValues[this._InputStream].CSM.Any(q => q.Value.SegmentID == csmID && q.Key == a.Value.ContainerID)).Any(lm => lm.Value.ContainerID == wx.ContainerID)).Select(jj => jj.SegmentID).Distinct().Distinct())
                                 {
                                     var outFileStream = targetFiles[outfile];
                                     if (outFileStream == null)
@@ -735,9 +735,9 @@ namespace MailDatFlatFile
                             // Custom naming applies to the job name only when conventions are
                             // configured; the job number is always passed through
                             // GetCustomizedJobName. Both are sized by the output HDR field widths
-                            // (1087, 1088).
-                            var csmName = this._Options.CustomNamingConventions.Count > 0 ? this.GetCustomizedJobName(history.JobName, i.Value.HDR.RowDefinition.FirstOrDefault(x => x.Key == "1087").Length, i.Key, history.JobNumber, this._Options) : history.JobName;
-                            var csmNumb = this.GetCustomizedJobName(history.JobNumber, i.Value.HDR.RowDefinition.FirstOrDefault(x => x.Key == "1088").Length, i.Key, history.JobNumber, this._Options);
+                            // (1103, 1102).
+                            var csmName = this._Options.CustomNamingConventions.Count > 0 ? this.GetCustomizedJobName(history.JobName, i.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "1103").Length, i.Key, history.JobNumber, this._Options) : history.JobName;
+                            var csmNumb = this.GetCustomizedJobName(history.JobNumber, i.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "1102").Length, i.Key, history.JobNumber, this._Options);
 
                             // Every input header row is copied as history: it gets the next lower
                             // sequence number, the output version in 1101, and 1148 set to "H".

@@ -9,7 +9,6 @@ using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.ForeignKeys.Internal;
-using MailDatFlatFile.Model.Helpers;
 using System.Diagnostics.Contracts;
 
 namespace MailDatFlatFile
@@ -59,7 +58,7 @@ namespace MailDatFlatFile
                         // HistoricalSequenceNum is "0".
                         var newFileName = BuildOutputFileName("Balance",
                             options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == "0").JobNumber,
+                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0).JobNumber,
                             options);
                         targetFiles.Add(item.Key, new MDFileStream().InitializeNew(newFileName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -69,7 +68,7 @@ namespace MailDatFlatFile
                         // job "12345B".
                         var newFileName = BuildOutputFileName(item.Key.Replace("-", "") ?? "",
                             options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == "0").JobNumber,
+                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0).JobNumber,
                             options);
                         targetFiles.Add(item.Key,
                             new MDFileStream().InitializeNew(newFileName, _TempFolder, options.MDVersionOutputFiles));
@@ -240,7 +239,7 @@ namespace MailDatFlatFile
                     // The MPA row then goes to every group reached by any mail piece that uses the
                     // account. An account used by no mail piece gets an empty list and is written
                     // nowhere.
-                    postageStatements = ((IEnumerable<string>)refMCRRows.Select(a => new MpuPK(a.PhysicalMpuID, a.SegmentID)).Distinct().SelectMany(y => mpu_to_csm[y])).Distinct().ToList();
+                    postageStatements = ((IEnumerable<string>)refMCRRows.Select(a => new MpuPK(a.MailPieceUnitID, a.SegmentID)).Distinct().SelectMany(y => mpu_to_csm[y])).Distinct().ToList();
                     p.Add(mpa.MailerPostageAccountID, postageStatements);
                 }
 
@@ -1152,7 +1151,7 @@ namespace MailDatFlatFile
             }
 
             // Final - Process Header File for files with any records
-            var headerBasedMetadata = FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == "0");
+            var headerBasedMetadata = FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0);
             foreach (var item in targetFiles)
             {
                 // A target with at most one file is dropped and its stream disposed, so no job is
@@ -1166,7 +1165,7 @@ namespace MailDatFlatFile
 
                 // History numbers continue from the highest HistoricalSequenceNum across all
                 // loaded inputs. A null value counts as 0.
-                var maxHistoryNum = FKValues.Values.SelectMany(x => x.HDR).Max(a => a.HistoricalSequenceNum !=  null ? long.Parse(a.HistoricalSequenceNum) : 0);
+                var maxHistoryNum = FKValues.Values.SelectMany(x => x.HDR).Max(a => a.HistoricalSequenceNum);
 
                 var sourceHDRSegmentIndex = -1L;
                 MDFileStream sourceHDRSegmentMDFS = null;
@@ -1192,13 +1191,13 @@ namespace MailDatFlatFile
                         _Options.CustomNamingConventions.Count > 0 ?
                             GetCustomizedJobName(
                                 headerBasedMetadata.JobName,
-                                item.Value.HDR.RowDefinition.FirstOrDefault(a => a.FieldName == "1103").Length,
+                                item.Value.HDR.RowDefinition.FirstOrDefault(a => a.Name == "1103").Length,
                                 item.Key,
                                 headerBasedMetadata.JobNumber,
                                 _Options) :
                             headerBasedMetadata.JobName;
                     var t1 = GetCustomizedJobName(headerBasedMetadata.JobNumber,
-                        item.Value.HDR.RowDefinition.FirstOrDefault(a => a.FieldName == "1102").Length,
+                        item.Value.HDR.RowDefinition.FirstOrDefault(a => a.Name == "1102").Length,
                         item.Key,
                         headerBasedMetadata.JobNumber,
                         _Options);

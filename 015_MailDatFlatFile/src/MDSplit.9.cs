@@ -11,7 +11,6 @@ using System.Diagnostics;
 using System.Reflection;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using Extenmsions = MailDatFlatFile.Model.Extensions;
 using MDFiles = daltebex.CommonX.Enumerations.MDFiles;
 
 namespace MailDatFlatFile
@@ -151,7 +150,7 @@ namespace MailDatFlatFile
                         // no such row exists, FirstOrDefault returns null and this line throws.
                         var grpName = BuildOutputFileName(postfix,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == "1").JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1).JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -159,7 +158,7 @@ namespace MailDatFlatFile
                     {
                         var grpName = BuildOutputFileName(grp.Key,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == "1").JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1).JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -300,11 +299,9 @@ namespace MailDatFlatFile
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain MCR references for ComponentID={convertedRow.MailerPostageAccountID}.", nameof(SplitByPalletContainer));
                         }
 
-                        // The MpuPK here is built from MCR MailingID and MailingAndDropID, so it
-                        // only matches entries stored by piece unit and segment when those columns
-                        // hold those values.
+                        // The MpuPK here is built from the MCR's piece unit and segment.
                         outputFileGroups = lookupKeysList
-                                                            .Select((r) => new MpuPK(r.MailingID, r.MailingAndDropID))
+                                                            .Select((r) => new MpuPK(r.MailPieceUnitID, r.SegmentID))
                                                             .Distinct()
                                                             .SelectMany((mpa) => mpu_to_group[mpa]).Distinct().ToList();
 
@@ -330,7 +327,7 @@ namespace MailDatFlatFile
                 // are generated from PDR, that index becomes the new PBC key, and SFR, SFB, EPD
                 // and RMR references are rewritten through this map.
                 Dictionary<string, int> dic = new Dictionary<string, int>();
-                foreach (var fileKVP in _InputStream.Files.Where(z => daltebex.DABOX.MailDatCore.MDFiles.RequiresTargetFile.Contains(z.Key)))
+                foreach (var fileKVP in _InputStream.Files.Where(z => z.Key == MDFiles.PDR || z.Key == MDFiles.PBC))
                 {
                     for (int i = 0; i < fileKVP.Value.RowsCount; i++)
                     {
@@ -339,7 +336,7 @@ namespace MailDatFlatFile
                         row = Extenmsions.ConvertRow(row, fileKVP.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 
                         // For PDR and PBC, the container is found through the CQT named in field
-                        // 1034. For any other file type in RequiresTargetFile, the key is null and
+                        // 1034. For any other file type the key would be null and
                         // the CSM lookup below has no container.
                         var containerTypeCode = (fileKVP.Key switch
                         {
@@ -776,7 +773,7 @@ namespace MailDatFlatFile
                 }
 
                 // make a HDR for all Files
-                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == "1");
+                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1);
                 // ToList takes a snapshot so that entries can be removed from targetFiles while
                 // iterating.
                 foreach (var kvp in targetFiles.ToList())
@@ -792,7 +789,7 @@ namespace MailDatFlatFile
 
                     // The highest HSN across all loaded inputs is the start value. Copied HDR rows
                     // are numbered downward from it, and the new header gets the next value below.
-                    long hsnDictValue = FKValues.Values.SelectMany(x => x.HDR).Max(x => x.HSN);
+                    long hsnDictValue = FKValues.Values.SelectMany(x => x.HDR).Max(x => x.HistoricalSequenceNum);
 
                     MDFileStream originalHDR = null;
                     long originalHSN = -1;

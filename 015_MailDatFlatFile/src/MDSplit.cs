@@ -13,7 +13,6 @@ using daltebex.DABOEF;
 using daltebex.DABOX;
 using daltebex.DABOX.MailDatCore;
 using daltebex.Helpers.Data;
-using daltebex.Helpers.Data.DataAccess;
 using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.FixedRecords;

@@ -14,6 +14,7 @@ using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.Validators;
+using daltebex.CompressHelper;
 
 
 namespace MailDatFlatFile

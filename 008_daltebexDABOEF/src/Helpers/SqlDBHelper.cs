@@ -71,10 +71,22 @@ namespace daltebex.DABOEF.Helpers
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())
-                            names.Add(reader.GetString(1));
+                            names.Add(reader.GetString(1).ToUpper());
                     }
                 }
             }
+            return names;
+        }
+
+        /// <summary>
+        /// As above, but a failure is logged ("Error", message) when a logger is given and gives the
+        /// names read so far instead of throwing.
+        /// </summary>
+        public List<string> GetTableColumnNames(string connectionString, string tableName, Action<string, string> logMessage)
+        {
+            List<string> names = new List<string>();
+            foreach (SqlDBTableSchema schema in GetTableSchemas(new List<string> { tableName }, connectionString, logMessage))
+                names.Add(schema.ColumnName);
             return names;
         }
     }

@@ -370,7 +370,7 @@ namespace daltebex.DABOEF.MDEditor
                             threadContextsList.Add(context);
                         }
 
-                        _MDMgr.ReaderLoadMailDatDataIntoDBOneFile(context);
+                        _MDMgr.EditorLoadMailDatDataIntoDB1File(context);
                     }
                 });
 

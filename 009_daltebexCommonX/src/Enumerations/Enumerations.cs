@@ -629,7 +629,9 @@ namespace daltebex.CommonX.Enumerations
 		mdcci_REMailer = 294,
 		mdcci_Segments = 295,
 		mdcci_ServiceFeeRecords = 296,
-		tsr = 297
+		tsr = 297,
+		CDS = 298,
+		CPS = 299
 	}	// MDFiles
 
 	/// <summary>Specifies Mail.dat import compliance levels.</summary>

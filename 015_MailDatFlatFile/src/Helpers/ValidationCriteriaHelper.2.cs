@@ -1,18 +1,10 @@
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using MailDatFlatFile.Helpers.FileReader;
 using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.FileModels;
-using MailDatFlatFile.Model.FileModels.Collections;
-using MailDatFlatFile.Model.LogModels;
 using daltebex.Helpers.Misc;
-using daltebex.DABOX.CommonX.Import;
 using daltebex.Helpers.Data;
 using MailDatFlatFile.Model.ForeignKeys;
-using MailDatFlatFile.Model.ForeignKeys.Collections;
-using daltebex.CommonX.Import;
-using daltebex.DABOX.CommonX.Utils;
-using daltebex.AWAMRM.Model;
 
 namespace MailDatFlatFile.Helpers
 {

@@ -1,15 +1,10 @@
 using System;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Extensions;
-using daltebex.CommonX.ExtensionsComparison;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailDatCore.Extensions;
-using MailDatFlatFile.Helpers.FormatTools;
 using MailDatFlatFile.Model;
 using MailDatFlatFile.Model.FileModels;
 using MailDatFlatFile.Model.ForeignKeys;
-using MailDatFlatFile.Model.FileModels.MailDat22;
 
 namespace MailDatFlatFile.Helpers
 {

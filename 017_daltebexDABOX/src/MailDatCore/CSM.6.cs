@@ -554,11 +554,11 @@ namespace daltebex.DABOX.MailDatCore {
                 } else if ( mdVersionTarget >= MailDatVersionIDTypes.Version1102 && mdVersionTarget <= MailDatVersionIDTypes.Version1103 ) { //CSM110 and CSM111
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1101From0901() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1102From1101() );
-                } else if ( mdVersionTarget == MailDatVersionIDTypes.Version1201 ) { //CSM120
+                } else if ( mdVersionTarget == MailDatVersionIDTypes._2012_2 ) { //CSM120
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1101From0901() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1102From1101() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1202From1102() );
-                } else if ( mdVersionTarget == MailDatVersionIDTypes.Version1301 ) { //CSM130
+                } else if ( mdVersionTarget == MailDatVersionIDTypes._2013_1 ) { //CSM130
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1101From0901() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1102From1101() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1202From1102() );
@@ -584,7 +584,7 @@ namespace daltebex.DABOX.MailDatCore {
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1401From1301() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1402From1401() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1501From1402() );
-                } else if ( mdVersionTarget >= MailDatVersionIDTypes.Version1701 ) { //CSM17
+                } else if ( mdVersionTarget >= MailDatVersionIDTypes._2017_1 ) { //CSM17
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1101From0901() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1102From1101() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1202From1102() );

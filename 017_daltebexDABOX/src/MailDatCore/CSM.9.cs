@@ -160,7 +160,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // The branches rely on the ordering of MailDatVersionIDTypes values, because they
                 // compare with < and >=. Reordering the enum changes which chain is chosen.
-                if ( mdVersionTarget < MailDatVersionIDTypes.V1301 )
+                if ( mdVersionTarget < MailDatVersionIDTypes._2011_1 )
                 {
                     // This is the longest chain in the method, with five steps in a fixed order.
                     // Reordering them would hand a step data that is not in the layout it expects.
@@ -171,7 +171,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion0901From1101() );
                     return;
                 }
-                else if ( mdVersionTarget == MailDatVersionIDTypes.V1301 )
+                else if ( mdVersionTarget == MailDatVersionIDTypes._2011_1 )
                 {
                     // This chain is the same as the one for earlier targets but without the final
                     // step.
@@ -181,7 +181,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1101From1102() );
                     return;
                 }
-                else if ( mdVersionTarget >= MailDatVersionIDTypes.V1401 && mdVersionTarget <= MailDatVersionIDTypes.V1501 )
+                else if ( mdVersionTarget >= MailDatVersionIDTypes._2011_2 && mdVersionTarget <= MailDatVersionIDTypes._2012_1 )
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1301From1401() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1202From1301() );
@@ -194,7 +194,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1202From1301() );
                     return;
                 }
-                else if ( mdVersionTarget == MailDatVersionIDTypes.V1701 )
+                else if ( mdVersionTarget == MailDatVersionIDTypes._2013_1 )
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1301From1401() );
                     return;
@@ -210,14 +210,14 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1501From1402() );
                     return;
                 }
-                else if ( mdVersionTarget == MailDatVersionIDTypes.V2101 )
+                else if ( mdVersionTarget == MailDatVersionIDTypes._2017_1 )
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1402From1401() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1501From1402() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1701From1501() );
                     return;
                 }
-                else if ( mdVersionTarget >= MailDatVersionIDTypes.V2201 && mdVersionTarget < MailDatVersionIDTypes.V2501 )
+                else if ( mdVersionTarget >= MailDatVersionIDTypes._2017_2 && mdVersionTarget < MailDatVersionIDTypes.V2501 )
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1402From1401() );
                     _listSqlCopyDataToDifferentMailDatVersion.Add( GetSqlCopyDataToMailDatVersion1501From1402() );
@@ -237,7 +237,7 @@ namespace daltebex.DABOX.MailDatCore
                 else
                 {
                     // This is reached only when the target matches no branch above, such as a
-                    // value between V1301 and V1401. It discards every queued step, including ones
+                    // target of 14-1 itself. It discards every queued step, including ones
                     // left by earlier calls, so no conversion runs.
                     _listSqlCopyDataToDifferentMailDatVersion.Clear();
                 }

@@ -48,7 +48,7 @@ namespace daltebex.DABOX.MailDatCore
                 #region "copy to versions before v13.02"
                 // The target is compared by its numeric enum value, so this check and the range
                 // checks below depend on the declaration order of MailDatVersionIDTypes.
-                if ((int)mdVersionTarget < (int)MailDatVersionIDTypes.v1302)
+                if ((int)mdVersionTarget < (int)MailDatVersionIDTypes._2011_1)
                 {
                     // Every downgrade path starts with the 15-1 to 14-2 step, because that step is
                     // the only one that reads 15-1 data.
@@ -64,7 +64,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v13.02"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1302)
+                if (mdVersionTarget == MailDatVersionIDTypes._2011_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
@@ -77,8 +77,8 @@ namespace daltebex.DABOX.MailDatCore
                 #endregion
                 #region "copy to v12.02 or v12.01"
                 // Both ends of the range are inclusive, so v1201 and v1202 share the same chain.
-                if ((int)mdVersionTarget >= (int)MailDatVersionIDTypes.v1201
-                    && (int)mdVersionTarget <= (int)MailDatVersionIDTypes.v1202)
+                if ((int)mdVersionTarget >= (int)MailDatVersionIDTypes._2011_2
+                    && (int)mdVersionTarget <= (int)MailDatVersionIDTypes._2012_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
@@ -89,7 +89,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v11.02"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1102)
+                if (mdVersionTarget == MailDatVersionIDTypes._2012_2)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
@@ -99,7 +99,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v11.01"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1101)
+                if (mdVersionTarget == MailDatVersionIDTypes._2013_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
@@ -191,7 +191,7 @@ namespace daltebex.DABOX.MailDatCore
                 #region "copy to versions before v13.02"
                 // The target is compared by its numeric enum value, so this check and the range
                 // checks below rely on the enum declaration order.
-                if ((int)mdVersionTarget < (int)MailDatVersionIDTypes.v1302)
+                if ((int)mdVersionTarget < (int)MailDatVersionIDTypes._2011_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1401());
@@ -203,7 +203,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v13.02"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1302)
+                if (mdVersionTarget == MailDatVersionIDTypes._2011_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1401());
@@ -215,8 +215,8 @@ namespace daltebex.DABOX.MailDatCore
                 #endregion
                 #region "copy to v12.02 or v12.01"
                 // Both ends are inclusive, so v1201 and v1202 share this chain.
-                if ((int)mdVersionTarget >= (int)MailDatVersionIDTypes.v1201
-                    && (int)mdVersionTarget <= (int)MailDatVersionIDTypes.v1202)
+                if ((int)mdVersionTarget >= (int)MailDatVersionIDTypes._2011_2
+                    && (int)mdVersionTarget <= (int)MailDatVersionIDTypes._2012_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1401());
@@ -226,7 +226,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v11.02"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1102)
+                if (mdVersionTarget == MailDatVersionIDTypes._2012_2)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1401());
@@ -235,7 +235,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
                 #endregion
                 #region "copy to v11.01"
-                if (mdVersionTarget == MailDatVersionIDTypes.v1101)
+                if (mdVersionTarget == MailDatVersionIDTypes._2013_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1401From1402());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1401());

@@ -55,7 +55,16 @@ namespace daltebex.DABOX.MailDatCore
         DNDC = 0x08,
         DSCF = 0x10,
         MixedADC = 0x20,
-        MixedNDC = 0x40
+        MixedNDC = 0x40,
+        /// <summary>
+        /// The names 008's import manager builds the option from (DeleteMotherPalletsProperties).
+        /// </summary>
+        DoNotDeleteMotherPallets = None,
+        Delete_ALL = All,
+        Delete_DNDCDADCASFDestSCF = DNDC | DADC,
+        Delete_DSCFDestSCF = DSCF,
+        Delete_MxADC = MixedADC,
+        Delete_MxNDC = MixedNDC
     }
 
     public enum MDMgrOperations
@@ -68,7 +77,13 @@ namespace daltebex.DABOX.MailDatCore
         Importer = 2,
         Merger = 3,
         Splitter = 4,
-        Validator = 5
+        Validator = 5,
+        /// <summary>
+        /// Import names the importer's run; ProcessMDFile_RebuildMDFile is the rebuild of a
+        /// Mail.dat file set after editing.
+        /// </summary>
+        Import = Importer,
+        ProcessMDFile_RebuildMDFile = 6
     }
 
     public enum ImportManagerSteps
@@ -115,6 +130,39 @@ namespace daltebex.DABOX.MailDatCore
         ZipMailDatFiles,
         ZipSplitMailDatFiles,
         /// <summary>
+        /// Steps as 008's import manager names them; they number on after the steps above.
+        /// </summary>
+        BulkInsertToFinalTable,
+        CheckAuditLogForDuplicates,
+        CleanUp,
+        CleanupWorkingFolders,
+        CreateMDIndexRow,
+        CreateValidatePackageData,
+        CreateWorkingFolders,
+        DropDatabase,
+        EditorLoadMailDatIntoDB,
+        ExportMDDataToFlatFiles,
+        GenerateAdditionalFiles,
+        ImportIMBarcodes,
+        ImportIMMailpieceBarcodes,
+        ImportMergeData,
+        InitializeMerger,
+        Initializing,
+        LogConfigSettings,
+        MDImport,
+        MoveMailDatFiles,
+        PostImportSQLProcess,
+        PrepareHeaderInfoExporter,
+        ProcessImportMDDataToDBTables,
+        ShrinkDatabase,
+        Validating,
+        ZipExportedMailDatFiles,
+        Step_40,
+        Step_80,
+        Step_140,
+        Step_180,
+        Step_200,
+        /// <summary>
         /// Finished is pinned at 999 so it stays apart from the other steps, which number upward
         /// from zero in declaration order.
         /// </summary>
@@ -137,6 +185,23 @@ namespace daltebex.DABOX.MailDatCore
         FileDateTimeAscending,
         [Description("File Date/Time Descending")]
         FileDateTimeDescending,
+        [Description("File Size Descending")]
+        MergeFilesByBiggestToSmallest,
+        /// <summary>
+        /// The merger's names for the orders above.
+        /// </summary>
+        MergeFilesByAlphabeticalOrder = FileNameAscending,
+        MergeFilesByReverseAlphabeticalOrder = FileNameDescending,
+        MergeFilesByOldestToNewest = FileDateTimeAscending,
+        MergeFilesByNewestToOldest = FileDateTimeDescending,
+        /// <summary>
+        /// 015's names for the same orders.
+        /// </summary>
+        MergeLargestContainerFilesFirst = MergeFilesByBiggestToSmallest,
+        MergeInputFilesAlphabetically = FileNameAscending,
+        MergeInputFilesReverseAlphabetically = FileNameDescending,
+        MergeOldestContainerFilesFirst = FileDateTimeAscending,
+        MergeNewestContainerFilesFirst = FileDateTimeDescending,
     };
 
     /// @enum MergerOptionPieceIdEnum
@@ -187,6 +252,7 @@ namespace daltebex.DABOX.MailDatCore
         JobNumberToSegDesc = 100,
         [Description("Job ID (HDR-1001) to Segment Desc (SEG-1101)")]
         JobIdToSegDesc = 200,
+        DoNotModify = None,
     };
 
     /// @enum MergerOptionSegmentOptionJobInfoEnum
@@ -205,7 +271,8 @@ namespace daltebex.DABOX.MailDatCore
         [Description("Job Number (HDR-1102) to Segment User (SEG-1126)")]
         JobNumberToSegUserOption = 100,
         [Description("Job ID (HDR-1001) to Segment User (SEG-1126)")]
-        JobIdToSegUserOption = 200
+        JobIdToSegUserOption = 200,
+        DoNotModify = None
     };
 
     /// @enum SplitProcesses
@@ -294,5 +361,58 @@ namespace daltebex.DABOX.MailDatCore
         By5DNon5DAutoNonAutoWithExceptionList = 14,
         [Description("Auto/Non-Auto/5D/non5D with exceptions")]
         ByAutoNonAuto5DNon5DWithExceptionList = 15,
+        /// <summary>
+        /// Split by the CSM container levels named in the splitter options (and its automation /
+        /// non-automation halves).
+        /// </summary>
+        [Description("CSM Container Levels")]
+        ByCsmContainerLevels = 16,
+        ByCsmContainerLevelsAuto = 17,
+        ByCsmContainerLevelsNonAuto = 18,
+        /// <summary>
+        /// Origin-based split (drop-ship containers apart from origin ones); distinct from
+        /// ByOriginDropShip, which 008 runs as the automation split.
+        /// </summary>
+        [Description("Origin Drop Ship")]
+        OriginDropShip = 19,
+        AutoNonAutoArchive = 20,
+        SplitAutoNonAuto_Recalc = 21,
+        SplitIntelligentPallet = 22,
+        MDAutoNonAuto_Forecast = 23,
+        MDAutoNonAutoCSG = 24,
+        MultiTrayAutoNonAutoCSGS = 25,
+        MultiTrayAutoNonAutoNoCSGS = 26,
+        MultiTrayAutoOnlyNoCSGS = 27,
+        AutoClass = 28,
+        AutoAP = 29,
+        AutoBMCPC = 30,
+        AutoAlwaysProduced = 31,
+        AlwaysProduced = 32,
+        MB201 = 33,
+        MB202 = 34,
+        MB203 = 35,
+        MB011 = 36,
+        WBSPSplitByPermitRegion = 37,
+        WBSPSplitByPermitState = 38,
+        WBSPSplitByPlantSubType = 39,
+        /// <summary>
+        /// Other spellings of the processes above, as 008's splitter writes them.
+        /// </summary>
+        Segment = BySegment,
+        ContainerGroup = ByContainerGroup,
+        MPU = ByMPU,
+        EntryPointAndFacilityType = ByEntryPointAndFacilityType,
+        EntryPoint_FacilityType = ByEntryPointAndFacilityType,
+        PhysicalZipAndFacilityType = ByPhysicalZipAndFacilityType,
+        Zip_FacilityType = ByPhysicalZipAndFacilityType,
+        AutoNonAuto = ByAutoNonAuto,
+        SplitAutoNonAuto = ByAutoNonAuto,
+        MDAutoNonAuto = ByAutoNonAuto,
+        CustomTrayLevel = ByCustomTrayLevel,
+        SplitCustom = ByCustomTrayLevel,
+        SplitCustomContainerLevel = ByCsmContainerLevels,
+        PalletContainer = ByPalletContainer,
+        EVSSplitWBSP = ByWBSP,
+        SplitCustomAutoOther = ByWBSP,
     } ;
 }

@@ -10,7 +10,7 @@ namespace daltebex.DABOX.MailDatCore
     /// One compliance rule of a Mail.dat field at the job's compliance level, as the validator uses
     /// it; the RefFld values are filled per row from the related records the rule depends on.
     /// </summary>
-    public class ComplianceValidationData
+    public class ComplianceValidationData : MailDatValidationInfo
     {
         public ComplianceValidationData(int mdComplianceFieldID, string ideAllianceFieldCode, string fieldName, int mdComplianceDataType,
             int mdComplianceCodeInt, int requiredOption, int errorMask, int warningMask, int decimalDigits, int mdVersionIDMin, int mdVersionIDMax)
@@ -27,18 +27,6 @@ namespace daltebex.DABOX.MailDatCore
             MDVersionIDMin = mdVersionIDMin;
             MDVersionIDMax = mdVersionIDMax;
         }
-
-        public int MDComplianceFieldID { get; set; }
-        public string IDEAllianceFieldCode { get; set; }
-        public string FieldName { get; set; }
-        public int MDComplianceDataType { get; set; }
-        public int MDComplianceCodeInt { get; set; }
-        public int RequiredOption { get; set; }
-        public int ErrorMask { get; set; }
-        public int WarningMask { get; set; }
-        public int DecimalDigits { get; set; }
-        public int MDVersionIDMin { get; set; }
-        public int MDVersionIDMax { get; set; }
 
         public string RefFld1 { get; set; }
         public string RefFld2 { get; set; }
@@ -65,6 +53,29 @@ namespace daltebex.DABOX.MailDatCore
         public override string ToString()
         {
             return IDEAllianceFieldCode + " " + FieldName;
+        }
+
+        /// <summary>
+        /// Clears the values read for one row (related fields and lookup), before the next row.
+        /// </summary>
+        public void ClearFieldData()
+        {
+            RefFld1 = RefFld2 = RefFld3 = RefFld4 = RefFld5 = string.Empty;
+            LookupResult1 = string.Empty;
+            IsCoMail = null;
+        }
+
+        /// <summary>
+        /// Upper-cases the related field values read for the row, so they compare without case.
+        /// </summary>
+        public void MakeFieldDataUpperCase()
+        {
+            RefFld1 = RefFld1?.ToUpper();
+            RefFld2 = RefFld2?.ToUpper();
+            RefFld3 = RefFld3?.ToUpper();
+            RefFld4 = RefFld4?.ToUpper();
+            RefFld5 = RefFld5?.ToUpper();
+            LookupResult1 = LookupResult1?.ToUpper();
         }
     }
 
@@ -258,6 +269,38 @@ namespace daltebex.DABOX.MailDatCore
         {
             return IsSet(JobID) || IsSet(CCRCharacteristic) || IsSet(CCRCharacteristicType) || IsSet(MailOwnerCRID) || IsSet(MailOwnerMID)
                 || IsSet(eDocSenderCRID) || ApplyMobileBarcodePromotion || GenerateIMRFileFromPDRData || GeneratePBCFileFromPDRData;
+        }
+
+        /// <summary>
+        /// True when a value asks for a change of the given file: a new Job ID changes every file;
+        /// the CCR characteristic the CCR; the mail owner and the mobile barcode promotion the CPT
+        /// (the promotion also the MPU); the eDoc sender CRID the header and the segments;
+        /// generating IMR/PBC records reads the PDR and writes the IMR/PBC.
+        /// </summary>
+        public bool ChangesExistThisFile(MDFiles mdFile)
+        {
+            if (IsSet(JobID))
+                return true;
+            switch (mdFile)
+            {
+                case MDFiles.MDFCCR:
+                    return IsSet(CCRCharacteristic) || IsSet(CCRCharacteristicType);
+                case MDFiles.CPT:
+                    return IsSet(MailOwnerCRID) || IsSet(MailOwnerMID) || ApplyMobileBarcodePromotion;
+                case MDFiles.MailPieceUnit_MPU:
+                    return ApplyMobileBarcodePromotion;
+                case MDFiles.HDR:
+                case MDFiles.SEG:
+                    return IsSet(eDocSenderCRID);
+                case MDFiles.PDR:
+                    return GenerateIMRFileFromPDRData || GeneratePBCFileFromPDRData;
+                case MDFiles.IMR:
+                    return GenerateIMRFileFromPDRData;
+                case MDFiles.PBC:
+                    return GeneratePBCFileFromPDRData;
+                default:
+                    return false;
+            }
         }
     }
 }

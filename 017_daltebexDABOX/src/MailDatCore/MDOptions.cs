@@ -72,6 +72,18 @@ namespace daltebex.DABOX.MailDatCore
         /// </summary>
         public DeleteMotherPalletTypes MotherPalletsToDeleteTypes { get; set; }
         public DeleteMotherPalletsProperties MotherPalletsToDeleteProps { get; set; }
+        /// <summary>
+        /// A test-case run stamps the output header with a fixed software name and version.
+        /// </summary>
+        public bool ProcessingTestCase { get; set; }
+        public bool Enable5x4PPP { get; set; }
+        public bool Enable5x4PPP_DND { get; set; }
+        public bool Enable5x4PPP_GEODIST { get; set; }
+        public bool MDCombinedComponents { get; set; }
+        /// <summary>
+        /// Which IMb database the post-split output reads serial numbers from.
+        /// </summary>
+        public int ImbDatabaseEnum { get; set; }
     }
 
     /// <summary>
@@ -89,6 +101,10 @@ namespace daltebex.DABOX.MailDatCore
 
     public class MDConverterOptions : MDOptionsBase
     {
+        /// <summary>
+        /// Field changes applied to the data while it is converted to the target version.
+        /// </summary>
+        public MailDatChangerProperties ChangerMailDatFields { get; set; }
     }
 
     public class MDValidatorOptions : MDOptionsBase
@@ -97,6 +113,12 @@ namespace daltebex.DABOX.MailDatCore
         /// Folder the validation log files are kept in after the process.
         /// </summary>
         public string ValidationLogFilesPersistentPath { get; set; }
+        /// <summary>
+        /// Container tare weights as JSON (a list of TareWeight); empty keeps the defaults.
+        /// </summary>
+        public string TareWeights { get; set; }
+        public bool SaveAutoCorrectedFile { get; set; }
+        public bool IsCalledFromShasta { get; set; }
     }
 
     public class MDImporterOptions : MDOptionsBase
@@ -108,6 +130,12 @@ namespace daltebex.DABOX.MailDatCore
         public string DBNameMDData { get; set; }
         public int MDTableIndexID { get; set; }
         public ExportProcessTypes ExportProcessType { get; set; }
+        public string SoftwareName { get; set; }
+        public string SoftwareVersion { get; set; }
+        public char[] FileLineTerminators { get; set; }
+        public bool MoveOriginalWorkingFilesToOutputFilesFolder { get; set; }
+        public bool ForceHeaderFileStatusValuesToOriginal { get; set; }
+        public bool CreateNewHeaderCurrentRecord { get; set; }
     }
 
     public class MDMergerOptions : MDOptionsBase

@@ -26,6 +26,15 @@ namespace daltebex.DABOX.MailDatCore
             CommonInit();
         }
 
+        /// <summary>
+        /// A context for a worker that logs through its manager: the manager reads ImportTable,
+        /// MessageInfo and RecordsImported back when the workers are done.
+        /// </summary>
+        public MDWorkerThreadContextBase()
+        {
+            CommonInit();
+        }
+
         public delegate bool DelegateWorkerProcessingCanceled();
         /// <summary>
         /// Optional callback; it is null unless a caller assigns it.
@@ -53,6 +62,16 @@ namespace daltebex.DABOX.MailDatCore
         public char[] LineTerminators { get; set; }
 
         public string TextDataFileFullName { get; set; }
+
+        /// <summary>
+        /// Final table the worker loaded, the message it left (a field, so a worker can pass it as
+        /// an out argument), the records it loaded (negative when the load failed) and when it started.
+        /// </summary>
+        public string ImportTable { get; set; }
+        public bool IsImportTable { get; set; }
+        public string MessageInfo;
+        public int RecordsImported { get; set; }
+        public DateTime ElapsedTimeStart { get; set; }
 
         #endregion
 

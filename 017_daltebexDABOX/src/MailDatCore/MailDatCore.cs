@@ -45,6 +45,12 @@ namespace daltebex.DABOX.MailDatCore
         protected string _MDJobIDUnique = string.Empty;
         protected bool _MDImportLogEnabled;
         protected bool _MDBulkInsertLogEnabled;
+        /// <summary>
+        /// Whether post-split output also writes an exec-info file, and the JOB week-ending date
+        /// stamped into it.
+        /// </summary>
+        protected bool _GenerateExecInfo;
+        protected string _mdJOBWeekEndingDate = string.Empty;
         #endregion
 
         #region constructor
@@ -83,7 +89,8 @@ namespace daltebex.DABOX.MailDatCore
             }
         }
 
-        public string DBName { get; set; }
+        protected string _DBName;
+        public string DBName { get { return _DBName; } set { _DBName = value; } }
         public string DefaultDBName { get; set; }
 
         public string MDVersion { get; set; }
@@ -95,6 +102,10 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         public string MDFileSetName { get; set; }
+        /// <summary>
+        /// Folder holding the flat files of the file set being processed.
+        /// </summary>
+        public string MDInputFilesPath { get { return _mdInputFilesPath; } }
         public string MDJobIDOriginal { get; set; }
 
         public char[] LineTerminators { get; set; }
@@ -370,6 +381,16 @@ namespace daltebex.DABOX.MailDatCore
             _MsgLogger.LogMessageWarning(string.Empty, location, MDImportErrorNumbers.NO_CONDITION_MET, message);
         }
 
+        public void LogMessageProcessInfo(string message)
+        {
+            _MsgLogger.LogMessageInfo(message);
+        }
+
+        public void LogMessageProcessWarning(string message, bool logToUI)
+        {
+            _MsgLogger.LogMessageWarning(message, logToUI);
+        }
+
         public void LogMessageProcessInfo(string message, string location)
         {
             _MsgLogger.LogMessageInfo(string.Empty, location, MDImportErrorNumbers.IMPORT_COMPLETED, message);
@@ -406,9 +427,34 @@ namespace daltebex.DABOX.MailDatCore
             {
                 if (context.MsgLogger != null && !ReferenceEquals(context.MsgLogger, _MsgLogger))
                     _MsgLogger.Append(context.MsgLogger);
-                errorFree &= context.ErrorFree;
+                if (!string.IsNullOrEmpty(context.MessageInfo))
+                {
+                    if (context.RecordsImported < 0)
+                        LogMessageProcessError(context.ImportTable + ": " + context.MessageInfo, "LogWorkerThreadMessages");
+                    else
+                        LogMessageInfo(context.ImportTable + ": " + context.MessageInfo, context.ElapsedTimeStart);
+                }
+                errorFree &= context.ErrorFree && context.RecordsImported >= 0;
             }
             return errorFree;
+        }
+
+        /// <summary>
+        /// Receives the status messages the manager posts for a UI (null: none).
+        /// </summary>
+        public StatusMessageEventHandler StatusMsgEvent { get; set; }
+
+        /// <summary>
+        /// Hands a status message to StatusMsgEvent, and to the trace log when logToTrace is set.
+        /// The message logger posts its UI messages through this.
+        /// </summary>
+        protected void PostStatusMessage(string msg, bool logToTrace, DateTime processStartTime)
+        {
+            if (logToTrace)
+                WriteTraceMessage(msg);
+            StatusMessageEventHandler handler = StatusMsgEvent;
+            if (handler != null)
+                handler(this, new StatusMessageEventArgs(msg));
         }
 
         protected void WriteTraceMessage(string msg)

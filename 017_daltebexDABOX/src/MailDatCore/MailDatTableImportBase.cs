@@ -589,6 +589,19 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
+        /// Number of records of the whole table (0 when the query fails).
+        /// </summary>
+        public static int GetNumRecords(string dbConnectionStr, string tableName)
+        {
+            return GetNumRecords(dbConnectionStr, tableName, string.Empty);
+        }
+
+        /// <summary>
+        /// Mail.dat file tables are Import tables; a manager's own tables override this.
+        /// </summary>
+        public virtual MDTableTypes MDTableType { get { return MDTableTypes.Import; } }
+
+        /// <summary>
         /// Returns 0 when the query fails, so a failure looks the same as an empty table. The
         /// caller must supply the where clause with its own "where" keyword.
         /// </summary>

@@ -549,7 +549,7 @@ char 86   1.6.1.1.1 [9999] Closing Character
                 // they must run, so each step works on the columns the step before it left.
                 // Reordering them breaks the chain. The branches depend on the enum values being
                 // ordered for the <= and >= tests to hold.
-                if (targetVersionID <= MailDatVersionIDTypes.v1801)
+                if (targetVersionID <= MailDatVersionIDTypes._2014_1)
                 {
                     // Target is v1801 or earlier
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
@@ -566,7 +566,7 @@ char 86   1.6.1.1.1 [9999] Closing Character
                     // 13-01 conversion.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1402(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v1901)
+                else if (targetVersionID == MailDatVersionIDTypes._2014_2)
                 {
                     // Target is v1901
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
@@ -582,7 +582,7 @@ char 86   1.6.1.1.1 [9999] Closing Character
                     // Last step for this target. The 13-01 step is not added here.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v2001)
+                else if (targetVersionID == MailDatVersionIDTypes._2015_1)
                 {
                     // Target is v2001
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
@@ -594,7 +594,7 @@ char 86   1.6.1.1.1 [9999] Closing Character
                     // Last step for this target.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1701(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v2101)
+                else if (targetVersionID == MailDatVersionIDTypes._2017_1)
                 {
                     // Target is v2101
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
@@ -603,24 +603,24 @@ char 86   1.6.1.1.1 [9999] Closing Character
                     // Last step for this target.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1701From1702(targetVersion));
                 } 
-                else if (targetVersionID == MailDatVersionIDTypes.v2201)
+                else if (targetVersionID == MailDatVersionIDTypes._2017_2)
                 {
                     // Target is v2201
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
                     // Only the first two steps of the downward chain are added for this target.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1801(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v2301)
+                else if (targetVersionID == MailDatVersionIDTypes._2018_1)
                 {
                     // Target is v2301
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1901(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v2501)
+                else if (targetVersionID == MailDatVersionIDTypes._2021_1)
                 {
                     // Target is v2501
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1901(targetVersion));
                 }
-                else if (targetVersionID == MailDatVersionIDTypes.v2601)
+                else if (targetVersionID == MailDatVersionIDTypes._2022_1)
                 {
                     // Target is v2601
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1901(targetVersion));
@@ -628,7 +628,7 @@ char 86   1.6.1.1.1 [9999] Closing Character
                     // one. Each step runs after the one that produces its input.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101(targetVersion));
                 } 
-                else if (targetVersionID >= MailDatVersionIDTypes.v2701)
+                else if (targetVersionID >= MailDatVersionIDTypes._2023_1)
                 {
                     // Target is v2701 or later
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1901(targetVersion));

@@ -8,6 +8,7 @@ using wbXMLRequest;
 
 namespace daltebex.RPTX.Helpers
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     ///     Helper class for drawer rendering
     /// </summary>

@@ -233,4 +233,32 @@ namespace daltebex.RPTX.Statements
             : base(form, attachment, path, staticContentResource) { }
         protected override void DrawEntry(object table, PartEntityPackage partEntity, double fontSize) { new TableDecor_3602R_2017_01().DrawEntry((Table)table, partEntity, fontSize); }
     }
+
+    public class Drawer3602Nmodern2015_04 : Drawer3602modern
+    {
+        public Drawer3602Nmodern2015_04(XElement form, XElement attachment, string path, string staticContentResource)
+            : base(form, attachment, path, staticContentResource) { }
+        protected override void DrawEntry(object table, PartEntityPackage partEntity, double fontSize) { new TableDecor_3602N_2015_04().DrawEntry((Table)table, partEntity, fontSize); }
+    }
+
+    public class Drawer3602Rmodern201401 : Drawer3602modern
+    {
+        public Drawer3602Rmodern201401(XElement form, XElement attachment, string path, string staticContentResource)
+            : base(form, attachment, path, staticContentResource) { }
+        protected override void DrawEntry(object table, PartEntityPackage partEntity, double fontSize) { new TableDecor_3602R_201401().DrawEntry((Table)table, partEntity, fontSize); }
+    }
+
+    public class Drawer3602Rmodern2014_09 : Drawer3602modern
+    {
+        public Drawer3602Rmodern2014_09(XElement form, XElement attachment, string path, string staticContentResource)
+            : base(form, attachment, path, staticContentResource) { }
+        protected override void DrawEntry(object table, PartEntityPackage partEntity, double fontSize) { new TableDecor_3602R_2014_09().DrawEntry((Table)table, partEntity, fontSize); }
+    }
+
+    public class Drawer3602Rmodern2015_04 : Drawer3602modern
+    {
+        public Drawer3602Rmodern2015_04(XElement form, XElement attachment, string path, string staticContentResource)
+            : base(form, attachment, path, staticContentResource) { }
+        protected override void DrawEntry(object table, PartEntityPackage partEntity, double fontSize) { new TableDecor_3602R_2015_04().DrawEntry((Table)table, partEntity, fontSize); }
+    }
 }

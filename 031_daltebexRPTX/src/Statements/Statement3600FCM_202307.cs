@@ -44,7 +44,7 @@ namespace daltebex.RPTX.Statements
                     adp.RoundStampXOffset = 70;
                     adp.RoundStampYOffset = -20;
 
-                    adp.CreateStatement(printWatermark: true);
+                    adp.CreateStatement(isCustomBarcode: true);
                     // Only the PDF path is returned; the XPS path is handed to the adapter, so the
                     // caller gets a file name derived from the same root.
                     return pdfpath;

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Xml.Linq;
 using wbXMLRequest;
-using daltebex.RPTX.Statements.PS3700;
 
 namespace daltebex.RPTX.Statements
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using System.IO;
 
-using daltebex.RPTX.Helpers;
 
 namespace daltebex.RPTX.Statements
 {

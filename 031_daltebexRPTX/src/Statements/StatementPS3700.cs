@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using daltebex.RPTX.Properties;
 using daltebex.RPTX.Statements.PS3700;
 using wbXMLRequest;
 using static wbXMLRequest.wbNPS;

@@ -1736,7 +1736,7 @@ namespace daltebex.RPTX.Statements
         /// isNeedToAddEmptyCell is set, cell 2 is blank too, shifting the names one column right.
         /// </summary>
         public static void TypeColumnNameBase(IEnumerable<string> columnNames, IEnumerable<CellOptions> cellOptionList, 
-            IEnumerable<ContentPadding> contentPaddingsList, TableRow currentRow, bool isNeedToAddEmptyCell)
+            IEnumerable<ContentPadding> contentPaddingsList, TableRow currentRow, bool isNeedToAddEmptyCell = false)
         {
             TableRow row = ((TableRowGroup)currentRow.Parent).Rows.Last();
 
@@ -1874,7 +1874,7 @@ namespace daltebex.RPTX.Statements
         /// Adds a header row after the current one and ends with a fresh empty row. The bold header
         /// run keeps upright style, and the description after it is italic.
         /// </summary>
-        public static void TypeHeader(double fontSize, TableRow currentRow, int columnSpan, string headerString, string description)
+        public static void TypeHeader(double fontSize, TableRow currentRow, int columnSpan, string headerString, string description = null)
         {
             ((TableRowGroup) currentRow.Parent).Rows.Add(new TableRow());
             currentRow = ((TableRowGroup) currentRow.Parent).Rows[((TableRowGroup) currentRow.Parent).Rows.Count - 1];
@@ -2710,7 +2710,7 @@ namespace daltebex.RPTX.Statements
         /// Adds two cells that read as one box. The value cell has no right border and the
         /// following filler cell closes it.
         /// </summary>
-        public static void AddCellTotal(double fontSize, TextAlignment textAlignment, TableRow currentRow, string value, double cellWidth)
+        public static void AddCellTotal(double fontSize, TextAlignment textAlignment, TableRow currentRow, string value, double cellWidth = double.MaxValue)
         {
             var initialFontSize = fontSize;
             fontSize = UpdateFontSizeByWidth(fontSize, value, cellWidth - (currentRow.Cells.Last().BorderThickness.Left + currentRow.Cells.Last().BorderThickness.Right));
@@ -2784,7 +2784,7 @@ namespace daltebex.RPTX.Statements
         /// already exist, or the indexer throws. Header rows take HeaderColSpan and data rows take
         /// ContentColSpan.
         /// </summary>
-        public static void SetColSpan(IEnumerable<CellOptions> cellOptionsList, TableRow currentRow, bool isHeader)
+        public static void SetColSpan(IEnumerable<CellOptions> cellOptionsList, TableRow currentRow, bool isHeader = false)
         {
             foreach (var cellNumber in cellOptionsList)
             {

@@ -475,7 +475,7 @@ namespace daltebex.RPTX.Statements
 		private bool DrawBalloon( IEnumerable<EntryItemPackage> entryItemPackageList, string header, List<CellOptions> cellOptionsList, double fontSize, TableRow currentRow )
 		{
 			currentRow = ((TableRowGroup)currentRow.Parent).Rows[((TableRowGroup)currentRow.Parent).Rows.Count - 1];
-			TableDecorHelper.TypeHeader( fontSize, currentRow, StaticDataHelper.Content.ColSpan.ColSpan, header, textAlignment2: null );
+			TableDecorHelper.TypeHeader( fontSize, currentRow, StaticDataHelper.Content.ColSpan.ColSpan, header, null );
 			TableDecorHelper.TypeColumnNameBase( StaticDataHelper.Content.Columns.BalloonTable, cellOptionsList, null, currentRow );
 
 			foreach ( var entry in entryItemPackageList )
@@ -538,7 +538,7 @@ namespace daltebex.RPTX.Statements
 		private bool DrawEightColumnsTable( IEnumerable<EntryItemPackage> entryItemPackageList, string header, List<CellOptions> cellOptionsList, double fontSize, TableRow currentRow )
 		{
 			currentRow = ((TableRowGroup)currentRow.Parent).Rows[((TableRowGroup)currentRow.Parent).Rows.Count - 1];
-			TableDecorHelper.TypeHeader( fontSize, currentRow, StaticDataHelper.Content.ColSpan.ColSpan, header, textAlignment2: null );
+			TableDecorHelper.TypeHeader( fontSize, currentRow, StaticDataHelper.Content.ColSpan.ColSpan, header, null );
 			TableDecorHelper.TypeColumnNameBase( StaticDataHelper.Content.Columns.ShortTable, cellOptionsList, null, currentRow );
 
 			foreach ( var entry in entryItemPackageList )

@@ -7,6 +7,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_3602R_201401
     {
         #region Action Functions

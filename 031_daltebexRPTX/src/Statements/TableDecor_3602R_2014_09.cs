@@ -5,6 +5,7 @@ using System.Windows.Media;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     public class TableDecor_3602R_2014_09
     {
         /// <summary>
@@ -718,8 +719,8 @@ namespace daltebex.RPTX.Statements
 
                 // Every "_" in TableContent4End is replaced by the piece count. For example, "x _
                 // pcs" with NumberOfPieces "120" prints "x 120 pcs".
-                TableDecorHelper.AddCell(fontSize: 12, alignment: TextAlignment.Right, row: currentRow,
-                    text: statement.Part.TableContent.TableContent4End.Replace("_", statement.OptionItem.NumberOfPieces));
+                TableDecorHelper.AddCell(fontSize: 12, textAlignment: TextAlignment.Right, currentRow: currentRow,
+                    value: statement.Part.TableContent.TableContent4End.Replace("_", statement.OptionItem.NumberOfPieces));
 
                 // A missing option total prints as an empty bold cell instead of throwing.
                 TableDecorHelper.AddCellTotalBold(currentRow, string.IsNullOrEmpty(statement.OptionItem.Total) ? "" : statement.OptionItem.Total.Trim());

@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Media;
-using alraTro.Annotations;
-using alraTro.Classes.Statements.Additional;
-using StaticDataHelper = alraTro.Classes.StaticDataHelper;
+using JetBrains.Annotations;
 
 namespace daltebex.RPTX.Statements
 {
+    using Table = System.Windows.Documents.Table;
     /// <summary>
     /// Lays out one part of a postage statement into a WPF FlowDocument. Every row is appended to
     /// the row group of the table in use, and drawing always continues in the last row of that

@@ -194,12 +194,13 @@ namespace daltebex.Helpers.Files
 
         /// <summary>
         /// Zips the files of folder matching mask into zipFileFullName with AES encryption of
-        /// aesKeySize bits (128 or 256). The password is the appSettings value "ZipEncryptionPassword";
+        /// aesKeySize bits (128 or 256). The password is the appSettings value "ZipEncryptionPassword" (else the
+        /// environment variable of that name);
         /// without it nothing is written and an exception is thrown.
         /// </summary>
         public static void zipFilesInFolderAndEncrypt(string folder, string mask, string zipFileFullName, int aesKeySize)
         {
-            string password = ConfigurationManager.AppSettings[kZipPasswordSetting];
+            string password = ConfigurationManager.AppSettings[kZipPasswordSetting] ?? Environment.GetEnvironmentVariable(kZipPasswordSetting);
             if (string.IsNullOrEmpty(password))
                 throw new InvalidOperationException("No zip encryption password is configured (appSettings '" + kZipPasswordSetting + "').");
             CreateZip(folder, mask, zipFileFullName, password, aesKeySize);

@@ -211,20 +211,11 @@ namespace Backend.Tests.Dabox
 
     public class DaboxStatsTests
     {
-        // The stats zip is AES-encrypted with the appSettings password "ZipEncryptionPassword";
-        // the test assembly has no config file, so the setting is added to the loaded
-        // configuration (Mono keeps it in its client config system's Configuration object).
+        // The stats zip is AES-encrypted with the setting "ZipEncryptionPassword"; the test
+        // assembly has no config file, so it comes from the environment.
         static void SetZipPassword()
         {
-            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Instance;
-            var manager = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
-            if (((System.Collections.Specialized.NameValueCollection)manager.GetProperty("AppSettings").GetValue(null))["ZipEncryptionPassword"] != null)
-                return;
-            object system = manager.GetField("configSystem", flags).GetValue(null);
-            object configuration = system.GetType().GetField("cfg", flags).GetValue(system);
-            object section = configuration.GetType().GetProperty("AppSettings").GetValue(configuration);
-            object settings = section.GetType().GetProperty("Settings").GetValue(section);
-            settings.GetType().GetMethod("Add", new[] { typeof(string), typeof(string) }).Invoke(settings, new object[] { "ZipEncryptionPassword", "stats-test-password" });
+            Environment.SetEnvironmentVariable("ZipEncryptionPassword", "stats-test-password");
         }
 
         [Fact]

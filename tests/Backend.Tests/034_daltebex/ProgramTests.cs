@@ -273,6 +273,9 @@ namespace Backend.Tests.NorleVoTests
         {
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<MSSQL><ConnectionRequest/></MSSQL>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested></Registration>").Element("Exception"));
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<StatementMgr><ServiceRequested>GENERATESTATEMENT</ServiceRequested></StatementMgr>").Element("Exception"));
+            Assert.StartsWith("Cannot find database connection settings.", (string)Run("<IMPieceBarcodeMgrM><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested></IMPieceBarcodeMgrM>").Element("Exception"));
+            Assert.Equal("Not provisioned", Text(Run("<PackageTrackingApi/>"), "Message"));
         }
 
         [Fact]
@@ -303,6 +306,33 @@ namespace Backend.Tests.NorleVoTests
         {
             Assert.Equal("Unknown service request.", (string)Run("<NoSuchService/>").Element("Exception"));
             Assert.NotNull(XElement.Parse(Program.Dispatch("<wbNPS><Open>")).Element("Exception"));
+        }
+    }
+}
+
+namespace Backend.Tests.NorleVoTests
+{
+    [Collection("MailXmlService")]
+    public class MailXmlDispatchTests
+    {
+        /// <summary>The MailXML version of the request content picks the handler (10.0 or 16.0 client).</summary>
+        [Fact]
+        public void MailXmlRequestsGoToTheClientOfTheirVersion()
+        {
+            using (var server = new MailXmlService.MailXmlServer())
+            {
+                server.AddAccount("mailer1", "secret");
+                Environment.SetEnvironmentVariable("MailXmlTemServiceEndPoint", server.Url("/Transportation/WebServices"));
+                foreach (var version in new[] { "10.0", "16.0" })
+                {
+                    string tm = "http://idealliance.org/Specs/mailxml" + version + "/mailxml_tm";
+                    var reply = XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><MailXml><UserID>mailer1</UserID><Password>secret</Password><ServiceName>DeliveryApptQueryRequest</ServiceName><RegistrationID>R1</RegistrationID><ProcessID>P1</ProcessID><DalteBexMailXMLRequest><DeliveryApptQueryRequest xmlns=\"" + tm + "\"><ConsigneeApptID>A7</ConsigneeApptID></DeliveryApptQueryRequest></DalteBexMailXMLRequest></MailXml></wbNPS>"));
+                    Assert.Equal("A7", (string)reply.Descendants(XName.Get("ConsigneeApptID", tm)).Last());
+                }
+                Assert.Equal(2, server.Received.Count);
+                Assert.Contains("<DeliveryApptQueryRequest_10 ", server.Received[0].Body);
+                Assert.Contains("<DeliveryApptQueryRequest_16 ", server.Received[1].Body);
+            }
         }
     }
 }

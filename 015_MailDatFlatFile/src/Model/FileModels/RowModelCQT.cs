@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
-using daltebex.DABOX.IDEAlliance.MailDat08;
 using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.Validators;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using daltebex.DABOX.MailRater;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.Validators;
 

@@ -7,7 +7,6 @@ using daltebex.CommonX.Enumerations;
 using Models = MailDatFlatFile.Model;
 using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.Validators;
-using daltebex.DABOX.CommonImpl;
 
 namespace MailDatFlatFile.Model.FileModels
 {
@@ -61,7 +60,7 @@ namespace MailDatFlatFile.Model.FileModels
         /// Checks this row against the CQT references, its piece count against child detail
         /// records, and, for co-mail jobs, its package level.
         /// </summary>
-        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, Model.MDFileStream mdStream,
+        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, MDFileStream mdStream,
             MailDatTableImportBase mdTable, MailDatVersionIDTypes mdVersion, DependentReferences depReferences,
             List<ComplianceValidationDataExt> validationData, Validators.ValidationHelper vHelper)
         {

@@ -50,7 +50,7 @@ namespace MailDatFlatFile.Model.FileModels
 
         #endregion
 
-        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, Model.MDFileStream mdStream,
+        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, MDFileStream mdStream,
             MailDatTableImportBase mdTable, MailDatVersionIDTypes mdVersion, DependentReferences depReferences,
             List<ComplianceValidationDataExt> validationData, Validators.ValidationHelper vHelper)
         {

@@ -29,7 +29,7 @@ namespace MailDatFlatFile.Model.FileModels
 
         #endregion Columns
 
-        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, Model.MDFileStream mdStream,
+        public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, MDFileStream mdStream,
             MailDatTableImportBase mdTable, MailDatVersionIDTypes mdVersion, DependentReferences depReferences,
             List<ComplianceValidationDataExt> validationData, Validators.ValidationHelper vHelper)
         {

@@ -104,7 +104,7 @@ namespace MailDatFlatFile.Model.FileModels
 					if ("F,M".ContainedInSet(this.FullServiceIndicator) && mdStream.PDR == null && mdStream.PBC == null)
 					{
 						// Sets bit 4096 on the SEG-1146 entry in addition to logging the message.
-						complianceValidationDataExt.ErrorMask |= 4096UL;
+						complianceValidationDataExt.ErrorMask |= 4096;
 						string errorMessage = "For Full-Service Processing, jobs must contain either a .PDR or a .PBC file (0557).";
 						vHelper.ValLogMessage(rowNum, this.FullServiceIndicator, MDImportErrorLevels.Error, MDImportErrorNumbers.FieldError, errorMessage, complianceValidationDataExt, vHelper);
 					}

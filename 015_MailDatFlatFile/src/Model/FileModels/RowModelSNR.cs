@@ -3,10 +3,8 @@ using MailDatFlatFile.Model.ForeignKeys;
 using MailDatFlatFile.Model.Validators;
 using System.Collections.Generic;
 using System.Linq;
-using daltebex.AWAMRM.Core.Helpers;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using daltebex.HyperLink.Helpers;
 using static daltebex.DABOX.MailDatCore.MailDatTableImportBase;
 
 namespace MailDatFlatFile.Model.FileModels

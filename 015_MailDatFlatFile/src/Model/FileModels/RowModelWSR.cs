@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
-using daltebex.HyperLink.Helpers;
 using MailDatFlatFile.Helpers;
 using static daltebex.DABOX.MailDatCore.MailDatTableImportBase;
-using daltebex.AWAMRM.Core.Helpers;
-using static MailDatFlatFile.Helpers.MDFileHelpers;
 using MailDatFlatFile.Model.Validators;
 using MailDatFlatFile.Model.ForeignKeys;
 

@@ -5,9 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using daltebex.CommonX.Enumerations;
-using daltebex.CommonX.Engines;
-using MailDatFlatFile.Model.Consts;
 using daltebex.CommonX;
+using MailDatFlatFile.Model.Consts;
 using System.Globalization;
 
 namespace MailDatFlatFile.Model.VersionConverters

@@ -14,5 +14,8 @@ namespace daltebex.CompressHelper
         Delete = 5
     }
 
-    public enum wbCompressionTypeEnum { RAR = 0, ZIP = 1 };
+    /// <summary>
+    /// Zip, ZipFile, WinZIP and zip are the callers' other spellings of ZIP.
+    /// </summary>
+    public enum wbCompressionTypeEnum { RAR = 0, ZIP = 1, Zip = ZIP, ZipFile = ZIP, WinZIP = ZIP, zip = ZIP };
 }

@@ -35,14 +35,21 @@ namespace daltebex.QUABEVIK
 			{ "GalmeRixApi", (r, t) => new ServiceGalmeRix().Run(r) },
 			{ "GalmeRixApiV2", (r, t) => new ServiceGalmeRixV2().Run(r) },
 			{ "GalmeRixCreateAccount", (r, t) => new ServiceIXVANORCreateAccount().Run(r) },
+			{ "GetPackageTrackingApi", (r, t) => new ServicePackageTrackingAPI().Run(r) },
 			{ "IBApi", (r, t) => new ServiceIB().Run(r) },
+			{ "IMPieceBarcodeMgrM", (r, t) => new ServiceIMScanMgrM().Run(r) },
 			{ "IntlRates", (r, t) => new ServiceIntlRates().Run(r, t) },
 			{ "MSIFreightTable", (r, t) => new ServiceMSIFreightTable().Run(r, t) },
 			{ "MSSQL", (r, t) => new ServiceMSSQL().Run(r, t, dbHelper.InstanceTypes.NPS) },
+			{ "MailXml", RunMailXml },
+			{ "MailXml_ID", (r, t) => new ServiceMailXml14().Run(r, t) },
+			{ "MidCridAPI", (r, t) => new ServiceMidCridAPI().Run(r) },
 			{ "NPSVersion", (r, t) => new ServiceNPSVersion().Run(r, t) },
+			{ "PackageTrackingApi", (r, t) => new ServicePackageTrackingAPI().Run(r) },
 			{ "PriorityMailIntl", (r, t) => new ServicePriorityMailIntl().Run(r, t) },
 			{ "Registration", (r, t) => new ServiceRegistration().Run(r, t) },
 			{ "ScaleService", (r, t) => new ServiceScaleService().Run(r, t, new daltebex.DvMX.wbScaleReadingsProvider()) },
+			{ "StatementMgr", (r, t) => new ServiceStatementMgr().Run(r, t) },
 			{ "Stats", (r, t) => new ServiceStats().Run(r, t) },
 			{ "TagGenerator", (r, t) => new ServiceTagGenerator().Run(r, t) },
 			{ "TrackConfirm", (r, t) => new ServiceTrackConfirm().Run(r, t) },
@@ -79,7 +86,23 @@ namespace daltebex.QUABEVIK
 			}
 
 			bool testMode = aRoot.Environment == "TEST";
-			return Handlers[request.Name.LocalName](aRoot, testMode).Untyped.ToString();
+			try {
+				return Handlers[request.Name.LocalName](aRoot, testMode).Untyped.ToString();
+			} catch (Exception ex) {
+				// Some handlers let errors reach their caller (a constructor that tests the
+				// database, an unparsable enum value); they are answered like the handlers' own.
+				aRoot.Exception = ex.GetExceptionMessage();
+				return aRoot.Untyped.ToString();
+			}
+		}
+
+		/// <summary>MailXml requests go to the handler of the MailXML version their content is written in.</summary>
+		private static wbNPS RunMailXml(wbNPS aRoot, bool testMode)
+		{
+			XElement content = aRoot.Untyped.Element("MailXml").Descendants().FirstOrDefault(e => e.Name.NamespaceName.Length > 0);
+			if (content != null && content.Name.NamespaceName.Contains("mailxml16"))
+				return new ServiceMailXml16().Run(aRoot, testMode);
+			return new ServiceMailXml10().Run(aRoot, testMode);
 		}
 	}
 }
