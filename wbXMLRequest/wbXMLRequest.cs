@@ -760,7 +760,7 @@ namespace wbXMLRequest
     public partial class GSSCommonResultType : XTypedElement
     {
         public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-        public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+        public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
     }
 
     public partial class GSSFrozenDispatchPackageType : XTypedElement
@@ -2876,6 +2876,17 @@ namespace wbXMLRequest
         public string updated_at { get { return XTypedServices.ParseValue<string>(this.GetElement("updated_at"), XsdTypes.String); } set { this.SetElement("updated_at", value, XsdTypes.String); } }
     }
 
+    public partial class RegHiveResponseType : XTypedElement
+    {
+        public bool IsPrivate { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsPrivate"), XsdTypes.Boolean); } set { this.SetElement("IsPrivate", value, XsdTypes.Boolean); } }
+        public string Section { get { return XTypedServices.ParseValue<string>(this.GetElement("Section"), XsdTypes.String); } set { this.SetElement("Section", value, XsdTypes.String); } }
+        public string SettingName { get { return XTypedServices.ParseValue<string>(this.GetElement("SettingName"), XsdTypes.String); } set { this.SetElement("SettingName", value, XsdTypes.String); } }
+        public string SettingValue { get { return XTypedServices.ParseValue<string>(this.GetElement("SettingValue"), XsdTypes.String); } set { this.SetElement("SettingValue", value, XsdTypes.String); } }
+        public string SourceDataLocation { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceDataLocation"), XsdTypes.String); } set { this.SetElement("SourceDataLocation", value, XsdTypes.String); } }
+        public bool Success { get { return XTypedServices.ParseValue<bool>(this.GetElement("Success"), XsdTypes.Boolean); } set { this.SetElement("Success", value, XsdTypes.Boolean); } }
+        public string UniqueMachineID { get { return XTypedServices.ParseValue<string>(this.GetElement("UniqueMachineID"), XsdTypes.String); } set { this.SetElement("UniqueMachineID", value, XsdTypes.String); } }
+    }
+
     public partial class RegistrationDetailsType : XTypedElement
     {
         public DateTime DateTimeAdded { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DateTimeAdded"), XsdTypes.DateTime); } set { this.SetElement("DateTimeAdded", value, XsdTypes.DateTime); } }
@@ -3424,8 +3435,12 @@ namespace wbXMLRequest
 
         public partial class BarcodeBatchLocalType : XTypedElement
         {
-            public string BarcodeBatchRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("BarcodeBatchRequest"), XsdTypes.String); } set { this.SetElement("BarcodeBatchRequest", value, XsdTypes.String); } }
+            public BarcodeBatchRequestLocalType BarcodeBatchRequest { get { return XTypedServices.ToXTypedElement<BarcodeBatchRequestLocalType>(this.GetElement("BarcodeBatchRequest"), null); } set { this.SetElement("BarcodeBatchRequest", value); } }
             public BarcodeBatchResponseLocalType BarcodeBatchResponse { get { return XTypedServices.ToXTypedElement<BarcodeBatchResponseLocalType>(this.GetElement("BarcodeBatchResponse"), null); } set { this.SetElement("BarcodeBatchResponse", value); } }
+
+            public partial class BarcodeBatchRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class BarcodeBatchResponseLocalType : XTypedElement
             {
@@ -3502,13 +3517,17 @@ namespace wbXMLRequest
 
         public partial class CentralizedLoggingMgrLocalType : XTypedElement
         {
-            public string DeleteLogsRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DeleteLogsRequest"), XsdTypes.String); } set { this.SetElement("DeleteLogsRequest", value, XsdTypes.String); } }
+            public DeleteLogsRequestLocalType DeleteLogsRequest { get { return XTypedServices.ToXTypedElement<DeleteLogsRequestLocalType>(this.GetElement("DeleteLogsRequest"), null); } set { this.SetElement("DeleteLogsRequest", value); } }
             public DeleteLogsResponseLocalType DeleteLogsResponse { get { return XTypedServices.ToXTypedElement<DeleteLogsResponseLocalType>(this.GetElement("DeleteLogsResponse"), null); } set { this.SetElement("DeleteLogsResponse", value); } }
             public InsertLogsRequestLocalType InsertLogsRequest { get { return XTypedServices.ToXTypedElement<InsertLogsRequestLocalType>(this.GetElement("InsertLogsRequest"), null); } set { this.SetElement("InsertLogsRequest", value); } }
             public InsertLogsResponseLocalType InsertLogsResponse { get { return XTypedServices.ToXTypedElement<InsertLogsResponseLocalType>(this.GetElement("InsertLogsResponse"), null); } set { this.SetElement("InsertLogsResponse", value); } }
             public string SelectByCriteriaRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("SelectByCriteriaRequest"), XsdTypes.String); } set { this.SetElement("SelectByCriteriaRequest", value, XsdTypes.String); } }
             public string SelectByCriteriaResponse { get { return XTypedServices.ParseValue<string>(this.GetElement("SelectByCriteriaResponse"), XsdTypes.String); } set { this.SetElement("SelectByCriteriaResponse", value, XsdTypes.String); } }
             public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
+
+            public partial class DeleteLogsRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class DeleteLogsResponseLocalType : XTypedElement
             {
@@ -4049,7 +4068,7 @@ namespace wbXMLRequest
                 public partial class GenerateVolumePostageReportLocalType : XTypedElement
                 {
                     public string FilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("FilePath"), XsdTypes.String); } set { this.SetElement("FilePath", value, XsdTypes.String); } }
-                    public string IncludeDestinationCountry { get { return XTypedServices.ParseValue<string>(this.GetElement("IncludeDestinationCountry"), XsdTypes.String); } set { this.SetElement("IncludeDestinationCountry", value, XsdTypes.String); } }
+                    public int IncludeDestinationCountry { get { return XTypedServices.ParseValue<int>(this.GetElement("IncludeDestinationCountry"), XsdTypes.Int); } set { this.SetElement("IncludeDestinationCountry", value, XsdTypes.Int); } }
                     public string LocationID { get { return XTypedServices.ParseValue<string>(this.GetElement("LocationID"), XsdTypes.String); } set { this.SetElement("LocationID", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string ReportID { get { return XTypedServices.ParseValue<string>(this.GetElement("ReportID"), XsdTypes.String); } set { this.SetElement("ReportID", value, XsdTypes.String); } }
@@ -4068,7 +4087,7 @@ namespace wbXMLRequest
 
                 public partial class GetImageLabelsForPackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string FileFormat { get { return XTypedServices.ParseValue<string>(this.GetElement("FileFormat"), XsdTypes.String); } set { this.SetElement("FileFormat", value, XsdTypes.String); } }
                     public string FilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("FilePath"), XsdTypes.String); } set { this.SetElement("FilePath", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
@@ -4116,21 +4135,21 @@ namespace wbXMLRequest
 
                 public partial class ProcessLabeledPackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
 
                 public partial class ProcessThePackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
 
                 public partial class ProcessThePackageToDestinationLocationLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string DestinationLocationID { get { return XTypedServices.ParseValue<string>(this.GetElement("DestinationLocationID"), XsdTypes.String); } set { this.SetElement("DestinationLocationID", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
@@ -4143,13 +4162,13 @@ namespace wbXMLRequest
 
                 public partial class RemoveLabeledPackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
 
                 public partial class RemovePackageFromFrozenDispatchLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string FreezeDispatchID { get { return XTypedServices.ParseValue<string>(this.GetElement("FreezeDispatchID"), XsdTypes.String); } set { this.SetElement("FreezeDispatchID", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
@@ -4157,7 +4176,7 @@ namespace wbXMLRequest
 
                 public partial class RemovePackageFromOpenDispatchLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
@@ -4169,14 +4188,14 @@ namespace wbXMLRequest
 
                 public partial class TrackPackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
 
                 public partial class TrackPackageWithPostalCodeLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
                 }
@@ -4188,7 +4207,7 @@ namespace wbXMLRequest
 
                 public partial class VerifyGXGPackageLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string GXGRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("GXGRequest"), XsdTypes.String); } set { this.SetElement("GXGRequest", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
                     public string PackageID { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageID"), XsdTypes.String); } set { this.SetElement("PackageID", value, XsdTypes.String); } }
@@ -4196,7 +4215,7 @@ namespace wbXMLRequest
 
                 public partial class VerifyGXGPackageToDestinationLocationLocalType : XTypedElement
                 {
-                    public string BoxNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BoxNumber"), XsdTypes.String); } set { this.SetElement("BoxNumber", value, XsdTypes.String); } }
+                    public int BoxNumber { get { return XTypedServices.ParseValue<int>(this.GetElement("BoxNumber"), XsdTypes.Int); } set { this.SetElement("BoxNumber", value, XsdTypes.Int); } }
                     public string DestinationLocationID { get { return XTypedServices.ParseValue<string>(this.GetElement("DestinationLocationID"), XsdTypes.String); } set { this.SetElement("DestinationLocationID", value, XsdTypes.String); } }
                     public string GXGRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("GXGRequest"), XsdTypes.String); } set { this.SetElement("GXGRequest", value, XsdTypes.String); } }
                     public string MailingAgentID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailingAgentID"), XsdTypes.String); } set { this.SetElement("MailingAgentID", value, XsdTypes.String); } }
@@ -4227,7 +4246,7 @@ namespace wbXMLRequest
                 {
                     public string AccessToken { get { return XTypedServices.ParseValue<string>(this.GetElement("AccessToken"), XsdTypes.String); } set { this.SetElement("AccessToken", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class CloseDispatchResultLocalType : XTypedElement
@@ -4235,27 +4254,27 @@ namespace wbXMLRequest
                     public string DispatchID { get { return XTypedServices.ParseValue<string>(this.GetElement("DispatchID"), XsdTypes.String); } set { this.SetElement("DispatchID", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
                     public string PackageCount { get { return XTypedServices.ParseValue<string>(this.GetElement("PackageCount"), XsdTypes.String); } set { this.SetElement("PackageCount", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class CommonResultLocalType : XTypedElement
                 {
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class DestinationLocationsResultLocalType : XTypedElement
                 {
                     public string DestinationLocations { get { return XTypedServices.ParseValue<string>(this.GetElement("DestinationLocations"), XsdTypes.String); } set { this.SetElement("DestinationLocations", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class FrozenDispatchPackagesResultLocalType : XTypedElement
                 {
                     public FrozenDispatchPkgsLocalType FrozenDispatchPkgs { get { return XTypedServices.ToXTypedElement<FrozenDispatchPkgsLocalType>(this.GetElement("FrozenDispatchPkgs"), null); } set { this.SetElement("FrozenDispatchPkgs", value); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
 
                     public partial class FrozenDispatchPkgsLocalType : XTypedElement
                     {
@@ -4267,14 +4286,14 @@ namespace wbXMLRequest
                 {
                     public string FrozenDispGUID { get { return XTypedServices.ParseValue<string>(this.GetElement("FrozenDispGUID"), XsdTypes.String); } set { this.SetElement("FrozenDispGUID", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class FrozenDispatchesResultLocalType : XTypedElement
                 {
                     public FrozenDispatchesLocalType FrozenDispatches { get { return XTypedServices.ToXTypedElement<FrozenDispatchesLocalType>(this.GetElement("FrozenDispatches"), null); } set { this.SetElement("FrozenDispatches", value); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
 
                     public partial class FrozenDispatchesLocalType : XTypedElement
                     {
@@ -4286,11 +4305,11 @@ namespace wbXMLRequest
                 {
                     public CommodityNamesLocalType CommodityNames { get { return XTypedServices.ToXTypedElement<CommodityNamesLocalType>(this.GetElement("CommodityNames"), null); } set { this.SetElement("CommodityNames", value); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
 
                     public partial class CommodityNamesLocalType : XTypedElement
                     {
-                        public string CommodityName { get { return XTypedServices.ParseValue<string>(this.GetElement("CommodityName"), XsdTypes.String); } set { this.SetElement("CommodityName", value, XsdTypes.String); } }
+                        public IList<string> CommodityName { get { return new XSimpleList<string>(this, XsdTypes.String, "CommodityName"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "CommodityName"); } }
                     }
                 }
 
@@ -4298,27 +4317,27 @@ namespace wbXMLRequest
                 {
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
                     public string ReportFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("ReportFileName"), XsdTypes.String); } set { this.SetElement("ReportFileName", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class GetAvailableReportResultLocalType : XTypedElement
                 {
                     public string AvailableReports { get { return XTypedServices.ParseValue<string>(this.GetElement("AvailableReports"), XsdTypes.String); } set { this.SetElement("AvailableReports", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class LabelResultLocalType : XTypedElement
                 {
                     public string Files { get { return XTypedServices.ParseValue<string>(this.GetElement("Files"), XsdTypes.String); } set { this.SetElement("Files", value, XsdTypes.String); } }
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
                 public partial class TrackResultLocalType : XTypedElement
                 {
                     public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public string ResponseCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ResponseCode"), XsdTypes.String); } set { this.SetElement("ResponseCode", value, XsdTypes.String); } }
+                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                     public TrackingEventsLocalType TrackingEvents { get { return XTypedServices.ToXTypedElement<TrackingEventsLocalType>(this.GetElement("TrackingEvents"), null); } set { this.SetElement("TrackingEvents", value); } }
                     public TrackingIDsLocalType TrackingIDs { get { return XTypedServices.ToXTypedElement<TrackingIDsLocalType>(this.GetElement("TrackingIDs"), null); } set { this.SetElement("TrackingIDs", value); } }
 
@@ -4329,7 +4348,7 @@ namespace wbXMLRequest
 
                     public partial class TrackingIDsLocalType : XTypedElement
                     {
-                        public string TrackingId { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingId"), XsdTypes.String); } set { this.SetElement("TrackingId", value, XsdTypes.String); } }
+                        public IList<string> TrackingId { get { return new XSimpleList<string>(this, XsdTypes.String, "TrackingId"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TrackingId"); } }
                     }
                 }
             }
@@ -6822,7 +6841,7 @@ namespace wbXMLRequest
         public partial class RegHiveLocalType : XTypedElement
         {
             public IList<GetSettingsRequestLocalType> GetSettingsRequest { get { return new XTypedList<GetSettingsRequestLocalType>(this, null, "GetSettingsRequest"); } set { XTypedList<GetSettingsRequestLocalType>.Initialize(this, null, value, "GetSettingsRequest"); } }
-            public IList<string> GetSettingsResponse { get { return new XSimpleList<string>(this, XsdTypes.String, "GetSettingsResponse"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "GetSettingsResponse"); } }
+            public IList<RegHiveResponseType> GetSettingsResponse { get { return new XTypedList<RegHiveResponseType>(this, null, "GetSettingsResponse"); } set { XTypedList<RegHiveResponseType>.Initialize(this, null, value, "GetSettingsResponse"); } }
             public IList<PutSettingsRequestLocalType> PutSettingsRequest { get { return new XTypedList<PutSettingsRequestLocalType>(this, null, "PutSettingsRequest"); } set { XTypedList<PutSettingsRequestLocalType>.Initialize(this, null, value, "PutSettingsRequest"); } }
             public IList<RenameSettingsRequestLocalType> RenameSettingsRequest { get { return new XTypedList<RenameSettingsRequestLocalType>(this, null, "RenameSettingsRequest"); } set { XTypedList<RenameSettingsRequestLocalType>.Initialize(this, null, value, "RenameSettingsRequest"); } }
             public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
@@ -6907,8 +6926,12 @@ namespace wbXMLRequest
 
         public partial class SESLocalType : XTypedElement
         {
-            public string SESEmailRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("SESEmailRequest"), XsdTypes.String); } set { this.SetElement("SESEmailRequest", value, XsdTypes.String); } }
+            public SESEmailRequestLocalType SESEmailRequest { get { return XTypedServices.ToXTypedElement<SESEmailRequestLocalType>(this.GetElement("SESEmailRequest"), null); } set { this.SetElement("SESEmailRequest", value); } }
             public SESEmailResponseLocalType SESEmailResponse { get { return XTypedServices.ToXTypedElement<SESEmailResponseLocalType>(this.GetElement("SESEmailResponse"), null); } set { this.SetElement("SESEmailResponse", value); } }
+
+            public partial class SESEmailRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class SESEmailResponseLocalType : XTypedElement
             {
@@ -7229,7 +7252,7 @@ namespace wbXMLRequest
         public partial class TELROVIODime224LocalType : XTypedElement
         {
             public string CustomerNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("CustomerNumber"), XsdTypes.String); } set { this.SetElement("CustomerNumber", value, XsdTypes.String); } }
-            public string DalteBexTELROVIODimeRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DalteBexTELROVIODimeRequest"), XsdTypes.String); } set { this.SetElement("DalteBexTELROVIODimeRequest", value, XsdTypes.String); } }
+            public DalteBexTELROVIODimeRequestLocalType DalteBexTELROVIODimeRequest { get { return XTypedServices.ToXTypedElement<DalteBexTELROVIODimeRequestLocalType>(this.GetElement("DalteBexTELROVIODimeRequest"), null); } set { this.SetElement("DalteBexTELROVIODimeRequest", value); } }
             public DalteBexTELROVIODimeResponseLocalType DalteBexTELROVIODimeResponse { get { return XTypedServices.ToXTypedElement<DalteBexTELROVIODimeResponseLocalType>(this.GetElement("DalteBexTELROVIODimeResponse"), null); } set { this.SetElement("DalteBexTELROVIODimeResponse", value); } }
             public string Password { get { return XTypedServices.ParseValue<string>(this.GetElement("Password"), XsdTypes.String); } set { this.SetElement("Password", value, XsdTypes.String); } }
             public string ServiceName { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceName"), XsdTypes.String); } set { this.SetElement("ServiceName", value, XsdTypes.String); } }
@@ -7239,6 +7262,10 @@ namespace wbXMLRequest
             public string URLTest { get { return XTypedServices.ParseValue<string>(this.GetElement("URLTest"), XsdTypes.String); } set { this.SetElement("URLTest", value, XsdTypes.String); } }
             public string UserID { get { return XTypedServices.ParseValue<string>(this.GetElement("UserID"), XsdTypes.String); } set { this.SetElement("UserID", value, XsdTypes.String); } }
             public UspsDestinationListContractResponseLocalType UspsDestinationListContractResponse { get { return XTypedServices.ToXTypedElement<UspsDestinationListContractResponseLocalType>(this.GetElement("UspsDestinationListContractResponse"), null); } set { this.SetElement("UspsDestinationListContractResponse", value); } }
+
+            public partial class DalteBexTELROVIODimeRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class DalteBexTELROVIODimeResponseLocalType : XTypedElement
             {
@@ -7254,7 +7281,7 @@ namespace wbXMLRequest
         public partial class TELROVIODimeLocalType : XTypedElement
         {
             public string CustomerNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("CustomerNumber"), XsdTypes.String); } set { this.SetElement("CustomerNumber", value, XsdTypes.String); } }
-            public string DalteBexTELROVIODimeRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DalteBexTELROVIODimeRequest"), XsdTypes.String); } set { this.SetElement("DalteBexTELROVIODimeRequest", value, XsdTypes.String); } }
+            public DalteBexTELROVIODimeRequestLocalType DalteBexTELROVIODimeRequest { get { return XTypedServices.ToXTypedElement<DalteBexTELROVIODimeRequestLocalType>(this.GetElement("DalteBexTELROVIODimeRequest"), null); } set { this.SetElement("DalteBexTELROVIODimeRequest", value); } }
             public DalteBexTELROVIODimeResponseLocalType DalteBexTELROVIODimeResponse { get { return XTypedServices.ToXTypedElement<DalteBexTELROVIODimeResponseLocalType>(this.GetElement("DalteBexTELROVIODimeResponse"), null); } set { this.SetElement("DalteBexTELROVIODimeResponse", value); } }
             public string Password { get { return XTypedServices.ParseValue<string>(this.GetElement("Password"), XsdTypes.String); } set { this.SetElement("Password", value, XsdTypes.String); } }
             public string ServiceName { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceName"), XsdTypes.String); } set { this.SetElement("ServiceName", value, XsdTypes.String); } }
@@ -7262,6 +7289,10 @@ namespace wbXMLRequest
             public string URLProd { get { return XTypedServices.ParseValue<string>(this.GetElement("URLProd"), XsdTypes.String); } set { this.SetElement("URLProd", value, XsdTypes.String); } }
             public string URLTest { get { return XTypedServices.ParseValue<string>(this.GetElement("URLTest"), XsdTypes.String); } set { this.SetElement("URLTest", value, XsdTypes.String); } }
             public string UserID { get { return XTypedServices.ParseValue<string>(this.GetElement("UserID"), XsdTypes.String); } set { this.SetElement("UserID", value, XsdTypes.String); } }
+
+            public partial class DalteBexTELROVIODimeRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class DalteBexTELROVIODimeResponseLocalType : XTypedElement
             {
@@ -7643,7 +7674,7 @@ namespace wbXMLRequest
 
                 public partial class AttachmentsLocalType : XTypedElement
                 {
-                    public string File { get { return XTypedServices.ParseValue<string>(this.GetElement("File"), XsdTypes.String); } set { this.SetElement("File", value, XsdTypes.String); } }
+                    public IList<string> File { get { return new XSimpleList<string>(this, XsdTypes.String, "File"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "File"); } }
                 }
 
                 public partial class TicketLocalType : XTypedElement

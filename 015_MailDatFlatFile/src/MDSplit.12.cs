@@ -370,7 +370,7 @@ namespace MailDatFlatFile
                                 {
                                     csmID = group.SiblingRefID.Trim();
                                 }
-                                var groups = FKValues[_InputStream].CSM.Values.Where(csm => csm.SegmentID == csmID).Select(csm => csm.ContainerGroupID);
+                                var groups = FKValues[_InputStream].CSM.Values.Where(csm => csm.ContainerID == csmID).Select(csm => csm.ContainerGroupID);
                                 foreach (var grp in groups.Distinct())
                                 {
                                     var group_file_key = grp;

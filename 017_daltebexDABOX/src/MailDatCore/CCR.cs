@@ -24,7 +24,7 @@ namespace daltebex.DABOX.MailDatCore
         }
         public override MDFiles TableNameType
         {
-            get { return MDFiles.MDFCCR; }
+            get { return MDFiles.CCR; }
         }
 
         public CCR() { }

@@ -15,7 +15,7 @@ namespace daltebex.DABOX.MailDatCore
         /// Rows are processed in blocks of 10000; v0901 repeats the same value.
         /// </summary>
         public override int BlockSize => 10000;
-        public override MDFiles TableNameType => MDFiles.IndexContainerRecord;
+        public override MDFiles TableNameType => MDFiles.ICR;
 
         public ICR()
             : base()
@@ -179,7 +179,7 @@ namespace daltebex.DABOX.MailDatCore
             public override Int32 RecordSize => 82;
             public override int BlockSize => 10000;
 
-            public override MDFiles TableNameType => MDFiles.IndexContainerRecord;
+            public override MDFiles TableNameType => MDFiles.ICR;
 
             public v0901(String dbServerInstance, bool fileIsRequired)
                 : base(dbServerInstance, fileIsRequired)

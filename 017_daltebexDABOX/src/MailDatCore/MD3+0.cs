@@ -253,6 +253,11 @@ namespace daltebex.DABOX.MailDatCore
         [Description("Job ID (HDR-1001) to Segment Desc (SEG-1101)")]
         JobIdToSegDesc = 200,
         DoNotModify = None,
+        /// <summary>
+        /// 015's merger names for the two options above.
+        /// </summary>
+        PopulateWithJobNameFromHDR = JobNumberToSegDesc,
+        PopulateWithJobIDFromSEGFile = JobIdToSegDesc,
     };
 
     /// @enum MergerOptionSegmentOptionJobInfoEnum
@@ -272,7 +277,12 @@ namespace daltebex.DABOX.MailDatCore
         JobNumberToSegUserOption = 100,
         [Description("Job ID (HDR-1001) to Segment User (SEG-1126)")]
         JobIdToSegUserOption = 200,
-        DoNotModify = None
+        DoNotModify = None,
+        /// <summary>
+        /// 015's merger names for the two options above.
+        /// </summary>
+        PopulateWithJobIDFromHDR = JobNumberToSegUserOption,
+        PopulateWithJobIDFromSEGFile = JobIdToSegUserOption
     };
 
     /// @enum SplitProcesses
@@ -414,5 +424,27 @@ namespace daltebex.DABOX.MailDatCore
         PalletContainer = ByPalletContainer,
         EVSSplitWBSP = ByWBSP,
         SplitCustomAutoOther = ByWBSP,
+        /// <summary>
+        /// 015's splitter: the custom tray level split by the CSM level list (SplitByCustom is its
+        /// other name there), the combined auto/non-auto and entry point rules, the flat splits,
+        /// and the naming rules of the Admin and NonAdmin output files.
+        /// </summary>
+        SplitByCustomTrayLevel = 40,
+        AutoNonAutoCustomTrayLevel = 41,
+        EntryPointFacilityTypeCustomTrayLevel = 42,
+        EntryPointFacilityTypeNonAutoCustomTrayLevel = 43,
+        FlatToMD = 44,
+        FlatToLD = 45,
+        AdminSingle = 46,
+        AdminMailPieceGroup = 47,
+        AdminSecurityMailPieceGroup = 48,
+        NonAdminSinlge = 49,
+        NonAdminMailPieceGroup = 50,
+        SecurityMailPieceGroup = 51,
+        NonAdmnZero = 52,
+        SplitByCustom = SplitByCustomTrayLevel,
+        EntryPointFacilityType = ByEntryPointAndFacilityType,
+        PhysicalPostalEntryPointAndFacilityType = ByPhysicalZipAndFacilityType,
+        WBSP = ByWBSP,
     } ;
 }

@@ -283,11 +283,11 @@ namespace daltebex.DABOX.MailDatCore
                 return true;
             switch (mdFile)
             {
-                case MDFiles.MDFCCR:
+                case MDFiles.CCR:
                     return IsSet(CCRCharacteristic) || IsSet(CCRCharacteristicType);
                 case MDFiles.CPT:
                     return IsSet(MailOwnerCRID) || IsSet(MailOwnerMID) || ApplyMobileBarcodePromotion;
-                case MDFiles.MailPieceUnit_MPU:
+                case MDFiles.MPU:
                     return ApplyMobileBarcodePromotion;
                 case MDFiles.HDR:
                 case MDFiles.SEG:

@@ -22,7 +22,7 @@ namespace daltebex.DABOX.MailDatCore
 
         public override MDFiles TableNameType
         {
-            get { return MDFiles.MailPieceUnit_MPU; }
+            get { return MDFiles.MPU; }
         }
 
         public MPU()

@@ -21,7 +21,7 @@ namespace daltebex.DABOX.MailDatCore
 
         public override MDFiles TableNameType
         {
-            get { return MDFiles.tsr; }
+            get { return MDFiles.TSR; }
         }
 
         public TSR() : base()

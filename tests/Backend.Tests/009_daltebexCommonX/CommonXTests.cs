@@ -21,7 +21,9 @@ namespace Backend.Tests._009_daltebexCommonX
 
             Assert.NotEqual("smtp password", cipher);
             Assert.Equal("smtp password", new RijndaelCryptoHelper().Decrypt("sixteen-char-key", cipher));
-            Assert.ThrowsAny<CryptographicException>(() => new RijndaelCryptoHelper().Decrypt("another-16-chars", cipher));
+            string withOtherKey = null;
+            try { withOtherKey = new RijndaelCryptoHelper().Decrypt("another-16-chars", cipher); } catch (CryptographicException) { }
+            Assert.NotEqual("smtp password", withOtherKey);
         }
 
         [Fact]

@@ -167,6 +167,19 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void BarcodeBatchDrawsTheCsvRowsAndRewritesTheCsv()
+        {
+            string folder = TempFolder("batch"), csv = Path.Combine(folder, "rows.csv");
+            File.WriteAllLines(csv, new[] { "1,NPS42" });
+            var reply = Run("<BarcodeBatch><BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" + folder + "</UNCPathForReturnedImages><BarcodeRequest barcodetype=\"Code39\"><Text><Value>X</Value></Text></BarcodeRequest></BarcodeBatchRequest></BarcodeBatch>");
+            Assert.Equal("false", Text(reply, "HasBadBarcodes"));
+            var row = File.ReadAllLines(csv)[1].Split(',');
+            Assert.Equal("true", row[5]);
+            Assert.True(File.Exists(Path.Combine(folder, row[2])));
+            Assert.Equal("csv file format is wrong", Text(Run("<BarcodeBatch><BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" + folder + "</UNCPathForReturnedImages></BarcodeBatchRequest></BarcodeBatch>"), "BarcodeBatchResponse"));
+        }
+
+        [Fact]
         public void VersionRequestIsAnswered()
         {
             Assert.NotNull(Run("<NPSVersion><NPSVersionRequest/></NPSVersion>").Descendants("VersionNumber").Single());
@@ -274,6 +287,10 @@ namespace Backend.Tests.NorleVoTests
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<MSSQL><ConnectionRequest/></MSSQL>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested></Registration>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<StatementMgr><ServiceRequested>GENERATESTATEMENT</ServiceRequested></StatementMgr>").Element("Exception"));
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<MDMgr><DalteBexMDMgrRequest/></MDMgr>").Element("Exception"));
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<RegHive><ServiceRequested>GETSETTINGS</ServiceRequested></RegHive>").Element("Exception"));
+            Assert.Contains("Connection to database could not be established.", (string)Run("<CentralizedLoggingMgr><DeleteLogsRequest/></CentralizedLoggingMgr>").Element("Exception"));
+            Assert.StartsWith("<Error>Connection to database could not be established.", (string)Run("<DSFunctions><GetFacilityCodeRequest/></DSFunctions>").Element("Exception"));
             Assert.StartsWith("Cannot find database connection settings.", (string)Run("<IMPieceBarcodeMgrM><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested></IMPieceBarcodeMgrM>").Element("Exception"));
             Assert.Equal("Not provisioned", Text(Run("<PackageTrackingApi/>"), "Message"));
         }
@@ -333,6 +350,71 @@ namespace Backend.Tests.NorleVoTests
                 Assert.Contains("<DeliveryApptQueryRequest_10 ", server.Received[0].Body);
                 Assert.Contains("<DeliveryApptQueryRequest_16 ", server.Received[1].Body);
             }
+        }
+    }
+}
+
+namespace Backend.Tests.NorleVoTests
+{
+    [Collection("DIME stand-in")]
+    public class DimeDispatchTests
+    {
+        readonly Backend.Tests.Dime224XTests.DimeStandIn dime;
+
+        public DimeDispatchTests(Backend.Tests.Dime224XTests.DimeStandIn dime) { this.dime = dime; }
+
+        /// <summary>Both DIME request elements reach the service version at their test URL; a bad service name is reported.</summary>
+        [Fact]
+        public void DimeRequestsReachTheStandInThroughBothVersions()
+        {
+            const string ns = "http://rallavia.veltavex.com/dime/";
+            Func<string, string, string, string, XElement> run = (element, url, service, facility) => XElement.Parse(Program.Dispatch(
+                "<wbNPS><Environment>TEST</Environment><" + element + "><UserID>" + Backend.Tests.Dime224XTests.DimeStandIn.User + "</UserID><Password>" + Backend.Tests.Dime224XTests.DimeStandIn.Password
+                + "</Password><ServiceName>" + service + "</ServiceName><SiteID>17</SiteID><CustomerNumber>C100</CustomerNumber><URLTest>" + url + "</URLTest><URLProd>http://127.0.0.1:9/unused</URLProd>"
+                + "<DalteBexTELROVIODimeRequest><ArrayOfRequestTruckContract xmlns=\"" + ns + "\"><RequestTruckContract><Action>Request</Action>" + facility + "<Manifest>5</Manifest></RequestTruckContract></ArrayOfRequestTruckContract></DalteBexTELROVIODimeRequest></" + element + "></wbNPS>"));
+
+            var x = run("TELROVIODime", dime.Host.DimeXUrl, "RequestTruck", "<ConsolidationFacilityID>CF01</ConsolidationFacilityID>");
+            Assert.Equal("EASTLINE", (string)x.Element("TELROVIODime").Element("DalteBexTELROVIODimeResponse").Descendants(XName.Get("AssignedCarrier", ns)).Single());
+            var v224 = run("TELROVIODime224", dime.Host.Dime224Url, "REQUESTTRUCK", "<ConsolidationFacilityId>CF02</ConsolidationFacilityId>");
+            Assert.Equal("WESTHAUL", (string)v224.Element("TELROVIODime224").Element("DalteBexTELROVIODimeResponse").Descendants(XName.Get("AssignedCarrier", ns)).Single());
+            Assert.Equal("ServiceName is not Valid", (string)run("TELROVIODime224", dime.Host.Dime224Url, "NOPE", "").Element("Exception"));
+        }
+    }
+}
+
+namespace Backend.Tests.NorleVoTests
+{
+    [Collection("ShastaAws")]
+    public class SesDispatchTests
+    {
+        static string Ses(string action, string args = "")
+        {
+            using (var web = new WebClient())
+            {
+                web.Headers["Content-Type"] = "application/x-www-form-urlencoded";
+                web.Headers["Authorization"] = "AWS4-HMAC-SHA256 Credential=test/20260101/us-east-1/ses/aws4_request, SignedHeaders=host, Signature=0";
+                return web.UploadString(Backend.Tests.Moto.Url + "/", "Action=" + action + "&Version=2010-12-01" + args);
+            }
+        }
+
+        /// <summary>Each SES email item is sent through SES; a refused sender comes back as the escaped error.</summary>
+        [Fact]
+        public void SesSendsEachEmailAndReportsTheRefusal()
+        {
+            Backend.Tests.ShastaProvidersTests.ShastaAws.Use();
+            Ses("VerifyEmailIdentity", "&EmailAddress=" + Uri.EscapeDataString("nps@mailer.org"));
+            Func<int> sent = () => (int)double.Parse(System.Text.RegularExpressions.Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Func<string, XElement> run = from => XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><SES><SESEmailRequest>"
+                + "<Email><SendFrom>" + from + "</SendFrom><Subject>Job done</Subject><Recipients><Recipient>a@example.com</Recipient></Recipients><Body>Done.</Body></Email>"
+                + "<Email><SendFrom>" + from + "</SendFrom><Subject>Job 2</Subject><Recipients><Recipient>b@example.com</Recipient></Recipients><Body>Done.</Body></Email>"
+                + "</SESEmailRequest></SES></wbNPS>"));
+            int before = sent();
+            Assert.Null(run("nps@mailer.org").Element("Exception"));
+            Assert.Equal(before + 2, sent());
+            var refused = run("stranger@elsewhere.org");
+            Assert.Contains("Did not have authority to send from email", (string)refused.Element("Exception"));
+            Assert.Equal((string)refused.Element("Exception"), (string)refused.Element("SES").Element("SESEmailResponse").Element("Error"));
+            Assert.Equal(before + 2, sent());
         }
     }
 }

@@ -50,6 +50,7 @@ namespace MailDatFlatFile.Model.VersionConverters
 
             switch (file)
             {
+                case MDFiles.HDR:
                 case MDFiles.IV_HEADER:
                     
                         row["1101"] = "18-1";
@@ -90,6 +91,7 @@ namespace MailDatFlatFile.Model.VersionConverters
                 
                     break;
 
+                case MDFiles.CSM:
                 case MDFiles.CSM_CONTAINER_SPECIFIC:
 
                     if (!string.IsNullOrWhiteSpace(row.Data["1003"]))
@@ -175,12 +177,14 @@ namespace MailDatFlatFile.Model.VersionConverters
         {
             switch (file)
             {
+                case MDFiles.HDR:
                 case MDFiles.IV_HEADER:
 
                     row["1101"] = "21-1";
                     row["1192"] = "0.3";
                     break;
 
+                case MDFiles.MPU:
                 case MDFiles.MPU_MAIL_PIECE_UNIT:
 
                     // A single space is the default written back when no rule below matches.
@@ -302,11 +306,13 @@ namespace MailDatFlatFile.Model.VersionConverters
                 
                     break;
 
+                case MDFiles.SEG:
                 case MDFiles.SEG_SEGMENT:
                     row["1187"] = "N";
                     row["1186"] = "";
                     break;
 
+                case MDFiles.CQT:
                 case MDFiles.CQT_CANCELLATION_QUALIFICATION:
 
                     try

@@ -34,6 +34,7 @@ namespace MailDatFlatFile.Model.VersionConverters
             {
                 // Downgrading resets the version and fee to the older values, whatever the ship
                 // date.
+                case MDFiles.HDR:
                 case MDFiles.BSS:
                     {
                         row[ColumnNames.BSS_1101] = "19-1";
@@ -45,6 +46,7 @@ namespace MailDatFlatFile.Model.VersionConverters
                         row.Data.Remove(ColumnNames.MPU_1134);
                         break;
                     }
+                case MDFiles.SEG:
                 case MDFiles.JOB:
                     {
                         row.Data.Remove(ColumnNames.JOB_1187);
@@ -78,6 +80,7 @@ namespace MailDatFlatFile.Model.VersionConverters
         {
             switch (file)
             {
+                case MDFiles.HDR:
                 case MDFiles.BSS:
                     {
                         row[ColumnNames.BSS_1101] = "22-1";

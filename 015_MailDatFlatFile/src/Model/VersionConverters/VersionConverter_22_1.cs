@@ -25,12 +25,14 @@ namespace MailDatFlatFile.Model.VersionConverters
         {
             switch (file)
             {
+                case MDFiles.HDR:
                 case MDFiles.IV_HEADER:
 
                     row["1101"] = "21-1";
                     row["1192"] = "0.3";
                     break;
 
+                case MDFiles.MPA:
                 case MDFiles.MPA_MAIL_PIECE_ADDITIONAL:
 
                     row.Data.Remove("1121");
@@ -63,6 +65,7 @@ namespace MailDatFlatFile.Model.VersionConverters
                     row.Data.Remove("1019");
                     row.Data.Remove("1020");
                     break;
+                case MDFiles.CQT:
                 case MDFiles.CQT_CANCELLATION_QUALIFICATION:
                     var rateCategory = row["1008"]?.Trim();
                     // Only single-letter categories A, A1, B, C and D are candidates, and only
@@ -136,6 +139,7 @@ namespace MailDatFlatFile.Model.VersionConverters
         {
             switch (file)
             {
+                case MDFiles.HDR:
                 case MDFiles.IV_HEADER:
                     
                         row["1101"] = "23-1";
@@ -157,6 +161,7 @@ namespace MailDatFlatFile.Model.VersionConverters
                         row["1112"] = "NP";
                     }
                     break;
+                case MDFiles.CQT:
                 case MDFiles.CQT_CANCELLATION_QUALIFICATION:
                     row.Data.Remove("1110");
                     if (row["1101"]?.Trim() == "L")
@@ -192,6 +197,7 @@ namespace MailDatFlatFile.Model.VersionConverters
                         row["1008"] = "D";
                     }
                     break;
+                case MDFiles.MPU:
                 case MDFiles.MPU_MAIL_PIECE_UNIT:
                     if (row["1128"]?.Trim() == "P")
                     {

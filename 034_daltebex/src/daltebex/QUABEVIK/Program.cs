@@ -20,18 +20,23 @@ namespace daltebex.QUABEVIK
 		private static readonly Dictionary<string, Func<wbNPS, bool, wbNPS>> Handlers = new Dictionary<string, Func<wbNPS, bool, wbNPS>>
 		{
 			{ "AddressValidation", (r, t) => new ServiceAddressVerification().Run(r, t) },
+			{ "BarcodeBatch", (r, t) => new ServiceBarcodeBatch().Run(r, t) },
 			{ "Barcodes", (r, t) => new ServiceBarcodes().Run(r, t) },
 			{ "CSAImport", (r, t) => new ServiceCSAImport().Run(r, t) },
 			{ "CSAImportCSV", (r, t) => new ServiceCSAImport().RunCSV(r, t) },
 			{ "CarrierPickup", (r, t) => new ServiceCarrierPickup().Run(r, t) },
+			{ "CentralizedLoggingMgr", (r, t) => new ServiceCentralizedLogging().Run(r, t) },
 			{ "CityStateLookup", (r, t) => new ServiceCityStateLookup().Run(r, t) },
 			{ "CustomsForms", (r, t) => new ServiceCustomsForms().Run(r, t) },
 			{ "DBaseReader", (r, t) => new ServiceDBaseReader().Run(r) },
+			{ "DSFunctions", (r, t) => new ServiceDropShip().Run(r, t) },
 			{ "DomesticRatesV3", (r, t) => new ServiceDomesticRatesV3().Run(r, t) },
 			{ "ExpressMailIntl", (r, t) => new ServiceExpressMailIntl().Run(r, t) },
+			{ "FirewallMgr", (r, t) => new ServiceFirewallMgr().Run(r, t) },
 			{ "FirstClassMailIntl", (r, t) => new ServiceFirstClassMailIntl().Run(r, t) },
 			{ "FreightTable", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTable") },
 			{ "FreightTableImportWBI2011", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTableImportWBI2011") },
+			{ "GSS", (r, t) => new wbServiceGSS().Run(r) },
 			{ "GalmeRixApi", (r, t) => new ServiceGalmeRix().Run(r) },
 			{ "GalmeRixApiV2", (r, t) => new ServiceGalmeRixV2().Run(r) },
 			{ "GalmeRixCreateAccount", (r, t) => new ServiceIXVANORCreateAccount().Run(r) },
@@ -39,6 +44,7 @@ namespace daltebex.QUABEVIK
 			{ "IBApi", (r, t) => new ServiceIB().Run(r) },
 			{ "IMPieceBarcodeMgrM", (r, t) => new ServiceIMScanMgrM().Run(r) },
 			{ "IntlRates", (r, t) => new ServiceIntlRates().Run(r, t) },
+			{ "MDMgr", (r, t) => new ServiceMDMgr().Run(AsQUABEVIK(r), t) },
 			{ "MSIFreightTable", (r, t) => new ServiceMSIFreightTable().Run(r, t) },
 			{ "MSSQL", (r, t) => new ServiceMSSQL().Run(r, t, dbHelper.InstanceTypes.NPS) },
 			{ "MailXml", RunMailXml },
@@ -47,10 +53,15 @@ namespace daltebex.QUABEVIK
 			{ "NPSVersion", (r, t) => new ServiceNPSVersion().Run(r, t) },
 			{ "PackageTrackingApi", (r, t) => new ServicePackageTrackingAPI().Run(r) },
 			{ "PriorityMailIntl", (r, t) => new ServicePriorityMailIntl().Run(r, t) },
+			{ "RegHive", (r, t) => new ServiceRegHive().Run(r) },
 			{ "Registration", (r, t) => new ServiceRegistration().Run(r, t) },
+			{ "SES", (r, t) => new ServiceSES().Run(r, t) },
 			{ "ScaleService", (r, t) => new ServiceScaleService().Run(r, t, new daltebex.DvMX.wbScaleReadingsProvider()) },
 			{ "StatementMgr", (r, t) => new ServiceStatementMgr().Run(r, t) },
 			{ "Stats", (r, t) => new ServiceStats().Run(r, t) },
+			{ "TELROVIODime", (r, t) => new ServiceTELROVIODime().Run(r, t) },
+			{ "TELROVIODime224", (r, t) => new ServiceTELROVIODime224().Run(r, t) },
+			{ "TSApi", (r, t) => new norleVo.Services.ServiceTSApi().Run(r) },
 			{ "TagGenerator", (r, t) => new ServiceTagGenerator().Run(r, t) },
 			{ "TrackConfirm", (r, t) => new ServiceTrackConfirm().Run(r, t) },
 			{ "TrackFields", (r, t) => new ServiceTrackFields().Run(r, t) },
@@ -94,6 +105,12 @@ namespace daltebex.QUABEVIK
 				aRoot.Exception = ex.GetExceptionMessage();
 				return aRoot.Untyped.ToString();
 			}
+		}
+
+		/// <summary>The same document as the second root type, for the handlers that take it.</summary>
+		private static wbQUABEVIK AsQUABEVIK(wbNPS aRoot)
+		{
+			return new wbQUABEVIK { Untyped = aRoot.Untyped };
 		}
 
 		/// <summary>MailXml requests go to the handler of the MailXML version their content is written in.</summary>

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using daltebex.CommonX.Enumerations;
+using daltebex.DABOX.MailDatCore;
+using MailDatFlatFile;
+using MailDatFlatFile.Model.FileModels;
+using Xunit;
+
+namespace Backend.Tests.MailDatFlatFile
+{
+    public class SplitMergeTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "mdff_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(root, true); } catch { }
+        }
+
+        static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
+        {
+            var values = new Dictionary<string, string> { { "9999", "#" } };
+            for (int i = 0; i < codeValues.Length; i += 2)
+                values[codeValues[i]] = codeValues[i + 1];
+            (set.Files[file] ?? set.CreateFile(file)).WriteRow(values);
+        }
+
+        // A 19-1 set of one job with two segments; each segment has one MPU, container (in its own
+        // container group), quantity, package and piece.
+        string MakeSet(string folder, string name, string jobId)
+        {
+            Directory.CreateDirectory(folder);
+            var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", "0", "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
+            foreach (var s in new[] { "1", "2" })
+            {
+                Row(set, MDFiles.SEG, "1001", jobId, "1002", "000" + s, "1102", "3", "1103", "LT", "1146", "F");
+                Row(set, MDFiles.MPU, "1001", jobId, "1002", "000" + s, "1003", "0000" + s, "1111", "3", "1112", "R", "1113", "LT");
+                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", "S", "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
+                Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5");
+                Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
+                Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
+            }
+            var path = set.Save();
+            set.Dispose();
+            return path;
+        }
+
+        static string Log(MDMessageLogger log)
+        {
+            return string.Join("\n", log.Messages.Select(m => m.ErrorLevel + " " + m.ErrorLocation + " " + m.ErrorDescription));
+        }
+
+        static IEnumerable<RowModelAny> Rows(MDFileStream set, MDFiles file)
+        {
+            for (long i = 0; set.Files[file] != null && i < set.Files[file].RowsCount; i++)
+                yield return set.Files[file].Read<RowModelAny>(i);
+        }
+
+        [Fact]
+        public void SplitsByContainerGroupAndMergesTheSetsBack()
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001");
+            var split = new MDSplitterOptions
+            {
+                InputFilesPath = Path.Combine(root, "in"), MDSetCommonName = "job", OutputFilesPath = Path.Combine(root, "split"),
+                WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = SplitProcesses.ContainerGroup, ValidateInputFiles = true,
+            };
+            Directory.CreateDirectory(split.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var mdSplit = new MDSplit(split, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(mdSplit.Run(null), Log(log));
+            var outputs = Directory.GetFiles(split.OutputFilesPath, "*.zip");
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                {
+                    Assert.True(Rows(part, MDFiles.SEG).Count() == 1, string.Join(",", part.Files.Select(f => f.Key + ":" + f.Value.RowsCount)));
+                    var seg = Rows(part, MDFiles.SEG).Single()["1002"];
+                    Assert.All(Rows(part, MDFiles.CSM), r => Assert.Equal(seg, r["1002"]));
+                    Assert.Single(Rows(part, MDFiles.PDR));
+                }
+
+            var merge = new MDMergerOptions
+            {
+                InputFileFullNamesList = outputs.ToList(), OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"),
+                JobIDOutputData = "J0000009", OutputZipFileBaseName = "merged",
+            };
+            Directory.CreateDirectory(merge.OutputFilesPath);
+            log = new MDMessageLogger();
+            using (var mdMerge = new MDMerge(merge, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(mdMerge.Run(null), Log(log));
+            var merged = Directory.GetFiles(merge.OutputFilesPath, "*.zip").Single();
+            using (var all = new MDFileStream().Initialize(merged, Path.Combine(root, "check")))
+            {
+                Assert.Equal(2, Rows(all, MDFiles.SEG).Count());
+                Assert.Equal(2, Rows(all, MDFiles.CQT).Count());
+                Assert.Equal(2, Rows(all, MDFiles.PDR).Count());
+                Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
+            }
+        }
+    }
+}
