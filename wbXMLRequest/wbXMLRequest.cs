@@ -6952,7 +6952,7 @@ namespace wbXMLRequest
         {
             public string ImageFullNamePath { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFullNamePath"), XsdTypes.String); } set { this.SetElement("ImageFullNamePath", value, XsdTypes.String); } }
             public string LogFullNamePath { get { return XTypedServices.ParseValue<string>(this.GetElement("LogFullNamePath"), XsdTypes.String); } set { this.SetElement("LogFullNamePath", value, XsdTypes.String); } }
-            public string LoggedInAs { get { return XTypedServices.ParseValue<string>(this.GetElement("LoggedInAs"), XsdTypes.String); } set { this.SetElement("LoggedInAs", value, XsdTypes.String); } }
+            public StampCredentialsType LoggedInAs { get { return XTypedServices.ToXTypedElement<StampCredentialsType>(this.GetElement("LoggedInAs"), null); } set { this.SetElement("LoggedInAs", value); } }
             public string MethodRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("MethodRequested"), XsdTypes.String); } set { this.SetElement("MethodRequested", value, XsdTypes.String); } }
             public ParamLocalType Param { get { return XTypedServices.ToXTypedElement<ParamLocalType>(this.GetElement("Param"), null); } set { this.SetElement("Param", value); } }
             public StampDotComResponseLocalType StampDotComResponse { get { return XTypedServices.ToXTypedElement<StampDotComResponseLocalType>(this.GetElement("StampDotComResponse"), null); } set { this.SetElement("StampDotComResponse", value); } }
@@ -7356,15 +7356,15 @@ namespace wbXMLRequest
 
             public partial class TMSAddJobResponseLocalType : XTypedElement
             {
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string DateTimeProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("DateTimeProcessStatus"), XsdTypes.String); } set { this.SetElement("DateTimeProcessStatus", value, XsdTypes.String); } }
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public bool IsCoPal { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsCoPal"), XsdTypes.Boolean); } set { this.SetElement("IsCoPal", value, XsdTypes.Boolean); } }
-                public string P1ReleaseLogSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("P1ReleaseLogSysID"), XsdTypes.String); } set { this.SetElement("P1ReleaseLogSysID", value, XsdTypes.String); } }
-                public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
-                public string TMSHID { get { return XTypedServices.ParseValue<string>(this.GetElement("TMSHID"), XsdTypes.String); } set { this.SetElement("TMSHID", value, XsdTypes.String); } }
-                public string TMSJOBID { get { return XTypedServices.ParseValue<string>(this.GetElement("TMSJOBID"), XsdTypes.String); } set { this.SetElement("TMSJOBID", value, XsdTypes.String); } }
+                public int P1ReleaseLogSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("P1ReleaseLogSysID"), XsdTypes.Int); } set { this.SetElement("P1ReleaseLogSysID", value, XsdTypes.Int); } }
+                public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
+                public int TMSHID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSHID"), XsdTypes.Int); } set { this.SetElement("TMSHID", value, XsdTypes.Int); } }
+                public int TMSJOBID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSJOBID"), XsdTypes.Int); } set { this.SetElement("TMSJOBID", value, XsdTypes.Int); } }
             }
 
             public partial class TMSClaSysIDTMSContJobRequestLocalType : XTypedElement
@@ -7390,14 +7390,14 @@ namespace wbXMLRequest
 
             public partial class TMSClaSysIDTMSHResponseLocalType : XTypedElement
             {
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
                 public IList<string> DateTimeProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "DateTimeProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateTimeProcessStatus"); } }
                 public IList<string> ImportNameFile { get { return new XSimpleList<string>(this, XsdTypes.String, "ImportNameFile"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ImportNameFile"); } }
-                public IList<string> MLSSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "MLSSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MLSSysID"); } }
-                public IList<string> ProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "ProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ProcessStatus"); } }
-                public IList<string> TMSHID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSHID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSHID"); } }
-                public IList<string> TMSSourceID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSSourceID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSSourceID"); } }
+                public IList<int> MLSSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "MLSSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "MLSSysID"); } }
+                public IList<int> ProcessStatus { get { return new XSimpleList<int>(this, XsdTypes.Int, "ProcessStatus"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ProcessStatus"); } }
+                public IList<int> TMSHID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSHID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSHID"); } }
+                public IList<int> TMSSourceID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSSourceID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSSourceID"); } }
             }
 
             public partial class TMSClaSysIDTMSJobRequestLocalType : XTypedElement
@@ -7452,7 +7452,7 @@ namespace wbXMLRequest
             public partial class TMSHDeleteResponseLocalType : XTypedElement
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public int TMSHID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSHID"), XsdTypes.Int); } set { this.SetElement("TMSHID", value, XsdTypes.Int); } }
             }
 
@@ -7473,7 +7473,7 @@ namespace wbXMLRequest
             public partial class TMSJobDeleteResponseLocalType : XTypedElement
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public int TMSJOBID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSJOBID"), XsdTypes.Int); } set { this.SetElement("TMSJOBID", value, XsdTypes.Int); } }
             }
 
@@ -7515,13 +7515,13 @@ namespace wbXMLRequest
 
             public partial class TMSScanFileJobResponseLocalType : XTypedElement
             {
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
                 public IList<string> DateTimeProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "DateTimeProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateTimeProcessStatus"); } }
-                public IList<string> IsCoPal { get { return new XSimpleList<string>(this, XsdTypes.String, "IsCoPal"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "IsCoPal"); } }
-                public IList<string> P1ReleaseLogSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "P1ReleaseLogSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "P1ReleaseLogSysID"); } }
-                public IList<string> ProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "ProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ProcessStatus"); } }
-                public IList<string> TMSHID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSHID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSHID"); } }
-                public IList<string> TMSJOBID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSJOBID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSJOBID"); } }
+                public IList<bool> IsCoPal { get { return new XSimpleList<bool>(this, XsdTypes.Boolean, "IsCoPal"); } set { XSimpleList<bool>.Initialize(this, XsdTypes.Boolean, value, "IsCoPal"); } }
+                public IList<int> P1ReleaseLogSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "P1ReleaseLogSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "P1ReleaseLogSysID"); } }
+                public IList<int> ProcessStatus { get { return new XSimpleList<int>(this, XsdTypes.Int, "ProcessStatus"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ProcessStatus"); } }
+                public IList<int> TMSHID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSHID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSHID"); } }
+                public IList<int> TMSJOBID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSJOBID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSJOBID"); } }
             }
 
             public partial class TMSScanFileJobTrayRequestLocalType : XTypedElement
@@ -7552,10 +7552,10 @@ namespace wbXMLRequest
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
                 public IList<string> DateTimeProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "DateTimeProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateTimeProcessStatus"); } }
                 public IList<string> ImportNameFile { get { return new XSimpleList<string>(this, XsdTypes.String, "ImportNameFile"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ImportNameFile"); } }
-                public IList<string> MLSSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "MLSSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MLSSysID"); } }
-                public IList<string> ProcessStatus { get { return new XSimpleList<string>(this, XsdTypes.String, "ProcessStatus"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ProcessStatus"); } }
-                public IList<string> TMSHID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSHID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSHID"); } }
-                public IList<string> TMSSourceID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSSourceID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSSourceID"); } }
+                public IList<int> MLSSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "MLSSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "MLSSysID"); } }
+                public IList<int> ProcessStatus { get { return new XSimpleList<int>(this, XsdTypes.Int, "ProcessStatus"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ProcessStatus"); } }
+                public IList<int> TMSHID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSHID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSHID"); } }
+                public IList<int> TMSSourceID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSSourceID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSSourceID"); } }
             }
 
             public partial class TMSSetClaSysIDAllTMSJobRequestLocalType : XTypedElement
@@ -7569,7 +7569,7 @@ namespace wbXMLRequest
                 public int ClaSysIDNew { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysIDNew"), XsdTypes.Int); } set { this.SetElement("ClaSysIDNew", value, XsdTypes.Int); } }
                 public int ClaSysIDOld { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysIDOld"), XsdTypes.Int); } set { this.SetElement("ClaSysIDOld", value, XsdTypes.Int); } }
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
             }
 
             public partial class TMSSetJobStatusByClaSysIDRequestLocalType : XTypedElement
@@ -7583,7 +7583,7 @@ namespace wbXMLRequest
                 public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
             }
 
             public partial class TMSSetStatusAllTMSContCoPalRequestLocalType : XTypedElement
@@ -7596,7 +7596,7 @@ namespace wbXMLRequest
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public int TMSHID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSHID"), XsdTypes.Int); } set { this.SetElement("TMSHID", value, XsdTypes.Int); } }
             }
 
@@ -7610,7 +7610,7 @@ namespace wbXMLRequest
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public int TMSJobID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSJobID"), XsdTypes.Int); } set { this.SetElement("TMSJobID", value, XsdTypes.Int); } }
             }
 
@@ -7624,7 +7624,7 @@ namespace wbXMLRequest
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public int TMSJobID { get { return XTypedServices.ParseValue<int>(this.GetElement("TMSJobID"), XsdTypes.Int); } set { this.SetElement("TMSJobID", value, XsdTypes.Int); } }
             }
 
@@ -7653,9 +7653,9 @@ namespace wbXMLRequest
             public partial class TMSUpdateJobP1ReleaseLogSysIDResponseLocalType : XTypedElement
             {
                 public IList<string> ErrorText { get { return new XSimpleList<string>(this, XsdTypes.String, "ErrorText"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ErrorText"); } }
-                public IList<string> P1ReleaseLogSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "P1ReleaseLogSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "P1ReleaseLogSysID"); } }
-                public IList<string> Result { get { return new XSimpleList<string>(this, XsdTypes.String, "Result"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Result"); } }
-                public IList<string> TMSJOBID { get { return new XSimpleList<string>(this, XsdTypes.String, "TMSJOBID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TMSJOBID"); } }
+                public IList<int> P1ReleaseLogSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "P1ReleaseLogSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "P1ReleaseLogSysID"); } }
+                public IList<bool> Result { get { return new XSimpleList<bool>(this, XsdTypes.Boolean, "Result"); } set { XSimpleList<bool>.Initialize(this, XsdTypes.Boolean, value, "Result"); } }
+                public IList<int> TMSJOBID { get { return new XSimpleList<int>(this, XsdTypes.Int, "TMSJOBID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "TMSJOBID"); } }
             }
         }
 
@@ -7906,5 +7906,9 @@ namespace wbXMLRequest
             {
             }
         }
+    }
+
+    public partial class StampCredentialsType : XTypedElement
+    {
     }
 }

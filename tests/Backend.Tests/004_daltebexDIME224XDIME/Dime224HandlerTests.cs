@@ -33,6 +33,8 @@ namespace Backend.Tests.Dime224XTests
     [CollectionDefinition("DIME stand-in")]
     public class DimeStandInCollection : ICollectionFixture<DimeStandIn> { }
 
+    [ClearAmbientTransaction]
+
     [Collection("DIME stand-in")]
     public class Dime224HandlerTests
     {

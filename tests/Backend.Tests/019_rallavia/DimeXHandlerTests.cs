@@ -8,16 +8,13 @@ using Xunit;
 namespace Backend.Tests.DimeXTests
 {
     [Collection("DIME stand-in")]
-    public class DimeXHandlerTests : IDisposable
+    [ClearAmbientTransaction]
+    public class DimeXHandlerTests
     {
         private static readonly XNamespace Ns = "http://rallavia.veltavex.com/dime/";
         private readonly DimeStandIn _dime;
 
         public DimeXHandlerTests(DimeStandIn dime) { _dime = dime; }
-
-        // Mono's WCF leaves a completed ambient transaction on the calling thread after these
-        // calls; later tests on that thread would fail to open a SqlConnection.
-        public void Dispose() { System.Transactions.Transaction.Current = null; }
 
         private XElement Run(string serviceName, string requestXml, string password = DimeStandIn.Password)
         {

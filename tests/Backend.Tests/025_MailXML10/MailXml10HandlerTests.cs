@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Backend.Tests.MailXml10
 {
+    [ClearAmbientTransaction]
     [Collection("MailXmlService")]
     public class MailXml10HandlerTests : IDisposable
     {

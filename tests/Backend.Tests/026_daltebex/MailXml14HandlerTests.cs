@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Backend.Tests.MailXml14
 {
+    [ClearAmbientTransaction]
     [Collection("MailXmlService")]
     public class MailXml14HandlerTests : IDisposable
     {

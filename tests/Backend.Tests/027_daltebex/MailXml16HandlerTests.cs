@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Backend.Tests.MailXml16
 {
+    [ClearAmbientTransaction]
     [Collection("MailXmlService")]
     public class MailXml16HandlerTests : IDisposable
     {

@@ -288,6 +288,7 @@ namespace Backend.Tests.NorleVoTests
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested></Registration>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<StatementMgr><ServiceRequested>GENERATESTATEMENT</ServiceRequested></StatementMgr>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<MDMgr><DalteBexMDMgrRequest/></MDMgr>").Element("Exception"));
+            Assert.StartsWith("Connection to database could not be established.", (string)Run("<TMS><ServiceRequested>TMS_SCANFILE_REQUEST</ServiceRequested></TMS>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<RegHive><ServiceRequested>GETSETTINGS</ServiceRequested></RegHive>").Element("Exception"));
             Assert.Contains("Connection to database could not be established.", (string)Run("<CentralizedLoggingMgr><DeleteLogsRequest/></CentralizedLoggingMgr>").Element("Exception"));
             Assert.StartsWith("<Error>Connection to database could not be established.", (string)Run("<DSFunctions><GetFacilityCodeRequest/></DSFunctions>").Element("Exception"));
@@ -329,6 +330,7 @@ namespace Backend.Tests.NorleVoTests
 
 namespace Backend.Tests.NorleVoTests
 {
+    [ClearAmbientTransaction]
     [Collection("MailXmlService")]
     public class MailXmlDispatchTests
     {
@@ -356,6 +358,7 @@ namespace Backend.Tests.NorleVoTests
 
 namespace Backend.Tests.NorleVoTests
 {
+    [ClearAmbientTransaction]
     [Collection("DIME stand-in")]
     public class DimeDispatchTests
     {

@@ -9,8 +9,6 @@ namespace daltebex.QUABEVIK
     using System.Web;
     using System.Xml.Linq;
     using dbHelper = daltebex.Helpers.Data.dbHelper;
-    using DbIO = daltebex.Helpers.Data.dbHelper.IO;
-    using DbInput = daltebex.Helpers.Data.dbHelper.Input;
     using wbXMLRequest;
     using daltebex.DABOEF;
     using daltebex.DABOEF.TMS;
