@@ -14,6 +14,7 @@ namespace wbXMLRequest
         internal static readonly XmlSchemaDatatype AnyUri = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.AnyUri).Datatype;
         internal static readonly XmlSchemaDatatype Base64Binary = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Base64Binary).Datatype;
         internal static readonly XmlSchemaDatatype Boolean = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Boolean).Datatype;
+        internal static readonly XmlSchemaDatatype Byte = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Byte).Datatype;
         internal static readonly XmlSchemaDatatype DateTime = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.DateTime).Datatype;
         internal static readonly XmlSchemaDatatype Decimal = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Decimal).Datatype;
         internal static readonly XmlSchemaDatatype Double = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Double).Datatype;
@@ -2371,15 +2372,15 @@ namespace wbXMLRequest
     public partial class MDSMConfigType : XTypedElement
     {
         public bool Active { get { return XTypedServices.ParseValue<bool>(this.GetElement("Active"), XsdTypes.Boolean); } set { this.SetElement("Active", value, XsdTypes.Boolean); } }
-        public string ClientIsOld { get { return XTypedServices.ParseValue<string>(this.GetElement("ClientIsOld"), XsdTypes.String); } set { this.SetElement("ClientIsOld", value, XsdTypes.String); } }
-        public string ComputerID { get { return XTypedServices.ParseValue<string>(this.GetElement("ComputerID"), XsdTypes.String); } set { this.SetElement("ComputerID", value, XsdTypes.String); } }
+        public byte ClientIsOld { get { return XTypedServices.ParseValue<byte>(this.GetElement("ClientIsOld"), XsdTypes.UnsignedByte); } set { this.SetElement("ClientIsOld", value, XsdTypes.UnsignedByte); } }
+        public long ComputerID { get { return XTypedServices.ParseValue<long>(this.GetElement("ComputerID"), XsdTypes.Long); } set { this.SetElement("ComputerID", value, XsdTypes.Long); } }
         public string ComputerName { get { return XTypedServices.ParseValue<string>(this.GetElement("ComputerName"), XsdTypes.String); } set { this.SetElement("ComputerName", value, XsdTypes.String); } }
-        public string ConfigID { get { return XTypedServices.ParseValue<string>(this.GetElement("ConfigID"), XsdTypes.String); } set { this.SetElement("ConfigID", value, XsdTypes.String); } }
+        public long ConfigID { get { return XTypedServices.ParseValue<long>(this.GetElement("ConfigID"), XsdTypes.Long); } set { this.SetElement("ConfigID", value, XsdTypes.Long); } }
         public string ConfigName { get { return XTypedServices.ParseValue<string>(this.GetElement("ConfigName"), XsdTypes.String); } set { this.SetElement("ConfigName", value, XsdTypes.String); } }
         public DateTime DLUpdate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DLUpdate"), XsdTypes.DateTime); } set { this.SetElement("DLUpdate", value, XsdTypes.DateTime); } }
         public DateTime DLUpdateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DLUpdateTime"), XsdTypes.DateTime); } set { this.SetElement("DLUpdateTime", value, XsdTypes.DateTime); } }
         public bool Disabled { get { return XTypedServices.ParseValue<bool>(this.GetElement("Disabled"), XsdTypes.Boolean); } set { this.SetElement("Disabled", value, XsdTypes.Boolean); } }
-        public string LoginFailed { get { return XTypedServices.ParseValue<string>(this.GetElement("LoginFailed"), XsdTypes.String); } set { this.SetElement("LoginFailed", value, XsdTypes.String); } }
+        public byte LoginFailed { get { return XTypedServices.ParseValue<byte>(this.GetElement("LoginFailed"), XsdTypes.UnsignedByte); } set { this.SetElement("LoginFailed", value, XsdTypes.UnsignedByte); } }
         public DateTime SRUpdate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("SRUpdate"), XsdTypes.DateTime); } set { this.SetElement("SRUpdate", value, XsdTypes.DateTime); } }
         public DateTime SRUpdateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("SRUpdateTime"), XsdTypes.DateTime); } set { this.SetElement("SRUpdateTime", value, XsdTypes.DateTime); } }
         public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
@@ -2387,7 +2388,7 @@ namespace wbXMLRequest
 
     public partial class MDSMDebugLogGenErrType : XTypedElement
     {
-        public string ErrorDateTime { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorDateTime"), XsdTypes.String); } set { this.SetElement("ErrorDateTime", value, XsdTypes.String); } }
+        public DateTime? ErrorDateTime { get { return XTypedServices.ParseValue<DateTime?>(this.GetElement("ErrorDateTime"), XsdTypes.DateTime); } set { this.SetElement("ErrorDateTime", value, XsdTypes.DateTime); } }
         public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
     }
 
@@ -2405,7 +2406,7 @@ namespace wbXMLRequest
 
     public partial class MDSMGetJobListRequestType : XTypedElement
     {
-        public string ConfigID { get { return XTypedServices.ParseValue<string>(this.GetElement("ConfigID"), XsdTypes.String); } set { this.SetElement("ConfigID", value, XsdTypes.String); } }
+        public long ConfigID { get { return XTypedServices.ParseValue<long>(this.GetElement("ConfigID"), XsdTypes.Long); } set { this.SetElement("ConfigID", value, XsdTypes.Long); } }
         public int FilterByConfigID { get { return XTypedServices.ParseValue<int>(this.GetElement("FilterByConfigID"), XsdTypes.Int); } set { this.SetElement("FilterByConfigID", value, XsdTypes.Int); } }
         public int FilterByDate { get { return XTypedServices.ParseValue<int>(this.GetElement("FilterByDate"), XsdTypes.Int); } set { this.SetElement("FilterByDate", value, XsdTypes.Int); } }
         public int FilterByTime { get { return XTypedServices.ParseValue<int>(this.GetElement("FilterByTime"), XsdTypes.Int); } set { this.SetElement("FilterByTime", value, XsdTypes.Int); } }
@@ -2430,12 +2431,12 @@ namespace wbXMLRequest
         public string JobID { get { return XTypedServices.ParseValue<string>(this.GetElement("JobID"), XsdTypes.String); } set { this.SetElement("JobID", value, XsdTypes.String); } }
         public string JobName { get { return XTypedServices.ParseValue<string>(this.GetElement("JobName"), XsdTypes.String); } set { this.SetElement("JobName", value, XsdTypes.String); } }
         public string JobNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("JobNumber"), XsdTypes.String); } set { this.SetElement("JobNumber", value, XsdTypes.String); } }
-        public string MDClientIsOld { get { return XTypedServices.ParseValue<string>(this.GetElement("MDClientIsOld"), XsdTypes.String); } set { this.SetElement("MDClientIsOld", value, XsdTypes.String); } }
+        public byte MDClientIsOld { get { return XTypedServices.ParseValue<byte>(this.GetElement("MDClientIsOld"), XsdTypes.UnsignedByte); } set { this.SetElement("MDClientIsOld", value, XsdTypes.UnsignedByte); } }
         public string MailDatVersion { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatVersion"), XsdTypes.String); } set { this.SetElement("MailDatVersion", value, XsdTypes.String); } }
         public DateTime MailDate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("MailDate"), XsdTypes.DateTime); } set { this.SetElement("MailDate", value, XsdTypes.DateTime); } }
         public int ReleaseFound { get { return XTypedServices.ParseValue<int>(this.GetElement("ReleaseFound"), XsdTypes.Int); } set { this.SetElement("ReleaseFound", value, XsdTypes.Int); } }
         public string ServerValidation { get { return XTypedServices.ParseValue<string>(this.GetElement("ServerValidation"), XsdTypes.String); } set { this.SetElement("ServerValidation", value, XsdTypes.String); } }
-        public string Site { get { return XTypedServices.ParseValue<string>(this.GetElement("Site"), XsdTypes.String); } set { this.SetElement("Site", value, XsdTypes.String); } }
+        public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
         public string StateGen { get { return XTypedServices.ParseValue<string>(this.GetElement("StateGen"), XsdTypes.String); } set { this.SetElement("StateGen", value, XsdTypes.String); } }
         public string StatusAccepted { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusAccepted"), XsdTypes.String); } set { this.SetElement("StatusAccepted", value, XsdTypes.String); } }
         public string StatusCanceled { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusCanceled"), XsdTypes.String); } set { this.SetElement("StatusCanceled", value, XsdTypes.String); } }
@@ -2450,18 +2451,19 @@ namespace wbXMLRequest
         public string StatusRejected { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusRejected"), XsdTypes.String); } set { this.SetElement("StatusRejected", value, XsdTypes.String); } }
         public DateTime StatusTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("StatusTime"), XsdTypes.DateTime); } set { this.SetElement("StatusTime", value, XsdTypes.DateTime); } }
         public string StatusValidation { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusValidation"), XsdTypes.String); } set { this.SetElement("StatusValidation", value, XsdTypes.String); } }
-        public string isOriginal { get { return XTypedServices.ParseValue<string>(this.GetElement("isOriginal"), XsdTypes.String); } set { this.SetElement("isOriginal", value, XsdTypes.String); } }
+        public byte isOriginal { get { return XTypedServices.ParseValue<byte>(this.GetElement("isOriginal"), XsdTypes.UnsignedByte); } set { this.SetElement("isOriginal", value, XsdTypes.UnsignedByte); } }
     }
 
     public partial class MDSMJobStatusQueueMemberType : XTypedElement
     {
+        public DateTime Date { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("Date"), XsdTypes.DateTime); } set { this.SetElement("Date", value, XsdTypes.DateTime); } }
         public string MailDatFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatFileName"), XsdTypes.String); } set { this.SetElement("MailDatFileName", value, XsdTypes.String); } }
         public string MailDatJobID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatJobID"), XsdTypes.String); } set { this.SetElement("MailDatJobID", value, XsdTypes.String); } }
         public string PSID { get { return XTypedServices.ParseValue<string>(this.GetElement("PSID"), XsdTypes.String); } set { this.SetElement("PSID", value, XsdTypes.String); } }
         public int Processed { get { return XTypedServices.ParseValue<int>(this.GetElement("Processed"), XsdTypes.Int); } set { this.SetElement("Processed", value, XsdTypes.Int); } }
-        public string SYSID { get { return XTypedServices.ParseValue<string>(this.GetElement("SYSID"), XsdTypes.String); } set { this.SetElement("SYSID", value, XsdTypes.String); } }
-        public string Site { get { return XTypedServices.ParseValue<string>(this.GetElement("Site"), XsdTypes.String); } set { this.SetElement("Site", value, XsdTypes.String); } }
-        public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
+        public long SYSID { get { return XTypedServices.ParseValue<long>(this.GetElement("SYSID"), XsdTypes.Long); } set { this.SetElement("SYSID", value, XsdTypes.Long); } }
+        public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
+        public int Status { get { return XTypedServices.ParseValue<int>(this.GetElement("Status"), XsdTypes.Int); } set { this.SetElement("Status", value, XsdTypes.Int); } }
         public DateTime Time { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("Time"), XsdTypes.DateTime); } set { this.SetElement("Time", value, XsdTypes.DateTime); } }
     }
 
@@ -2470,10 +2472,10 @@ namespace wbXMLRequest
         public int ConfigID { get { return XTypedServices.ParseValue<int>(this.GetElement("ConfigID"), XsdTypes.Int); } set { this.SetElement("ConfigID", value, XsdTypes.Int); } }
         public string Filename { get { return XTypedServices.ParseValue<string>(this.GetElement("Filename"), XsdTypes.String); } set { this.SetElement("Filename", value, XsdTypes.String); } }
         public string JobID { get { return XTypedServices.ParseValue<string>(this.GetElement("JobID"), XsdTypes.String); } set { this.SetElement("JobID", value, XsdTypes.String); } }
-        public string MDSMJobID { get { return XTypedServices.ParseValue<string>(this.GetElement("MDSMJobID"), XsdTypes.String); } set { this.SetElement("MDSMJobID", value, XsdTypes.String); } }
+        public long MDSMJobID { get { return XTypedServices.ParseValue<long>(this.GetElement("MDSMJobID"), XsdTypes.Long); } set { this.SetElement("MDSMJobID", value, XsdTypes.Long); } }
         public string MailDatVersion { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatVersion"), XsdTypes.String); } set { this.SetElement("MailDatVersion", value, XsdTypes.String); } }
         public DateTime MailDate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("MailDate"), XsdTypes.DateTime); } set { this.SetElement("MailDate", value, XsdTypes.DateTime); } }
-        public string Site { get { return XTypedServices.ParseValue<string>(this.GetElement("Site"), XsdTypes.String); } set { this.SetElement("Site", value, XsdTypes.String); } }
+        public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
         public DateTime StatusDate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("StatusDate"), XsdTypes.DateTime); } set { this.SetElement("StatusDate", value, XsdTypes.DateTime); } }
         public string StatusMessage { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusMessage"), XsdTypes.String); } set { this.SetElement("StatusMessage", value, XsdTypes.String); } }
         public DateTime StatusTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("StatusTime"), XsdTypes.DateTime); } set { this.SetElement("StatusTime", value, XsdTypes.DateTime); } }
@@ -2494,22 +2496,22 @@ namespace wbXMLRequest
         public string Cont_ID { get { return XTypedServices.ParseValue<string>(this.GetElement("Cont_ID"), XsdTypes.String); } set { this.SetElement("Cont_ID", value, XsdTypes.String); } }
         public string Cont_Stat { get { return XTypedServices.ParseValue<string>(this.GetElement("Cont_Stat"), XsdTypes.String); } set { this.SetElement("Cont_Stat", value, XsdTypes.String); } }
         public string HDRHistID { get { return XTypedServices.ParseValue<string>(this.GetElement("HDRHistID"), XsdTypes.String); } set { this.SetElement("HDRHistID", value, XsdTypes.String); } }
-        public string ID { get { return XTypedServices.ParseValue<string>(this.GetElement("ID"), XsdTypes.String); } set { this.SetElement("ID", value, XsdTypes.String); } }
+        public long ID { get { return XTypedServices.ParseValue<long>(this.GetElement("ID"), XsdTypes.Long); } set { this.SetElement("ID", value, XsdTypes.Long); } }
         public string MGID { get { return XTypedServices.ParseValue<string>(this.GetElement("MGID"), XsdTypes.String); } set { this.SetElement("MGID", value, XsdTypes.String); } }
         public string MailDatFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatFileName"), XsdTypes.String); } set { this.SetElement("MailDatFileName", value, XsdTypes.String); } }
         public string MailDatJobID { get { return XTypedServices.ParseValue<string>(this.GetElement("MailDatJobID"), XsdTypes.String); } set { this.SetElement("MailDatJobID", value, XsdTypes.String); } }
         public string PSID { get { return XTypedServices.ParseValue<string>(this.GetElement("PSID"), XsdTypes.String); } set { this.SetElement("PSID", value, XsdTypes.String); } }
         public string ParentPSID { get { return XTypedServices.ParseValue<string>(this.GetElement("ParentPSID"), XsdTypes.String); } set { this.SetElement("ParentPSID", value, XsdTypes.String); } }
-        public string PermitBal { get { return XTypedServices.ParseValue<string>(this.GetElement("PermitBal"), XsdTypes.String); } set { this.SetElement("PermitBal", value, XsdTypes.String); } }
+        public decimal PermitBal { get { return XTypedServices.ParseValue<decimal>(this.GetElement("PermitBal"), XsdTypes.Decimal); } set { this.SetElement("PermitBal", value, XsdTypes.Decimal); } }
         public int Processed { get { return XTypedServices.ParseValue<int>(this.GetElement("Processed"), XsdTypes.Int); } set { this.SetElement("Processed", value, XsdTypes.Int); } }
         public string SeamlessIND { get { return XTypedServices.ParseValue<string>(this.GetElement("SeamlessIND"), XsdTypes.String); } set { this.SetElement("SeamlessIND", value, XsdTypes.String); } }
         public string ServerValidation { get { return XTypedServices.ParseValue<string>(this.GetElement("ServerValidation"), XsdTypes.String); } set { this.SetElement("ServerValidation", value, XsdTypes.String); } }
-        public string Site { get { return XTypedServices.ParseValue<string>(this.GetElement("Site"), XsdTypes.String); } set { this.SetElement("Site", value, XsdTypes.String); } }
+        public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
         public int StmtCtlNo { get { return XTypedServices.ParseValue<int>(this.GetElement("StmtCtlNo"), XsdTypes.Int); } set { this.SetElement("StmtCtlNo", value, XsdTypes.Int); } }
-        public string StmtisPV { get { return XTypedServices.ParseValue<string>(this.GetElement("StmtisPV"), XsdTypes.String); } set { this.SetElement("StmtisPV", value, XsdTypes.String); } }
-        public string TTL_Copies { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Copies"), XsdTypes.String); } set { this.SetElement("TTL_Copies", value, XsdTypes.String); } }
-        public string TTL_Pieces { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Pieces"), XsdTypes.String); } set { this.SetElement("TTL_Pieces", value, XsdTypes.String); } }
-        public string TTL_Postage { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Postage"), XsdTypes.String); } set { this.SetElement("TTL_Postage", value, XsdTypes.String); } }
+        public byte StmtisPV { get { return XTypedServices.ParseValue<byte>(this.GetElement("StmtisPV"), XsdTypes.UnsignedByte); } set { this.SetElement("StmtisPV", value, XsdTypes.UnsignedByte); } }
+        public int TTL_Copies { get { return XTypedServices.ParseValue<int>(this.GetElement("TTL_Copies"), XsdTypes.Int); } set { this.SetElement("TTL_Copies", value, XsdTypes.Int); } }
+        public int TTL_Pieces { get { return XTypedServices.ParseValue<int>(this.GetElement("TTL_Pieces"), XsdTypes.Int); } set { this.SetElement("TTL_Pieces", value, XsdTypes.Int); } }
+        public decimal TTL_Postage { get { return XTypedServices.ParseValue<decimal>(this.GetElement("TTL_Postage"), XsdTypes.Decimal); } set { this.SetElement("TTL_Postage", value, XsdTypes.Decimal); } }
     }
 
     public partial class MailOwnerInfo : XTypedElement
@@ -3158,7 +3160,7 @@ namespace wbXMLRequest
 
     public partial class TransferRequestType : XTypedElement
     {
-        public string progressWindowState { get { return XTypedServices.ParseValue<string>(this.GetElement("progressWindowState"), XsdTypes.String); } set { this.SetElement("progressWindowState", value, XsdTypes.String); } }
+        public string progressWindowState { get { return XTypedServices.ParseValue<string>(this.Attribute("progressWindowState"), XsdTypes.String); } set { this.SetAttribute("progressWindowState", value, XsdTypes.String); } }
     }
 
     public partial class TransferResponseType : XTypedElement
@@ -4702,7 +4704,7 @@ namespace wbXMLRequest
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public bool IsHaveCSM { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsHaveCSM"), XsdTypes.Boolean); } set { this.SetElement("IsHaveCSM", value, XsdTypes.Boolean); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public string SourceUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceUNCPathFileName"), XsdTypes.String); } set { this.SetElement("SourceUNCPathFileName", value, XsdTypes.String); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
@@ -4714,10 +4716,10 @@ namespace wbXMLRequest
             public partial class IMBMAssignmentResponseLocalType : XTypedElement
             {
                 public IList<string> BeforeIMB10Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "BeforeIMB10Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "BeforeIMB10Barcode"); } }
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
                 public IList<string> ClassOfMail { get { return new XSimpleList<string>(this, XsdTypes.String, "ClassOfMail"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClassOfMail"); } }
                 public IList<string> ContainerDestZip { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerDestZip"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerDestZip"); } }
-                public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                 public IList<string> ContainerLabelCINCode { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerLabelCINCode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerLabelCINCode"); } }
                 public IList<string> ContainerType { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerType"); } }
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
@@ -4737,7 +4739,7 @@ namespace wbXMLRequest
                 public IList<string> MID { get { return new XSimpleList<string>(this, XsdTypes.String, "MID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MID"); } }
                 public IList<string> OriginalJobID { get { return new XSimpleList<string>(this, XsdTypes.String, "OriginalJobID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "OriginalJobID"); } }
                 public IList<string> SequenceNumber { get { return new XSimpleList<string>(this, XsdTypes.String, "SequenceNumber"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SequenceNumber"); } }
-                public IList<string> SiblingParentContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentContainerID"); } }
+                public IList<int> SiblingParentContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "SiblingParentContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "SiblingParentContainerID"); } }
                 public IList<string> SiblingParentIMB24Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentIMB24Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentIMB24Barcode"); } }
                 public IList<string> Source { get { return new XSimpleList<string>(this, XsdTypes.String, "Source"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Source"); } }
                 public IList<string> TrayPreparationType { get { return new XSimpleList<string>(this, XsdTypes.String, "TrayPreparationType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TrayPreparationType"); } }
@@ -4755,12 +4757,12 @@ namespace wbXMLRequest
             public partial class IMBMAuditBarcodeResponseLocalType : XTypedElement
             {
                 public string BeforeIMB10Barcode { get { return XTypedServices.ParseValue<string>(this.GetElement("BeforeIMB10Barcode"), XsdTypes.String); } set { this.SetElement("BeforeIMB10Barcode", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string ContainerID { get { return XTypedServices.ParseValue<string>(this.GetElement("ContainerID"), XsdTypes.String); } set { this.SetElement("ContainerID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int ContainerID { get { return XTypedServices.ParseValue<int>(this.GetElement("ContainerID"), XsdTypes.Int); } set { this.SetElement("ContainerID", value, XsdTypes.Int); } }
                 public string IMB24Barcode { get { return XTypedServices.ParseValue<string>(this.GetElement("IMB24Barcode"), XsdTypes.String); } set { this.SetElement("IMB24Barcode", value, XsdTypes.String); } }
                 public string IsSibling { get { return XTypedServices.ParseValue<string>(this.GetElement("IsSibling"), XsdTypes.String); } set { this.SetElement("IsSibling", value, XsdTypes.String); } }
                 public string MID { get { return XTypedServices.ParseValue<string>(this.GetElement("MID"), XsdTypes.String); } set { this.SetElement("MID", value, XsdTypes.String); } }
-                public string SiblingParentContainerID { get { return XTypedServices.ParseValue<string>(this.GetElement("SiblingParentContainerID"), XsdTypes.String); } set { this.SetElement("SiblingParentContainerID", value, XsdTypes.String); } }
+                public int SiblingParentContainerID { get { return XTypedServices.ParseValue<int>(this.GetElement("SiblingParentContainerID"), XsdTypes.Int); } set { this.SetElement("SiblingParentContainerID", value, XsdTypes.Int); } }
                 public string SiblingParentIMB24Barcode { get { return XTypedServices.ParseValue<string>(this.GetElement("SiblingParentIMB24Barcode"), XsdTypes.String); } set { this.SetElement("SiblingParentIMB24Barcode", value, XsdTypes.String); } }
             }
 
@@ -4783,9 +4785,9 @@ namespace wbXMLRequest
             public partial class IMBMAuditResponseLocalType : XTypedElement
             {
                 public IList<string> BeforeIMB10Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "BeforeIMB10Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "BeforeIMB10Barcode"); } }
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
                 public IList<string> ClassOfMail { get { return new XSimpleList<string>(this, XsdTypes.String, "ClassOfMail"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClassOfMail"); } }
-                public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
                 public IList<string> IMB24Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "IMB24Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "IMB24Barcode"); } }
                 public IList<string> IMBType { get { return new XSimpleList<string>(this, XsdTypes.String, "IMBType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "IMBType"); } }
@@ -4793,13 +4795,13 @@ namespace wbXMLRequest
                 public IList<string> JobNumber { get { return new XSimpleList<string>(this, XsdTypes.String, "JobNumber"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "JobNumber"); } }
                 public IList<string> MID { get { return new XSimpleList<string>(this, XsdTypes.String, "MID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MID"); } }
                 public IList<string> SequenceNumber { get { return new XSimpleList<string>(this, XsdTypes.String, "SequenceNumber"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SequenceNumber"); } }
-                public IList<string> SiblingParentContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentContainerID"); } }
+                public IList<int> SiblingParentContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "SiblingParentContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "SiblingParentContainerID"); } }
                 public IList<string> SiblingParentIMB24Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentIMB24Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentIMB24Barcode"); } }
             }
 
             public partial class IMBMClientAssignmentFileMRequestLocalType : XTypedElement
             {
-                public string CheckForDuplicates { get { return XTypedServices.ParseValue<string>(this.GetElement("CheckForDuplicates"), XsdTypes.String); } set { this.SetElement("CheckForDuplicates", value, XsdTypes.String); } }
+                public bool CheckForDuplicates { get { return XTypedServices.ParseValue<bool>(this.GetElement("CheckForDuplicates"), XsdTypes.Boolean); } set { this.SetElement("CheckForDuplicates", value, XsdTypes.Boolean); } }
                 public bool? IsHaveCSM { get { return XTypedServices.ParseValue<bool?>(this.GetElement("IsHaveCSM"), XsdTypes.Boolean); } set { this.SetElement("IsHaveCSM", value, XsdTypes.Boolean); } }
                 public string LogFilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("LogFilePath"), XsdTypes.String); } set { this.SetElement("LogFilePath", value, XsdTypes.String); } }
                 public string SourceUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceUNCPathFileName"), XsdTypes.String); } set { this.SetElement("SourceUNCPathFileName", value, XsdTypes.String); } }
@@ -4808,7 +4810,7 @@ namespace wbXMLRequest
 
             public partial class IMBMClientAssignmentFileMResponseLocalType : XTypedElement
             {
-                public string CheckForDuplicates { get { return XTypedServices.ParseValue<string>(this.GetElement("CheckForDuplicates"), XsdTypes.String); } set { this.SetElement("CheckForDuplicates", value, XsdTypes.String); } }
+                public bool CheckForDuplicates { get { return XTypedServices.ParseValue<bool>(this.GetElement("CheckForDuplicates"), XsdTypes.Boolean); } set { this.SetElement("CheckForDuplicates", value, XsdTypes.Boolean); } }
                 public int DeferredCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeferredCount"), XsdTypes.Int); } set { this.SetElement("DeferredCount", value, XsdTypes.Int); } }
                 public bool DuplicatesAreFound { get { return XTypedServices.ParseValue<bool>(this.GetElement("DuplicatesAreFound"), XsdTypes.Boolean); } set { this.SetElement("DuplicatesAreFound", value, XsdTypes.Boolean); } }
                 public int DuplicatesCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DuplicatesCount"), XsdTypes.Int); } set { this.SetElement("DuplicatesCount", value, XsdTypes.Int); } }
@@ -4848,7 +4850,7 @@ namespace wbXMLRequest
                 public bool DuplicatesAreFound { get { return XTypedServices.ParseValue<bool>(this.GetElement("DuplicatesAreFound"), XsdTypes.Boolean); } set { this.SetElement("DuplicatesAreFound", value, XsdTypes.Boolean); } }
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public bool? IsHaveCSM { get { return XTypedServices.ParseValue<bool?>(this.GetElement("IsHaveCSM"), XsdTypes.Boolean); } set { this.SetElement("IsHaveCSM", value, XsdTypes.Boolean); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public string SourceUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceUNCPathFileName"), XsdTypes.String); } set { this.SetElement("SourceUNCPathFileName", value, XsdTypes.String); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
@@ -4870,10 +4872,10 @@ namespace wbXMLRequest
                 public partial class IMBMListLocalType : XTypedElement
                 {
                     public IList<string> BeforeIMB10Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "BeforeIMB10Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "BeforeIMB10Barcode"); } }
-                    public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
+                    public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
                     public IList<string> ClassOfMail { get { return new XSimpleList<string>(this, XsdTypes.String, "ClassOfMail"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClassOfMail"); } }
                     public IList<string> ContainerDestZip { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerDestZip"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerDestZip"); } }
-                    public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                    public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                     public IList<string> ContainerLabelCINCode { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerLabelCINCode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerLabelCINCode"); } }
                     public IList<string> ContainerType { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerType"); } }
                     public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
@@ -4893,7 +4895,7 @@ namespace wbXMLRequest
                     public IList<string> MID { get { return new XSimpleList<string>(this, XsdTypes.String, "MID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "MID"); } }
                     public IList<string> OriginalJobID { get { return new XSimpleList<string>(this, XsdTypes.String, "OriginalJobID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "OriginalJobID"); } }
                     public IList<string> SequenceNumber { get { return new XSimpleList<string>(this, XsdTypes.String, "SequenceNumber"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SequenceNumber"); } }
-                    public IList<string> SiblingParentContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentContainerID"); } }
+                    public IList<int> SiblingParentContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "SiblingParentContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "SiblingParentContainerID"); } }
                     public IList<string> SiblingParentIMB24Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "SiblingParentIMB24Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "SiblingParentIMB24Barcode"); } }
                     public IList<string> Source { get { return new XSimpleList<string>(this, XsdTypes.String, "Source"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Source"); } }
                     public IList<string> TrayPreparationType { get { return new XSimpleList<string>(this, XsdTypes.String, "TrayPreparationType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "TrayPreparationType"); } }
@@ -4964,7 +4966,7 @@ namespace wbXMLRequest
 
             public partial class IMBMDeleteRecordsByCriteriaResponseLocalType : XTypedElement
             {
-                public string DeletedRecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletedRecordsCount"), XsdTypes.String); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.String); } }
+                public int DeletedRecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeletedRecordsCount"), XsdTypes.Int); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.Int); } }
             }
 
             public partial class IMBMDeleteRequestLocalType : XTypedElement
@@ -5005,7 +5007,7 @@ namespace wbXMLRequest
             public partial class IMBMGetRecordsByCriteriaResponseLocalType : XTypedElement
             {
                 public IMBMListLocalType IMBMList { get { return XTypedServices.ToXTypedElement<IMBMListLocalType>(this.GetElement("IMBMList"), null); } set { this.SetElement("IMBMList", value); } }
-                public string RecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("RecordsCount"), XsdTypes.String); } set { this.SetElement("RecordsCount", value, XsdTypes.String); } }
+                public int RecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("RecordsCount"), XsdTypes.Int); } set { this.SetElement("RecordsCount", value, XsdTypes.Int); } }
 
                 public partial class IMBMListLocalType : XTypedElement
                 {
@@ -5040,7 +5042,7 @@ namespace wbXMLRequest
             public partial class IMBMLCreateFileResponseLocalType : XTypedElement
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
                 public string SourceUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("SourceUNCPathFileName"), XsdTypes.String); } set { this.SetElement("SourceUNCPathFileName", value, XsdTypes.String); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
@@ -5052,8 +5054,8 @@ namespace wbXMLRequest
             public partial class IMBMLCreateResponseLocalType : XTypedElement
             {
                 public IList<string> BeforeIMB10Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "BeforeIMB10Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "BeforeIMB10Barcode"); } }
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
-                public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
+                public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
                 public IList<string> IMBType { get { return new XSimpleList<string>(this, XsdTypes.String, "IMBType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "IMBType"); } }
             }
@@ -5064,7 +5066,7 @@ namespace wbXMLRequest
 
             public partial class IMBMLDeleteRecordsByCriteriaResponseLocalType : XTypedElement
             {
-                public string DeletedRecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletedRecordsCount"), XsdTypes.String); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.String); } }
+                public int DeletedRecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeletedRecordsCount"), XsdTypes.Int); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.Int); } }
             }
 
             public partial class IMBMLGetMRUBeforeIMB10BarcodeRequestLocalType : XTypedElement
@@ -5076,8 +5078,8 @@ namespace wbXMLRequest
             public partial class IMBMLGetMRUBeforeIMB10BarcodeResponseLocalType : XTypedElement
             {
                 public IList<string> BeforeIMB10Barcode { get { return new XSimpleList<string>(this, XsdTypes.String, "BeforeIMB10Barcode"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "BeforeIMB10Barcode"); } }
-                public IList<string> ClaSysID { get { return new XSimpleList<string>(this, XsdTypes.String, "ClaSysID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ClaSysID"); } }
-                public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                public IList<int> ClaSysID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ClaSysID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ClaSysID"); } }
+                public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                 public IList<string> DateOfMailing { get { return new XSimpleList<string>(this, XsdTypes.String, "DateOfMailing"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "DateOfMailing"); } }
                 public IList<string> IMBType { get { return new XSimpleList<string>(this, XsdTypes.String, "IMBType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "IMBType"); } }
             }
@@ -5089,7 +5091,7 @@ namespace wbXMLRequest
             public partial class IMBMLGetRecordsByCriteriaResponseLocalType : XTypedElement
             {
                 public IMBMLListLocalType IMBMLList { get { return XTypedServices.ToXTypedElement<IMBMLListLocalType>(this.GetElement("IMBMLList"), null); } set { this.SetElement("IMBMLList", value); } }
-                public string RecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("RecordsCount"), XsdTypes.String); } set { this.SetElement("RecordsCount", value, XsdTypes.String); } }
+                public int RecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("RecordsCount"), XsdTypes.Int); } set { this.SetElement("RecordsCount", value, XsdTypes.Int); } }
 
                 public partial class IMBMLListLocalType : XTypedElement
                 {
@@ -5240,7 +5242,7 @@ namespace wbXMLRequest
 
             public partial class DeletePieceBarcodesByCriteriaResponseLocalType : XTypedElement
             {
-                public string DeletedRecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("DeletedRecordsCount"), XsdTypes.String); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.String); } }
+                public int DeletedRecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("DeletedRecordsCount"), XsdTypes.Int); } set { this.SetElement("DeletedRecordsCount", value, XsdTypes.Int); } }
             }
 
             public partial class DeleteWelleviaLogByBatchNumberRequestLocalType : XTypedElement
@@ -5267,7 +5269,7 @@ namespace wbXMLRequest
                     public string Barcode1 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode1"), XsdTypes.String); } set { this.SetElement("Barcode1", value, XsdTypes.String); } }
                     public string Barcode2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode2"), XsdTypes.String); } set { this.SetElement("Barcode2", value, XsdTypes.String); } }
                     public string Barcode3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode3"), XsdTypes.String); } set { this.SetElement("Barcode3", value, XsdTypes.String); } }
-                    public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                    public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 }
             }
 
@@ -5281,8 +5283,8 @@ namespace wbXMLRequest
             public partial class DeleteWelleviaLogByClaSysIDAndActionAndProcessStatusRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5296,7 +5298,7 @@ namespace wbXMLRequest
             public partial class DeleteWelleviaLogByClaSysIDAndActionRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5309,7 +5311,7 @@ namespace wbXMLRequest
 
             public partial class DeleteWelleviaLogByClaSysIDRequestLocalType : XTypedElement
             {
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5323,7 +5325,7 @@ namespace wbXMLRequest
             public partial class DeleteWelleviaLogByWelleviaLogIDRequestLocalType : XTypedElement
             {
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
-                public IList<string> WelleviaLogID { get { return new XSimpleList<string>(this, XsdTypes.String, "WelleviaLogID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "WelleviaLogID"); } }
+                public IList<long> WelleviaLogID { get { return new XSimpleList<long>(this, XsdTypes.Long, "WelleviaLogID"); } set { XSimpleList<long>.Initialize(this, XsdTypes.Long, value, "WelleviaLogID"); } }
             }
 
             public partial class DeleteWelleviaLogByWelleviaLogIDResponseLocalType : XTypedElement
@@ -5396,9 +5398,9 @@ namespace wbXMLRequest
                         public string Barcode2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode2"), XsdTypes.String); } set { this.SetElement("Barcode2", value, XsdTypes.String); } }
                         public string Barcode3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode3"), XsdTypes.String); } set { this.SetElement("Barcode3", value, XsdTypes.String); } }
                         public string BatchNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BatchNumber"), XsdTypes.String); } set { this.SetElement("BatchNumber", value, XsdTypes.String); } }
-                        public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                        public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                         public string ImportedFrom { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportedFrom"), XsdTypes.String); } set { this.SetElement("ImportedFrom", value, XsdTypes.String); } }
-                        public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                        public int? ProcessStatus { get { return XTypedServices.ParseValue<int?>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                         public string VersionNo { get { return XTypedServices.ParseValue<string>(this.GetElement("VersionNo"), XsdTypes.String); } set { this.SetElement("VersionNo", value, XsdTypes.String); } }
                     }
                 }
@@ -5408,23 +5410,23 @@ namespace wbXMLRequest
             {
                 public string ErrorText { get { return XTypedServices.ParseValue<string>(this.GetElement("ErrorText"), XsdTypes.String); } set { this.SetElement("ErrorText", value, XsdTypes.String); } }
                 public string Info { get { return XTypedServices.ParseValue<string>(this.GetElement("Info"), XsdTypes.String); } set { this.SetElement("Info", value, XsdTypes.String); } }
-                public string Result { get { return XTypedServices.ParseValue<string>(this.GetElement("Result"), XsdTypes.String); } set { this.SetElement("Result", value, XsdTypes.String); } }
+                public bool Result { get { return XTypedServices.ParseValue<bool>(this.GetElement("Result"), XsdTypes.Boolean); } set { this.SetElement("Result", value, XsdTypes.Boolean); } }
             }
 
             public partial class QueryByClaSysContainerRequestLocalType : XTypedElement
             {
                 public ClaSysContainerTypeLocalType ClaSysContainerType { get { return XTypedServices.ToXTypedElement<ClaSysContainerTypeLocalType>(this.GetElement("ClaSysContainerType"), null); } set { this.SetElement("ClaSysContainerType", value); } }
-                public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
 
                 public partial class ClaSysContainerTypeLocalType : XTypedElement
                 {
-                    public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                    public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                     public ContainerIDListLocalType ContainerIDList { get { return XTypedServices.ToXTypedElement<ContainerIDListLocalType>(this.GetElement("ContainerIDList"), null); } set { this.SetElement("ContainerIDList", value); } }
 
                     public partial class ContainerIDListLocalType : XTypedElement
                     {
-                        public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                        public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                     }
                 }
             }
@@ -5461,7 +5463,7 @@ namespace wbXMLRequest
             public partial class QueryPieceBarcodesByCriteriaResponseLocalType : XTypedElement
             {
                 public IMPieceBarcodeListLocalType IMPieceBarcodeList { get { return XTypedServices.ToXTypedElement<IMPieceBarcodeListLocalType>(this.GetElement("IMPieceBarcodeList"), null); } set { this.SetElement("IMPieceBarcodeList", value); } }
-                public string RecordsCount { get { return XTypedServices.ParseValue<string>(this.GetElement("RecordsCount"), XsdTypes.String); } set { this.SetElement("RecordsCount", value, XsdTypes.String); } }
+                public int RecordsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("RecordsCount"), XsdTypes.Int); } set { this.SetElement("RecordsCount", value, XsdTypes.Int); } }
 
                 public partial class IMPieceBarcodeListLocalType : XTypedElement
                 {
@@ -5469,13 +5471,13 @@ namespace wbXMLRequest
 
                     public partial class IMPieceBarcodeLocalType : XTypedElement
                     {
-                        public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                        public string ContainerID { get { return XTypedServices.ParseValue<string>(this.GetElement("ContainerID"), XsdTypes.String); } set { this.SetElement("ContainerID", value, XsdTypes.String); } }
-                        public string PBCPieceID { get { return XTypedServices.ParseValue<string>(this.GetElement("PBCPieceID"), XsdTypes.String); } set { this.SetElement("PBCPieceID", value, XsdTypes.String); } }
+                        public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                        public int ContainerID { get { return XTypedServices.ParseValue<int>(this.GetElement("ContainerID"), XsdTypes.Int); } set { this.SetElement("ContainerID", value, XsdTypes.Int); } }
+                        public int PBCPieceID { get { return XTypedServices.ParseValue<int>(this.GetElement("PBCPieceID"), XsdTypes.Int); } set { this.SetElement("PBCPieceID", value, XsdTypes.Int); } }
                         public string PDRPieceID { get { return XTypedServices.ParseValue<string>(this.GetElement("PDRPieceID"), XsdTypes.String); } set { this.SetElement("PDRPieceID", value, XsdTypes.String); } }
                         public string PieceBarcodeDate { get { return XTypedServices.ParseValue<string>(this.GetElement("PieceBarcodeDate"), XsdTypes.String); } set { this.SetElement("PieceBarcodeDate", value, XsdTypes.String); } }
                         public string PieceBarcodeValue { get { return XTypedServices.ParseValue<string>(this.GetElement("PieceBarcodeValue"), XsdTypes.String); } set { this.SetElement("PieceBarcodeValue", value, XsdTypes.String); } }
-                        public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                        public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                         public string SequenceNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("SequenceNumber"), XsdTypes.String); } set { this.SetElement("SequenceNumber", value, XsdTypes.String); } }
                         public string USPSMailerID { get { return XTypedServices.ParseValue<string>(this.GetElement("USPSMailerID"), XsdTypes.String); } set { this.SetElement("USPSMailerID", value, XsdTypes.String); } }
                     }
@@ -5498,8 +5500,8 @@ namespace wbXMLRequest
             public partial class QueryWelleviaLogByClaSysIDAndActionAndProcessStatusRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5513,7 +5515,7 @@ namespace wbXMLRequest
             public partial class QueryWelleviaLogByClaSysIDAndActionRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5526,7 +5528,7 @@ namespace wbXMLRequest
 
             public partial class QueryWelleviaLogByClaSysIDRequestLocalType : XTypedElement
             {
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5545,8 +5547,8 @@ namespace wbXMLRequest
             public partial class SetPieceBarcodeContainerIDResponseLocalType : XTypedElement
             {
                 public string FailedBarcodesFilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("FailedBarcodesFilePath"), XsdTypes.String); } set { this.SetElement("FailedBarcodesFilePath", value, XsdTypes.String); } }
-                public string NumberOfRecordsChanged { get { return XTypedServices.ParseValue<string>(this.GetElement("NumberOfRecordsChanged"), XsdTypes.String); } set { this.SetElement("NumberOfRecordsChanged", value, XsdTypes.String); } }
-                public string NumberOfRecordsFailed { get { return XTypedServices.ParseValue<string>(this.GetElement("NumberOfRecordsFailed"), XsdTypes.String); } set { this.SetElement("NumberOfRecordsFailed", value, XsdTypes.String); } }
+                public int NumberOfRecordsChanged { get { return XTypedServices.ParseValue<int>(this.GetElement("NumberOfRecordsChanged"), XsdTypes.Int); } set { this.SetElement("NumberOfRecordsChanged", value, XsdTypes.Int); } }
+                public int NumberOfRecordsFailed { get { return XTypedServices.ParseValue<int>(this.GetElement("NumberOfRecordsFailed"), XsdTypes.Int); } set { this.SetElement("NumberOfRecordsFailed", value, XsdTypes.Int); } }
             }
 
             public partial class SetPieceBarcodeDateRequestLocalType : XTypedElement
@@ -5556,16 +5558,16 @@ namespace wbXMLRequest
                 public partial class ClaSysContainerDateTypeLocalType : XTypedElement
                 {
                     public ClaSysContainerTypeLocalType ClaSysContainerType { get { return XTypedServices.ToXTypedElement<ClaSysContainerTypeLocalType>(this.GetElement("ClaSysContainerType"), null); } set { this.SetElement("ClaSysContainerType", value); } }
-                    public string Date { get { return XTypedServices.ParseValue<string>(this.GetElement("Date"), XsdTypes.String); } set { this.SetElement("Date", value, XsdTypes.String); } }
+                    public DateTime Date { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("Date"), XsdTypes.DateTime); } set { this.SetElement("Date", value, XsdTypes.DateTime); } }
 
                     public partial class ClaSysContainerTypeLocalType : XTypedElement
                     {
-                        public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                        public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                         public ContainerIDListLocalType ContainerIDList { get { return XTypedServices.ToXTypedElement<ContainerIDListLocalType>(this.GetElement("ContainerIDList"), null); } set { this.SetElement("ContainerIDList", value); } }
 
                         public partial class ContainerIDListLocalType : XTypedElement
                         {
-                            public IList<string> ContainerID { get { return new XSimpleList<string>(this, XsdTypes.String, "ContainerID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "ContainerID"); } }
+                            public IList<int> ContainerID { get { return new XSimpleList<int>(this, XsdTypes.Int, "ContainerID"); } set { XSimpleList<int>.Initialize(this, XsdTypes.Int, value, "ContainerID"); } }
                         }
                     }
                 }
@@ -5573,7 +5575,7 @@ namespace wbXMLRequest
 
             public partial class SetPieceBarcodeDateResponseLocalType : XTypedElement
             {
-                public string ProcessResult { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessResult"), XsdTypes.String); } set { this.SetElement("ProcessResult", value, XsdTypes.String); } }
+                public bool ProcessResult { get { return XTypedServices.ParseValue<bool>(this.GetElement("ProcessResult"), XsdTypes.Boolean); } set { this.SetElement("ProcessResult", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
             }
 
@@ -5583,14 +5585,20 @@ namespace wbXMLRequest
 
                 public partial class PieceBarcodeStatusesLocalType : XTypedElement
                 {
-                    public IList<string> PieceBarcodeStatusType { get { return new XSimpleList<string>(this, XsdTypes.String, "PieceBarcodeStatusType"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "PieceBarcodeStatusType"); } }
+                    public IList<PieceBarcodeStatusTypeLocalType> PieceBarcodeStatusType { get { return new XTypedList<PieceBarcodeStatusTypeLocalType>(this, null, "PieceBarcodeStatusType"); } set { XTypedList<PieceBarcodeStatusTypeLocalType>.Initialize(this, null, value, "PieceBarcodeStatusType"); } }
+
+                    public partial class PieceBarcodeStatusTypeLocalType : XTypedElement
+                    {
+                        public string IMPieceBarcodeValue { get { return XTypedServices.ParseValue<string>(this.GetElement("IMPieceBarcodeValue"), XsdTypes.String); } set { this.SetElement("IMPieceBarcodeValue", value, XsdTypes.String); } }
+                        public int Status { get { return XTypedServices.ParseValue<int>(this.GetElement("Status"), XsdTypes.Int); } set { this.SetElement("Status", value, XsdTypes.Int); } }
+                    }
                 }
             }
 
             public partial class SetPieceBarcodeStatusByBarcodeResponseLocalType : XTypedElement
             {
                 public string DurationInfo { get { return XTypedServices.ParseValue<string>(this.GetElement("DurationInfo"), XsdTypes.String); } set { this.SetElement("DurationInfo", value, XsdTypes.String); } }
-                public string ProcessResult { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessResult"), XsdTypes.String); } set { this.SetElement("ProcessResult", value, XsdTypes.String); } }
+                public bool ProcessResult { get { return XTypedServices.ParseValue<bool>(this.GetElement("ProcessResult"), XsdTypes.Boolean); } set { this.SetElement("ProcessResult", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
             }
 
@@ -5600,24 +5608,24 @@ namespace wbXMLRequest
 
                 public partial class ClaSysStatusTypeLocalType : XTypedElement
                 {
-                    public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                    public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
+                    public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                    public int Status { get { return XTypedServices.ParseValue<int>(this.GetElement("Status"), XsdTypes.Int); } set { this.SetElement("Status", value, XsdTypes.Int); } }
                 }
             }
 
             public partial class SetPieceBarcodeStatusByClaSysResponseLocalType : XTypedElement
             {
-                public string ProcessResult { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessResult"), XsdTypes.String); } set { this.SetElement("ProcessResult", value, XsdTypes.String); } }
+                public bool ProcessResult { get { return XTypedServices.ParseValue<bool>(this.GetElement("ProcessResult"), XsdTypes.Boolean); } set { this.SetElement("ProcessResult", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
             }
 
             public partial class SetProcessStatusByClaSysIDProcessStatusContainerIDRequestLocalType : XTypedElement
             {
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 public int ContainersCount { get { return XTypedServices.ParseValue<int>(this.GetElement("ContainersCount"), XsdTypes.Int); } set { this.SetElement("ContainersCount", value, XsdTypes.Int); } }
                 public string FilePathToCSV { get { return XTypedServices.ParseValue<string>(this.GetElement("FilePathToCSV"), XsdTypes.String); } set { this.SetElement("FilePathToCSV", value, XsdTypes.String); } }
-                public string NewStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewStatus"), XsdTypes.String); } set { this.SetElement("NewStatus", value, XsdTypes.String); } }
-                public string OldStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("OldStatus"), XsdTypes.String); } set { this.SetElement("OldStatus", value, XsdTypes.String); } }
+                public int NewStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewStatus"), XsdTypes.Int); } set { this.SetElement("NewStatus", value, XsdTypes.Int); } }
+                public int OldStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("OldStatus"), XsdTypes.Int); } set { this.SetElement("OldStatus", value, XsdTypes.Int); } }
             }
 
             public partial class SetProcessStatusByClaSysIDProcessStatusContainerIDResponseLocalType : XTypedElement
@@ -5630,7 +5638,7 @@ namespace wbXMLRequest
             public partial class UpdateWelleviaLogByBatchNumberRequestLocalType : XTypedElement
             {
                 public string BatchNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("BatchNumber"), XsdTypes.String); } set { this.SetElement("BatchNumber", value, XsdTypes.String); } }
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5644,7 +5652,7 @@ namespace wbXMLRequest
             public partial class UpdateWelleviaLogByClaSysIDAndActionAndBarcodes1And2And3RequestLocalType : XTypedElement
             {
                 public IList<LogLocalType> Log { get { return new XTypedList<LogLocalType>(this, null, "Log"); } set { XTypedList<LogLocalType>.Initialize(this, null, value, "Log"); } }
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
 
                 public partial class LogLocalType : XTypedElement
@@ -5653,7 +5661,7 @@ namespace wbXMLRequest
                     public string Barcode1 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode1"), XsdTypes.String); } set { this.SetElement("Barcode1", value, XsdTypes.String); } }
                     public string Barcode2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode2"), XsdTypes.String); } set { this.SetElement("Barcode2", value, XsdTypes.String); } }
                     public string Barcode3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Barcode3"), XsdTypes.String); } set { this.SetElement("Barcode3", value, XsdTypes.String); } }
-                    public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
+                    public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
                 }
             }
 
@@ -5667,9 +5675,9 @@ namespace wbXMLRequest
             public partial class UpdateWelleviaLogByClaSysIDAndActionAndProcessStatusRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
-                public string ProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatus"), XsdTypes.String); } set { this.SetElement("ProcessStatus", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
+                public int ProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("ProcessStatus"), XsdTypes.Int); } set { this.SetElement("ProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5683,8 +5691,8 @@ namespace wbXMLRequest
             public partial class UpdateWelleviaLogByClaSysIDAndActionRequestLocalType : XTypedElement
             {
                 public string Action { get { return XTypedServices.ParseValue<string>(this.GetElement("Action"), XsdTypes.String); } set { this.SetElement("Action", value, XsdTypes.String); } }
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5697,8 +5705,8 @@ namespace wbXMLRequest
 
             public partial class UpdateWelleviaLogByClaSysIDRequestLocalType : XTypedElement
             {
-                public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
+                public int ClaSysID { get { return XTypedServices.ParseValue<int>(this.GetElement("ClaSysID"), XsdTypes.Int); } set { this.SetElement("ClaSysID", value, XsdTypes.Int); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
             }
 
@@ -5711,9 +5719,9 @@ namespace wbXMLRequest
 
             public partial class UpdateWelleviaLogByWelleviaLogIDRequestLocalType : XTypedElement
             {
-                public string NewProcessStatus { get { return XTypedServices.ParseValue<string>(this.GetElement("NewProcessStatus"), XsdTypes.String); } set { this.SetElement("NewProcessStatus", value, XsdTypes.String); } }
+                public int NewProcessStatus { get { return XTypedServices.ParseValue<int>(this.GetElement("NewProcessStatus"), XsdTypes.Int); } set { this.SetElement("NewProcessStatus", value, XsdTypes.Int); } }
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
-                public IList<string> WelleviaLogID { get { return new XSimpleList<string>(this, XsdTypes.String, "WelleviaLogID"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "WelleviaLogID"); } }
+                public IList<long> WelleviaLogID { get { return new XSimpleList<long>(this, XsdTypes.Long, "WelleviaLogID"); } set { XSimpleList<long>.Initialize(this, XsdTypes.Long, value, "WelleviaLogID"); } }
             }
 
             public partial class UpdateWelleviaLogByWelleviaLogIDResponseLocalType : XTypedElement
@@ -5907,7 +5915,11 @@ namespace wbXMLRequest
 
             public partial class SetPieceBarcodeStatusByBarcodeRequestLocalType : XTypedElement
             {
-                public string PieceBarcodeStatuses { get { return XTypedServices.ParseValue<string>(this.GetElement("PieceBarcodeStatuses"), XsdTypes.String); } set { this.SetElement("PieceBarcodeStatuses", value, XsdTypes.String); } }
+                public PieceBarcodeStatusesLocalType PieceBarcodeStatuses { get { return XTypedServices.ToXTypedElement<PieceBarcodeStatusesLocalType>(this.GetElement("PieceBarcodeStatuses"), null); } set { this.SetElement("PieceBarcodeStatuses", value); } }
+
+                public partial class PieceBarcodeStatusesLocalType : XTypedElement
+                {
+                }
             }
 
             public partial class SetPieceBarcodeStatusByBarcodeResponseLocalType : XTypedElement
@@ -6112,8 +6124,8 @@ namespace wbXMLRequest
                     public partial class LLCSZTypeLocalType : XTypedElement
                     {
                         public string Condition { get { return XTypedServices.ParseValue<string>(this.GetElement("Condition"), XsdTypes.String); } set { this.SetElement("Condition", value, XsdTypes.String); } }
-                        public string DateSource { get { return XTypedServices.ParseValue<string>(this.GetElement("DateSource"), XsdTypes.String); } set { this.SetElement("DateSource", value, XsdTypes.String); } }
-                        public string LLCSZID { get { return XTypedServices.ParseValue<string>(this.GetElement("LLCSZID"), XsdTypes.String); } set { this.SetElement("LLCSZID", value, XsdTypes.String); } }
+                        public DateTime DateSource { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DateSource"), XsdTypes.DateTime); } set { this.SetElement("DateSource", value, XsdTypes.DateTime); } }
+                        public int LLCSZID { get { return XTypedServices.ParseValue<int>(this.GetElement("LLCSZID"), XsdTypes.Int); } set { this.SetElement("LLCSZID", value, XsdTypes.Int); } }
                         public string NameCity { get { return XTypedServices.ParseValue<string>(this.GetElement("NameCity"), XsdTypes.String); } set { this.SetElement("NameCity", value, XsdTypes.String); } }
                         public string RecType { get { return XTypedServices.ParseValue<string>(this.GetElement("RecType"), XsdTypes.String); } set { this.SetElement("RecType", value, XsdTypes.String); } }
                         public byte Source { get { return XTypedServices.ParseValue<byte>(this.GetElement("Source"), XsdTypes.UnsignedByte); } set { this.SetElement("Source", value, XsdTypes.UnsignedByte); } }
@@ -6161,9 +6173,9 @@ namespace wbXMLRequest
 
                     public partial class LLOMXTypeLocalType : XTypedElement
                     {
-                        public string DateSource { get { return XTypedServices.ParseValue<string>(this.GetElement("DateSource"), XsdTypes.String); } set { this.SetElement("DateSource", value, XsdTypes.String); } }
+                        public DateTime DateSource { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DateSource"), XsdTypes.DateTime); } set { this.SetElement("DateSource", value, XsdTypes.DateTime); } }
                         public string DestZipBitMap { get { return XTypedServices.ParseValue<string>(this.GetElement("DestZipBitMap"), XsdTypes.String); } set { this.SetElement("DestZipBitMap", value, XsdTypes.String); } }
-                        public string LLOMXID { get { return XTypedServices.ParseValue<string>(this.GetElement("LLOMXID"), XsdTypes.String); } set { this.SetElement("LLOMXID", value, XsdTypes.String); } }
+                        public int LLOMXID { get { return XTypedServices.ParseValue<int>(this.GetElement("LLOMXID"), XsdTypes.Int); } set { this.SetElement("LLOMXID", value, XsdTypes.Int); } }
                         public string NameCity { get { return XTypedServices.ParseValue<string>(this.GetElement("NameCity"), XsdTypes.String); } set { this.SetElement("NameCity", value, XsdTypes.String); } }
                         public string OriginEntryZip { get { return XTypedServices.ParseValue<string>(this.GetElement("OriginEntryZip"), XsdTypes.String); } set { this.SetElement("OriginEntryZip", value, XsdTypes.String); } }
                         public string RecType { get { return XTypedServices.ParseValue<string>(this.GetElement("RecType"), XsdTypes.String); } set { this.SetElement("RecType", value, XsdTypes.String); } }
@@ -6190,7 +6202,7 @@ namespace wbXMLRequest
                     public partial class LLMailAirportTypeLocalType : XTypedElement
                     {
                         public string AirportCode { get { return XTypedServices.ParseValue<string>(this.GetElement("AirportCode"), XsdTypes.String); } set { this.SetElement("AirportCode", value, XsdTypes.String); } }
-                        public string LLMailAirportID { get { return XTypedServices.ParseValue<string>(this.GetElement("LLMailAirportID"), XsdTypes.String); } set { this.SetElement("LLMailAirportID", value, XsdTypes.String); } }
+                        public int LLMailAirportID { get { return XTypedServices.ParseValue<int>(this.GetElement("LLMailAirportID"), XsdTypes.Int); } set { this.SetElement("LLMailAirportID", value, XsdTypes.Int); } }
                         public string ZipCode { get { return XTypedServices.ParseValue<string>(this.GetElement("ZipCode"), XsdTypes.String); } set { this.SetElement("ZipCode", value, XsdTypes.String); } }
                     }
                 }
@@ -6229,10 +6241,14 @@ namespace wbXMLRequest
 
         public partial class LabelGeneratorLocalType : XTypedElement
         {
-            public string LabelGeneratorRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("LabelGeneratorRequest"), XsdTypes.String); } set { this.SetElement("LabelGeneratorRequest", value, XsdTypes.String); } }
+            public LabelGeneratorRequestLocalType LabelGeneratorRequest { get { return XTypedServices.ToXTypedElement<LabelGeneratorRequestLocalType>(this.GetElement("LabelGeneratorRequest"), null); } set { this.SetElement("LabelGeneratorRequest", value); } }
             public LabelGeneratorResponceLocalType LabelGeneratorResponce { get { return XTypedServices.ToXTypedElement<LabelGeneratorResponceLocalType>(this.GetElement("LabelGeneratorResponce"), null); } set { this.SetElement("LabelGeneratorResponce", value); } }
             public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
             public string UNCPathForReturnedFiles { get { return XTypedServices.ParseValue<string>(this.GetElement("UNCPathForReturnedFiles"), XsdTypes.String); } set { this.SetElement("UNCPathForReturnedFiles", value, XsdTypes.String); } }
+
+            public partial class LabelGeneratorRequestLocalType : XTypedElement
+            {
+            }
 
             public partial class LabelGeneratorResponceLocalType : XTypedElement
             {
@@ -6306,9 +6322,9 @@ namespace wbXMLRequest
 
                     public partial class JobLocalType : XTypedElement
                     {
-                        public string IsDeleted { get { return XTypedServices.ParseValue<string>(this.GetElement("IsDeleted"), XsdTypes.String); } set { this.SetElement("IsDeleted", value, XsdTypes.String); } }
+                        public sbyte IsDeleted { get { return XTypedServices.ParseValue<sbyte>(this.GetElement("IsDeleted"), XsdTypes.Byte); } set { this.SetElement("IsDeleted", value, XsdTypes.Byte); } }
                         public MDSMJobID JobID { get { return XTypedServices.ToXTypedElement<MDSMJobID>(this.GetElement("JobID"), null); } set { this.SetElement("JobID", value); } }
-                        public string MDSMJobID { get { return XTypedServices.ParseValue<string>(this.GetElement("MDSMJobID"), XsdTypes.String); } set { this.SetElement("MDSMJobID", value, XsdTypes.String); } }
+                        public long MDSMJobID { get { return XTypedServices.ParseValue<long>(this.GetElement("MDSMJobID"), XsdTypes.Long); } set { this.SetElement("MDSMJobID", value, XsdTypes.Long); } }
                         public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
                     }
                 }
@@ -6338,7 +6354,7 @@ namespace wbXMLRequest
 
             public partial class GetJobIDFromMaildatResponseLocalType : XTypedElement
             {
-                public string MDSMJobID { get { return XTypedServices.ParseValue<string>(this.GetElement("MDSMJobID"), XsdTypes.String); } set { this.SetElement("MDSMJobID", value, XsdTypes.String); } }
+                public long MDSMJobID { get { return XTypedServices.ParseValue<long>(this.GetElement("MDSMJobID"), XsdTypes.Long); } set { this.SetElement("MDSMJobID", value, XsdTypes.Long); } }
             }
 
             public partial class GetJobListResponseLocalType : XTypedElement
@@ -6353,7 +6369,7 @@ namespace wbXMLRequest
 
             public partial class GetPendingJobStatusRequestLocalType : XTypedElement
             {
-                public string LimitReturnedRows { get { return XTypedServices.ParseValue<string>(this.GetElement("LimitReturnedRows"), XsdTypes.String); } set { this.SetElement("LimitReturnedRows", value, XsdTypes.String); } }
+                public int? LimitReturnedRows { get { return XTypedServices.ParseValue<int?>(this.GetElement("LimitReturnedRows"), XsdTypes.Int); } set { this.SetElement("LimitReturnedRows", value, XsdTypes.Int); } }
             }
 
             public partial class GetPendingJobStatusResponseLocalType : XTypedElement
@@ -6419,16 +6435,16 @@ namespace wbXMLRequest
 
                     public partial class MDClientConfigStatusLocalType : XTypedElement
                     {
-                        public string ClientIsOld { get { return XTypedServices.ParseValue<string>(this.GetElement("ClientIsOld"), XsdTypes.String); } set { this.SetElement("ClientIsOld", value, XsdTypes.String); } }
-                        public string ComputerID { get { return XTypedServices.ParseValue<string>(this.GetElement("ComputerID"), XsdTypes.String); } set { this.SetElement("ComputerID", value, XsdTypes.String); } }
+                        public byte ClientIsOld { get { return XTypedServices.ParseValue<byte>(this.GetElement("ClientIsOld"), XsdTypes.UnsignedByte); } set { this.SetElement("ClientIsOld", value, XsdTypes.UnsignedByte); } }
+                        public long ComputerID { get { return XTypedServices.ParseValue<long>(this.GetElement("ComputerID"), XsdTypes.Long); } set { this.SetElement("ComputerID", value, XsdTypes.Long); } }
                         public string ComputerName { get { return XTypedServices.ParseValue<string>(this.GetElement("ComputerName"), XsdTypes.String); } set { this.SetElement("ComputerName", value, XsdTypes.String); } }
-                        public string ConfigID { get { return XTypedServices.ParseValue<string>(this.GetElement("ConfigID"), XsdTypes.String); } set { this.SetElement("ConfigID", value, XsdTypes.String); } }
+                        public long ConfigID { get { return XTypedServices.ParseValue<long>(this.GetElement("ConfigID"), XsdTypes.Long); } set { this.SetElement("ConfigID", value, XsdTypes.Long); } }
                         public string ConfigName { get { return XTypedServices.ParseValue<string>(this.GetElement("ConfigName"), XsdTypes.String); } set { this.SetElement("ConfigName", value, XsdTypes.String); } }
                         public DateTime DLUpdate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DLUpdate"), XsdTypes.DateTime); } set { this.SetElement("DLUpdate", value, XsdTypes.DateTime); } }
                         public DateTime DLUpdateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("DLUpdateTime"), XsdTypes.DateTime); } set { this.SetElement("DLUpdateTime", value, XsdTypes.DateTime); } }
                         public bool IsActive { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsActive"), XsdTypes.Boolean); } set { this.SetElement("IsActive", value, XsdTypes.Boolean); } }
                         public bool IsDisabled { get { return XTypedServices.ParseValue<bool>(this.GetElement("IsDisabled"), XsdTypes.Boolean); } set { this.SetElement("IsDisabled", value, XsdTypes.Boolean); } }
-                        public string LoginFailed { get { return XTypedServices.ParseValue<string>(this.GetElement("LoginFailed"), XsdTypes.String); } set { this.SetElement("LoginFailed", value, XsdTypes.String); } }
+                        public byte LoginFailed { get { return XTypedServices.ParseValue<byte>(this.GetElement("LoginFailed"), XsdTypes.UnsignedByte); } set { this.SetElement("LoginFailed", value, XsdTypes.UnsignedByte); } }
                         public DateTime SRUpdate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("SRUpdate"), XsdTypes.DateTime); } set { this.SetElement("SRUpdate", value, XsdTypes.DateTime); } }
                         public DateTime SRUpdateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("SRUpdateTime"), XsdTypes.DateTime); } set { this.SetElement("SRUpdateTime", value, XsdTypes.DateTime); } }
                         public byte Site { get { return XTypedServices.ParseValue<byte>(this.GetElement("Site"), XsdTypes.UnsignedByte); } set { this.SetElement("Site", value, XsdTypes.UnsignedByte); } }
@@ -6468,8 +6484,8 @@ namespace wbXMLRequest
 
             public partial class UpdatePendingJobStatusResponseLocalType : XTypedElement
             {
-                public string MDSMReceiptUpdRecs { get { return XTypedServices.ParseValue<string>(this.GetElement("MDSMReceiptUpdRecs"), XsdTypes.String); } set { this.SetElement("MDSMReceiptUpdRecs", value, XsdTypes.String); } }
-                public string MDSMStatusUpdRecs { get { return XTypedServices.ParseValue<string>(this.GetElement("MDSMStatusUpdRecs"), XsdTypes.String); } set { this.SetElement("MDSMStatusUpdRecs", value, XsdTypes.String); } }
+                public int MDSMReceiptUpdRecs { get { return XTypedServices.ParseValue<int>(this.GetElement("MDSMReceiptUpdRecs"), XsdTypes.Int); } set { this.SetElement("MDSMReceiptUpdRecs", value, XsdTypes.Int); } }
+                public int MDSMStatusUpdRecs { get { return XTypedServices.ParseValue<int>(this.GetElement("MDSMStatusUpdRecs"), XsdTypes.Int); } set { this.SetElement("MDSMStatusUpdRecs", value, XsdTypes.Int); } }
             }
 
             public partial class ViewJobResponseLocalType : XTypedElement
@@ -6529,7 +6545,7 @@ namespace wbXMLRequest
                         public string MPU_Edit { get { return XTypedServices.ParseValue<string>(this.GetElement("MPU_Edit"), XsdTypes.String); } set { this.SetElement("MPU_Edit", value, XsdTypes.String); } }
                         public string PSID { get { return XTypedServices.ParseValue<string>(this.GetElement("PSID"), XsdTypes.String); } set { this.SetElement("PSID", value, XsdTypes.String); } }
                         public string ParentPSID { get { return XTypedServices.ParseValue<string>(this.GetElement("ParentPSID"), XsdTypes.String); } set { this.SetElement("ParentPSID", value, XsdTypes.String); } }
-                        public string PermitBal { get { return XTypedServices.ParseValue<string>(this.GetElement("PermitBal"), XsdTypes.String); } set { this.SetElement("PermitBal", value, XsdTypes.String); } }
+                        public decimal PermitBal { get { return XTypedServices.ParseValue<decimal>(this.GetElement("PermitBal"), XsdTypes.Decimal); } set { this.SetElement("PermitBal", value, XsdTypes.Decimal); } }
                         public string Qual_Rpt { get { return XTypedServices.ParseValue<string>(this.GetElement("Qual_Rpt"), XsdTypes.String); } set { this.SetElement("Qual_Rpt", value, XsdTypes.String); } }
                         public string ReceiptFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("ReceiptFileName"), XsdTypes.String); } set { this.SetElement("ReceiptFileName", value, XsdTypes.String); } }
                         public string SatusAccepted { get { return XTypedServices.ParseValue<string>(this.GetElement("SatusAccepted"), XsdTypes.String); } set { this.SetElement("SatusAccepted", value, XsdTypes.String); } }
@@ -6543,12 +6559,12 @@ namespace wbXMLRequest
                         public string StatusDBInserted { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusDBInserted"), XsdTypes.String); } set { this.SetElement("StatusDBInserted", value, XsdTypes.String); } }
                         public string StatusDeleted { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusDeleted"), XsdTypes.String); } set { this.SetElement("StatusDeleted", value, XsdTypes.String); } }
                         public string StatusFinalized { get { return XTypedServices.ParseValue<string>(this.GetElement("StatusFinalized"), XsdTypes.String); } set { this.SetElement("StatusFinalized", value, XsdTypes.String); } }
-                        public string StmtCtlNo { get { return XTypedServices.ParseValue<string>(this.GetElement("StmtCtlNo"), XsdTypes.String); } set { this.SetElement("StmtCtlNo", value, XsdTypes.String); } }
-                        public string StmtisPV { get { return XTypedServices.ParseValue<string>(this.GetElement("StmtisPV"), XsdTypes.String); } set { this.SetElement("StmtisPV", value, XsdTypes.String); } }
+                        public int StmtCtlNo { get { return XTypedServices.ParseValue<int>(this.GetElement("StmtCtlNo"), XsdTypes.Int); } set { this.SetElement("StmtCtlNo", value, XsdTypes.Int); } }
+                        public byte StmtisPV { get { return XTypedServices.ParseValue<byte>(this.GetElement("StmtisPV"), XsdTypes.UnsignedByte); } set { this.SetElement("StmtisPV", value, XsdTypes.UnsignedByte); } }
                         public string SubmitterCRID { get { return XTypedServices.ParseValue<string>(this.GetElement("SubmitterCRID"), XsdTypes.String); } set { this.SetElement("SubmitterCRID", value, XsdTypes.String); } }
-                        public string TTL_Copies { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Copies"), XsdTypes.String); } set { this.SetElement("TTL_Copies", value, XsdTypes.String); } }
-                        public string TTL_Pieces { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Pieces"), XsdTypes.String); } set { this.SetElement("TTL_Pieces", value, XsdTypes.String); } }
-                        public string TTL_Postage { get { return XTypedServices.ParseValue<string>(this.GetElement("TTL_Postage"), XsdTypes.String); } set { this.SetElement("TTL_Postage", value, XsdTypes.String); } }
+                        public int TTL_Copies { get { return XTypedServices.ParseValue<int>(this.GetElement("TTL_Copies"), XsdTypes.Int); } set { this.SetElement("TTL_Copies", value, XsdTypes.Int); } }
+                        public int TTL_Pieces { get { return XTypedServices.ParseValue<int>(this.GetElement("TTL_Pieces"), XsdTypes.Int); } set { this.SetElement("TTL_Pieces", value, XsdTypes.Int); } }
+                        public decimal TTL_Postage { get { return XTypedServices.ParseValue<decimal>(this.GetElement("TTL_Postage"), XsdTypes.Decimal); } set { this.SetElement("TTL_Postage", value, XsdTypes.Decimal); } }
                         public DateTime Time { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("Time"), XsdTypes.DateTime); } set { this.SetElement("Time", value, XsdTypes.DateTime); } }
                     }
                 }
@@ -6744,6 +6760,9 @@ namespace wbXMLRequest
 
             public partial class PBResponseLocalType : XTypedElement
             {
+                public string AccessToken { get { return XTypedServices.ParseValue<string>(this.GetElement("AccessToken"), XsdTypes.String); } set { this.SetElement("AccessToken", value, XsdTypes.String); } }
+                public int? ExpiresIn { get { return XTypedServices.ParseValue<int?>(this.GetElement("ExpiresIn"), XsdTypes.Int); } set { this.SetElement("ExpiresIn", value, XsdTypes.Int); } }
+                public string TokenType { get { return XTypedServices.ParseValue<string>(this.GetElement("TokenType"), XsdTypes.String); } set { this.SetElement("TokenType", value, XsdTypes.String); } }
             }
         }
 
@@ -6759,7 +6778,7 @@ namespace wbXMLRequest
 
             public partial class UpdatePostalDataResponseLocalType : XTypedElement
             {
-                public string ProcessResult { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessResult"), XsdTypes.String); } set { this.SetElement("ProcessResult", value, XsdTypes.String); } }
+                public bool ProcessResult { get { return XTypedServices.ParseValue<bool>(this.GetElement("ProcessResult"), XsdTypes.Boolean); } set { this.SetElement("ProcessResult", value, XsdTypes.Boolean); } }
                 public string ProcessStatusMsg { get { return XTypedServices.ParseValue<string>(this.GetElement("ProcessStatusMsg"), XsdTypes.String); } set { this.SetElement("ProcessStatusMsg", value, XsdTypes.String); } }
             }
         }
@@ -6790,11 +6809,11 @@ namespace wbXMLRequest
             public partial class PPPManagerPlugInMonitorResponseLocalType : XTypedElement
             {
                 public bool ftpTrackExeExists { get { return XTypedServices.ParseValue<bool>(this.GetElement("ftpTrackExeExists"), XsdTypes.Boolean); } set { this.SetElement("ftpTrackExeExists", value, XsdTypes.Boolean); } }
-                public string ftpTrackLastRunDateTime { get { return XTypedServices.ParseValue<string>(this.GetElement("ftpTrackLastRunDateTime"), XsdTypes.String); } set { this.SetElement("ftpTrackLastRunDateTime", value, XsdTypes.String); } }
+                public DateTime ftpTrackLastRunDateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("ftpTrackLastRunDateTime"), XsdTypes.DateTime); } set { this.SetElement("ftpTrackLastRunDateTime", value, XsdTypes.DateTime); } }
                 public bool httpTrackExeExists { get { return XTypedServices.ParseValue<bool>(this.GetElement("httpTrackExeExists"), XsdTypes.Boolean); } set { this.SetElement("httpTrackExeExists", value, XsdTypes.Boolean); } }
-                public string httpTrackLastRunDateTime { get { return XTypedServices.ParseValue<string>(this.GetElement("httpTrackLastRunDateTime"), XsdTypes.String); } set { this.SetElement("httpTrackLastRunDateTime", value, XsdTypes.String); } }
+                public DateTime httpTrackLastRunDateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("httpTrackLastRunDateTime"), XsdTypes.DateTime); } set { this.SetElement("httpTrackLastRunDateTime", value, XsdTypes.DateTime); } }
                 public bool importAgentExeExists { get { return XTypedServices.ParseValue<bool>(this.GetElement("importAgentExeExists"), XsdTypes.Boolean); } set { this.SetElement("importAgentExeExists", value, XsdTypes.Boolean); } }
-                public string importAgentLastRunDateTime { get { return XTypedServices.ParseValue<string>(this.GetElement("importAgentLastRunDateTime"), XsdTypes.String); } set { this.SetElement("importAgentLastRunDateTime", value, XsdTypes.String); } }
+                public DateTime importAgentLastRunDateTime { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("importAgentLastRunDateTime"), XsdTypes.DateTime); } set { this.SetElement("importAgentLastRunDateTime", value, XsdTypes.DateTime); } }
             }
         }
 
@@ -6830,11 +6849,15 @@ namespace wbXMLRequest
         public partial class ProvisionLocalType : XTypedElement
         {
             public FindProvisionInDBRequestLocalType FindProvisionInDBRequest { get { return XTypedServices.ToXTypedElement<FindProvisionInDBRequestLocalType>(this.GetElement("FindProvisionInDBRequest"), null); } set { this.SetElement("FindProvisionInDBRequest", value); } }
-            public string FindProvisionInDBResponse { get { return XTypedServices.ParseValue<string>(this.GetElement("FindProvisionInDBResponse"), XsdTypes.String); } set { this.SetElement("FindProvisionInDBResponse", value, XsdTypes.String); } }
+            public FindProvisionInDBResponseLocalType FindProvisionInDBResponse { get { return XTypedServices.ToXTypedElement<FindProvisionInDBResponseLocalType>(this.GetElement("FindProvisionInDBResponse"), null); } set { this.SetElement("FindProvisionInDBResponse", value); } }
 
             public partial class FindProvisionInDBRequestLocalType : XTypedElement
             {
                 public string LogFilePath { get { return XTypedServices.ParseValue<string>(this.GetElement("LogFilePath"), XsdTypes.String); } set { this.SetElement("LogFilePath", value, XsdTypes.String); } }
+            }
+
+            public partial class FindProvisionInDBResponseLocalType : XTypedElement
+            {
             }
         }
 

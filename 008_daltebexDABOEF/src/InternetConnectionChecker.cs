@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using daltebex.Helpers.Misc;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -22,7 +24,7 @@ namespace daltebex.DABOEF
         /// Every step writes through this callback; it is invoked without a null check, so a null
         /// callback makes Step 1 and 2 throw outside their try blocks.
         /// </summary>
-        private DelegateWriteLogMessage WriteLog;
+        private DelegateWriteNLog WriteLog;
 
         /// <summary>
         /// Gets the connected state of the local system.
@@ -89,7 +91,7 @@ namespace daltebex.DABOEF
         /// Arguments constructor.
         /// </summary>
         /// <param name="WriteLogMessage">Callback for write log messages</param>
-        public InternetConnectionChecker(DelegateWriteLogMessage WriteLogMessage)
+        public InternetConnectionChecker(DelegateWriteNLog WriteLogMessage)
         {
             WriteLog = WriteLogMessage;
         }

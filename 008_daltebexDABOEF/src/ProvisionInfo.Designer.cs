@@ -5,7 +5,7 @@ namespace daltebex.DABOEF
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="wbDBModel", Name="ProvisionInfo")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ProvisionInfo : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ProvisionInfo : global::System.Data.Objects.DataClasses.EntityObject
     {
         public static ProvisionInfo CreateProvisionInfo(global::System.Int64 provisionInfoID, global::System.String apiKey, global::System.String apiAccessID, global::System.Boolean isProvisioned, global::System.String applicationName, global::System.Int64 companyID, global::System.Int64 requestorID, global::System.String nameCompany, global::System.Int64 companyLocID, global::System.String nameLocation, global::System.String zipCode, global::System.String state, global::System.String pCSSent, global::System.String pCSTaken, global::System.Int32 siteID, global::System.String cRID, global::System.Boolean pdfIsCRIDSubDirectorySelected, global::System.Boolean pdfUseCustomNaming, global::System.Boolean xmlIsCRIDSubDirectorySelected, global::System.Boolean xmlUseCustomNaming, global::System.Boolean isEnterprise)
         {

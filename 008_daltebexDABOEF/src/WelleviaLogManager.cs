@@ -616,7 +616,14 @@ namespace daltebex.DABOEF
             ClaSysID, 
             ClaSysIDAndAction, 
             ClaSysIDAndActionAndProcessStatus, 
-            All
+            All,
+            // the names the IM scan requests use
+            ByBatchNumber = BatchNumber,
+            ByWelleviaLogID = WelleviaLogID,
+            ByClaSysID = ClaSysID,
+            ByClaSysIDAndAction = ClaSysIDAndAction,
+            ByClaSysIDAndActionAndProcessStatus = ClaSysIDAndActionAndProcessStatus,
+            ByClaSysIDAndActionAndBarcodes123 = All
         }
 
         /// <summary>

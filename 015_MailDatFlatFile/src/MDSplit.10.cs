@@ -50,9 +50,9 @@ namespace MailDatFlatFile
                 errorFree = false;
             }
 
-            // One output set is created for each distinct MailPieceUnitID in the MPU keys, so
-            // several MPU records sharing an ID share a file.
-            List<IGrouping<string, KeyValuePair<string, KeysMPU>>> byMPU = FKValues[_InputStream].MPU.GroupBy(cr => cr.Value.MailPieceUnitID).ToList();
+            // One output set is created for each distinct unit-segment pair ("MPUID-SEGID") in the
+            // MPU keys, so several MPU records sharing the pair share a file.
+            List<IGrouping<string, KeyValuePair<string, KeysMPU>>> byMPU = FKValues[_InputStream].MPU.GroupBy(cr => cr.Value.MailPieceUnitID + "-" + cr.Value.SegmentID).ToList();
 
             // With no MPU keys there is nothing to group by, so the input is copied unchanged into
             // the output folder and recorded as the only output.
@@ -77,10 +77,10 @@ namespace MailDatFlatFile
                     // the key.
                     if (grouping.Key == "-")
                     {
-                        // The job number comes from the first HDR key whose SegmentedMailerPresent
-                        // is "U"; FirstOrDefault yields null when there is none.
+                        // The job number comes from the first HDR key whose history status
+                        // is "C" (current); FirstOrDefault yields null when there is none.
                         string fileName = BuildOutputFileName("Balance", options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(x => x.SegmentedMailerPresent == "U").JobNumber, options);
+                            FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber, options);
                         targetFiles.Add(grouping.Key, new MDFileStream().InitializeNew(fileName, _TempFolder, options.MDVersionOutputFiles));
                     }
                     else
@@ -89,7 +89,7 @@ namespace MailDatFlatFile
                         // gives a name built from "A01". The dictionary key itself keeps the
                         // hyphen.
                         string fileName =  BuildOutputFileName(grouping.Key.Replace("-", "") ?? "", options.MDSetCommonName,
-                                FKValues[_InputStream].HDR.FirstOrDefault(x => x.SegmentedMailerPresent == "U").JobNumber, options);
+                                FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber, options);
                         targetFiles.Add(grouping.Key,
                             new MDFileStream().InitializeNew(fileName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -136,7 +136,7 @@ namespace MailDatFlatFile
                     }
                     // A CPT row goes to every unit whose MCR rows use its component, with each
                     // unit ID listed once.
-                    mpuSplitTo = fk.Select(mcr => mcr.MailPieceUnitID).Distinct().ToList();
+                    mpuSplitTo = fk.Select(mcr => mcr.MailPieceUnitID + "-" + mcr.SegmentID).Distinct().ToList();
                     cqt2SplitMapDefaultDictionary.Add(row.ComponentID, mpuSplitTo);
                 }
 
@@ -183,7 +183,7 @@ namespace MailDatFlatFile
 
                     // An account goes to every unit referenced by any of those MCR rows, each
                     // listed once.
-                    mpaSplitTo = fk.Select(cr => cr.MailPieceUnitID).Distinct().ToList();
+                    mpaSplitTo = fk.Select(cr => cr.MailPieceUnitID + "-" + cr.SegmentID).Distinct().ToList();
                     mpa2SplitMapDefaultDictionary.Add(row.MailerPostageAccountID, mpaSplitTo);
                 }
                 foreach (string groupID in mpaSplitTo.Distinct())
@@ -404,13 +404,13 @@ namespace MailDatFlatFile
                             }
                         }
                         break;
-                    case MDFiles.WSR:
+                    case MDFiles.CSM:
                     case MDFiles.ICR:
-                    case MDFiles.ICS:
-                    case MDFiles.DIM:
+                    case MDFiles.IMR:
+                    case MDFiles.OCI:
                     case MDFiles.MIR:
                     case MDFiles.SNR:
-                    case MDFiles.MSR:
+                    case MDFiles.PLR:
                         for (int i = 0; i < file.Value.RowsCount; i++)
                         {
                             _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -419,16 +419,16 @@ namespace MailDatFlatFile
                             string csmID;
                             switch (file.Key)
                             {
-                                case MDFiles.ICS:
+                                case MDFiles.IMR:
                                     csmID = row["1002"];
                                     break;
-                                case MDFiles.DIM:
+                                case MDFiles.OCI:
                                     csmID = row["1101"];
                                     break;
                                 case MDFiles.CQT:
                                     csmID = row["1006"];
                                     break;
-                                case MDFiles.WSR:
+                                case MDFiles.CSM:
                                     csmID = row["1006"];
                                     break;
                                 case MDFiles.MIR:
@@ -440,7 +440,7 @@ namespace MailDatFlatFile
                                 case MDFiles.SNR:
                                     csmID = row["1006"];
                                     break;
-                                case MDFiles.MSR:
+                                case MDFiles.PLR:
                                     csmID = row["1006"];
                                     break;
                                 default:
@@ -448,7 +448,7 @@ namespace MailDatFlatFile
                                     break;
                             }
                             // For these files the row is sent to every group that has a CQT entry
-                            // in the container named by the row. ICS uses field "1002", DIM uses
+                            // in the container named by the row. IMR uses field "1002", OCI uses
                             // field "1101", and the others use field "1006".
                             foreach (string groupID in (from cr in FKValues[_InputStream].CSM.Values.Where(cr => cr.Id == csmID)
                                                         from z in FKValues[_InputStream].CQT.Values
@@ -466,9 +466,9 @@ namespace MailDatFlatFile
                             }
                         }
                         break;
-                    case MDFiles.SFR:
-                    case MDFiles.SFB:
-                    case MDFiles.IMR:
+                    case MDFiles.MPU:
+                    case MDFiles.MCR:
+                    case MDFiles.PAR:
                         for (int i = 0; i < file.Value.RowsCount; i++)
                         {
                             _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -477,16 +477,16 @@ namespace MailDatFlatFile
                             string groupID;
                             switch (file.Key)
                             {
-                                case MDFiles.SFB:
+                                case MDFiles.MCR:
                                     // For these files the group ID is built from the row itself,
                                     // field "1003" then "-" then field "1002", using the same
                                     // unit-segment form as the targetFiles keys.
                                     groupID = row["1003"] + "-" + row["1002"];
                                     break;
-                                case MDFiles.SFR:
+                                case MDFiles.MPU:
                                     groupID = row["1003"] + "-" + row["1002"];
                                     break;
-                                case MDFiles.IMR:
+                                case MDFiles.PAR:
                                     groupID = row["1003"] + "-" + row["1002"];
                                     break;
                                 default:
@@ -504,9 +504,9 @@ namespace MailDatFlatFile
                             targetFile.Files[file.Key].WriteRow(row);
                         }
                         break;
-                    case MDFiles.MCR:
-                    case MDFiles.MCS:
-                    case MDFiles.MPU:
+                    case MDFiles.SEG:
+                    case MDFiles.WSR:
+                    case MDFiles.MSR:
                         for (int i = 0; i < file.Value.RowsCount; i++)
                         {
                             _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -515,16 +515,16 @@ namespace MailDatFlatFile
                             IEnumerable<string> splitTo;
                             switch (file.Key)
                             {
-                                case MDFiles.MCR:
-                                    // MCR, MCS and MPU rows are keyed by unit ID alone, through
-                                    // the MPU keys whose Id matches the row's reference.
-                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.Id == row["1002"]).Select(cr => cr.MailPieceUnitID);
+                                case MDFiles.SEG:
+                                    // SEG, WSR and MSR rows go to every unit-segment pair of
+                                    // the segment the row names.
+                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.SegmentID == row["1002"]).Select(cr => cr.MailPieceUnitID + "-" + cr.SegmentID);
                                     break;
-                                case MDFiles.MCS:
-                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.Id == row["1003"]).Select(cr => cr.MailPieceUnitID);
+                                case MDFiles.WSR:
+                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.SegmentID == row["1002"]).Select(cr => cr.MailPieceUnitID + "-" + cr.SegmentID);
                                     break;
-                                case MDFiles.MPU:
-                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.Id == row["1003"]).Select(cr => cr.MailPieceUnitID);
+                                case MDFiles.MSR:
+                                    splitTo = FKValues[_InputStream].MPU.Values.Where(cr => cr.SegmentID == row["1002"]).Select(cr => cr.MailPieceUnitID + "-" + cr.SegmentID);
                                     break;
                                 default:
                                     splitTo = null;
@@ -532,7 +532,7 @@ namespace MailDatFlatFile
                             }
                             // The flag is read once from the input row, because the row's field
                             // "1146" is overwritten inside the loop below.
-                            bool CheckForSecurityCode = file.Key == MDFiles.MCR && row["1146"] == "M";
+                            bool CheckForSecurityCode = file.Key == MDFiles.SEG && row["1146"] == "M";
                             foreach (string groupID in splitTo.Distinct())
                             {
                                 MDFileStream targetFile = targetFiles[groupID];
@@ -549,34 +549,34 @@ namespace MailDatFlatFile
                                     // distinct code, "M" when "F" appears among others, and a
                                     // space when there is no "F". For example, codes {"F","X"}
                                     // give "M".
-                                    List<string> x = (from z in FKValues[_InputStream].CQT.Values where z.MailPieceUnitID == groupID && z.QuantityClassificationSecurityCode != "" select z.QuantityClassificationSecurityCode).Distinct().ToList();
+                                    List<string> x = (from z in FKValues[_InputStream].CQT.Values where z.MailPieceUnitID + "-" + z.SegmentID == groupID && z.QuantityClassificationSecurityCode != "" select z.QuantityClassificationSecurityCode).Distinct().ToList();
                                     row["1146"] = x.Count == 1 && x[0] == "F" ? "F" : x.Contains("F") ? "M" : " ";
                                 }
                                 targetFile.Files[file.Key].WriteRow(row);
                             }
                         }
                         break;
+                    case MDFiles.SFR:
                     case MDFiles.PQT:
-                    case MDFiles.PLR:
-                    case MDFiles.EPD:
+                    case MDFiles.UPA:
                         for (int i = 0; i < file.Value.RowsCount; i++)
                         {
                             _CancelationTokenSource.Token.ThrowIfCancellationRequested();
                             RowModelAny row = file.Value.Read<RowModelAny>(i);
                             // When PBC rows are generated, EPD rows are dropped. The check comes
                             // before ConvertRow, so skipped rows are never converted.
-                            if (file.Key == MDFiles.EPD && options.GeneratePBCFromPDR) { continue; }
+                            if (file.Key == MDFiles.UPA && options.GeneratePBCFromPDR) { continue; }
                             row = row.ConvertRow(file.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
                             KeysCQT cqt;
                             switch (file.Key)
                             {
-                                case MDFiles.PLR:
+                                case MDFiles.PQT:
                                     cqt = FKValues[_InputStream].CQT[row["1034"]];
                                     break;
-                                case MDFiles.PQT:
+                                case MDFiles.SFR:
                                     cqt = FKValues[_InputStream].CQT[row["1006"]];
                                     break;
-                                case MDFiles.EPD:
+                                case MDFiles.UPA:
                                     cqt = FKValues[_InputStream].CQT[row["1034"]];
                                     break;
                                 default:
@@ -585,7 +585,7 @@ namespace MailDatFlatFile
                             }
                             // PQT references in field "1018" are rewritten to the generated PBC
                             // index. This assumes every referenced PDR was seen in the PDR pass.
-                            if (options.GeneratePBCFromPDR && file.Key == MDFiles.PQT)
+                            if (options.GeneratePBCFromPDR && file.Key == MDFiles.SFR)
                             {
                                 row["1018"] = pbcMap[row["1018"]].ToString();
                             }
@@ -603,8 +603,8 @@ namespace MailDatFlatFile
                             targetFile.Files[file.Key].WriteRow(row);
                         }
                         break;
-                    case MDFiles.UPA:
-                    case MDFiles.PAR:
+                    case MDFiles.SFB:
+                    case MDFiles.EPD:
                         for (int i = 0; i < file.Value.RowsCount; i++)
                         {
                             _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -613,10 +613,10 @@ namespace MailDatFlatFile
                             string parentID;
                             switch (file.Key)
                             {
-                                case MDFiles.UPA:
+                                case MDFiles.SFB:
                                     parentID = row["1018"];
                                     break;
-                                case MDFiles.PAR:
+                                case MDFiles.EPD:
                                     parentID = row["1002"];
                                     break;
                                 default:
@@ -631,10 +631,10 @@ namespace MailDatFlatFile
                             {
                                 switch (file.Key)
                                 {
-                                    case MDFiles.UPA:
+                                    case MDFiles.SFB:
                                         row["1018"] = pbcMap[row["1018"]].ToString();
                                         break;
-                                    case MDFiles.PAR:
+                                    case MDFiles.EPD:
                                         row["1002"] = pbcMap[row["1002"]].ToString();
                                         break;
                                 }
@@ -693,9 +693,9 @@ namespace MailDatFlatFile
                 }
             }
 
-            // The header row with SegmentedMailerPresent "M" supplies the job name and job number
+            // The current header row ("C") supplies the job name and job number
             // used for every target.
-            KeysHDR hdr = FKValues[_InputStream].HDR.FirstOrDefault(cr => cr.SegmentedMailerPresent == "M");
+            KeysHDR hdr = FKValues[_InputStream].HDR.FirstOrDefault(cr => cr.HeaderCode == "C");
 
             foreach (KeyValuePair<string, MDFileStream> target in targetFiles.ToList())
             {

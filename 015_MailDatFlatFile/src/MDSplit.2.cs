@@ -378,7 +378,7 @@ namespace MailDatFlatFile
                         cancellationToken.ThrowIfCancellationRequested();
 
                         var refRec = _InputStream.CPT.Read<RowModelCPT>(i);
-                        refRec = refRec.ConvertRow<RowModelCPT>(MDFiles.Component, FKValues[_InputStream],
+                        refRec = refRec.ConvertRow<RowModelCPT>(MDFiles.CPT, FKValues[_InputStream],
                             _InputStream.Version, options.MDVersionOutputFiles);
 
                         // A component's groups are the union of the groups of every container
@@ -435,7 +435,7 @@ namespace MailDatFlatFile
                             }
 
                             if (fileStreamTarget!.CPT == null)
-                                fileStreamTarget.CreateFile(MDFiles.Component);
+                                fileStreamTarget.CreateFile(MDFiles.CPT);
                             fileStreamTarget.CPT!.WriteRow(refRec);
                         }
                     }
@@ -447,7 +447,7 @@ namespace MailDatFlatFile
                         cancellationToken.ThrowIfCancellationRequested();
 
                         var refRec = _InputStream.MPA.Read<RowModelMPA>(i);
-                        refRec = refRec.ConvertRow<RowModelMPA>(MDFiles.Account, FKValues[_InputStream],
+                        refRec = refRec.ConvertRow<RowModelMPA>(MDFiles.MPA, FKValues[_InputStream],
                             _InputStream.Version, options.MDVersionOutputFiles);
 
                         var groupIDsCPT = mpasg[refRec.MailerPostageAccountID];
@@ -490,14 +490,14 @@ namespace MailDatFlatFile
                             }
 
                             if (fileStreamTarget!.MPA == null)
-                                fileStreamTarget.CreateFile(MDFiles.Account);
+                                fileStreamTarget.CreateFile(MDFiles.MPA);
                             fileStreamTarget.MPA!.WriteRow(refRec);
                         }
                     }
 
                     // Scale X
                     foreach (var pack in _InputStream.Files.Where(p =>
-                                 p.Key == MDFiles.ScaleX || p.Key == MDFiles.ScaleXWeights))
+                                 p.Key == MDFiles.PDR || p.Key == MDFiles.PBC))
                     {
                         for (int i = 0; i < pack.Value.RowsCount; i++)
                         {
@@ -511,6 +511,7 @@ namespace MailDatFlatFile
                             List<string> groupIDsS;
                             switch (pack.Key)
                             {
+                                case MDFiles.PDR:
                                 case MDFiles.ScaleX:
                                 {
                                     // Both ScaleX files route through their container quantity
@@ -518,6 +519,7 @@ namespace MailDatFlatFile
                                     groupIDsS = csmGroups[FKValues[_InputStream].CQT[refRec["1034"]].ContainerID];
                                     break;
                                 }
+                                case MDFiles.PBC:
                                 case MDFiles.ScaleXWeights:
                                 {
                                     groupIDsS = csmGroups[FKValues[_InputStream].CQT[refRec["1034"]].ContainerID];
@@ -544,6 +546,7 @@ namespace MailDatFlatFile
 
                                 switch (pack.Key)
                                 {
+                                    case MDFiles.PDR:
                                     case MDFiles.ScaleX:
                                     {
                                         // Records which group each ScaleX key went to. RMR "P"/"B"
@@ -551,6 +554,7 @@ namespace MailDatFlatFile
                                         cqtcpcsg.Add(refRec["1018"], groupID);
                                         break;
                                     }
+                                    case MDFiles.PBC:
                                     case MDFiles.ScaleXWeights:
                                     {
                                         cqtcpcsg.Add(refRec["1002"], groupID);
@@ -562,7 +566,7 @@ namespace MailDatFlatFile
                                 // PBC row instead. The source row index i becomes the PBCUniqueID,
                                 // for example the sixth row gets "5", and ptrMapping keeps the old
                                 // key so that references can be rewritten.
-                                if (options.GeneratePBCFromPDR && pack.Key == MDFiles.ScaleX)
+                                if (options.GeneratePBCFromPDR && pack.Key == MDFiles.PDR)
                                 {
                                     ptrMapping.Add(refRec["1018"], i);
                                     var cscRow = new RowModelPBC();
@@ -578,7 +582,7 @@ namespace MailDatFlatFile
                                     cscRow["LineDelimiter"] = "\r\n";
 
                                     if (fileStreamTarget!.PBC == null)
-                                        fileStreamTarget.CreateFile(MDFiles.ScaleXWeights);
+                                        fileStreamTarget.CreateFile(MDFiles.PBC);
                                     fileStreamTarget.PBC!.WriteRow(cscRow);
                                 }
                                 else
@@ -602,7 +606,7 @@ namespace MailDatFlatFile
                         cancellationToken.ThrowIfCancellationRequested();
 
                         var refRec = _InputStream.RMR.Read<RowModelAny>(i);
-                        refRec = refRec.ConvertRow(MDFiles.CertifiedMailLabel_RMR, FKValues[_InputStream],
+                        refRec = refRec.ConvertRow(MDFiles.RMR, FKValues[_InputStream],
                             _InputStream.Version, options.MDVersionOutputFiles);
 
                         var mailType = refRec["1003"].ToUpperInvariant();
@@ -661,9 +665,9 @@ namespace MailDatFlatFile
                                     groupID + ".", "SplitByWBSP");
                             }
 
-                            if (fileStreamTarget!.Files[MDFiles.CertifiedMailLabel_RMR] == null)
-                                fileStreamTarget.CreateFile(MDFiles.CertifiedMailLabel_RMR);
-                            fileStreamTarget.Files[MDFiles.CertifiedMailLabel_RMR]!.WriteRow(refRec);
+                            if (fileStreamTarget!.Files[MDFiles.RMR] == null)
+                                fileStreamTarget.CreateFile(MDFiles.RMR);
+                            fileStreamTarget.Files[MDFiles.RMR]!.WriteRow(refRec);
                         }
                     }
 
@@ -679,7 +683,7 @@ namespace MailDatFlatFile
                         cancellationToken.ThrowIfCancellationRequested();
 
                         var refRec = _InputStream.CQT.Read<RowModelCQT>(i);
-                        refRec = refRec.ConvertRow<RowModelCQT>(MDFiles.CPCContainerQuantities, FKValues[_InputStream],
+                        refRec = refRec.ConvertRow<RowModelCQT>(MDFiles.CQT, FKValues[_InputStream],
                             _InputStream.Version, options.MDVersionOutputFiles);
 
                         var containerID = refRec["1006"];
@@ -699,9 +703,9 @@ namespace MailDatFlatFile
                             // Records the groups of each container quantity. The Segment pass
                             // later reads them, so this loop must run before the Segment rows.
                             FKValues[_InputStream].CQT[refRec.ContainerQuantityID].SplitGroups.Add(groupID);
-                            if (fileStreamTarget!.Files[MDFiles.CPCContainerQuantities] == null)
-                                fileStreamTarget.CreateFile(MDFiles.CPCContainerQuantities);
-                            fileStreamTarget.Files[MDFiles.CPCContainerQuantities]!.WriteRow(refRec);
+                            if (fileStreamTarget!.Files[MDFiles.CQT] == null)
+                                fileStreamTarget.CreateFile(MDFiles.CQT);
+                            fileStreamTarget.Files[MDFiles.CQT]!.WriteRow(refRec);
                         }
                     }
 
@@ -714,6 +718,7 @@ namespace MailDatFlatFile
                     {
                         switch (pack.Key)
                         {
+                            case MDFiles.CCR:
                             case MDFiles.BestComponentsSorting:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -755,12 +760,19 @@ namespace MailDatFlatFile
 
                                 break;
                             }
+                            case MDFiles.CSM:
                             case MDFiles.PostnetBarcode:
+                            case MDFiles.SNR:
                             case MDFiles.Blank5ACode:
+                            case MDFiles.PLR:
                             case MDFiles.A5DNSCode:
+                            case MDFiles.ICR:
                             case MDFiles.CarrierRouteBarcode:
+                            case MDFiles.IMR:
                             case MDFiles.SquenceBarcode:
+                            case MDFiles.MIR:
                             case MDFiles.GeographicVersification:
+                            case MDFiles.OCI:
                             case MDFiles.PricingZone:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -778,48 +790,56 @@ namespace MailDatFlatFile
                                     string id;
                                     switch (pack.Key)
                                     {
+                                        case MDFiles.IMR:
                                         case MDFiles.SquenceBarcode:
                                         {
                                             id = refRec["1002"];
                                             break;
                                         }
 
+                                        case MDFiles.OCI:
                                         case MDFiles.PricingZone:
                                         {
                                             id = refRec["1101"];
                                             break;
                                         }
 
+                                        case MDFiles.CQT:
                                         case MDFiles.CPCContainerQuantities:
                                         {
                                             id = refRec["1006"];
                                             break;
                                         }
 
+                                        case MDFiles.CSM:
                                         case MDFiles.PostnetBarcode:
                                         {
                                             id = refRec["1006"];
                                             break;
                                         }
 
+                                        case MDFiles.ICR:
                                         case MDFiles.CarrierRouteBarcode:
                                         {
                                             id = refRec["1006"];
                                             break;
                                         }
 
+                                        case MDFiles.MIR:
                                         case MDFiles.GeographicVersification:
                                         {
                                             id = refRec["1006"];
                                             break;
                                         }
 
+                                        case MDFiles.PLR:
                                         case MDFiles.A5DNSCode:
                                         {
                                             id = refRec["1006"];
                                             break;
                                         }
 
+                                        case MDFiles.SNR:
                                         case MDFiles.Blank5ACode:
                                         {
                                             id = refRec["1006"];
@@ -858,8 +878,11 @@ namespace MailDatFlatFile
 
                                 break;
                             }
+                            case MDFiles.PAR:
                             case MDFiles.SummaryContainerLabel:
+                            case MDFiles.MCR:
                             case MDFiles.MailPieceUnitLabel:
+                            case MDFiles.MPU:
                             case MDFiles.ImbResolution:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -874,6 +897,7 @@ namespace MailDatFlatFile
                                     List<string> groupIDsMPU;
                                     switch (pack.Key)
                                     {
+                                        case MDFiles.MPU:
                                         case MDFiles.ImbResolution:
                                         {
                                             groupIDsMPU = MPU_to_Group[new MpuPK(refRec["1003"], refRec["1002"])];
@@ -881,11 +905,13 @@ namespace MailDatFlatFile
 
                                             break;
                                         }
+                                        case MDFiles.MCR:
                                         case MDFiles.MailPieceUnitLabel:
                                         {
                                             groupIDsMPU = MPU_to_Group[new MpuPK(refRec["1003"], refRec["1002"])];
                                             break;
                                         }
+                                        case MDFiles.PAR:
                                         case MDFiles.SummaryContainerLabel:
                                         {
                                             // Summary container labels go to the groups of their
@@ -929,8 +955,11 @@ namespace MailDatFlatFile
 
                                 break;
                             }
+                            case MDFiles.SEG:
                             case MDFiles.Segment:
+                            case MDFiles.WSR:
                             case MDFiles.ContainerSummary:
+                            case MDFiles.MSR:
                             case MDFiles.MailPieceUnit:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -945,6 +974,7 @@ namespace MailDatFlatFile
                                     IEnumerable<string> groupIDsCSM;
                                     switch (pack.Key)
                                     {
+                                        case MDFiles.SEG:
                                         case MDFiles.Segment:
                                         {
                                             // A segment or MPU row is copied to every group that
@@ -954,6 +984,7 @@ namespace MailDatFlatFile
                                                 .SelectMany(p => csmGroups[p.ContainerID]).Distinct();
                                             break;
                                         }
+                                        case MDFiles.WSR:
                                         case MDFiles.ContainerSummary:
                                         {
                                             groupIDsCSM = FKValues[_InputStream].CSM.Values
@@ -961,6 +992,7 @@ namespace MailDatFlatFile
                                                 .SelectMany(p => csmGroups[p.ContainerID]).Distinct();
                                             break;
                                         }
+                                        case MDFiles.MSR:
                                         case MDFiles.MailPieceUnit:
                                         {
                                             groupIDsCSM = FKValues[_InputStream].CSM.Values
@@ -977,7 +1009,7 @@ namespace MailDatFlatFile
 
                                     // Only Segment rows with "M" in field "1146" are recalculated
                                     // for each output group.
-                                    var updateFullService = pack.Key == MDFiles.Segment && refRec["1146"] == "M";
+                                    var updateFullService = pack.Key == MDFiles.SEG && refRec["1146"] == "M";
 
                                     foreach (var groupID in groupIDsCSM.Distinct())
                                     {
@@ -1014,13 +1046,16 @@ namespace MailDatFlatFile
 
                                 break;
                             }
+                            case MDFiles.PQT:
                             case MDFiles.ComponentSupplementalInformation:
+                            case MDFiles.UPA:
                             case MDFiles.StampedEnvelope:
+                            case MDFiles.SFR:
                             case MDFiles.MRRETicketFile:
                             {
                                 // StampedEnvelope rows are left out when PBC rows are generated
                                 // from ScaleX.
-                                if (pack.Key != MDFiles.StampedEnvelope || !options.GeneratePBCFromPDR)
+                                if (pack.Key != MDFiles.UPA || !options.GeneratePBCFromPDR)
                                 {
                                     for (int i = 0; i < pack.Value.RowsCount; i++)
                                     {
@@ -1034,18 +1069,21 @@ namespace MailDatFlatFile
                                         List<string> groupIDsMPU;
                                         switch (pack.Key)
                                         {
+                                            case MDFiles.PQT:
                                             case MDFiles.ComponentSupplementalInformation:
                                             {
                                                 groupIDsMPU = csmGroups[
                                                     FKValues[_InputStream].CQT[refRec["1034"]].ContainerID];
                                                 break;
                                             }
+                                            case MDFiles.SFR:
                                             case MDFiles.MRRETicketFile:
                                             {
                                                 groupIDsMPU = csmGroups[
                                                     FKValues[_InputStream].CQT[refRec["1006"]].ContainerID];
                                                 break;
                                             }
+                                            case MDFiles.UPA:
                                             case MDFiles.StampedEnvelope:
                                             {
                                                 groupIDsMPU = csmGroups[
@@ -1059,7 +1097,7 @@ namespace MailDatFlatFile
                                             }
                                         }
 
-                                        if (options.GeneratePBCFromPDR && pack.Key == MDFiles.MRRETicketFile)
+                                        if (options.GeneratePBCFromPDR && pack.Key == MDFiles.SFR)
                                         {
                                             // MRRE ticket references to ScaleX keys are rewritten
                                             // to the new PBC IDs.
@@ -1087,7 +1125,9 @@ namespace MailDatFlatFile
 
                                 break;
                             }
+                            case MDFiles.SFB:
                             case MDFiles.ErrorSummary:
+                            case MDFiles.EPD:
                             case MDFiles.ErrorDetail:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -1104,12 +1144,14 @@ namespace MailDatFlatFile
                                     string groupPBC;
                                     switch (pack.Key)
                                     {
+                                        case MDFiles.SFB:
                                         case MDFiles.ErrorSummary:
                                         {
                                             groupPBC = cqtcpcsg[refRec["1018"]];
 
                                             break;
                                         }
+                                        case MDFiles.EPD:
                                         case MDFiles.ErrorDetail:
                                         {
                                             groupPBC = cqtcpcsg[refRec["1002"]];
@@ -1128,11 +1170,13 @@ namespace MailDatFlatFile
                                     {
                                         switch (pack.Key)
                                         {
+                                            case MDFiles.SFB:
                                             case MDFiles.ErrorSummary:
                                             {
                                                 refRec["1018"] = ptrMapping[refRec["1018"]].ToString();
                                                 break;
                                             }
+                                            case MDFiles.EPD:
                                             case MDFiles.ErrorDetail:
                                             {
                                                 refRec["1002"] = ptrMapping[refRec["1002"]].ToString();
@@ -1158,7 +1202,9 @@ namespace MailDatFlatFile
                                 break;
                             }
 
+                            case MDFiles.RMS:
                             case MDFiles.Statements:
+                            case MDFiles.RMB:
                             case MDFiles.CarrierRouteSacks:
                             {
                                 for (int i = 0; i < pack.Value.RowsCount; i++)
@@ -1173,6 +1219,7 @@ namespace MailDatFlatFile
                                     List<string> groupPBC;
                                     switch (pack.Key)
                                     {
+                                        case MDFiles.RMS:
                                         case MDFiles.Statements:
                                         {
                                             // These rows inherit groups from RMR by the value in
@@ -1182,6 +1229,7 @@ namespace MailDatFlatFile
 
                                             break;
                                         }
+                                        case MDFiles.RMB:
                                         case MDFiles.CarrierRouteSacks:
                                         {
                                             groupPBC = cqtcpcsg_2[refRec["1002"]];
@@ -1217,7 +1265,9 @@ namespace MailDatFlatFile
 
                             // Job and account rows are not copied here. The header is built below,
                             // and accounts were written earlier.
+                            case MDFiles.HDR:
                             case MDFiles.Job:
+                            case MDFiles.MPA:
                             case MDFiles.Account:
                             {
                                 // Handled separately.
@@ -1254,7 +1304,7 @@ namespace MailDatFlatFile
                             if (_InputStream.HDR != null && _InputStream.HDR.RowsCount != 0)
                             {
                                 if (target.Value.HDR == null)
-                                    target.Value.CreateFile(MDFiles.Job);
+                                    target.Value.CreateFile(MDFiles.HDR);
 
                                 if (maxHSN < 1)
                                     maxHSN = 9999;
@@ -1277,7 +1327,7 @@ namespace MailDatFlatFile
                                     cancellationToken.ThrowIfCancellationRequested();
 
                                     var refRec = _InputStream.HDR.Read<RowModelHDR>(i);
-                                    refRec = refRec.ConvertRow<RowModelHDR>(MDFiles.Job, FKValues[_InputStream],
+                                    refRec = refRec.ConvertRow<RowModelHDR>(MDFiles.HDR, FKValues[_InputStream],
                                         _InputStream.Version, options.MDVersionOutputFiles);
 
                                     refRec.HistoricalSequenceNum = maxHSN.ToString();
@@ -1329,7 +1379,7 @@ namespace MailDatFlatFile
                                 // history number, and carries the group-specific job number and
                                 // name plus the producer details.
                                 var refRec1 = oldFile.HDR.Read<RowModelHDR>(oldMaxHSN);
-                                refRec1 = refRec1.ConvertRow<RowModelHDR>(MDFiles.Job, FKValues[oldFile],
+                                refRec1 = refRec1.ConvertRow<RowModelHDR>(MDFiles.HDR, FKValues[oldFile],
                                     _InputStream.Version, options.MDVersionOutputFiles);
 
 

@@ -116,7 +116,7 @@ namespace MailDatFlatFile
 				}
 				else
 				{
-					string directoryName = System.IO.Path.GetDirectoryName(BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.TableType == "H").JobNumber, options));
+					string directoryName = System.IO.Path.GetDirectoryName(BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options));
 					outputFilePath = System.IO.Path.Combine(directoryName, System.IO.Path.GetFileName(path));
 				}
 				System.IO.File.Copy(path, outputFilePath, overwrite: true);
@@ -125,9 +125,9 @@ namespace MailDatFlatFile
 				errorFree = false;
 				return errorFree;
 			}
-			string outputAutoName = BuildOutputFileName("Auto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.TableType == "H").JobNumber, options);
+			string outputAutoName = BuildOutputFileName("Auto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options);
 			MDFileStream filesAuto = new MDFileStream().InitializeNew(outputAutoName, _TempFolder, options.MDVersionOutputFiles);
-			string outputNonAutoName = BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.TableType == "H").JobNumber, options);
+			string outputNonAutoName = BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options);
 			MDFileStream filesNonAuto = new MDFileStream().InitializeNew(outputNonAutoName, _TempFolder, options.MDVersionOutputFiles);
 			targetFiles.Add("Auto", filesAuto);
 			targetFiles.Add("NonAuto", filesNonAuto);
@@ -715,7 +715,7 @@ namespace MailDatFlatFile
 					break;
 				}
 			}
-			KeysHDR jobnuminfo = FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR keys) => keys.TableType == "H");
+			KeysHDR jobnuminfo = FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR keys) => keys.HeaderCode == "C");
 			foreach (KeyValuePair<string, MDFileStream> item in targetFiles)
 			{
 				// A set with at most one file open is discarded. A set that received no rows

@@ -108,7 +108,7 @@ namespace MailDatFlatFile
                     var row = this._InputStream.CPT.Read<RowModelCPT>(i);
                     // Each row is converted from the input MailDat version to the requested output
                     // version before it is routed.
-                    row = row.ConvertRow<RowModelCPT>(MDFiles.Component, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
+                    row = row.ConvertRow<RowModelCPT>(MDFiles.CPT, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
                     // A component referenced by several segments is written to each of them, so
                     // CPT rows may be duplicated across outputs.
                     var outfiles = outFileNameMap[row.ComponentID];
@@ -137,7 +137,7 @@ namespace MailDatFlatFile
                         }
                         if (outFileStream.CPT == null)
                         {
-                            outFileStream.CreateFile(MDFiles.Component);
+                            outFileStream.CreateFile(MDFiles.CPT);
                         }
                         outFileStream.CPT.WriteRow(row);
                     }
@@ -148,7 +148,7 @@ namespace MailDatFlatFile
                 {
                     this._CancelationTokenSource.Token.ThrowIfCancellationRequested();
                     var row = this._InputStream.MPA.Read<RowModelMPA>(i);
-                    row = row.ConvertRow<RowModelMPA>(MDFiles.PostageAccountSummary, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
+                    row = row.ConvertRow<RowModelMPA>(MDFiles.MPA, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
                     var outfiles = outFileNameMpaMap[row.MailerPostageAccountID];
 
                     if (outfiles == null)
@@ -180,7 +180,7 @@ namespace MailDatFlatFile
                         }
                         if (outFileStream.MPA == null)
                         {
-                            outFileStream.CreateFile(MDFiles.PostageAccountSummary);
+                            outFileStream.CreateFile(MDFiles.MPA);
                         }
                         outFileStream.MPA.WriteRow(row);
                     }
@@ -194,7 +194,7 @@ namespace MailDatFlatFile
 
                 // PDR and PBC rows are routed by their container quantity (1034) through CQT to
                 // the container's CSM row and on to that container's SegmentID.
-                foreach (var x in this._InputStream.Files.Where(y => y.Key == MDFiles.ProductionData || y.Key == MDFiles.PackageDetail))
+                foreach (var x in this._InputStream.Files.Where(y => y.Key == MDFiles.PDR || y.Key == MDFiles.PBC))
                 {
                     for (var i = 0; i < x.Value.RowsCount; i++)
                     {
@@ -204,9 +204,11 @@ namespace MailDatFlatFile
                         string outfileindex;
                         switch (x.Key)
                         {
+                            case MDFiles.PDR:
                             case MDFiles.ProductionData:
                                 outfileindex = this.FKValues[this._InputStream].CSM[this.FKValues[this._InputStream].CQT[row["1034"]].ContainerID].SegmentID;
                                 break;
+                            case MDFiles.PBC:
                             case MDFiles.PackageDetail:
                                 outfileindex = this.FKValues[this._InputStream].CSM[this.FKValues[this._InputStream].CQT[row["1034"]].ContainerID].SegmentID;
                                 break;
@@ -222,19 +224,21 @@ namespace MailDatFlatFile
                         }
                         switch (x.Key)
                         {
+                            case MDFiles.PDR:
                             case MDFiles.ProductionData:
                                 // Records which segment each piece went to; Add on an existing key
                                 // is left to DefaultDictionary, so duplicate piece keys depend on
                                 // its behaviour.
                                 qtyCpt.Add(row["1018"], outfileindex); // PDR only
                                 break;
+                            case MDFiles.PBC:
                             case MDFiles.PackageDetail:
                                 qtyCpt.Add(row["1002"], outfileindex);
                                 break;
                         }
 
                         // since this product was from an MLR file and # is not a valid MD character, we have to write out the PBC files
-                        if (options.GeneratePBCFromPDR && x.Key == MDFiles.ProductionData)
+                        if (options.GeneratePBCFromPDR && x.Key == MDFiles.PDR)
                         {
                             // Uses the zero-based PDR row index, e.g. the fourth PDR row gives
                             // PBCUniqueID "3"; RMR, feeder and maintenance rows are later
@@ -253,7 +257,7 @@ namespace MailDatFlatFile
                             pbc["LineDelimiter"] = "\r\n";
                             if (outFileStream.PBC == null)
                             {
-                                outFileStream.CreateFile(MDFiles.PackageDetail);
+                                outFileStream.CreateFile(MDFiles.PBC);
                             }
 
                             outFileStream.PBC.WriteRow(pbc);
@@ -277,7 +281,7 @@ namespace MailDatFlatFile
                 {
                     this._CancelationTokenSource.Token.ThrowIfCancellationRequested();
                     var row = this._InputStream.RMR.Read<RowModelAny>(i);
-                    row = row.ConvertRow<RowModelAny>(MDFiles.Reconciliation, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
+                    row = row.ConvertRow<RowModelAny>(MDFiles.RMR, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
                     // RMR field 1003 says what 1002 references: "P" and "B" are pieces looked up
                     // in qtyCpt, "C" is a component looked up in outFileNameMap; any other value
                     // leaves no targets.
@@ -317,11 +321,11 @@ namespace MailDatFlatFile
                         {
                             this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
                         }
-                        if (outFileStream.Files[MDFiles.Reconciliation] == null)
+                        if (outFileStream.Files[MDFiles.RMR] == null)
                         {
-                            outFileStream.CreateFile(MDFiles.Reconciliation);
+                            outFileStream.CreateFile(MDFiles.RMR);
                         }
-                        outFileStream.Files[MDFiles.Reconciliation].WriteRow(row);
+                        outFileStream.Files[MDFiles.RMR].WriteRow(row);
                     }
                 }
 
@@ -337,6 +341,7 @@ namespace MailDatFlatFile
                     switch (inputfile.Key)
                     {
                         // CCR
+                        case MDFiles.CCR:
                         case MDFiles.OutboundContentsContainers:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -360,7 +365,7 @@ namespace MailDatFlatFile
                                     }
                                     if (outFileStream.CCR == null)
                                     {
-                                        outFileStream.CreateFile(MDFiles.OutboundContentsContainers);
+                                        outFileStream.CreateFile(MDFiles.CCR);
                                     }
                                     outFileStream.CCR.WriteRow(row);
                                 }
@@ -368,13 +373,21 @@ namespace MailDatFlatFile
                             break;
 
                         // singles - SegmentID always populated
+                        case MDFiles.CSM:
                         case MDFiles.ContainerDetail:
+                        case MDFiles.PLR:
                         case MDFiles.OverseasLabelDetail:
+                        case MDFiles.MIR:
                         case MDFiles.OutboundManifestDetail:
+                        case MDFiles.ICR:
                         case MDFiles.IncentiveMailPost:
+                        case MDFiles.OCI:
                         case MDFiles.OutboundMailPieceDetailApplyHold:
+                        case MDFiles.IMR:
                         case MDFiles.OutboundMailPieceDetailCarrierRoute:
+                        case MDFiles.CQT:
                         case MDFiles.OutboundMailPieceDetailPFC:
+                        case MDFiles.SNR:
                         case MDFiles.Proofs:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -384,27 +397,35 @@ namespace MailDatFlatFile
                                 string csmID;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.IMR:
                                     case MDFiles.OutboundMailPieceDetailCarrierRoute:
                                         csmID = row["1002"];
                                         break;
+                                    case MDFiles.OCI:
                                     case MDFiles.OutboundMailPieceDetailApplyHold:
                                         csmID = row["1101"];
                                         break;
+                                    case MDFiles.ICR:
                                     case MDFiles.IncentiveMailPost:
                                         csmID = row["1006"];
                                         break;
+                                    case MDFiles.SNR:
                                     case MDFiles.Proofs:
                                         csmID = row["1006"];
                                         break;
+                                    case MDFiles.CQT:
                                     case MDFiles.OutboundMailPieceDetailPFC:
                                         csmID = row["1006"];
                                         break;
+                                    case MDFiles.MIR:
                                     case MDFiles.OutboundManifestDetail:
                                         csmID = row["1006"];
                                         break;
+                                    case MDFiles.PLR:
                                     case MDFiles.OverseasLabelDetail:
                                         csmID = row["1006"];
                                         break;
+                                    case MDFiles.CSM:
                                     case MDFiles.ContainerDetail:
                                         csmID = row["1006"];
                                         break;
@@ -412,11 +433,11 @@ namespace MailDatFlatFile
                                         csmID = null;
                                         break;
                                 }
-                                // Finds containers in the CSM whose SegmentID equals the row's
+                                // Finds containers in the CSM whose ContainerID equals the row's
                                 // key, takes their CQT rows, and writes the row to every segment
                                 // of any CSM sharing one of those container quantities; Distinct
                                 // keeps a segment from receiving the row twice.
-                                foreach (var outfile in this.FKValues[this._InputStream].CSM.Values.Where(wx => this.FKValues[this._InputStream].CQT.Where(a => this.FKValues[this._InputStream].CSM.Any(q => q.Value.SegmentID == csmID && q.Key == a.Value.ContainerID)).Any(lm => lm.Value.ContainerID == wx.ContainerID)).Select(jj => jj.SegmentID).Distinct().Distinct())
+                                foreach (var outfile in this.FKValues[this._InputStream].CSM.Values.Where(wx => this.FKValues[this._InputStream].CQT.Where(a => this.FKValues[this._InputStream].CSM.Any(q => q.Value.ContainerID == csmID && q.Key == a.Value.ContainerID)).Any(lm => lm.Value.ContainerID == wx.ContainerID)).Select(jj => jj.SegmentID).Distinct().Distinct())
                                 {
                                     var outFileStream = targetFiles[outfile];
                                     if (outFileStream == null)
@@ -431,8 +452,11 @@ namespace MailDatFlatFile
                                 }
                             }
                             break;
+                        case MDFiles.MCR:
                         case MDFiles.InductionTray:
+                        case MDFiles.MPU:
                         case MDFiles.InductionDetail:
+                        case MDFiles.PAR:
                         case MDFiles.EnterpriseResourceProductionPalletCommands:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -442,14 +466,17 @@ namespace MailDatFlatFile
                                 string[] outfiles;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.MPU:
                                     case MDFiles.InductionDetail:
                                         outfiles = new[] { row["1002"] };
                                         break;
+                                    case MDFiles.MCR:
                                     case MDFiles.InductionTray:
                                         outfiles = new[] { row["1002"] };
                                         break;
+                                    case MDFiles.PAR:
                                     case MDFiles.EnterpriseResourceProductionPalletCommands:
-                                        // EPD rows go to every segment of the component in 1004
+                                        // PAR rows go to every segment of the component in 1004
                                         // plus the segment named in 1002.
                                         outfiles = outFileNameMap[row["1004"]].Concat(new[] { row["1002"] }).ToArray();
                                         break;
@@ -484,8 +511,11 @@ namespace MailDatFlatFile
                                 #endregion CurrentOutputFilesPerType
                             }
                             break;
+                        case MDFiles.SEG:
                         case MDFiles.ContainerStatusDetail:
+                        case MDFiles.WSR:
                         case MDFiles.QuantityTrace:
+                        case MDFiles.MSR:
                         case MDFiles.InductionInjectionDetail:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -495,12 +525,15 @@ namespace MailDatFlatFile
                                 string outfileindex;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.SEG:
                                     case MDFiles.ContainerStatusDetail:
                                         outfileindex = row["1002"];
                                         break;
+                                    case MDFiles.WSR:
                                     case MDFiles.QuantityTrace:
                                         outfileindex = row["1002"];
                                         break;
+                                    case MDFiles.MSR:
                                     case MDFiles.InductionInjectionDetail:
                                         outfileindex = row["1002"];
                                         break;
@@ -524,12 +557,15 @@ namespace MailDatFlatFile
                                 outFileStream.Files[inputfile.Key].WriteRow(row);
                             }
                             break;
+                        case MDFiles.SFR:
                         case MDFiles.FeederDetail:
+                        case MDFiles.UPA:
                         case MDFiles.UnitLoadDetail:
+                        case MDFiles.PQT:
                         case MDFiles.PostageUsageDetail:
                             // With PBC generation on, UnitLoadDetail rows are left out of every
                             // output.
-                            if (options.GeneratePBCFromPDR && inputfile.Key == MDFiles.UnitLoadDetail)
+                            if (options.GeneratePBCFromPDR && inputfile.Key == MDFiles.UPA)
                             {
                                 continue;
                             }
@@ -542,14 +578,17 @@ namespace MailDatFlatFile
                                 string outfileindex;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.UPA:
                                     case MDFiles.UnitLoadDetail:
                                         outfileindex = this.FKValues[this._InputStream].CSM[this.FKValues[this._InputStream].CQT[row["1034"]].ContainerID]
                                             .SegmentID;
                                         break;
+                                    case MDFiles.SFR:
                                     case MDFiles.FeederDetail:
                                         outfileindex = this.FKValues[this._InputStream].CSM[this.FKValues[this._InputStream].CQT[row["1006"]].ContainerID]
                                             .SegmentID;
                                         break;
+                                    case MDFiles.PQT:
                                     case MDFiles.PostageUsageDetail:
                                         outfileindex = this.FKValues[this._InputStream].CSM[this.FKValues[this._InputStream].CQT[row["1034"]].ContainerID]
                                             .SegmentID;
@@ -564,7 +603,7 @@ namespace MailDatFlatFile
                                 // Feeder rows point at pieces by 1018, which must be rewritten to
                                 // the generated PBC IDs so they stay consistent with the new PBC
                                 // rows.
-                                if (options.GeneratePBCFromPDR && inputfile.Key == MDFiles.FeederDetail)
+                                if (options.GeneratePBCFromPDR && inputfile.Key == MDFiles.SFR)
                                 {
                                     row["1018"] = newPbcs[row["1018"]].ToString();
                                 }
@@ -584,7 +623,9 @@ namespace MailDatFlatFile
                             }
                             break;
 
+                        case MDFiles.SFB:
                         case MDFiles.MaintenanceDetailContainerQuantity:
+                        case MDFiles.EPD:
                         case MDFiles.MaintenanceDetailMpuItem:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -594,12 +635,14 @@ namespace MailDatFlatFile
                                 string outfileindex;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.SFB:
                                     case MDFiles.MaintenanceDetailContainerQuantity:
                                         // Maintenance rows follow the piece to the segment
                                         // recorded in qtyCpt during the PDR/PBC pass, so that pass
                                         // must run first.
                                         outfileindex = qtyCpt[row["1018"]];
                                         break;
+                                    case MDFiles.EPD:
                                     case MDFiles.MaintenanceDetailMpuItem:
                                         outfileindex = qtyCpt[row["1002"]];
                                         break;
@@ -614,9 +657,11 @@ namespace MailDatFlatFile
                                 {
                                     switch (inputfile.Key)
                                     {
+                                        case MDFiles.SFB:
                                         case MDFiles.MaintenanceDetailContainerQuantity:
                                             row["1018"] = newPbcs[row["1018"]].ToString();
                                             break;
+                                        case MDFiles.EPD:
                                         case MDFiles.MaintenanceDetailMpuItem:
                                             row["1002"] = newPbcs[row["1002"]].ToString();
                                             break;
@@ -639,7 +684,9 @@ namespace MailDatFlatFile
                             }
                             break;
 
+                        case MDFiles.RMS:
                         case MDFiles.BreakBack:
+                        case MDFiles.RMB:
                         case MDFiles.BreakBackApplyHold:
                             for (var i = 0; i < inputfile.Value.RowsCount; i++)
                             {
@@ -649,12 +696,14 @@ namespace MailDatFlatFile
                                 List<string> outfiles;
                                 switch (inputfile.Key)
                                 {
+                                    case MDFiles.RMS:
                                     case MDFiles.BreakBack:
                                         // BreakBack rows follow the segments recorded for their
                                         // RMR key in mcrlist.
                                         outfiles = mcrlist[row["1002"]];
                                         break;
 
+                                    case MDFiles.RMB:
                                     case MDFiles.BreakBackApplyHold:
                                         outfiles = mcrlist[row["1002"]];
                                         break;
@@ -684,8 +733,10 @@ namespace MailDatFlatFile
                                 #endregion CurrentOutputFilesPerType
                             }
                             break;
+                        case MDFiles.HDR:
                         case MDFiles.Header:
                             break;
+                        case MDFiles.MPA:
                         case MDFiles.PostageAccountSummary:
                             break;
                     }
@@ -722,7 +773,7 @@ namespace MailDatFlatFile
                         {
                             if (i.Value.HDR == null)
                             {
-                                i.Value.CreateFile(MDFiles.Header);
+                                i.Value.CreateFile(MDFiles.HDR);
                             }
 
                             // When no usable sequence exists, numbering starts from 9999 and
@@ -745,7 +796,7 @@ namespace MailDatFlatFile
                             {
                                 this._CancelationTokenSource.Token.ThrowIfCancellationRequested();
                                 var row = this._InputStream.HDR.Read<RowModelHDR>(j);
-                                row = row.ConvertRow<RowModelHDR>(MDFiles.Header, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
+                                row = row.ConvertRow<RowModelHDR>(MDFiles.HDR, FKValues[_InputStream], this._InputStream.Version, options.MDVersionOutputFiles);
                                 row.HistoricalSequenceNum = histSeqNum.ToString();
                                 histSeqNum--;
 
@@ -791,7 +842,7 @@ namespace MailDatFlatFile
                             // the next sequence number below the copied history, e.g. with 3 input
                             // rows starting at 9999 the history uses 9999..9997 and this row 9996.
                             var row2 = histSrcFileStream.HDR.Read<RowModelHDR>(histSeqMin);
-                            row2 = row2.ConvertRow<RowModelHDR>(MDFiles.Header, FKValues[histSrcFileStream], this._InputStream.Version, options.MDVersionOutputFiles);
+                            row2 = row2.ConvertRow<RowModelHDR>(MDFiles.HDR, FKValues[histSrcFileStream], this._InputStream.Version, options.MDVersionOutputFiles);
                             row2.HistoricalSequenceNum = histSeqNum.ToString();
                             histSeqNum--;
                             row2["1102"] = csmNumb;

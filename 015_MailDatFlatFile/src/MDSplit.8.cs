@@ -55,10 +55,10 @@ namespace MailDatFlatFile
                     // group is named "Balance" instead of using an empty name.
                     if (item.Key == "-") {
                         // Output names take the job number from the header row whose
-                        // HistoricalSequenceNum is "0".
+                        // HistoricalSequenceNum is 9999.
                         var newFileName = BuildOutputFileName("Balance",
                             options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0).JobNumber,
+                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 9999).JobNumber,
                             options);
                         targetFiles.Add(item.Key, new MDFileStream().InitializeNew(newFileName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -68,7 +68,7 @@ namespace MailDatFlatFile
                         // job "12345B".
                         var newFileName = BuildOutputFileName(item.Key.Replace("-", "") ?? "",
                             options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0).JobNumber,
+                            FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 9999).JobNumber,
                             options);
                         targetFiles.Add(item.Key,
                             new MDFileStream().InitializeNew(newFileName, _TempFolder, options.MDVersionOutputFiles));
@@ -78,8 +78,8 @@ namespace MailDatFlatFile
 
             // These lookup tables are filled by earlier passes and read by later ones, so the pass
             // order below matters. The CPT pass fills c (ComponentID to groups), which RMR, CCR
-            // and MSR read. The PBC/PDR pass fills d (piece ID to group), which RMR, CPE and MPE
-            // read. The RMR pass fills o, which SNR and RMS read.
+            // and PAR read. The PBC/PDR pass fills d (piece ID to group), which RMR, SFB and EPD
+            // read. The RMR pass fills o, which RMB and RMS read.
             var c = new DefaultDictionary<string, List<string>>();
             var p = new DefaultDictionary<string, List<string>>();
             // Maps each (mail piece unit, segment) pair to every group that holds its containers.
@@ -322,7 +322,7 @@ namespace MailDatFlatFile
                     switch (i.Key)
                     {
                         // d records the group of every piece, keyed by the PDR piece ID or the PBC
-                        // ID. These are the IDs that the RMR "P"/"B" types, CPE and MPE later use
+                        // ID. These are the IDs that the RMR "P"/"B" types, SFB and EPD later use
                         // to find the group. The lookup runs on original IDs, so it must happen
                         // before those IDs are rewritten.
                         case MDFiles.PDR:
@@ -547,11 +547,11 @@ namespace MailDatFlatFile
                     // These files follow a container. Each row is written to every group of the
                     // CSM rows that share the resolved ContainerID.
                     case MDFiles.CSM:
-                    case MDFiles.SNT:
-                    case MDFiles.SEL:
-                    case MDFiles.SED:
-                    case MDFiles.CRE:
-                    case MDFiles.CDE:
+                    case MDFiles.SNR:
+                    case MDFiles.PLR:
+                    case MDFiles.MIR:
+                    case MDFiles.OCI:
+                    case MDFiles.IMR:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
                             {
@@ -566,13 +566,13 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.CDE:
+                                    case MDFiles.IMR:
                                         {
                                             csmID = modelRow["1002"];
                                             break;
                                         }
 
-                                    case MDFiles.CRE:
+                                    case MDFiles.OCI:
                                         {
                                             csmID = modelRow["1101"];
                                             break;
@@ -584,19 +584,19 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.SED:
+                                    case MDFiles.MIR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
                                         }
 
-                                    case MDFiles.SEL:
+                                    case MDFiles.PLR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
                                         }
 
-                                    case MDFiles.SNT:
+                                    case MDFiles.SNR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
@@ -608,7 +608,7 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.PTL:
+                                    case MDFiles.ICR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
@@ -653,7 +653,7 @@ namespace MailDatFlatFile
                             break;
                         }
 
-                    case MDFiles.PTL:
+                    case MDFiles.ICR:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
                             {
@@ -668,13 +668,13 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.CDE:
+                                    case MDFiles.IMR:
                                         {
                                             csmID = modelRow["1002"];
                                             break;
                                         }
 
-                                    case MDFiles.CRE:
+                                    case MDFiles.OCI:
                                         {
                                             csmID = modelRow["1101"];
                                             break;
@@ -686,19 +686,19 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.SED:
+                                    case MDFiles.MIR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
                                         }
 
-                                    case MDFiles.SEL:
+                                    case MDFiles.PLR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
                                         }
 
-                                    case MDFiles.SNT:
+                                    case MDFiles.SNR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
@@ -710,7 +710,7 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.PTL:
+                                    case MDFiles.ICR:
                                         {
                                             csmID = modelRow["1006"];
                                             break;
@@ -729,7 +729,7 @@ namespace MailDatFlatFile
                                     csm = FKValues[_InputStream].CSM[csm.SiblingRefID];
                                 }
 
-                                // A PTL row is sent to the group of its resolved container and
+                                // An ICR row is sent to the group of its resolved container and
                                 // also to the group of every CSM row that names that container as
                                 // its sibling. This way the row appears in each job that holds
                                 // part of the sibling set.
@@ -755,8 +755,8 @@ namespace MailDatFlatFile
                         }
 
                     case MDFiles.MPU:
-                    case MDFiles.MSR:
                     case MDFiles.PAR:
+                    case MDFiles.MCR:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
                             {
@@ -771,7 +771,7 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.PAR:
+                                    case MDFiles.MCR:
                                         {
                                             // PAR and MPU rows are keyed by field 1003 then field
                                             // 1002, in the same order MpuPK is built from the CQT
@@ -786,7 +786,7 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.MSR:
+                                    case MDFiles.PAR:
                                         {
                                             // MSR rows go both to the groups of their mail piece
                                             // and to the groups of their component. Duplicates are
@@ -830,9 +830,9 @@ namespace MailDatFlatFile
                             break;
                         }
 
-                    case MDFiles.POS:
-                    case MDFiles.MIR:
-                    case MDFiles.IMR:
+                    case MDFiles.WSR:
+                    case MDFiles.SEG:
+                    case MDFiles.MSR:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
                             {
@@ -847,25 +847,25 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.MIR:
+                                    case MDFiles.SEG:
                                         {
-                                            // MIR, POS and IMR rows match CSM rows by mailing ID
-                                            // or container ID. The row is written once to each
+                                            // SEG, WSR and MSR rows match CSM rows by segment ID
+                                            // (1002). The row is written once to each
                                             // distinct group among the matches. Sibling links are
                                             // not followed here.
-                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.MailerMailingID == modelRow["1002"]);
+                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.SegmentID == modelRow["1002"]);
                                             break;
                                         }
 
-                                    case MDFiles.POS:
+                                    case MDFiles.WSR:
                                         {
-                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.ContainerID == modelRow["1004"]);
+                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.SegmentID == modelRow["1002"]);
                                             break;
                                         }
 
-                                    case MDFiles.IMR:
+                                    case MDFiles.MSR:
                                         {
-                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.InductionMailingID == modelRow["1002"]);
+                                            csms = FKValues[_InputStream].CSM.Values.Where(a => a.SegmentID == modelRow["1002"]);
                                             break;
                                         }
 
@@ -880,7 +880,7 @@ namespace MailDatFlatFile
                                 // is modified inside the loop, but every group still gets its own
                                 // recomputed value instead of one group's result carrying into the
                                 // next.
-                                bool updateFormsFlag = i.Key == MDFiles.MIR && modelRow["1146"] == "M";
+                                bool updateFormsFlag = i.Key == MDFiles.SEG && modelRow["1146"] == "M";
 
                                 // String concatenation never yields null, so the left/right test
                                 // keeps every matched CSM row. The effect is just a distinct list
@@ -923,14 +923,14 @@ namespace MailDatFlatFile
                             break;
                         }
 
-                    case MDFiles.WSR:
+                    case MDFiles.PQT:
                     case MDFiles.SFR:
-                    case MDFiles.SFB:
+                    case MDFiles.UPA:
                         {
                             // When barcode records are generated from PDR, input SFB rows are
                             // dropped entirely. SFR rows are kept and their piece references are
                             // rewritten below.
-                            if (options.GeneratePBCFromPDR && i.Key == MDFiles.SFB)
+                            if (options.GeneratePBCFromPDR && i.Key == MDFiles.UPA)
                             {
                                 break;
                             }
@@ -948,7 +948,7 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.WSR:
+                                    case MDFiles.PQT:
                                         {
                                             // WSR, SFR and SFB follow a single container quantity,
                                             // so each of these rows goes to exactly one group.
@@ -962,7 +962,7 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.SFB:
+                                    case MDFiles.UPA:
                                         {
                                             csm = FKValues[_InputStream].CSM[FKValues[_InputStream].CQT[modelRow["1034"]].ContainerID];
                                             break;
@@ -1006,8 +1006,8 @@ namespace MailDatFlatFile
                             break;
                         }
 
-                    case MDFiles.CPE:
-                    case MDFiles.MPE:
+                    case MDFiles.SFB:
+                    case MDFiles.EPD:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
                             {
@@ -1022,16 +1022,16 @@ namespace MailDatFlatFile
 
                                 switch (i.Key)
                                 {
-                                    case MDFiles.CPE:
+                                    case MDFiles.SFB:
                                         {
-                                            // CPE and MPE rows take the group of their piece from
+                                            // SFB and EPD rows take the group of their piece from
                                             // d. This lookup must use the original ID, which is
                                             // why it comes before the rewrite.
                                             key = d[modelRow["1018"]];
                                             break;
                                         }
 
-                                    case MDFiles.MPE:
+                                    case MDFiles.EPD:
                                         {
                                             key = d[modelRow["1002"]];
                                             break;
@@ -1050,13 +1050,13 @@ namespace MailDatFlatFile
                                 {
                                     switch (i.Key)
                                     {
-                                        case MDFiles.CPE:
+                                        case MDFiles.SFB:
                                             {
                                                 modelRow["1018"] = PBC_PDR[modelRow["1018"]].ToString();
                                                 break;
                                             }
 
-                                        case MDFiles.MPE:
+                                        case MDFiles.EPD:
                                             {
                                                 modelRow["1002"] = PBC_PDR[modelRow["1002"]].ToString();
                                                 break;
@@ -1082,7 +1082,7 @@ namespace MailDatFlatFile
                             break;
                         }
 
-                    case MDFiles.SNR:
+                    case MDFiles.RMB:
                     case MDFiles.RMS:
                         {
                             for (var row = 0; row < i.Value.RowsCount; row++)
@@ -1106,7 +1106,7 @@ namespace MailDatFlatFile
                                             break;
                                         }
 
-                                    case MDFiles.SNR:
+                                    case MDFiles.RMB:
                                         {
                                             keys = o[modelRow["1002"]];
                                             break;
@@ -1151,7 +1151,7 @@ namespace MailDatFlatFile
             }
 
             // Final - Process Header File for files with any records
-            var headerBasedMetadata = FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 0);
+            var headerBasedMetadata = FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 9999);
             foreach (var item in targetFiles)
             {
                 // A target with at most one file is dropped and its stream disposed, so no job is

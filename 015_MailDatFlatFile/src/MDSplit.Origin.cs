@@ -71,8 +71,8 @@ namespace MailDatFlatFile
 			var mpu_to_group = new DefaultDictionary<MpuPK, List<string>>();
 			var indexGroups = new DefaultDictionary<string, List<string>>();
 			var rmrGroups = new DefaultDictionary<string, List<string>>();
-			// This map is built from the CQT keys before any file is written. The MPA, MPU, MSR
-			// and MCR passes below read their groups from it, so it must be complete first.
+			// This map is built from the CQT keys before any file is written. The MPA, MPU, MCR
+			// and PAR passes below read their groups from it, so it must be complete first.
 			foreach (KeysCQT qt in FKValues[_InputStream].CQT.Values) {
 				KeysCSM csm = FKValues[_InputStream].CSM[qt.ContainerID];
 				var mpuPK = new MpuPK(qt.MailPieceUnitID, csm.SegmentID);
@@ -100,7 +100,7 @@ namespace MailDatFlatFile
 				cpt = cpt.ConvertRow<RowModelCPT>(MDFiles.CPT, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 				var groups = cpt_to_group[cpt.ComponentID];
 				// Groups are worked out once per ComponentID and cached. The RMR "C" rows, CCR and
-				// MCR passes reuse this cache, so CPT must be processed before them.
+				// PAR passes reuse this cache, so CPT must be processed before them.
 				if (groups == null) {
 					var id = cpt.ComponentID;
 					var mcrs = FKValues[_InputStream].MCR.ByComponentID[id];
@@ -222,7 +222,7 @@ namespace MailDatFlatFile
 
 								// The generated PBC id is the PDR row index within the PDR file.
 								// This maps the original PDR key to that index so that the RMR,
-								// DQR, PAR and UPA rows written later can point at the generated
+								// SFR, SFB and EPD rows written later can point at the generated
 								// PBC instead.
 								newPBCUniqueIDForComponentID.Add(row1["1018"], i);
 								var pbcRow = new RowModelPBC();
@@ -355,37 +355,37 @@ namespace MailDatFlatFile
 					}
 					break;
 				case MDFiles.CSM:
-				case MDFiles.PSR:
-				case MDFiles.PLT:
-				case MDFiles.PFR:
-				case MDFiles.COA:
-				case MDFiles.CSA:
-				case MDFiles.TDS:
+				case MDFiles.MIR:
+				case MDFiles.ICR:
+				case MDFiles.SNR:
+				case MDFiles.PLR:
+				case MDFiles.IMR:
+				case MDFiles.OCI:
 					for (i = 0; i < file.Value.RowsCount; i++) {
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 						var row1 = file.Value.Read<RowModelAny>(i);
 						row1 = row1.ConvertRow<RowModelAny>(file.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						string containerID;
 						switch (containerType) {
-						case MDFiles.CSA:
+						case MDFiles.IMR:
 							containerID = row1["1002"];
 							break;
-						case MDFiles.TDS:
+						case MDFiles.OCI:
 							containerID = row1["1101"];
 							break;
 						case MDFiles.CQT:
 							containerID = row1["1006"];
 							break;
-						case MDFiles.PFR:
+						case MDFiles.SNR:
 							containerID = row1["1006"];
 							break;
-						case MDFiles.COA:
+						case MDFiles.PLR:
 							containerID = row1["1006"];
 							break;
-						case MDFiles.PLT:
+						case MDFiles.ICR:
 							containerID = row1["1006"];
 							break;
-						case MDFiles.PSR:
+						case MDFiles.MIR:
 							containerID = row1["1006"];
 							break;
 						case MDFiles.CSM:
@@ -416,34 +416,34 @@ namespace MailDatFlatFile
 						}
 					}
 					break;
-				case MDFiles.FMB:
-				case MDFiles.DQR:
-				case MDFiles.EPD:
-					// When PBC rows are generated from PDR, EPD rows are not copied to any output
+				case MDFiles.PQT:
+				case MDFiles.SFR:
+				case MDFiles.UPA:
+					// When PBC rows are generated from PDR, UPA rows are not copied to any output
 					// job.
-					if (!(options.GeneratePBCFromPDR && containerType == MDFiles.EPD)) {
+					if (!(options.GeneratePBCFromPDR && containerType == MDFiles.UPA)) {
 						for (i = 0; i < file.Value.RowsCount; i++) {
 							_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 							var row1 = file.Value.Read<RowModelAny>(i);
 							row1 = row1.ConvertRow<RowModelAny>(file.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 							KeysCSM csm;
 							switch (containerType) {
-							case MDFiles.FMB:
+							case MDFiles.PQT:
 								csm = FKValues[_InputStream].CSM[FKValues[_InputStream].CQT[row1["1034"]].ContainerID];
 								break;
-							case MDFiles.DQR:
+							case MDFiles.SFR:
 								csm = FKValues[_InputStream].CSM[FKValues[_InputStream].CQT[row1["1006"]].ContainerID];
 								break;
-							case MDFiles.EPD:
+							case MDFiles.UPA:
 								csm = FKValues[_InputStream].CSM[FKValues[_InputStream].CQT[row1["1034"]].ContainerID];
 								break;
 							default:
 								csm = null;
 								break;
 							}
-							// DQR keys are remapped to the generated PBC id in the same way as
-							// RMR, PAR and UPA.
-							if (options.GeneratePBCFromPDR && file.Key == MDFiles.DQR) {
+							// SFR keys are remapped to the generated PBC id in the same way as
+							// RMR, SFB and EPD.
+							if (options.GeneratePBCFromPDR && file.Key == MDFiles.SFR) {
 								row1["1018"] = newPBCUniqueIDForComponentID[row1["1018"]].ToString();
 							}
 
@@ -471,22 +471,22 @@ namespace MailDatFlatFile
 					}
 					break;
 				case MDFiles.MPU:
-				case MDFiles.MSR:
 				case MDFiles.MCR:
+				case MDFiles.PAR:
 					for (i = 0; i < file.Value.RowsCount; i++) {
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 						var row1 = file.Value.Read<RowModelAny>(i);
 						row1 = row1.ConvertRow<RowModelAny>(file.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						List<string> groups;
 						switch (containerType) {
-						case MDFiles.MSR:
+						case MDFiles.MCR:
 							groups = mpu_to_group[new MpuPK(row1["1003"], row1["1002"])];
 							break;
 						case MDFiles.MPU:
 							groups = mpu_to_group[new MpuPK(row1["1003"], row1["1002"])];
 							break;
-						case MDFiles.MCR:
-							// An MCR row follows both its MPU/segment pair and its component, so
+						case MDFiles.PAR:
+							// A PAR row follows both its MPU/segment pair and its component, so
 							// it lands in every job that either one reached.
 							groups = mpu_to_group[new MpuPK(row1["1003"], row1["1002"])].Concat(cpt_to_group[row1["1004"]]).ToList();
 							break;
@@ -509,8 +509,8 @@ namespace MailDatFlatFile
 					}
 					break;
 				case MDFiles.SEG:
-				case MDFiles.COS:
-				case MDFiles.AEL:
+				case MDFiles.WSR:
+				case MDFiles.MSR:
 					for (i = 0; i < file.Value.RowsCount; i++) {
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 						var row1 = file.Value.Read<RowModelAny>(i);
@@ -520,10 +520,10 @@ namespace MailDatFlatFile
 						case MDFiles.SEG:
 							segmentContainers = FKValues[_InputStream].CSM.Values.Where(p => p.SegmentID == row1["1002"]);
 							break;
-						case MDFiles.COS:
+						case MDFiles.WSR:
 							segmentContainers = FKValues[_InputStream].CSM.Values.Where(p => p.SegmentID == row1["1002"]);
 							break;
-						case MDFiles.AEL:
+						case MDFiles.MSR:
 							segmentContainers = FKValues[_InputStream].CSM.Values.Where(p => p.SegmentID == row1["1002"]);
 							break;
 						default:
@@ -599,18 +599,18 @@ namespace MailDatFlatFile
 
 					}
 					break;
-				case MDFiles.PAR:
-				case MDFiles.UPA:
+				case MDFiles.SFB:
+				case MDFiles.EPD:
 					for (i = 0; i < file.Value.RowsCount; i++) {
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 						var row1 = file.Value.Read<RowModelAny>(i);
 						row1 = row1.ConvertRow<RowModelAny>(file.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						List<string> groups;
 						switch (containerType) {
-						case MDFiles.PAR:
+						case MDFiles.SFB:
 							groups = indexGroups[row1["1018"]];
 							break;
-						case MDFiles.UPA:
+						case MDFiles.EPD:
 							groups = indexGroups[row1["1002"]];
 							break;
 						default:
@@ -621,10 +621,10 @@ namespace MailDatFlatFile
 						// generated PBC id happens afterwards.
 						if (options.GeneratePBCFromPDR) {
 							switch (containerType) {
-							case MDFiles.PAR:
+							case MDFiles.SFB:
 								row1["1018"] = newPBCUniqueIDForComponentID[row1["1018"]].ToString();
 								break;
-							case MDFiles.UPA:
+							case MDFiles.EPD:
 								row1["1002"] = newPBCUniqueIDForComponentID[row1["1002"]].ToString();
 								break;
 							}

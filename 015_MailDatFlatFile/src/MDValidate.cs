@@ -340,6 +340,7 @@ namespace MailDatFlatFile
 						k.ContainerQuantityID = row.ContainerQuantityID;
 						k.ContainerID = row.ContainerID;
 						k.MailPieceUnitID = row.MailPieceUnitID;
+						k.SegmentID = dependentReferences.CSM[ k.ContainerID ]?.SegmentID;
 						k.ServiceLevelIndicator = row.ServiceLevelIndicator;
 						k.RateCategory = row[ "1008" ];
 						k.NumberOfPieces = row.NumberOfPieces.ToLongFast();
@@ -738,18 +739,23 @@ namespace MailDatFlatFile
 					RowModelBase row = null;
 					switch( mdTable.TableNameType )
 					{
+						case MDFiles.CCR:
 						case MDFiles.mdcci_CampaignIDar:
 							row = file.Read<RowModelCCR>( i );
 							break;
+						case MDFiles.CPT:
 						case MDFiles.mdcci_ComponentPieceCounts:
 							row = file.Read<RowModelCPT>( i );
 							break;
+						case MDFiles.CQT:
 						case MDFiles.mdcci_ContainerQuantities:
 							row = file.Read<RowModelCQT>( i );
 							break;
+						case MDFiles.CSM:
 						case MDFiles.mdcci_ContainerShapeManifests:
 							row = file.Read<RowModelCSM>( i );
 							break;
+						case MDFiles.HDR:
 						case MDFiles.mdcci_HDR:
 							row = file.Read<RowModelHDR>( i );
 							// HDR rows whose status field 1148 is not C are counted as handled
@@ -761,33 +767,43 @@ namespace MailDatFlatFile
 								continue;	//i.e. don't process
 							}
 							break;
+						case MDFiles.MPA:
 						case MDFiles.mdcci_MailerPostageAccounts:
 							row = file.Read<RowModelMPA>( i );
 							break;
+						case MDFiles.MPU:
 						case MDFiles.mdcci_MailPieceUnits:
 							row = file.Read<RowModelMPU>( i );
 							break;
+						case MDFiles.PBC:
 						case MDFiles.mdcci_PackageBarcodes:
 							row = file.Read<RowModelPBC>( i );
 							break;
+						case MDFiles.PDR:
 						case MDFiles.mdcci_PieceDetailRecords:
 							row = file.Read<RowModelPDR>( i );
 							break;
+						case MDFiles.PQT:
 						case MDFiles.mdcci_PackageQuantities:
 							row = file.Read<RowModelPQT>( i );
 							break;
+						case MDFiles.RMR:
 						case MDFiles.mdcci_REMailer:
 							row = file.Read<RowModelRMR>( i );
 							break;
+						case MDFiles.RMB:
 						case MDFiles.mdcci_REMailBiller:
 							row = file.Read<RowModelRMB>( i );
 							break;
+						case MDFiles.RMS:
 						case MDFiles.mdcci_REMailShape:
 							row = file.Read<RowModelRMS>( i );
 							break;
+						case MDFiles.SEG:
 						case MDFiles.mdcci_Segments:
 							row = file.Read<RowModelSEG>( i );
 							break;
+						case MDFiles.SFR:
 						case MDFiles.mdcci_ServiceFeeRecords:
 							row = file.Read<RowModelSFR>( i );
 							break;
@@ -817,9 +833,11 @@ namespace MailDatFlatFile
 			// file is done.
 			switch( mdTable.TableNameType )
 			{
+				case MDFiles.PDR:
 				case MDFiles.mdcci_PieceDetailRecords:
 					this.FKValues.PDR_IDs.Clear();
 					break;
+				case MDFiles.PBC:
 				case MDFiles.mdcci_PackageBarcodes:
 					this.FKValues.PBC_IDs.Clear();
 					break;

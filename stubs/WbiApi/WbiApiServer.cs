@@ -1,5 +1,9 @@
 // Stand-in: loopback HTTP server for the company's web API mail-owner endpoints that 024 pritaTiaOwnerApi
-// reaches (api/MailOwner/GetMailOwnerByCRID|ByMID|ByNPA, Api/MailOwner/MailOwnerRefreshAll/{company}/{location}).
+// reaches (api/MailOwner/GetMailOwnerByCRID|ByMID|ByNPA, Api/MailOwner/MailOwnerRefreshAll/{company}/{location}),
+// the mail-owner lookups of 001's WbiApiHelper that 008's APICallsManager calls (MailOwnerInfoByCRID|ByMID/{id},
+// ValidateMailOwnerMIDCRID/{mid}/{crid}, MailOwnerMID/{crid}, MailOwnerCRID/{mid}, FindMailOwner/{zip}/{type}?nameFragment=),
+// answered from the mail owners it holds (MailOwners, APIMailOwnerInfo JSON shape), and package tracking
+// (Api/EntShipper/AddTracking|UpdateTracking, api/EntShipper/GetTracking/{company}/{trackingNum}) kept in memory.
 // It checks the signed Authorization header ("WBI id:signature" with x-wbi-date, or "RALNELOR id:signature"
 // with x-ralnelor-date: HMAC-SHA1 over "DalteBex", date, host, path, scheme) against the key it was given,
 // validates the CRID/MID/NPA value and keeps the synced mail owners in memory.
@@ -42,9 +46,29 @@ namespace WbiApi
             if (denied != null) return LoopbackResponse.Json(401, JsonConvert.SerializeObject(new { Message = denied }));
 
             var segments = request.Path.Trim('/').Split('/');
-            if (segments.Length < 3 || !segments[0].Equals("api", StringComparison.OrdinalIgnoreCase) || segments[1] != "MailOwner") return null;
+            if (segments.Length < 3 || !segments[0].Equals("api", StringComparison.OrdinalIgnoreCase)) return null;
+            if (segments[1] == "EntShipper") return Tracking(request, segments);
+            if (segments[1] != "MailOwner") return null;
             switch (segments[2])
             {
+                case "MailOwnerInfoByCRID": return Owners(segments, 4, (o, s) => (string)o["LocationCRID"] == s[3], o => new[] { o });
+                case "MailOwnerInfoByMID": return Owners(segments, 4, (o, s) => Mids(o).Contains(s[3]), o => new[] { o });
+                case "MailOwnerMID": return Owners(segments, 4, (o, s) => (string)o["LocationCRID"] == s[3],
+                    o => Mids(o).Select(m => new JObject { ["MID"] = m, ["CRIDIsActive"] = o["CRIDIsActive"] }));
+                case "MailOwnerCRID": return Owners(segments, 4, (o, s) => Mids(o).Contains(s[3]),
+                    o => new[] { new JObject { ["CRID"] = o["LocationCRID"], ["CRIDIsActive"] = o["CRIDIsActive"] } });
+                case "ValidateMailOwnerMIDCRID": return Owners(segments, 5, (o, s) => (string)o["LocationCRID"] == s[4],
+                    o => new[] { new JObject { ["MID"] = segments[3], ["CRID"] = o["LocationCRID"], ["CRIDIsActive"] = o["CRIDIsActive"],
+                        ["Status"] = Mids(o).Contains(segments[3]) ? "Valid" : "MID is not linked to CRID" } });
+                case "FindMailOwner":
+                    APISearch type;
+                    if (segments.Length != 5 || !Enum.TryParse(segments[4], out type))
+                        return LoopbackResponse.Json(400, JsonConvert.SerializeObject(new { Message = "zip code and search type are required" }));
+                    var fragment = Name(HttpUtility.ParseQueryString(request.Query ?? "")["nameFragment"], type);
+                    return Owners(segments, 5, (o, s) => (s[3] == (string)o["MailOwnerZipCode"] || s[3] == (string)o["LocationZipCode"])
+                        && (type == APISearch.StartsWith ? Name((string)o["MailOwner"], type).StartsWith(fragment)
+                            : type == APISearch.Contains ? Name((string)o["MailOwner"], type).Contains(fragment)
+                            : Name((string)o["MailOwner"], type) == fragment), o => new[] { o });
                 case "GetMailOwnerByCRID": return Sync(request, "CRID", v => v.Length >= 4 && v.Length <= 15 && v.All(char.IsDigit));
                 case "GetMailOwnerByMID": return Sync(request, "MID", v => (v.Length == 6 || v.Length == 9) && v.All(char.IsDigit));
                 case "GetMailOwnerByNPA": return Sync(request, "NPA", v => v.Length > 0 && v.All(char.IsLetterOrDigit));
@@ -57,6 +81,87 @@ namespace WbiApi
                     return LoopbackResponse.Json(200, JsonConvert.SerializeObject(count + " mail owners refreshed for " + company + "/" + location));
             }
             return null;
+        }
+
+        /// <summary>Mail owners the lookups answer from, in the APIMailOwnerInfo JSON shape.</summary>
+        public List<JObject> MailOwners { get; } = new List<JObject>();
+
+        /// <summary>Tracked packages by "company/trackingNumber": the package JSON and its track events.</summary>
+        public Dictionary<string, JObject> Packages { get; } = new Dictionary<string, JObject>();
+
+        private enum APISearch { StartsWith = 1, Contains, NameSearchExactNoSpaceBetween, NameSearchExactWSpaceBetween }
+
+        private static string Name(string name, APISearch type)
+        {
+            var upper = (name ?? "").Trim().ToUpperInvariant();
+            return type == APISearch.NameSearchExactNoSpaceBetween ? upper.Replace(" ", "") : string.Join(" ", upper.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        private static List<string> Mids(JObject owner)
+        {
+            return (owner["LocationMID"] as JArray ?? new JArray()).Select(m => (string)m).ToList();
+        }
+
+        private LoopbackResponse Owners(string[] segments, int count, Func<JObject, string[], bool> match, Func<JObject, IEnumerable<JObject>> map)
+        {
+            if (segments.Length != count || segments.Skip(3).Any(string.IsNullOrWhiteSpace))
+                return LoopbackResponse.Json(400, JsonConvert.SerializeObject(new { Message = "Missing lookup value" }));
+            JArray found;
+            lock (MailOwners)
+                found = new JArray(MailOwners.Where(o => match(o, segments)).SelectMany(map).Select(t => t.DeepClone()));
+            return LoopbackResponse.Json(200, found.ToString(Formatting.None));
+        }
+
+        private LoopbackResponse Tracking(LoopbackRequest request, string[] segments)
+        {
+            if (segments[2] == "GetTracking" && request.Method == "GET")
+            {
+                JObject package;
+                lock (Packages)
+                    if (segments.Length != 5 || !Packages.TryGetValue(segments[3] + "/" + segments[4], out package))
+                        return LoopbackResponse.Json(404, JsonConvert.SerializeObject(new { Message = "Tracking number not found" }));
+                    else return LoopbackResponse.Json(200, package["TrackItems"].ToString(Formatting.None));
+            }
+            if (segments.Length != 3 || request.Method != "POST" || (segments[2] != "AddTracking" && segments[2] != "UpdateTracking")) return null;
+            var body = JObject.Parse(string.IsNullOrEmpty(request.Body) ? "{}" : request.Body);
+            var company = (long?)body["CompanyID"] ?? 0;
+            var items = body["Items"] as JArray;
+            if (company <= 0 || items == null || items.Count == 0 || items.Any(i => string.IsNullOrWhiteSpace((string)i["TrackingNumber"])))
+                return LoopbackResponse.Json(400, JsonConvert.SerializeObject(new { Message = "CompanyID and packages with tracking numbers are required" }));
+            var add = segments[2] == "AddTracking";
+            lock (Packages)
+            {
+                foreach (JObject item in items)
+                {
+                    var key = company + "/" + (string)item["TrackingNumber"];
+                    if (add == Packages.ContainsKey(key))
+                        return LoopbackResponse.Json(add ? 409 : 404, JsonConvert.SerializeObject(new { Message = "Tracking number " + item["TrackingNumber"] + (add ? " is already tracked" : " is not tracked") }));
+                }
+                foreach (JObject item in items)
+                {
+                    var key = company + "/" + (string)item["TrackingNumber"];
+                    var events = add ? new JArray() : (JArray)Packages[key]["TrackItems"];
+                    var packageId = add ? Packages.Count + 1 : (long)Packages[key]["PackageID"];
+                    item["PackageID"] = packageId;
+                    item["CompanyLocID"] = body["CompanyLocID"];
+                    if (item["WWID"] == null || item["WWID"].Type == JTokenType.Null) item["WWID"] = body["WWID"];
+                    item["TrackItems"] = events;
+                    events = (JArray)item["TrackItems"];
+                    var voided = (bool?)item["IsVoid"] == true;
+                    events.Add(new JObject
+                    {
+                        ["PackageTrackingID"] = Packages.Values.Sum(p => p["TrackItems"].Count()) + 1,
+                        ["PackageID"] = packageId,
+                        ["DateTimeEvent"] = voided ? item["DateTimeVoid"] : add ? item["DateTimeShip"] : DateTime.UtcNow,
+                        ["EventStatus"] = voided ? "cancelled" : add ? "pre_transit" : "updated",
+                        ["EventStatusCategory"] = voided ? "Void" : add ? "PreTransit" : "Update",
+                        ["EventSummary"] = (voided ? "Voided: " : add ? "Label created: " : "Updated: ") + item["CarrierName"] + " " + item["ServiceLevel"] + " to " + item["DeliveryZipCode"],
+                        ["DateTimeCreated"] = DateTime.UtcNow
+                    });
+                    Packages[key] = item;
+                }
+            }
+            return LoopbackResponse.Json(200, JsonConvert.SerializeObject(items.Count + " package(s) " + (add ? "added" : "updated") + " for company " + company));
         }
 
         private LoopbackResponse Sync(LoopbackRequest request, string kind, Func<string, bool> valid)

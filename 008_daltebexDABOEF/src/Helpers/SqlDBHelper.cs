@@ -16,7 +16,7 @@ namespace daltebex.DABOEF.Helpers
     }
 
     /// <summary>
-    /// Reads table schemas of a SQL Server database.
+    /// Reads table schemas and file sizes of a SQL Server database.
     /// </summary>
     public class SqlDBHelper
     {
@@ -88,6 +88,32 @@ namespace daltebex.DABOEF.Helpers
             foreach (SqlDBTableSchema schema in GetTableSchemas(new List<string> { tableName }, connectionString, logMessage))
                 names.Add(schema.ColumnName);
             return names;
+        }
+
+        /// <summary>
+        /// Allocated size of dbName's data and log files on the server of connectionString, e.g.
+        /// "wbDB: data 120.50 MB, log 8.00 MB". Throws when the connection fails or the database is not found.
+        /// </summary>
+        public string GetDBSizeInfo(string connectionString, string dbName)
+        {
+            const string sizeSql = "SELECT SUM(CASE WHEN type = 0 THEN CAST(size AS bigint) ELSE 0 END), SUM(CASE WHEN type = 1 THEN CAST(size AS bigint) ELSE 0 END) " +
+                                   "FROM sys.master_files WHERE database_id = DB_ID(@dbName)";
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            {
+                connection.Open();
+                using (SqlCommand command = new SqlCommand(sizeSql, connection))
+                {
+                    command.Parameters.AddWithValue("@dbName", dbName);
+                    using (SqlDataReader reader = command.ExecuteReader())
+                    {
+                        if (!reader.Read() || reader.IsDBNull(0))
+                            throw new Exception("Database '" + dbName + "' not found.");
+                        // Sizes are counted in 8 KB pages.
+                        return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}: data {1:0.00} MB, log {2:0.00} MB",
+                            dbName, reader.GetInt64(0) * 8 / 1024m, reader.GetInt64(1) * 8 / 1024m);
+                    }
+                }
+            }
         }
     }
 }

@@ -14,6 +14,7 @@ using daltebex.Shasta.Framework;
 using daltebex.Helpers.Data;
 using System.Xml.Serialization;
 using daltebex.DABOX.MailDatCore;
+using daltebex.CompressHelper;
 
 namespace daltebex.DABOEF.MDSM
 {
@@ -70,7 +71,7 @@ namespace daltebex.DABOEF.MDSM
             }
         }
 
-        public bool CreateChildEDocsEntry(EDocsEntryStatus status, string jobID, string mdFileName, long claSysID, string errorMessage, MDSMReceipt receipt = null)
+        public bool CreateChildEDocsEntry(EDocsEntryStatus status, string jobID, string mdFileName, long claSysID, string errorMessage = "", MDSMReceipt receipt = null)
         {
             logger.Debug(string.Format("Creating child EDocsEntry with status {0}", status.ToString()));
             this.eDocsEntry = new EDocsEntry();
@@ -269,7 +270,7 @@ namespace daltebex.DABOEF.MDSM
             }
             // Loading runs asynchronously, and DataLoadedToDB is called when it finishes. This
             // method returns before the entry is built or sent.
-            manager.EditorLoadMailDatDataIntoDBAllFilesAsync(connectionString, tempDBName, dataLoadedToDB, headerFile.FullName);
+            manager.EditorLoadMailDatDataIntoDBAllFilesAsync(connectionString, tempDBName, dataLoadedToDB, headerFile.FullName, false);
         }
 
         /// <summary>

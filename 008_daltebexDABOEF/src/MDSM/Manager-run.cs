@@ -60,8 +60,6 @@ namespace daltebex.DABOEF.MDSM
 
 
 
-            /// <summary> Get an NLog Logger instance. </summary>
-            private static readonly NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
         }
 
 
@@ -843,17 +841,5 @@ namespace daltebex.DABOEF.MDSM
 
 
 
-        /// <summary>
-        /// ErrorInfo class
-        /// </summary>
-        public partial class MDSMProcessError
-        {
-            // PRIVATE OBJECTS
-
-            private volatile MDSMProcessErrorNumbers _ErrorNumber;
-            private volatile MDSMProcessErrorLevels _ErrorLevel;
-            private volatile int _RowNumber;
-            private volatile Exception _ex;
-        }
     }
 }

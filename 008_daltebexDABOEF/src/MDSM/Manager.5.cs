@@ -145,7 +145,7 @@ namespace daltebex.DABOEF.MDSM
             /// StringBuilder.Append(null) appends nothing, so a null string argument reads back as
             /// an empty string, never as null.
             /// </summary>
-            public MDSMProcessError(int rowNumber, string errorKey, string errorField, string errorLocation, MDSMProcessErrorNumbers errorNumber, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception exception)
+            public MDSMProcessError(int rowNumber, string errorKey, string errorField, string errorLocation, MDSMProcessErrorNumbers errorNumber, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception exception = null)
             {
                 _RowNumber = rowNumber;
                 _ErrorKey.Append(errorKey);
@@ -165,15 +165,15 @@ namespace daltebex.DABOEF.MDSM
             /// The shorter overloads pass 0 and empty strings, so ErrorLine drops the row part and
             /// the key and field read as empty.
             /// </summary>
-            public MDSMProcessError(MDSMProcessErrorNumbers errorNumber, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception exception)
+            public MDSMProcessError(MDSMProcessErrorNumbers errorNumber, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception exception = null)
                 : this(0, string.Empty, string.Empty, string.Empty, errorNumber, errorDescription, errorLevel, exception)
             { }
 
-            public MDSMProcessError(string errorLocation, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception ex)
+            public MDSMProcessError(string errorLocation, string errorDescription, MDSMProcessErrorLevels errorLevel, Exception ex = null)
                 : this(0, string.Empty, string.Empty, errorLocation, MDSMProcessErrorNumbers.None, errorDescription, errorLevel, ex)
             { }
 
-            public MDSMProcessError(string errorLocation, string errorDescription, MDSMProcessErrorNumbers errorNumber, MDSMProcessErrorLevels errorLevel, Exception ex)
+            public MDSMProcessError(string errorLocation, string errorDescription, MDSMProcessErrorNumbers errorNumber, MDSMProcessErrorLevels errorLevel, Exception ex = null)
                 : this(0, string.Empty, string.Empty, errorLocation, errorNumber, errorDescription, errorLevel, ex)
             { }
 
@@ -523,7 +523,11 @@ namespace daltebex.DABOEF.MDSM
             Fatal = 1,           // Unrecoverable error
             Warning = 2,         // Possible processing problem
             Error = 3,           // Processing problem
-            Info = 4             // Information only
+            Info = 4,            // Information only
+            Notification = 5,    // Reported to the users, no problem
+            Debug = 6,           // Trace only
+            warning = Warning,
+            critical = Error
         }
         public enum MDSMProcessErrorNumbers
         {
@@ -559,7 +563,10 @@ namespace daltebex.DABOEF.MDSM
         public enum StageType
         {
             Stage = 0,
-            PreStage = 1
+            PreStage = 1,
+            FinalStage = 2,
+            PostStage = FinalStage,
+            JobCreator = 3
         }
 
         public enum USPSSite

@@ -5,6 +5,7 @@ using System.Text;
 using daltebex.CommonX.Enumerations;
 using daltebex.Shasta.Framework;
 
+using RegExHelper = daltebex.Helpers.Misc.RegEx;
 
 namespace daltebex.DABOEF.MDSM
 {

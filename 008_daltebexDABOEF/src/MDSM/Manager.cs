@@ -25,7 +25,6 @@ namespace daltebex.DABOEF.MDSM
         private volatile MDSMProcessErrors _ErrorsWarningsCollection;
 
         private string dllVersion;
-        private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Saves statistics to wbDB. If it's Prod and there are any not sent statistics -> builds the report and marks them as sent

@@ -185,7 +185,7 @@ namespace daltebex.DABOEF.MDSM
       // Saving runs even when the period calculation failed.
       try
       {
-        String listStatsString = Serialization.XmlSerialize(listStats, null);
+        String listStatsString = Serialization.XmlSerialize(listStats, (string)null);
 
         FileHelpers.SaveTextToXmlFile(statsFileName, listStatsString, false);
         logger.Debug(String.Format("Stats file has been saved at {0}", statsFileName));

@@ -7,6 +7,7 @@ using System.Reflection;
 using daltebex.Helpers.Misc;
 using daltebex.Helpers.Files;
 using NLog;
+using daltebex.CompressHelper;
 
 namespace daltebex.DABOEF.MDSM
 {

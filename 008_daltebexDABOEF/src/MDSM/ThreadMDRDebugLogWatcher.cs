@@ -12,6 +12,7 @@ using daltebex.DABOEF.Helpers;
 using daltebex.Helpers.Data;
 using daltebex.Helpers.Files;
 using daltebex.Helpers.Misc;
+using daltebex.CompressHelper;
 
 namespace daltebex.DABOEF.MDSM
 {

@@ -13,7 +13,7 @@ namespace daltebex.DABOEF.MDSM
 {
     public partial class Manager
     {
-        public class ThreadMdeDocsReceiptFINResend
+        public partial class ThreadMdeDocsReceiptFINResend
         {
             private static readonly Logger logger = LogManager.GetCurrentClassLogger();
 

@@ -213,7 +213,7 @@ namespace daltebex.DABOX.FileTransferProcess
 
         private void Connect()
         {
-            _client = new SftpClient(serverName, login, password);
+            _client = new SftpClient(serverName, port != 0 ? port : 22, login, password);
             _client.Connect();
         }
 

@@ -16,8 +16,12 @@ namespace daltebex.DABOX.FileTransferProcess
         Error,
         Completed,
         Canceled,
-        DownloadFile,
-        UploadFile
+        TransferingFile,
+        TransferingDirectory,
+        GetFilesList = GetFileList,
+        TransferredData = Completed,
+        DownloadFile = TransferingFile,
+        UploadFile = TransferingFile
     }
     public enum TransferProtocolEnum : int { Http = 0, Ftp = 1, Sftp = 2 };
     public enum ProgressWindowStateEnum : int { Hide = 0, ShowWindow = 1, PlaceInTray = 2 };

@@ -18,5 +18,14 @@ namespace daltebex.Helpers.Misc
         {
             return Regex.Match(input ?? string.Empty, pattern);
         }
+
+        /// <summary>
+        /// The value with every character a Windows file name can't hold (control characters and
+        /// &lt;&gt;:"|?* and, unless allowDirectorySeparators, \ and /) replaced by replacement.
+        /// </summary>
+        public static string SafeFilePath(string value, bool allowDirectorySeparators, string replacement)
+        {
+            return Regex.Replace(value ?? string.Empty, allowDirectorySeparators ? "[\\x00-\\x1f<>:\"|?*]" : "[\\x00-\\x1f<>:\"|?*\\\\/]", replacement ?? string.Empty);
+        }
     }
 }

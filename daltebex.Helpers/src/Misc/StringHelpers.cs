@@ -106,6 +106,14 @@ namespace daltebex.Helpers.Misc
             return length <= 0 ? string.Empty : text.Substring(text.Length - length);
         }
 
+        /// <summary>The enum value named by text (ignoring case); the type's default when text names none.</summary>
+        public static T ToEnum<T>(this string text) where T : struct
+        {
+            T value;
+            Enum.TryParse(text ?? string.Empty, true, out value);
+            return value;
+        }
+
         /// <summary>
         /// Splits one line of delimited text. A field that starts with the quote character runs to
         /// the closing quote, may hold delimiters, and a doubled quote inside it stands for one quote.

@@ -28,17 +28,18 @@ namespace Backend.Tests.MailDatFlatFile
         }
 
         // A 19-1 set of one job with two segments; each segment has one MPU, container (in its own
-        // container group), quantity, package and piece.
+        // container group; the first enters at origin, the second at a DNDC), quantity, package
+        // and piece.
         string MakeSet(string folder, string name, string jobId)
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
-            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", "0", "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
+            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", "9999", "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
             foreach (var s in new[] { "1", "2" })
             {
                 Row(set, MDFiles.SEG, "1001", jobId, "1002", "000" + s, "1102", "3", "1103", "LT", "1146", "F");
                 Row(set, MDFiles.MPU, "1001", jobId, "1002", "000" + s, "1003", "0000" + s, "1111", "3", "1112", "R", "1113", "LT");
-                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", "S", "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
+                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", "S", "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
                 Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5");
                 Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
                 Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
@@ -59,14 +60,14 @@ namespace Backend.Tests.MailDatFlatFile
                 yield return set.Files[file].Read<RowModelAny>(i);
         }
 
-        [Fact]
-        public void SplitsByContainerGroupAndMergesTheSetsBack()
+        // Splits the made set by the given criterion into one set per segment and checks each.
+        string[] SplitIntoTwo(SplitProcesses process)
         {
             MakeSet(Path.Combine(root, "in"), "job", "J0000001");
             var split = new MDSplitterOptions
             {
                 InputFilesPath = Path.Combine(root, "in"), MDSetCommonName = "job", OutputFilesPath = Path.Combine(root, "split"),
-                WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = SplitProcesses.ContainerGroup, ValidateInputFiles = true,
+                WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = process, ValidateInputFiles = true,
             };
             Directory.CreateDirectory(split.OutputFilesPath);
             var log = new MDMessageLogger();
@@ -79,9 +80,43 @@ namespace Backend.Tests.MailDatFlatFile
                 {
                     Assert.True(Rows(part, MDFiles.SEG).Count() == 1, string.Join(",", part.Files.Select(f => f.Key + ":" + f.Value.RowsCount)));
                     var seg = Rows(part, MDFiles.SEG).Single()["1002"];
-                    Assert.All(Rows(part, MDFiles.CSM), r => Assert.Equal(seg, r["1002"]));
-                    Assert.Single(Rows(part, MDFiles.PDR));
+                    foreach (var file in new[] { MDFiles.CSM, MDFiles.MPU })
+                        Assert.Equal(seg, Rows(part, file).Single()["1002"]);
+                    foreach (var file in new[] { MDFiles.CQT, MDFiles.PQT, MDFiles.PDR })
+                        Assert.Single(Rows(part, file));
+                    Assert.Equal("C", Rows(part, MDFiles.HDR).Last()["1148"]);
                 }
+            return outputs;
+        }
+
+        [Fact]
+        public void SplitsBySegment()
+        {
+            SplitIntoTwo(SplitProcesses.Segment);
+        }
+
+        [Fact]
+        public void SplitsByOriginAndDropShip()
+        {
+            SplitIntoTwo(SplitProcesses.OriginDropShip);
+        }
+
+        [Fact]
+        public void SplitsByMailPieceUnit()
+        {
+            SplitIntoTwo(SplitProcesses.MPU);
+        }
+
+        [Fact]
+        public void SplitsByEntryZipAndFacilityType()
+        {
+            SplitIntoTwo(SplitProcesses.PhysicalPostalEntryPointAndFacilityType);
+        }
+
+        [Fact]
+        public void SplitsByContainerGroupAndMergesTheSetsBack()
+        {
+            var outputs = SplitIntoTwo(SplitProcesses.ContainerGroup);
 
             var merge = new MDMergerOptions
             {
@@ -89,7 +124,7 @@ namespace Backend.Tests.MailDatFlatFile
                 JobIDOutputData = "J0000009", OutputZipFileBaseName = "merged",
             };
             Directory.CreateDirectory(merge.OutputFilesPath);
-            log = new MDMessageLogger();
+            var log = new MDMessageLogger();
             using (var mdMerge = new MDMerge(merge, "wbDBModel", "wbDB", "127.0.0.1", log))
                 Assert.True(mdMerge.Run(null), Log(log));
             var merged = Directory.GetFiles(merge.OutputFilesPath, "*.zip").Single();

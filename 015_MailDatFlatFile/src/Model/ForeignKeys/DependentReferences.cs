@@ -89,9 +89,6 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public string CCRCount { get; set; }
         public int Revision { get; set; }
         public string PresentationCategory { get; set; }
-        public string TableType { get; set; }
-        public string ConsumerID { get; set; }
-        public string SegmentedMailerPresent { get; set; }
         /// <summary>The history status (HDR-1148): "C" for the current header.</summary>
         public string HeaderCode { get { return HistoryStatus; } }
         public override string GetPK() { return JobID; }
@@ -170,8 +167,6 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public int NumberOfPallets { get; set; }
         public int MEPMaintenance { get; set; }
         public string RecordTypeID { get; set; }
-        public string MailerMailingID { get; set; }
-        public string InductionMailingID { get; set; }
         public string ID { get { return ContainerID; } }
         public string Id { get { return ContainerID; } }
         public override string GetPK() { return ContainerID; }
@@ -189,7 +184,6 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public string MachinabilityIndicator { get; set; }
         public string Surcharge { get; set; }
         public string RateSchedule { get; set; }
-        public string Id { get; set; }
         public override string GetPK() { return SegmentID + "-" + MailPieceUnitID; }
     }
 

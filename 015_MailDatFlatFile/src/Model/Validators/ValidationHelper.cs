@@ -877,7 +877,7 @@ namespace MailDatFlatFile.Model.Validators {
 
 		public void ValLogMessage(int rowNum, string fieldValue, MDImportErrorLevels severity, MDImportErrorNumbers errorNum, string errorInfo,
 			ComplianceValidationDataExt valData, ValidationHelper vHelper) {
-			StoreValidationMsg(severity, rowNum, valData.IDEAllianceFieldCode ?? "", valData.FieldName ?? "", fieldValue, errorNum, errorInfo + " " + valData.FieldErrorMsg, vHelper);
+			StoreValidationMsg(severity, rowNum, valData?.IDEAllianceFieldCode ?? errorNum.ToString(), valData?.FieldName ?? "", fieldValue, errorNum, errorInfo + " " + valData?.FieldErrorMsg, vHelper);
 		}
 
 		public void ValLogMessage(int rowNum, string fieldValue, MDImportErrorLevels severity, MDImportErrorNumbers errorNum, string errorInfo,

@@ -7,6 +7,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
+using DMLabel_IMCL_8x5x11 = wbXMLRequest.DMPrintRequestType.IMCL_8x5x11_ListLocalType.IMCL_8x5x11LocalType;
 
 namespace norleVo.Services
 {

@@ -332,9 +332,9 @@ namespace norleVo.Services {
 
                     // SiteID is cast to byte, so a value above 255 would be truncated.
                     config.Site = (byte)mdc.SiteID;
-                    if (mdc.IsActive != null) {config.Active = (bool)mdc.IsActive;}
+                    if (mdc.IsActive != null) {config.Active = mdc.IsActive != 0;}
 
-                    if (mdc.IsDisabled != null) {config.Disabled = (bool)mdc.IsDisabled;}
+                    if (mdc.IsDisabled != null) {config.Disabled = mdc.IsDisabled != 0;}
                     config.LoginFailed = mdc.IsLoginFailed;
                     config.ClientIsOld = mdc.IsMDRClientOld;
 
@@ -571,8 +571,8 @@ namespace norleVo.Services {
                         m.ComputerName = mdc.MDSMComputer.NameMachine;
                     }
                     m.Site = (byte)mdc.SiteID;
-                    if (mdc.IsActive != null) {m.IsActive = (bool)mdc.IsActive;}
-                    if (mdc.IsDisabled != null) {m.IsDisabled = (bool)mdc.IsDisabled;}
+                    if (mdc.IsActive != null) {m.IsActive = mdc.IsActive != 0;}
+                    if (mdc.IsDisabled != null) {m.IsDisabled = mdc.IsDisabled != 0;}
                     m.ClientIsOld = mdc.IsMDRClientOld;
                     m.LoginFailed = mdc.IsLoginFailed;
                     if (mdc.LastDLDateTimeUTC != null) {

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using daltebex.CommonX.Enumerations;
+using daltebex.DABOX.MailDatCore;
+using MailDatFlatFile;
+using Xunit;
+
+namespace Backend.Tests.MailDatFlatFile
+{
+    public class ValidateTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "mdff_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            try { Directory.Delete(root, true); } catch { }
+        }
+
+        static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
+        {
+            var values = new Dictionary<string, string> { { "9999", "#" } };
+            for (int i = 0; i < codeValues.Length; i += 2)
+                values[codeValues[i]] = codeValues[i + 1];
+            (set.Files[file] ?? set.CreateFile(file)).WriteRow(values);
+        }
+
+        // A 19-1 set without its required MCR, CPT and PQT files, whose first quantity names a
+        // piece unit of no segment and whose second names no container. The first quantity's zone
+        // breaks a rule only commercial validation applies: harmless at this level.
+        [Fact]
+        public void ValidationLogNamesTheFaultsOfASet()
+        {
+            Directory.CreateDirectory(root);
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1025", "0", "1148", "C", "1102", "JN1", "1103", "JOB 1");
+            Row(set, MDFiles.SEG, "1001", "J0000001", "1002", "0001", "1102", "3", "1103", "LT", "1146", "F");
+            Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "00001", "1111", "3", "1112", "R", "1113", "LT");
+            Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "0001", "1005", "S", "1006", "000001", "1104", "A", "1113", "20230110", "1121", "5");
+            Row(set, MDFiles.CQT, "1001", "J0000001", "1034", "00000001", "1006", "000001", "1003", "00002", "1103", "5", "1101", "Z", "1011", "I");
+            Row(set, MDFiles.CQT, "1001", "J0000001", "1034", "00000002", "1006", "000009", "1003", "00001", "1103", "7");
+            var path = set.Save();
+            set.Dispose();
+
+            var options = new MDConverterOptions { OutputFilesPath = Path.Combine(root, "out"), WorkPathRoot = Path.Combine(root, "work"), MDComplianceLevel = (int)MDImportComplianceLevels.eDBCS };
+            using (var validate = new MDValidate(path, options, "wbDBModel", "wbDB", "127.0.0.1", new MDMessageLogger()))
+                Assert.True(validate.Run(false));
+            var lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(options.OutputFilesPath, "ValidationLogs")).Single());
+            foreach (var file in new[] { "MCR", "CPT", "PQT" })
+                Assert.Contains(lines, l => l.StartsWith("Fatal\t") && l.Contains($"Required {file} file is not included"));
+            Assert.DoesNotContain(lines, l => l.Contains("Required SEG") || l.Contains("Required PBC"));
+            Assert.Contains(lines, l => l.StartsWith("Error\t1\t") && l.Contains("Mail Piece Unit ID 00002 is not valid"));
+            Assert.Contains(lines, l => l.StartsWith("Error\t2\t") && l.Contains("Container ID 000009 is not valid"));
+            Assert.DoesNotContain(lines, l => l.Contains("Zone"));
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Xml.Linq;
+using daltebex.QUABEVIK;
+using GSSService;
+using Xunit;
+
+namespace Backend.Tests.NorleVoTests
+{
+    [ClearAmbientTransaction]
+    public class GSSTests : System.IDisposable
+    {
+        private readonly GSSServer _server = new GSSServer();
+
+        public GSSTests() { _server.AddAccount("mailer1", "secret", "LOC1"); }
+
+        public void Dispose() { _server.Dispose(); }
+
+        private XElement Run(string method, string body)
+        {
+            return XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><GSS><GSSRequest><MethodRequested>" + method +
+                "</MethodRequested><UseThisURL>" + _server.Url + "</UseThisURL>" + body + "</GSSRequest></GSS></wbNPS>"));
+        }
+
+        private XElement SignIn(string password)
+        {
+            return Run("AuthenticateUser", "<AuthenticateUser><UserID>mailer1</UserID><Password>" + password +
+                "</Password><LocationID>LOC1</LocationID><WorkstationID>WS7</WorkstationID></AuthenticateUser>");
+        }
+
+        [Fact]
+        public void AuthenticateUser_ReturnsTheSessionToken()
+        {
+            var result = SignIn("secret").Descendants("AuthenticateResult").Single();
+            Assert.Equal("0", (string)result.Element("ResponseCode"));
+            Assert.Equal(32, ((string)result.Element("AccessToken")).Length);
+            Assert.Contains("WS7", (string)result.Element("Message"));
+        }
+
+        [Fact]
+        public void AuthenticateUser_WrongPassword_GivesTheServiceCode()
+        {
+            var result = SignIn("wrong").Descendants("AuthenticateResult").Single();
+            Assert.Equal("1", (string)result.Element("ResponseCode"));
+            Assert.Null(result.Element("AccessToken"));
+        }
+
+        [Fact]
+        public void CallBeforeSignIn_IsRefusedWithoutCallingTheService()
+        {
+            var reply = Run("TrackPackage", "<TrackPackage><PackageID>P1</PackageID></TrackPackage>");
+            Assert.StartsWith("Authentication required.", (string)reply.Element("Exception"));
+            Assert.Empty(_server.Received);
+        }
+    }
+}

@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using daltebex.DABOEF;
+using daltebex.QUABEVIK;
+using Xunit;
+
+namespace Backend.Tests.NorleVoTests
+{
+    public class ServiceIMBMTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "imbm_" + Guid.NewGuid().ToString("N"));
+
+        public ServiceIMBMTests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        const string Line = "\"123456\",\"IMTL\",\"2026-12-01\",\"FC\",\"J1\",False,{0},1,\"9999912345600000\",\"\",\"\",0,0";
+
+        FileInfo Csv(params string[] lines)
+        {
+            var file = new FileInfo(Path.Combine(dir, "request.csv"));
+            File.WriteAllLines(file.FullName, lines);
+            return file;
+        }
+
+        [Fact]
+        public void AssignmentFileJobWithoutAServerEndsInTheConnectionError()
+        {
+            var reply = XElement.Parse(Program.Dispatch("<wbNPS><IMBM><ServiceRequested>IMBM_ASSIGNMENT_FILE_M_REQUEST</ServiceRequested><IMBMAssignmentFileMRequest><SourceUNCPathFileName>"
+                + Csv(string.Format(Line, 7)).FullName + "</SourceUNCPathFileName></IMBMAssignmentFileMRequest></IMBM></wbNPS>"));
+            Assert.StartsWith("Connection to database could not be established.", (string)reply.Element("Exception"));
+        }
+
+        [Fact]
+        public void ReaderGroupsByMailerAndTypeAndLeavesOutBadLines()
+        {
+            var csv = new CsvReader();
+            var sets = csv.GetIMBrecordsFromFile(Csv(string.Format(Line, 7), string.Format(Line, 8), "\"123456789\",\"IMCL\",\"2026-12-01\",\"FC\",\"J1\",False,9,1,\"ABC\",\"\",\"\",0,0",
+                string.Format(Line, "x"), "\"1\",\"IMTL\""), false, false);
+
+            Assert.Equal(new[] { 2, 1 }, sets.Select(s => s.Records.Count));
+            Assert.Equal(99899998, sets[0].MaxRangeValue); // regular range of a 6-digit IMTL mailer
+            Assert.Equal(new[] { 4, 5 }, csv.ValidationErrors.Select(e => e.LineNumber));
+            Assert.Contains("ClaSysID 'x'", csv.ValidationErrors[0].ErrorMessage);
+        }
+
+        [Fact]
+        public void MoreThanTenBadLinesStopTheWholeFile()
+        {
+            var csv = new CsvReader();
+            var lines = Enumerable.Range(0, 11).Select(i => string.Format(Line, "x")).Concat(new[] { string.Format(Line, 7) }).ToArray();
+            Assert.Empty(csv.GetIMBrecordsFromFile(Csv(lines), false, false));
+            Assert.Equal(11, csv.ValidationErrors.Count);
+        }
+
+        [Fact]
+        public void ClientLinesWithoutSequenceNumberTakeTheHybridRange()
+        {
+            var csv = new CsvReader();
+            csv.GetClientIMBrecordsFromFile(Csv("\"123456\",\"IMTL\",\"2026-12-01\",\"FC\",\"J1\",False,7,1,\"B\",\"B1\",42,\"\",\"\",0,0",
+                "\"123456\",\"IMTL\",\"2026-12-01\",\"FC\",\"J1\",False,8,1,\"B\",\"\",0,\"\",\"\",0,0"), false);
+            Assert.Equal(42, csv.ClientAssignmentSet.Single().Records.Single().SequenceNumber);
+            Assert.Equal(99899999, csv.DirectAssignmentSet.Single().MinRangeValue);
+        }
+
+        [Fact]
+        public void WriterWritesResultsAndADeferredFileTheReaderTakesBack()
+        {
+            var csv = new CsvReader();
+            var record = csv.GetIMBrecordsFromFile(Csv(string.Format(Line, 7)), false, false).Single().Records.Single();
+            var imb = new IMBManager("", "");
+            imb.IMBRecordsInserted.Add(new IMBRecord { USPSMailerID = "123456", IMBType = 1, DateOfMailing = new DateTime(2026, 12, 1), ClaSysID = 7, ContainerID = 1, IMB24Barcode = "B24", SequenceNumber = 5 });
+            imb.DeferredList.Add(record);
+            var target = new FileInfo(Path.Combine(dir, "result.csv"));
+
+            var writer = new CsvWriter();
+            writer.CreateResultFiles(imb, target, false);
+
+            Assert.Equal("\"123456\",\"IMTL\",\"2026-12-01\",\"\",\"\",7,1,\"B24\",5,\"\",\"\",0,0", File.ReadAllLines(target.FullName).Single());
+            var again = new CsvReader().GetIMBrecordsFromFile(new FileInfo(writer.DeferredFilePath), false, false);
+            Assert.Equal("9999912345600000", again.Single().Records.Single().IMB24Barcode);
+        }
+    }
+}
