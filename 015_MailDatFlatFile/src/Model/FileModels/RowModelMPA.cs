@@ -49,7 +49,7 @@ namespace MailDatFlatFile.Model.FileModels
                     if (MerchandiseReturnMaterialBarCode.Length != 0 && MerchandiseReturnMaterialBarCode.Length != 9 && MerchandiseReturnMaterialBarCode.Length != 15)
                     {
                         var errorCustomMessage = $"Expected 9 or 15 characters";
-                        vHelper.ValLogMessage(rowNum, MerchandiseReturnMaterialBarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.InvalidFieldLength, errorCustomMessage, validationMPA1112, vHelper);
+                        vHelper.ValLogMessage(rowNum, MerchandiseReturnMaterialBarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.InvalidFieldLength, errorCustomMessage, validationMPA1112, vHelper);
                     }
                 }
             }
@@ -97,7 +97,7 @@ namespace MailDatFlatFile.Model.FileModels
                                 if (MpuID && "G,P".ContainedInSet(PostagePaymentMethod) == false)
                                 {
                                     var errorCustomMessage = $".MPA - Postage Payment Method must contain G or P when .MPU - Class is 1 = First Class, .MPU - Processing Category is FL, LT, PF, and .HDR - Presentation Category is N = Single Piece (4559)";
-                                    vHelper.ValLogMessage(rowNum, PostagePaymentMethod, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorCustomMessage, validationMPA1111, vHelper);
+                                    vHelper.ValLogMessage(rowNum, PostagePaymentMethod, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorCustomMessage, validationMPA1111, vHelper);
                                 }
                             }
                         }
@@ -129,7 +129,7 @@ namespace MailDatFlatFile.Model.FileModels
                             // even when it is null.
                             var validationData4135 = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "MPA-1102");
                             var errorMessage = $"The .mpa USPS Publication Number field must be populated when The .mpu Mail Piece Unit - Class field is populated with 2 = Periodicals and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings.(4135)";
-                            vHelper.ValLogMessage(rowNum, this.PublicationNumber, MDImportErrorLevels.ERROR, MDImportErrorNumbers.InvalidDependentRelatedCount, errorMessage, validationData4135, vHelper);
+                            vHelper.ValLogMessage(rowNum, this.PublicationNumber, MDImportErrorLevels.Error, MDImportErrorNumbers.InvalidDependentRelatedCount, errorMessage, validationData4135, vHelper);
                             // The loop stops after the first match, so a row logs at most one of
                             // 4135 or 4136, picked by the order of the MCR rows.
                             break;
@@ -138,7 +138,7 @@ namespace MailDatFlatFile.Model.FileModels
                         {
                             var validationData4136 = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "MPA-1103");
                             var errorMessage = $"The .mpa Permit Number field must be populated when The .mpu Mail Piece Unit - Class field is populated with 3 = Std Mail, 4 = Pkg Services, or 5 = Per Pending and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4136)";
-                            vHelper.ValLogMessage(rowNum, this.PermitNumber, MDImportErrorLevels.ERROR, MDImportErrorNumbers.InvalidDependentRelatedCount, errorMessage, validationData4136, vHelper);
+                            vHelper.ValLogMessage(rowNum, this.PermitNumber, MDImportErrorLevels.Error, MDImportErrorNumbers.InvalidDependentRelatedCount, errorMessage, validationData4136, vHelper);
                             break;
                         }
                     }
@@ -158,7 +158,7 @@ namespace MailDatFlatFile.Model.FileModels
                             if("C,V,T,D".ContainedInSet(PostagePaymentOption) == false)
                             {
                                 var errorMessage = $"The value provided for the .mpa Postage Payment Option field was { PostagePaymentOption }; it must contain C = CPP, V = PVDS, T = CAPS, or D = Debit when The .mpu Mail Piece Unit - Class field is populated with 2 = Periodicals and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings.(4137)";
-                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
+                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
                             }
                             break;
 
@@ -166,7 +166,7 @@ namespace MailDatFlatFile.Model.FileModels
                             if ("V,T,D".ContainedInSet(PostagePaymentOption) == false)
                             {
                                 var errorMessage = $"The value provided for the .mpa Postage Payment Option field was { PostagePaymentOption }; it must contain V = PVDS, T = CAPS, or D = Debit for when The .mpu Mail Piece Unit - Class field is populated with 3 = Std Mail and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings.(4138)";
-                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
+                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
                             }
                             break;
 
@@ -177,14 +177,14 @@ namespace MailDatFlatFile.Model.FileModels
                             if ("C,V,T,D".ContainedInSet(PostagePaymentOption) == false && depReferences.MPU.Any(s => s.Value.MailPieceUnitID == mcrRow.MailPieceUnitID && s.Value.RateType.Trim() == "B"))
                             {
                                 var errorMessage = $"The value provided for the .mpa Postage Payment Option field was { PostagePaymentOption }; it must contain C = CPP, V = PVDS, T = CAPS, or D = Debit when The .mpu Mail Piece Unit - Class field is populated with 4 = Pkg Services, .mpu Mail Piece Unit - Rate Type field is populated with B = Bound Printed Matter and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4817)";
-                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
+                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
                             }
                             break;
                         case "5":
                             if ("V,D".ContainedInSet(PostagePaymentOption) == false)
                             {
                                 var errorMessage = $"The value provided for the .mpa Postage Payment Option field was { PostagePaymentOption }; it must contain D = Debit or V = PVDS when The .mpu Mail Piece Unit - Class field is populated with 5 = Per Pending and the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings.(4139)";
-                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
+                                vHelper.ValLogMessage(rowNum, this.PostagePaymentOption, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationMPA1109, vHelper);
                             }
                             break;
                     }
@@ -196,7 +196,7 @@ namespace MailDatFlatFile.Model.FileModels
                 {
                     var validationData4140 = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "MPA-1111");
                     var errorMessage = $"The value provided for the .mpa Postage Payment Method field was { PostagePaymentMethod }; it must contain P = Permit T = Per Pend (using Permit) or G = Gov't - Fed (use Permit) when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings.(4140)";
-                    vHelper.ValLogMessage(rowNum, this.PostagePaymentMethod, MDImportErrorLevels.ERROR, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationData4140, vHelper);
+                    vHelper.ValLogMessage(rowNum, this.PostagePaymentMethod, MDImportErrorLevels.Error, MDImportErrorNumbers.FixupValOrStateUpdated, errorMessage, validationData4140, vHelper);
                 }
             }
 

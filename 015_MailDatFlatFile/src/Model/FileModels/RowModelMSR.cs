@@ -48,7 +48,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.SEG.ContainsKey(segId))
             {
                 var message = $"Segment ID {segId} is not valid";
-                vHelper.ValLogMessage(rowNum, segId, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, message, segIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, segId, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, message, segIdValidation, vHelper);
                 return;
             }
         }

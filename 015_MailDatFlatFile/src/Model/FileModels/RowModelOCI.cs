@@ -43,7 +43,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.CSM.ContainsKey(cId))
             {
                 var message = $"Container ID {cId} is not valid";
-                vHelper.ValLogMessage(rowNum, cId, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, message, containerIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, cId, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, message, containerIdValidation, vHelper);
                 return;
             }
         }

@@ -65,7 +65,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.CPT.ContainsKey(cId))
             {
                 var message = $"Component ID {cId} is not valid";
-                vHelper.ValLogMessage(rowNum, cId, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, message, cIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, cId, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, message, cIdValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -82,7 +82,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.MPU.ContainsKey(string.Join("-", SegmentID, mpId)))
             {
                 var message = $"Mail Piece Unit ID {mpId} is not valid";
-                vHelper.ValLogMessage(rowNum, mpId, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, message, mpIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, mpId, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, message, mpIdValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -97,7 +97,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.SEG.ContainsKey(segId))
             {
                 var message = $"Segment ID {segId} is not valid";
-                vHelper.ValLogMessage(rowNum, segId, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, message, segIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, segId, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, message, segIdValidation, vHelper);
                 // This is the last check, so the return does not skip anything.
                 return;
             }

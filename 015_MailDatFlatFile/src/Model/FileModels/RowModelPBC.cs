@@ -57,7 +57,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.CQT.ContainsKey(ContainerQuantityID))
             {
                 string strMessage = $"CQT Database ID {strCQT_DbID} is not valid";
-                vHelper.ValLogMessage(rowNum, strCQT_DbID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, CQT_DbIDValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, strCQT_DbID, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, CQT_DbIDValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -71,7 +71,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.PQT.ContainsKey(string.Join("-", ContainerQuantityID, PackageID)))
             {
                 string strMessage = $"Package ID {strPQT_Id} is not valid";
-                vHelper.ValLogMessage(rowNum, strPQT_Id, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, PQT_IdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, strPQT_Id, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, PQT_IdValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -82,7 +82,7 @@ namespace MailDatFlatFile.Model.FileModels
             {
                 var pieceIdValidation = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "PBC-1002");
                 string strMessage = $"PieceID {PBCUniqueID} is not unique";
-                vHelper.ValLogMessage(rowNum, PBCUniqueID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NOT_UNIQUE, strMessage, pieceIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, PBCUniqueID, MDImportErrorLevels.Error, MDImportErrorNumbers.NOT_UNIQUE, strMessage, pieceIdValidation, vHelper);
             }
             else
             {
@@ -141,7 +141,7 @@ namespace MailDatFlatFile.Model.FileModels
                                             string strMessage = $"must be 31 characters when CQT Service Level Indicator is {strServiceLevelIndicator} (0561)";
                                             // The error is logged with the NO_MISSING_COLS number
                                             // rather than ILLEGAL_VALUE.
-                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
+                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
                                         }
                                     }
                                 }
@@ -180,7 +180,7 @@ namespace MailDatFlatFile.Model.FileModels
                                         if (strIM_BarCode.Length < 31)
                                         {
                                             string strMessage = $"must be 31 characters when CQT Service Level Indicator is {strServiceLevelIndicator} (0561)";
-                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
+                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
                                         }
                                     }
                                 }
@@ -197,7 +197,7 @@ namespace MailDatFlatFile.Model.FileModels
                             if (!Extenmsions.ContainedInSet("22,26,30,34", strIM_BarCode.Length.ToString()))
                             {
                                 string strMessage = ".PBC - IM Barcode field must be populated with a valid IMpb when the .PBC IMpb Barcode Construct field is populated (4639)";
-                                vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, imBarcodeValidation, vHelper);
+                                vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, imBarcodeValidation, vHelper);
                             }
                         }
                     }
@@ -236,7 +236,7 @@ namespace MailDatFlatFile.Model.FileModels
                             if (Extenmsions.ContainedInSet("22,26,30,34", strIM_BarCode.Length.ToString()))
                             {
                                 string badMssg = ".PBC - IMpb Barcode Construct field must be populated when an IMpb is used in the .PBC IM Barcode field (4638)";
-                                vHelper.ValLogMessage(rowNum, buildC_IM_ID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, badMssg, pbbv, vHelper);
+                                vHelper.ValLogMessage(rowNum, buildC_IM_ID, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, badMssg, pbbv, vHelper);
                             }
                         }
                     }

@@ -56,7 +56,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.CQT.ContainsKey(ContainerQuantityID))
             {
                 string strMessage = $"CQT Database ID {strCQT_DbID} is not valid";
-                vHelper.ValLogMessage(rowNum, strCQT_DbID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, CQT_DbIDValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, strCQT_DbID, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, CQT_DbIDValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -70,7 +70,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (!depReferences.PQT.ContainsKey(string.Join("-", ContainerQuantityID, PackageID)))
             {
                 string strMessage = $"Package ID {strPQT_Id} is not valid";
-                vHelper.ValLogMessage(rowNum, strPQT_Id, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, PQT_IdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, strPQT_Id, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, PQT_IdValidation, vHelper);
             }
 
             //-----------------------------------------------------------------------
@@ -81,7 +81,7 @@ namespace MailDatFlatFile.Model.FileModels
             {
                 var pieceIdValidation = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "PDR-1018");
                 string strMessage = $"PieceID {PieceID} is not unique";
-                vHelper.ValLogMessage(rowNum, PieceID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NOT_UNIQUE, strMessage, pieceIdValidation, vHelper);
+                vHelper.ValLogMessage(rowNum, PieceID, MDImportErrorLevels.Error, MDImportErrorNumbers.NOT_UNIQUE, strMessage, pieceIdValidation, vHelper);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace MailDatFlatFile.Model.FileModels
                                     if (strIM_BarCode.Length < 31)
                                     {
                                         string strMessage = $"must be 31 characters when CQT Service Level Indicator is {serviceLevelInd} (0561)";
-                                        vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
+                                        vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
                                     }
                                 }
                             }
@@ -145,7 +145,7 @@ namespace MailDatFlatFile.Model.FileModels
                                         if (strIM_BarCode.Length < 31)
                                         {
                                             string strMessage = $"must be 31 characters when CQT Service Level Indicator is {serviceLevelInd} (0561)";
-                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
+                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.NO_MISSING_COLS, strMessage, imBarcodeValidation, vHelper);
                                         }
                                     }
 
@@ -157,7 +157,7 @@ namespace MailDatFlatFile.Model.FileModels
                                         if (!Extenmsions.ContainedInSet("22,26,30,34", strIM_BarCode.Length.ToString()))
                                         {
                                             string strMessage = ".PDR - IM Barcode field must be populated with a valid IMpb when the .PDR IMpb Barcode Construct field is populated (4639)";
-                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, imBarcodeValidation, vHelper);
+                                            vHelper.ValLogMessage(rowNum, strIM_BarCode, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, strMessage, imBarcodeValidation, vHelper);
                                         }
                                     }
                                 }
@@ -200,7 +200,7 @@ namespace MailDatFlatFile.Model.FileModels
                             if (Extenmsions.ContainedInSet("22,26,30,34", strIM_BarCode.Length.ToString()))
                             {
                                 string badMssg = ".PDR - IMpb Barcode Construct field must be populated when an IMpb is used in the .PDR IM Barcode field (4638)";
-                                vHelper.ValLogMessage(rowNum, buildC_IM_ID, MDImportErrorLevels.ERROR, MDImportErrorNumbers.ILLEGAL_VALUE, badMssg, bConstructValidation, vHelper);
+                                vHelper.ValLogMessage(rowNum, buildC_IM_ID, MDImportErrorLevels.Error, MDImportErrorNumbers.ILLEGAL_VALUE, badMssg, bConstructValidation, vHelper);
                             }
                         }
                     }
