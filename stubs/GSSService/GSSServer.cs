@@ -13,7 +13,7 @@ namespace GSSService
 {
     public sealed class GSSServer : IDisposable
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Soap = LoopbackResponse.SoapEnvelope;
         public static readonly XNamespace Gss = "http://www.usps-cpas.com/usps-cpas/GSSAPI/";
 
         private readonly Dictionary<string, string> _accounts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
@@ -42,7 +42,7 @@ namespace GSSService
             XElement call;
             try
             {
-                call = XDocument.Parse(request.Body.TrimStart('\uFEFF')).Root.Element(Soap + "Body").Elements().First();
+                call = request.SoapCall();
             }
             catch (Exception)
             {
@@ -65,7 +65,7 @@ namespace GSSService
                         var token2 = arg("AccessToken") ?? "";
                         return _sessions.Remove(token2) ? Reply(call, Result(0, "Logged out.")) : Reply(call, Result(2, "Unknown access token."));
                     case "GetSystemStatusMessage":
-                        return Envelope(200, new XElement(Gss + "GetSystemStatusMessageResponse",
+                        return LoopbackResponse.Soap(200, new XElement(Gss + "GetSystemStatusMessageResponse",
                             new XElement(Gss + "GetSystemStatusMessageResult",
                                 new XElement("SystemStatus", new XElement("Available", "true"), new XElement("OpenSessions", _sessions.Count)))));
                     default:
@@ -81,20 +81,15 @@ namespace GSSService
 
         private static LoopbackResponse Reply(XElement call, XElement[] result, params XElement[] more)
         {
-            return Envelope(200, new XElement(Gss + (call.Name.LocalName + "Response"),
+            return LoopbackResponse.Soap(200, new XElement(Gss + (call.Name.LocalName + "Response"),
                 new XElement(Gss + (call.Name.LocalName + "Result"), result, more)));
         }
 
         private static LoopbackResponse Fault(string code, string reason)
         {
-            return Envelope(500, new XElement(Soap + "Fault", new XElement("faultcode", code), new XElement("faultstring", reason)));
+            return LoopbackResponse.Soap(500, new XElement(Soap + "Fault", new XElement("faultcode", code), new XElement("faultstring", reason)));
         }
 
-        private static LoopbackResponse Envelope(int status, XElement content)
-        {
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName), new XElement(Soap + "Body", content));
-            return new LoopbackResponse { Status = status, ContentType = "text/xml", Body = envelope.ToString(SaveOptions.DisableFormatting) };
-        }
 
         public void Dispose()
         {

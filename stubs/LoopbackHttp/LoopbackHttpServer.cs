@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
@@ -11,6 +12,7 @@ using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace LoopbackHttp
 {
@@ -37,6 +39,12 @@ namespace LoopbackHttp
             }
             return null;
         }
+
+        /// <summary>The first element of the body of a SOAP 1.1 envelope (throws when the body is not one).</summary>
+        public XElement SoapCall()
+        {
+            return XDocument.Parse(Body.TrimStart('\uFEFF')).Root.Element(LoopbackResponse.SoapEnvelope + "Body").Elements().First();
+        }
     }
 
     public class LoopbackResponse
@@ -47,6 +55,16 @@ namespace LoopbackHttp
         public string Body { get; set; } = "";
 
         public static LoopbackResponse Json(int status, string body) { return new LoopbackResponse { Status = status, Body = body }; }
+
+        public static readonly XNamespace SoapEnvelope = "http://schemas.xmlsoap.org/soap/envelope/";
+
+        /// <summary>A SOAP 1.1 envelope (its namespace bound to the given prefix) holding the content in its body.</summary>
+        public static LoopbackResponse Soap(int status, XElement content, string prefix = "soap")
+        {
+            var envelope = new XElement(SoapEnvelope + "Envelope", new XAttribute(XNamespace.Xmlns + prefix, SoapEnvelope.NamespaceName),
+                new XElement(SoapEnvelope + "Body", content));
+            return new LoopbackResponse { Status = status, ContentType = "text/xml", Body = envelope.ToString(SaveOptions.DisableFormatting) };
+        }
     }
 
     public sealed class LoopbackHttpServer : IDisposable

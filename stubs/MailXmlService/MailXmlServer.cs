@@ -17,7 +17,7 @@ namespace MailXmlService
 {
     public sealed class MailXmlServer : IDisposable
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Soap = LoopbackResponse.SoapEnvelope;
         private const string AuthNs = "http://www.usps.com/postalone/services/UserAuthenticationSchema";
 
         private readonly Dictionary<string, string> _accounts = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -48,7 +48,7 @@ namespace MailXmlService
             XElement wrapper;
             try
             {
-                wrapper = XDocument.Parse(request.Body.TrimStart('\uFEFF')).Root.Element(Soap + "Body").Elements().First();
+                wrapper = request.SoapCall();
             }
             catch (Exception)
             {
@@ -79,7 +79,7 @@ namespace MailXmlService
             var body = operation == "MessageResponseRetrievalRequest"
                 ? reply
                 : new XElement(wrapper.Name.Namespace + ResponseName(wrapper.Name.LocalName), reply);
-            return Envelope(200, body);
+            return LoopbackResponse.Soap(200, body, "soapenv");
         }
 
         private static string ResponseName(string requestName)
@@ -89,18 +89,12 @@ namespace MailXmlService
 
         private static LoopbackResponse Fault(string code, string reason)
         {
-            return Envelope(500, new XElement(Soap + "Fault",
+            return LoopbackResponse.Soap(500, new XElement(Soap + "Fault",
                 new XElement("faultcode", code),
                 new XElement("faultstring", reason),
-                new XElement("detail", new XElement("Error", reason))));
+                new XElement("detail", new XElement("Error", reason))), "soapenv");
         }
 
-        private static LoopbackResponse Envelope(int status, XElement content)
-        {
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soapenv", Soap.NamespaceName),
-                new XElement(Soap + "Body", content));
-            return new LoopbackResponse { Status = status, ContentType = "text/xml", Body = envelope.ToString(SaveOptions.DisableFormatting) };
-        }
 
         public void Dispose()
         {

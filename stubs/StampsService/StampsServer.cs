@@ -26,7 +26,7 @@ namespace StampsService
 {
     public sealed class StampsServer : IDisposable
     {
-        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Soap = LoopbackResponse.SoapEnvelope;
         public static readonly XNamespace Swsim = "http://stamps.com/xml/namespace/2013/05/swsim/swsimv29";
 
         private class Account
@@ -86,7 +86,7 @@ namespace StampsService
             XElement call;
             try
             {
-                call = XDocument.Parse(request.Body.TrimStart('\uFEFF')).Root.Element(Soap + "Body").Elements().First();
+                call = request.SoapCall();
             }
             catch (Exception)
             {
@@ -388,23 +388,17 @@ namespace StampsService
 
         private static LoopbackResponse Reply(string operation, IEnumerable<XElement> content)
         {
-            return Envelope(200, new XElement(Swsim + (operation + "Response"), content));
+            return LoopbackResponse.Soap(200, new XElement(Swsim + (operation + "Response"), content));
         }
 
         private static LoopbackResponse Fault(string code, string reason)
         {
-            return Envelope(500, new XElement(Soap + "Fault",
+            return LoopbackResponse.Soap(500, new XElement(Soap + "Fault",
                 new XElement("faultcode", code),
                 new XElement("faultstring", reason),
                 new XElement("detail")));
         }
 
-        private static LoopbackResponse Envelope(int status, XElement content)
-        {
-            var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName),
-                new XElement(Soap + "Body", content));
-            return new LoopbackResponse { Status = status, ContentType = "text/xml", Body = envelope.ToString(SaveOptions.DisableFormatting) };
-        }
 
         public void Dispose()
         {

@@ -7,6 +7,7 @@ using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile;
 using MailDatFlatFile.Model.FileModels;
 using Xunit;
+using static Backend.Tests.MailDatFlatFile.SplitMergeTests;
 
 namespace Backend.Tests.MailDatFlatFile
 {
@@ -17,14 +18,6 @@ namespace Backend.Tests.MailDatFlatFile
         public void Dispose()
         {
             try { Directory.Delete(root, true); } catch { }
-        }
-
-        static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
-        {
-            var values = new Dictionary<string, string> { { "9999", "#" } };
-            for (int i = 0; i < codeValues.Length; i += 2)
-                values[codeValues[i]] = codeValues[i + 1];
-            (set.Files[file] ?? set.CreateFile(file)).WriteRow(values);
         }
 
         // A 19-1 set of one job with two segments, each with a container, a quantity, a package
@@ -45,12 +38,6 @@ namespace Backend.Tests.MailDatFlatFile
             var path = set.Save();
             set.Dispose();
             return path;
-        }
-
-        static IEnumerable<RowModelAny> Rows(MDFileStream set, MDFiles file)
-        {
-            for (long i = 0; set.Files[file] != null && i < set.Files[file].RowsCount; i++)
-                yield return set.Files[file].Read<RowModelAny>(i);
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace Backend.Tests.MailDatFlatFile
             try { Directory.Delete(root, true); } catch { }
         }
 
-        static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
+        internal static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
         {
             var values = new Dictionary<string, string> { { "9999", "#" } };
             for (int i = 0; i < codeValues.Length; i += 2)
@@ -54,7 +54,7 @@ namespace Backend.Tests.MailDatFlatFile
             return string.Join("\n", log.Messages.Select(m => m.ErrorLevel + " " + m.ErrorLocation + " " + m.ErrorDescription));
         }
 
-        static IEnumerable<RowModelAny> Rows(MDFileStream set, MDFiles file)
+        internal static IEnumerable<RowModelAny> Rows(MDFileStream set, MDFiles file)
         {
             for (long i = 0; set.Files[file] != null && i < set.Files[file].RowsCount; i++)
                 yield return set.Files[file].Read<RowModelAny>(i);

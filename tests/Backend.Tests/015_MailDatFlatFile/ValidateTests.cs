@@ -6,6 +6,7 @@ using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile;
 using Xunit;
+using static Backend.Tests.MailDatFlatFile.SplitMergeTests;
 
 namespace Backend.Tests.MailDatFlatFile
 {
@@ -16,14 +17,6 @@ namespace Backend.Tests.MailDatFlatFile
         public void Dispose()
         {
             try { Directory.Delete(root, true); } catch { }
-        }
-
-        static void Row(MDFileStream set, MDFiles file, params string[] codeValues)
-        {
-            var values = new Dictionary<string, string> { { "9999", "#" } };
-            for (int i = 0; i < codeValues.Length; i += 2)
-                values[codeValues[i]] = codeValues[i + 1];
-            (set.Files[file] ?? set.CreateFile(file)).WriteRow(values);
         }
 
         // A 19-1 set without its required MCR, CPT and PQT files, whose first quantity names a
