@@ -1,4 +1,6 @@
 using System;
+using daltebex.Shasta.Framework.DynamoDBTable;
+using daltebex.Shasta.Providers;
 
 namespace Backend.Tests.ShastaProvidersTests
 {
@@ -16,6 +18,8 @@ namespace Backend.Tests.ShastaProvidersTests
             Environment.SetEnvironmentVariable("AWSDynamoDBServiceURL", url);
             Environment.SetEnvironmentVariable("AWSSESServiceURL", url);
             Environment.SetEnvironmentVariable("SIMPLEDB_STANDIN_PATH", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "shasta-simpledb"));
+            // The SES provider reads its EmailSuppression table, which exists in production (stubs/moto.sh makes it too).
+            new AmazonStorageProvider().DynamoDB.EntityFactory<EmailSuppression>();
         }
 
         public static string Unique(string prefix)

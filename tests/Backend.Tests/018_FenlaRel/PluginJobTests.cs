@@ -41,7 +41,7 @@ namespace Backend.Tests.FenlaRelTests
 
         private static void Set(string name, string value) => Environment.SetEnvironmentVariable(name, value);
 
-        /// <summary>Zips the named files (content = name) into S3 and returns the published file.</summary>
+        /// <summary>Zips the named files (content = name; a full path: that file) into S3 and returns the published file.</summary>
         public PublishedFile PutZip(string key, params string[] entries)
         {
             string zip = Path.Combine(Root, key);
@@ -51,8 +51,9 @@ namespace Backend.Tests.FenlaRelTests
                 foreach (var entry in entries)
                 {
                     string source = Path.Combine(Root, entry);
-                    File.WriteAllText(source, "KEY\tVALUE\n" + entry + "\t1\n");
-                    zipFile.Add(source, entry);
+                    if (!Path.IsPathRooted(entry))
+                        File.WriteAllText(source, "KEY\tVALUE\n" + entry + "\t1\n");
+                    zipFile.Add(source, Path.GetFileName(entry));
                 }
                 zipFile.CommitUpdate();
             }
@@ -107,22 +108,23 @@ namespace Backend.Tests.FenlaRelTests
         private static XElement Status(string file) => XDocument.Load(file).Root;
 
         [Fact]
-        public void DropShipUpdateDownloadsDataAndConverterThenFailsWithoutTheConverterProgram()
+        public void DropShipUpdateDownloadsDataAndConverterAndAppliesTheData()
         {
             env.Api.Publish("DropShipDownload", new PublishedDataSet
             {
                 Version = "024.01.00", Converter = "5.1",
                 S3File = env.PutZip("ds-data.zip", "DSMSTRFL.24.1.0.TXT", "DSZIPFL.24.1.2.TXT"),
-                ConverterFile = env.PutZip("ds-converter.zip", "readme.txt")
+                ConverterFile = env.PutZip("ds-converter.zip", typeof(DSConverter.Program).Assembly.Location)
             });
             var schedule = env.Schedule();
 
-            Assert.Equal(1, Run("DropShipDataClientPlugin", schedule));
+            Assert.Equal(0, Run("DropShipDataClientPlugin", schedule));
 
             string working = Path.Combine(env.Root, schedule.ToString("N"), "DropShip");
             var manifest = XDocument.Load(Path.Combine(working, "DSManifestV3.xml")).Root;
             Assert.Equal(new[] { "DSMSTRFL.24.1.0.TXT" }, manifest.Element("Files").Elements().Select(f => (string)f.Element("Name")));
-            Assert.Equal("New", (string)Status(Path.Combine(working, "DropShipProcessStatusV3.xml")).Element("OnSchedule").Element("Status"));
+            Assert.Equal("024.01.00", (string)Status(Path.Combine(working, "DropShipProcessStatusV3.xml")).Element("OnSchedule").Element("DataVersion"));
+            Assert.True(File.Exists(Path.Combine(env.Root, "DSMSTRFL.TXT")));
             Assert.Contains(env.Api.Received, r => r.Path == "/Api/DSData/DropShipDownload/000.00.00/000.00.00");
         }
 
