@@ -621,6 +621,10 @@ namespace MailDatFlatFile
                 if (isFatalError)
                 {
                     _Stream?.Dispose();
+                    if (!Directory.Exists(_MDDeadMailFilesPath))
+                    {
+                        Directory.CreateDirectory(_MDDeadMailFilesPath);
+                    }
                     File.Move(_Stream.FilePath, Path.Combine(_MDDeadMailFilesPath, Path.GetFileName(_Stream.FilePath)));
                 }
 

@@ -1317,7 +1317,7 @@ namespace MailDatFlatFile
           // The MPU key is built from the container's source segment, so ContainerID is translated
           // only after this line.
           convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
-          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString();
+          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
           // Example: if 20 CQT rows already exist in the target, this stream's rows get IDs 21, 22
           // and so on. That is the same start index later stored in InitialIndexes for the files
           // that depend on CQT.
@@ -1408,7 +1408,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelSNR>(MDFiles.SNR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString();
+          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
           // ContainerID was already renumbered on the line above, so this CSM lookup uses the new
           // value rather than the source key.
           convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
@@ -1444,7 +1444,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelOCI>(MDFiles.OCI, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString();
+          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
           convertedRow["2000"] = "O";
           _TargetFile.OCI.WriteRow(convertedRow);
         }
@@ -1510,7 +1510,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelICR>(MDFiles.ICR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString();
+          convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
           convertedRow["2000"] = "O";
           _TargetFile.ICR.WriteRow(convertedRow);
         }
@@ -1585,19 +1585,20 @@ namespace MailDatFlatFile
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
 
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.ContainerID = (firstIndex + j).ToString();
+          // Container IDs are written zero-filled to their six digits, in every file naming them.
+          convertedRow.ContainerID = (firstIndex + j).ToString("D6");
 
           // These three columns point to other CSM rows of the same stream. They are translated
           // with this stream's own firstIndex, because those rows are written in the same pass.
           if (!string.IsNullOrWhiteSpace(convertedRow["1109"]))
             convertedRow["1109"] = (firstIndex +
-              FKValues[stream].CSM[convertedRow["1109"]].FileRecordIndex).ToString();
+              FKValues[stream].CSM[convertedRow["1109"]].FileRecordIndex).ToString("D6");
           if (!string.IsNullOrWhiteSpace(convertedRow["1133"]))
             convertedRow["1133"] = (firstIndex +
-              FKValues[stream].CSM[convertedRow["1133"]].FileRecordIndex).ToString();
+              FKValues[stream].CSM[convertedRow["1133"]].FileRecordIndex).ToString("D6");
           if (!string.IsNullOrWhiteSpace(convertedRow["1196"]))
             convertedRow["1196"] = (firstIndex +
-              FKValues[stream].CSM[convertedRow["1196"]].FileRecordIndex).ToString();
+              FKValues[stream].CSM[convertedRow["1196"]].FileRecordIndex).ToString("D6");
           convertedRow["2000"] = "O";
           _TargetFile.CSM.WriteRow(convertedRow);
         }
@@ -2281,11 +2282,11 @@ namespace MailDatFlatFile
             }
             if (!_Options.KeepOriginalSegmentIDs)
             {
-              // Example: if the target already holds 3 segments, this stream's segments become 4,
-              // 5 and so on.
+              // Example: if the target already holds 3 segments, this stream's segments become 0004,
+              // 0005 and so on (zero-filled, as segment IDs are written).
               long newSegmentID = initialIndexFile + j;
-              FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = newSegmentID.ToString();
-              convertedRow.SegmentID = newSegmentID.ToString();
+              FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = newSegmentID.ToString("D4");
+              convertedRow.SegmentID = newSegmentID.ToString("D4");
             }
             else
             {
@@ -2297,11 +2298,11 @@ namespace MailDatFlatFile
               {
                 renumbers++;
                 int segKey = maxHistoricSegKey + renumbers;
-                FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = segKey.ToString();
-                convertedRow.SegmentID = segKey.ToString();
+                FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = segKey.ToString("D4");
+                convertedRow.SegmentID = segKey.ToString("D4");
               }
               else
-                FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = oldSEGKey.ToString();
+                FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID = oldSEGKey.ToString("D4");
               processedSegmentKeys.Add(oldSEGKey);
             }
             convertedRow.JobID = _Options.JobIDOutputData;

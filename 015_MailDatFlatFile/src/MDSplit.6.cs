@@ -72,11 +72,13 @@ namespace MailDatFlatFile
 			// Builds the qualifying map: container ID to the container rows that qualify, joined
 			// to their segment and quantity rows. A container with no quantity row can never
 			// qualify through this join. The key is the container ID, so ContainsKey(containerID)
-			// is the membership test used by every later step.
+			// is the membership test used by every later step. As 017's automation rule has it, a
+			// container qualifies when its segment is no parcel mailing and a quantity in it is at
+			// an automation rate.
 			Dictionary<string, List<KeysCSM>> autoCSM = (from c in FKValues[_InputStream].CSM.Values
 														 join s in FKValues[_InputStream].SEG.Values on c.SegmentID equals s.SegmentID
 														 join q in FKValues[_InputStream].CQT.Values on c.ContainerID equals q.ContainerID
-														 where principleProcessCategoriesExcludeList.Contains(c.MailClass) && (firstClassRateCategories.Contains(s.ShapeOfMail) || periodicalsRateCategories.Contains(s.RateCategory) || standardRateCategories.Contains(s.RateCategory) || s.RateCategory == "I")
+														 where !principleProcessCategoriesExcludeList.Contains(c.MailClass) && (firstClassRateCategories.Contains(q.RateCategory) || periodicalsRateCategories.Contains(q.RateCategory) || standardRateCategories.Contains(q.RateCategory) || q.RateCategory == "I")
 														 group c by c.ContainerID into g
 														 select g).ToDictionary((IGrouping<string, KeysCSM> g) => g.Key, (IGrouping<string, KeysCSM> g) => g.ToList());
 			// Adds each parent container to its child's list so the child's container chain is
@@ -500,10 +502,10 @@ namespace MailDatFlatFile
 						{
 							csmID4 = csm4.SiblingRefID.Trim();
 						}
-						// A container row is written to every set that holds one of its direct
-						// children. A container with no children gets no group and is written
-						// nowhere. Distinct is applied twice; the second pass has no effect.
-						foreach (string group9 in FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.ParentContainerID == csmID4).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto").Distinct()
+						// A container row is written to its own set when quantities lie in it, and to
+						// every set that holds one of its direct children. Distinct is applied twice;
+						// the second pass has no effect.
+						foreach (string group9 in FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.ParentContainerID == csmID4 || (c.ContainerID == csmID4 && FKValues[_InputStream].CQT.Values.Any((KeysCQT q) => q.ContainerID == csmID4))).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto").Distinct()
 							.ToList()
 							.Distinct())
 						{
@@ -716,14 +718,14 @@ namespace MailDatFlatFile
 				}
 			}
 			KeysHDR jobnuminfo = FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR keys) => keys.HeaderCode == "C");
-			foreach (KeyValuePair<string, MDFileStream> item in targetFiles)
+			// ToList takes a snapshot so that sets can be removed from targetFiles while iterating.
+			foreach (KeyValuePair<string, MDFileStream> item in targetFiles.ToList())
 			{
 				// A set with at most one file open is discarded. A set that received no rows
 				// beyond its own set-up holds nothing worth keeping.
 				if (item.Value.Files.Count <= 1)
 				{
 					item.Value.Dispose();
-					// The set is removed from the dictionary while it is being enumerated.
 					targetFiles.Remove(item.Key);
 					continue;
 				}

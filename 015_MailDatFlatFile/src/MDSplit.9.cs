@@ -146,11 +146,10 @@ namespace MailDatFlatFile
                     {
                         var postfix = grp.Value.Min(x => x.CSMTYPECODE) + (grp.Value.Count > 1 ? "_" + grp.Value.Max(x => x.CSMTYPECODE) : "");
 
-                        // The job number comes from the HDR row with HistoricalSequenceNum "1". If
-                        // no such row exists, FirstOrDefault returns null and this line throws.
+                        // The job number comes from the current HDR row (history status "C").
                         var grpName = BuildOutputFileName(postfix,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1).JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -158,7 +157,7 @@ namespace MailDatFlatFile
                     {
                         var grpName = BuildOutputFileName(grp.Key,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1).JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -773,7 +772,7 @@ namespace MailDatFlatFile
                 }
 
                 // make a HDR for all Files
-                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HistoricalSequenceNum == 1);
+                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C");
                 // ToList takes a snapshot so that entries can be removed from targetFiles while
                 // iterating.
                 foreach (var kvp in targetFiles.ToList())
@@ -809,9 +808,9 @@ namespace MailDatFlatFile
                     // job number is always passed through GetCustomizedJobName and sized to the
                     // HDR field length.
                     string jobnamestring = _Options.CustomNamingConventions.Count > 0
-                                               ? GetCustomizedJobName(maxHSN.JobName, kvp.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "JobName").Length, kvp.Key, maxHSN.JobNumber, _Options)
+                                               ? GetCustomizedJobName(maxHSN.JobName, kvp.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "1103").Length, kvp.Key, maxHSN.JobNumber, _Options)
                                                : maxHSN.JobName;
-                    string jobnumberstring = GetCustomizedJobName(maxHSN.JobNumber, kvp.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "JobNumber").Length, kvp.Key, maxHSN.JobNumber, _Options);
+                    string jobnumberstring = GetCustomizedJobName(maxHSN.JobNumber, kvp.Value.HDR.RowDefinition.FirstOrDefault(x => x.Name == "1102").Length, kvp.Key, maxHSN.JobNumber, _Options);
 
                     // create the HDR
                     for (long i = 0; _InputStream.HDR != null && i < _InputStream.HDR.RowsCount; i++)

@@ -52,13 +52,13 @@ namespace MailDatFlatFile
 			}
 			else {
 				if (originContainers.Count > 0) {
-					// Both output job names are built from the header row whose historical
-					// sequence is 9999.
-					var jobName = BuildOutputFileName(options.MDSetCommonName + "_Origin", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoricalSequenceNum == 9999).JobNumber, options);
+					// Both output job names are built from the current header row (history
+					// status "C").
+					var jobName = BuildOutputFileName(options.MDSetCommonName + "_Origin", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode == "C").JobNumber, options);
 					targetFiles.Add("Origin", new MDFileStream().InitializeNew(jobName, _TempFolder, options.MDVersionOutputFiles));
 				}
 				if (dropShipContainers.Count > 0) {
-					var jobName = BuildOutputFileName(options.MDSetCommonName + "_DropShip", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoricalSequenceNum == 9999).JobNumber, options);
+					var jobName = BuildOutputFileName(options.MDSetCommonName + "_DropShip", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode == "C").JobNumber, options);
 					targetFiles.Add("DropShip", new MDFileStream().InitializeNew(jobName, _TempFolder, options.MDVersionOutputFiles));
 				}
 			}

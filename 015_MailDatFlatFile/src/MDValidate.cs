@@ -290,6 +290,7 @@ namespace MailDatFlatFile
 						k.EntryPoint = row[ "1105" ];
 						k.EntryPointFacilityType = row[ "1106" ];
 						k.EPDeliveryZip4 = row[ "1168" ];
+						k.MailClass = dependentReferences.SEG[ k.SegmentID ]?.PrincipleProcessingCategory;	// of the container's segment (SEG-1103)
 						k.NumberOfPieces = row.NumberOfPieces.ToLongFast();
 
 						if( dependentReferences.CSM.ContainsKey( k.GetPK() ) )

@@ -70,5 +70,24 @@ namespace Backend.Tests.MailDatFlatFile
                 Assert.Equal(new[] { "P1", "P2" }, Rows(set, MDFiles.PDR).Select(r => r["1018"]).OrderBy(p => p));
             }
         }
+
+        // A set the converter refuses to take down to the asked version goes to its rejected folder.
+        [Fact]
+        public void ASetThatCannotBeConvertedIsRejected()
+        {
+            var input = MakeSet(Path.Combine(root, "in"), "job");
+            var options = new MDConverterOptions
+            {
+                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
+                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = "14-1",
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            Directory.CreateDirectory(options.WorkPathRoot);
+            var log = new MDMessageLogger();
+            using (var converter = new MDConverter(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.False(converter.Run(null));
+            Assert.Contains(log.Messages, m => m.ErrorDescription.Contains("Down to 14-1 and less is not supported"));
+            Assert.True(File.Exists(Path.Combine(options.OutputFilesPath, "Rejected-Converter", "job.zip")));
+        }
     }
 }

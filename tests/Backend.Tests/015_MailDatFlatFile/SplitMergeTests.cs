@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile;
@@ -29,18 +31,18 @@ namespace Backend.Tests.MailDatFlatFile
 
         // A 19-1 set of one job with two segments; each segment has one MPU, container (in its own
         // container group; the first enters at origin, the second at a DNDC), quantity, package
-        // and piece.
-        string MakeSet(string folder, string name, string jobId)
+        // and piece. The first quantity is at an automation rate (or rate1), the second is not.
+        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E")
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
-            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", "9999", "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
+            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", hdrSeq, "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
             foreach (var s in new[] { "1", "2" })
             {
                 Row(set, MDFiles.SEG, "1001", jobId, "1002", "000" + s, "1102", "3", "1103", "LT", "1146", "F");
                 Row(set, MDFiles.MPU, "1001", jobId, "1002", "000" + s, "1003", "0000" + s, "1111", "3", "1112", "R", "1113", "LT");
-                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", "S", "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
-                Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5");
+                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", s == "1" ? "S" : type2, "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
+                Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5", "1008", s == "1" ? rate1 : "C");
                 Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
                 Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
             }
@@ -61,19 +63,10 @@ namespace Backend.Tests.MailDatFlatFile
         }
 
         // Splits the made set by the given criterion into one set per segment and checks each.
-        string[] SplitIntoTwo(SplitProcesses process)
+        string[] SplitIntoTwo(SplitProcesses process, string hdrSeq = "9999", string type2 = "S")
         {
-            MakeSet(Path.Combine(root, "in"), "job", "J0000001");
-            var split = new MDSplitterOptions
-            {
-                InputFilesPath = Path.Combine(root, "in"), MDSetCommonName = "job", OutputFilesPath = Path.Combine(root, "split"),
-                WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = process, ValidateInputFiles = true,
-            };
-            Directory.CreateDirectory(split.OutputFilesPath);
-            var log = new MDMessageLogger();
-            using (var mdSplit = new MDSplit(split, "wbDBModel", "wbDB", "127.0.0.1", log))
-                Assert.True(mdSplit.Run(null), Log(log));
-            var outputs = Directory.GetFiles(split.OutputFilesPath, "*.zip");
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", hdrSeq, type2);
+            var outputs = Split(process);
             Assert.Equal(2, outputs.Length);
             foreach (var output in outputs)
                 using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
@@ -89,6 +82,20 @@ namespace Backend.Tests.MailDatFlatFile
             return outputs;
         }
 
+        string[] Split(SplitProcesses process)
+        {
+            var split = new MDSplitterOptions
+            {
+                InputFilesPath = Path.Combine(root, "in"), MDSetCommonName = "job", OutputFilesPath = Path.Combine(root, "split"),
+                WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = process, ValidateInputFiles = true,
+            };
+            Directory.CreateDirectory(split.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var mdSplit = new MDSplit(split, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(mdSplit.Run(null), Log(log));
+            return Directory.GetFiles(split.OutputFilesPath, "*.zip");
+        }
+
         [Fact]
         public void SplitsBySegment()
         {
@@ -98,7 +105,7 @@ namespace Backend.Tests.MailDatFlatFile
         [Fact]
         public void SplitsByOriginAndDropShip()
         {
-            SplitIntoTwo(SplitProcesses.OriginDropShip);
+            SplitIntoTwo(SplitProcesses.OriginDropShip, "0001");
         }
 
         [Fact]
@@ -113,16 +120,22 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PhysicalPostalEntryPointAndFacilityType);
         }
 
+        // MDMgr's merger options name a folder: every set in it is merged, the renumbered IDs
+        // zero-filled as the input had them.
         [Fact]
-        public void SplitsByContainerGroupAndMergesTheSetsBack()
+        public void SplitsByContainerGroupAndMDMgrMergesTheSetsBack()
         {
-            var outputs = SplitIntoTwo(SplitProcesses.ContainerGroup);
-
-            var merge = new MDMergerOptions
-            {
-                InputFileFullNamesList = outputs.ToList(), OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"),
-                JobIDOutputData = "J0000009", OutputZipFileBaseName = "merged",
-            };
+            SplitIntoTwo(SplitProcesses.ContainerGroup);
+            XNamespace ns = "MDMgrNamespace";
+            var request = new XElement("DalteBexMDMgrRequest", new XElement(ns + "MergerOptions",
+                new XElement(ns + "InputFilesPath", Path.Combine(root, "split")), new XElement(ns + "OutputFilesPath", Path.Combine(root, "merged")),
+                new XElement(ns + "WorkPathRoot", Path.Combine(root, "work")), new XElement(ns + "JobIDOutputData", "J0000009")));
+            // The SQL Server connection check comes first in Run: here the options are parsed and
+            // merged as Run does after it.
+            var mgr = new daltebex.QUABEVIK.ServiceMDMgr();
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            mgr.GetType().GetMethod("ParseOperationalParameters", flags).Invoke(mgr, new object[] { request.ToString() });
+            var merge = (MDMergerOptions)mgr.GetType().GetField("_mdMergerOptions", flags).GetValue(mgr);
             Directory.CreateDirectory(merge.OutputFilesPath);
             var log = new MDMessageLogger();
             using (var mdMerge = new MDMerge(merge, "wbDBModel", "wbDB", "127.0.0.1", log))
@@ -130,11 +143,36 @@ namespace Backend.Tests.MailDatFlatFile
             var merged = Directory.GetFiles(merge.OutputFilesPath, "*.zip").Single();
             using (var all = new MDFileStream().Initialize(merged, Path.Combine(root, "check")))
             {
-                Assert.Equal(2, Rows(all, MDFiles.SEG).Count());
-                Assert.Equal(2, Rows(all, MDFiles.CQT).Count());
+                Assert.Equal(new[] { "0001", "0002" }, Rows(all, MDFiles.SEG).Select(r => r["1002"]));
+                Assert.Equal(new[] { "000001", "000002" }, Rows(all, MDFiles.CSM).Select(r => r["1006"]));
+                Assert.Equal(new[] { "000001", "000002" }, Rows(all, MDFiles.CQT).Select(r => r["1006"]));
                 Assert.Equal(2, Rows(all, MDFiles.PDR).Count());
                 Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
             }
+        }
+
+        [Fact]
+        public void SplitsByAutomationRate()
+        {
+            SplitIntoTwo(SplitProcesses.AutoNonAuto);
+        }
+
+        [Fact]
+        public void SplitsByPallet()
+        {
+            SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
+        }
+
+        // With no CSG file the entry point rule runs as the automation split of both halves; a set
+        // without automation containers gives the non-automation half alone.
+        [Fact]
+        public void SplitsByEntryPointWithEveryContainerOnOneSide()
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", rate1: "C");
+            var output = Split(SplitProcesses.EntryPointFacilityTypeCustomTrayLevel).Single();
+            Assert.StartsWith("NonAuto_", Path.GetFileName(output));
+            using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                Assert.Equal(2, Rows(part, MDFiles.SEG).Count());
         }
     }
 }

@@ -102,8 +102,6 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public string ClassDefiningPreparation { get; set; }
         public string FullServiceIndicator { get; set; }
         public string PrincipleProcessingCategory { get; set; }
-        public string RateCategory { get; set; }
-        public string ShapeOfMail { get; set; }
         /// <summary>The segment id a split gives this segment in its output set.</summary>
         public string NewSegmentID { get; set; }
         public override string GetPK() { return SegmentID; }
@@ -161,6 +159,7 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public string DeliveryPointBarcode { get; set; }
         /// <summary>The container type (CSM-1005).</summary>
         public string CSMTYPECODE { get { return ContainerType; } }
+        /// <summary>The principal processing category of the container's segment (SEG-1103).</summary>
         public string MailClass { get; set; }
         public string EntryPointType { get; set; }
         public int PalletsOnContainer { get; set; }

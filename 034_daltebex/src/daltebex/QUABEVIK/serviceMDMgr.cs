@@ -287,6 +287,8 @@ namespace daltebex.QUABEVIK
 					_mdMergerOptions.ExportDataAfterMerge = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValueBool(elems, "ExportDataAfterMerge");
 					_mdMergerOptions.GenerateIMRFromPDR = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValueBool(elems, "GenerateIMRFromPDR");
 					_mdMergerOptions.InputFilesPath = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "InputFilesPath");
+					// The merger reads the Mail.dat sets to merge from the file list: every zip of the input folder.
+					_mdMergerOptions.InputFileFullNamesList = System.IO.Directory.GetFiles(_mdMergerOptions.InputFilesPath, "*.zip").ToList();
 					_mdMergerOptions.JobIDOutputData = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "JobIDOutputData");
 					_mdMergerOptions.JobNameOutputData = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "JobNameOutputData");
 					_mdMergerOptions.JobNumberOutputData = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "JobNumberOutputData");
