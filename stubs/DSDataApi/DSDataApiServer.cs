@@ -14,7 +14,7 @@ namespace DSDataApi
     public class PublishedFile
     {
         public string Name { get; set; }
-        public long Size { get; set; }
+        public virtual long Size { get; set; }
         /// <summary>"bucket/key" of the file in S3.</summary>
         public string EndPoint { get; set; }
     }
@@ -35,9 +35,9 @@ namespace DSDataApi
         private readonly LoopbackHttpServer _server;
         private readonly Dictionary<string, PublishedDataSet> _published = new Dictionary<string, PublishedDataSet>(StringComparer.OrdinalIgnoreCase);
 
-        public DSDataApiServer()
+        public DSDataApiServer(int port = 0)
         {
-            _server = new LoopbackHttpServer(Handle, false);
+            _server = new LoopbackHttpServer(Handle, false, port);
         }
 
         public string BaseUrl => _server.BaseUrl;

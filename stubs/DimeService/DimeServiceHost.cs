@@ -30,14 +30,14 @@ namespace DimeService
             _hostX.Open();
         }
 
-        /// <summary>DimeService.exe [baseUrl] [user password]: runs the stand-in until Enter is pressed.</summary>
+        /// <summary>DimeService.exe [baseUrl] [user password]: runs the stand-in until Enter is pressed (with no terminal on standard input, until stopped).</summary>
         public static void Main(string[] args)
         {
             using (DimeServiceHost host = new DimeServiceHost(args.Length > 0 ? args[0] : "http://127.0.0.1:8095/"))
             {
                 host.Book.AddUser(args.Length > 2 ? args[1] : "dimeuser", args.Length > 2 ? args[2] : "dimepass");
                 Console.WriteLine("DIME stand-in: " + host.Dime224Url + " and " + host.DimeXUrl + " (Enter stops it)");
-                Console.ReadLine();
+                if (Console.ReadLine() == null) System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
         }
 

@@ -17,9 +17,9 @@ namespace EPShippingApi
         private readonly Dictionary<string, JObject> _objects = new Dictionary<string, JObject>();
         private int _next = 1;
 
-        public EPApiServer()
+        public EPApiServer(int port = 0)
         {
-            _server = new LoopbackHttpServer(Handle, true);
+            _server = new LoopbackHttpServer(Handle, true, port);
             LoopbackHttpServer.TrustLoopbackCertificate();
         }
 

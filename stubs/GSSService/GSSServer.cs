@@ -20,10 +20,10 @@ namespace GSSService
         private readonly Dictionary<string, string> _sessions = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly LoopbackHttpServer _server;
 
-        public GSSServer()
+        public GSSServer(int port = 0)
         {
             LoopbackHttpServer.TrustLoopbackCertificate();
-            _server = new LoopbackHttpServer(Handle, true);
+            _server = new LoopbackHttpServer(Handle, true, port);
         }
 
         /// <summary>https://127.0.0.1:port/usps-cpas/GSSAPI/GSSMailerWebService.asmx, for the request's UseThisURL.</summary>

@@ -16,9 +16,9 @@ namespace GalmeRixApi
         private readonly HashSet<string> _users = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private int _nextPrequote = 1;
 
-        public GalmeRixServer()
+        public GalmeRixServer(int port = 0)
         {
-            _server = new LoopbackHttpServer(Handle, false);
+            _server = new LoopbackHttpServer(Handle, false, port);
         }
 
         public string BaseUrl => _server.BaseUrl;

@@ -19,9 +19,9 @@ namespace IBShippingApi
         private int _nextTracking = 1;
         private int _nextManifest = 1;
 
-        public IBApiServer()
+        public IBApiServer(int port = 0)
         {
-            _server = new LoopbackHttpServer(Handle, true);
+            _server = new LoopbackHttpServer(Handle, true, port);
             LoopbackHttpServer.TrustLoopbackCertificate();
         }
 

@@ -53,6 +53,8 @@ namespace LoopbackHttp
         public string Reason { get; set; }
         public string ContentType { get; set; } = "application/json";
         public string Body { get; set; } = "";
+        /// <summary>A binary body, sent instead of Body when set.</summary>
+        public byte[] Data { get; set; }
 
         public static LoopbackResponse Json(int status, string body) { return new LoopbackResponse { Status = status, Body = body }; }
 
@@ -74,11 +76,11 @@ namespace LoopbackHttp
         private readonly X509Certificate2 _certificate;
         private volatile bool _stopped;
 
-        public LoopbackHttpServer(Func<LoopbackRequest, LoopbackResponse> handler, bool useTls)
+        public LoopbackHttpServer(Func<LoopbackRequest, LoopbackResponse> handler, bool useTls, int port = 0)
         {
             _handler = handler;
             if (useTls) _certificate = Certificate;
-            _listener = new TcpListener(IPAddress.Loopback, 0);
+            _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             var thread = new Thread(AcceptLoop) { IsBackground = true };
@@ -224,7 +226,7 @@ namespace LoopbackHttp
 
         private static void Write(Stream stream, LoopbackResponse response)
         {
-            var body = Encoding.UTF8.GetBytes(response.Body ?? "");
+            var body = response.Data ?? Encoding.UTF8.GetBytes(response.Body ?? "");
             var reason = response.Reason ?? ((HttpStatusCode)response.Status).ToString();
             var head = "HTTP/1.1 " + response.Status + " " + reason + "\r\n" +
                        "Content-Type: " + response.ContentType + "; charset=utf-8\r\n" +

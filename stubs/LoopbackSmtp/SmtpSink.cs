@@ -24,9 +24,9 @@ namespace LoopbackSmtp
         private readonly Thread _thread;
         private volatile bool _stopped;
 
-        public SmtpSink()
+        public SmtpSink(int port = 0)
         {
-            _listener = new TcpListener(IPAddress.Loopback, 0);
+            _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             _thread = new Thread(Serve) { IsBackground = true };

@@ -24,10 +24,10 @@ namespace MailXmlService
         private readonly LoopbackHttpServer _server;
         private int _tracking;
 
-        public MailXmlServer()
+        public MailXmlServer(int port = 0)
         {
             LoopbackHttpServer.TrustLoopbackCertificate();
-            _server = new LoopbackHttpServer(Handle, true);
+            _server = new LoopbackHttpServer(Handle, true, port);
         }
 
         /// <summary>https://127.0.0.1:port/ + path of the service, for the MailXml*ServiceEndPoint settings.</summary>

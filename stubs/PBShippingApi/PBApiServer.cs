@@ -17,12 +17,12 @@ namespace PBShippingApi
         private readonly int _lifetimeSeconds;
         private readonly Dictionary<string, DateTime> _tokens = new Dictionary<string, DateTime>();
 
-        public PBApiServer(string apiKey, string apiSecret, int lifetimeSeconds = 36000)
+        public PBApiServer(string apiKey, string apiSecret, int lifetimeSeconds = 36000, int port = 0)
         {
             _apiKey = apiKey;
             _apiSecret = apiSecret;
             _lifetimeSeconds = lifetimeSeconds;
-            _server = new LoopbackHttpServer(Handle, false);
+            _server = new LoopbackHttpServer(Handle, false, port);
         }
 
         /// <summary>Base URL for the PBApiEndPoint setting.</summary>

@@ -58,13 +58,13 @@ namespace ScaleDevice
         /// <summary>The device name the driver opens, e.g. /dev/pts/3.</summary>
         public string PortName { get; }
 
-        public ScaleDevice(string protocol)
+        public ScaleDevice(string protocol, string portName = null)
         {
             _protocol = protocol.ToUpperInvariant();
             if (_protocol == "SIM")
             {
                 _master = -1;
-                PortName = System.IO.Path.GetTempFileName();
+                PortName = portName ?? System.IO.Path.GetTempFileName();
                 WriteReadingFile();
                 return;
             }
@@ -157,7 +157,7 @@ namespace ScaleDevice
                 System.IO.File.Delete(PortName);
         }
 
-        /// <summary>ScaleDevice.exe [protocol] [weight] [unit]: prints the port name and serves until Enter.</summary>
+        /// <summary>ScaleDevice.exe [protocol] [weight] [unit]: prints the port name and serves until Enter (with no terminal on standard input, until stopped).</summary>
         public static void Main(string[] args)
         {
             using (ScaleDevice scale = new ScaleDevice(args.Length > 0 ? args[0] : "PS15"))
@@ -165,7 +165,7 @@ namespace ScaleDevice
                 scale.Weight = args.Length > 1 ? decimal.Parse(args[1], CultureInfo.InvariantCulture) : 1.25m;
                 scale.Unit = args.Length > 2 ? args[2] : "lb";
                 Console.WriteLine("Scale stand-in on " + scale.PortName + " (Enter stops it)");
-                Console.ReadLine();
+                if (Console.ReadLine() == null) System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
         }
     }

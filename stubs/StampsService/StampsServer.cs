@@ -65,10 +65,10 @@ namespace StampsService
         private readonly LoopbackHttpServer _server;
         private int _sequence;
 
-        public StampsServer()
+        public StampsServer(int port = 0)
         {
             LoopbackHttpServer.TrustLoopbackCertificate();
-            _server = new LoopbackHttpServer(Handle, true);
+            _server = new LoopbackHttpServer(Handle, true, port);
         }
 
         /// <summary>https://127.0.0.1:port/swsim/swsimv29.asmx, for the StampsComServiceUrl setting.</summary>

@@ -42,7 +42,7 @@ namespace USPSWebTools
             using (new USPSWebToolsServer(prefix))
             {
                 Console.WriteLine("USPS Web Tools stand-in listening on " + prefix + " (Enter stops it)");
-                Console.ReadLine();
+                if (Console.ReadLine() == null) System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
         }
 

@@ -26,11 +26,11 @@ namespace WbiApi
         private readonly string _accessId;
         private readonly string _apiKey;
 
-        public WbiApiServer(string accessId, string apiKey)
+        public WbiApiServer(string accessId, string apiKey, int port = 0)
         {
             _accessId = accessId;
             _apiKey = apiKey;
-            _server = new LoopbackHttpServer(Handle, false);
+            _server = new LoopbackHttpServer(Handle, false, port);
         }
 
         public string BaseUrl => _server.BaseUrl;
