@@ -1,5 +1,6 @@
 // Stand-in: a small HTTP/1.1 server on 127.0.0.1 (plain or TLS with a self-signed loopback certificate,
-// loopback.pfx, CN=127.0.0.1; its certificate also as loopback.pem, for `cert-sync --user` into Mono's trust store) that the loopback stand-ins of the outside web services answer through.
+// loopback.pfx, CN=127.0.0.1; its certificate also as loopback.pem, for `cert-sync --user` into Mono's trust
+// store) that the loopback stand-ins of the outside web services answer through.
 // One request per connection; the reply is built by the handler from the request.
 using System;
 using System.Collections.Generic;
