@@ -193,11 +193,13 @@ namespace Xml.Schema.Linq
             this.owner = owner;
         }
 
-        /// <summary>Every element below the owner, each seen as T (the object already bound to it when that is a T).</summary>
+        /// <summary>Every element of complex content below the owner (the elements a typed class stands for; their
+        /// simple-content children are not), each seen as T (the object already bound to it when that is a T).</summary>
         public System.Collections.Generic.IEnumerable<T> Descendants<T>() where T : XTypedElement
         {
             foreach (XElement xe in owner.Untyped.Descendants())
-                yield return XTypedServices.ToXTypedElement<T>(xe, null);
+                if (xe.HasElements)
+                    yield return XTypedServices.ToXTypedElement<T>(xe, null);
         }
     }
 }
