@@ -1,5 +1,6 @@
 // Stand-in: a small HTTP/1.1 server on 127.0.0.1 (plain or TLS with a self-signed loopback certificate,
-// loopback.pfx, CN=127.0.0.1) that the loopback stand-ins of the outside web services answer through.
+// loopback.pfx, CN=127.0.0.1; its certificate also as loopback.pem, for `cert-sync --user` into Mono's trust
+// store) that the loopback stand-ins of the outside web services answer through.
 // One request per connection; the reply is built by the handler from the request.
 using System;
 using System.Collections.Generic;
@@ -53,6 +54,8 @@ namespace LoopbackHttp
         public string Reason { get; set; }
         public string ContentType { get; set; } = "application/json";
         public string Body { get; set; } = "";
+        /// <summary>A binary body, sent instead of Body when set.</summary>
+        public byte[] Data { get; set; }
 
         public static LoopbackResponse Json(int status, string body) { return new LoopbackResponse { Status = status, Body = body }; }
 
@@ -74,11 +77,11 @@ namespace LoopbackHttp
         private readonly X509Certificate2 _certificate;
         private volatile bool _stopped;
 
-        public LoopbackHttpServer(Func<LoopbackRequest, LoopbackResponse> handler, bool useTls)
+        public LoopbackHttpServer(Func<LoopbackRequest, LoopbackResponse> handler, bool useTls, int port = 0)
         {
             _handler = handler;
             if (useTls) _certificate = Certificate;
-            _listener = new TcpListener(IPAddress.Loopback, 0);
+            _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             var thread = new Thread(AcceptLoop) { IsBackground = true };
@@ -224,7 +227,7 @@ namespace LoopbackHttp
 
         private static void Write(Stream stream, LoopbackResponse response)
         {
-            var body = Encoding.UTF8.GetBytes(response.Body ?? "");
+            var body = response.Data ?? Encoding.UTF8.GetBytes(response.Body ?? "");
             var reason = response.Reason ?? ((HttpStatusCode)response.Status).ToString();
             var head = "HTTP/1.1 " + response.Status + " " + reason + "\r\n" +
                        "Content-Type: " + response.ContentType + "; charset=utf-8\r\n" +
