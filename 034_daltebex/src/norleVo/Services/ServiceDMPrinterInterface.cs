@@ -187,7 +187,7 @@ namespace norleVo.Services
                         }
 
 
-                        g.DrawImage(tag, xpos, ypos);
+                        g.DrawImage(tag, xpos, ypos, tag.Width / tag.HorizontalResolution, tag.Height / tag.VerticalResolution);
                         //move to the right
                         xpos = xpos + tagWidth + tagGapX;
 
@@ -220,7 +220,7 @@ namespace norleVo.Services
                             return;
                         }
 
-                        g.DrawImage(tag, xpos, ypos);
+                        g.DrawImage(tag, xpos, ypos, tag.Width / tag.HorizontalResolution, tag.Height / tag.VerticalResolution);
                         //move down
                         ypos = ypos + tagHeight + tagGapY;
                     }
