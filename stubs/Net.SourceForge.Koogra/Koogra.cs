@@ -140,7 +140,8 @@ namespace Net.SourceForge.Koogra
                     while (reader.Read())
                     {
                         var values = new object[reader.FieldCount];
-                        reader.GetValues(values);
+                        for (int c = 0; c < values.Length; c++)
+                            values[c] = reader.GetValue(c);
                         rows.Add(values);
                     }
                     sheets.Add(new Worksheet(reader.Name, rows));

@@ -188,7 +188,10 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                             {
                                 try
                                 {
-                                    wrapper.DrawBCode(null);
+                                    lock (finished) // one drawing at a time: Mono's font matching is not thread-safe
+                                    {
+                                        wrapper.DrawBCode(null);
+                                    }
                                 }
                                 finally
                                 {

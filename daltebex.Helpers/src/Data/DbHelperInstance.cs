@@ -20,7 +20,7 @@ namespace daltebex.Helpers.Data
     /// wbDB XML file: a root element holding the instance name, e.g.
     /// &lt;wbDB&gt;&lt;ServerInstance&gt;.\WBIES&lt;/ServerInstance&gt;&lt;/wbDB&gt;. An element named after an
     /// <see cref="dbHelper.InstanceTypes"/> value (wbProcess, NPS, Registry) overrides ServerInstance for
-    /// that type. The file is the appSettings value "wbDBXmlFile", else wbDB.xml in the application folder.
+    /// that type. The file is the setting "wbDBXmlFile" (appSettings, else environment), else wbDB.xml in the application folder.
     /// </remarks>
     public class DbHelperInstance
     {
@@ -154,14 +154,17 @@ namespace daltebex.Helpers.Data
         #region Server instance (wbDB XML file)
 
         /// <summary>
-        /// Full name of the wbDB XML settings file: appSettings "wbDBXmlFile", else wbDB.xml in the
-        /// application folder. Errors go to writeExceptionLog and give string.Empty.
+        /// Full name of the wbDB XML settings file: appSettings "wbDBXmlFile", else the environment
+        /// variable of that name, else wbDB.xml in the application folder. Errors go to
+        /// writeExceptionLog and give string.Empty.
         /// </summary>
         public string GetWbDBXmlFileFullName(delegateWriteExceptionLog writeExceptionLog)
         {
             try
             {
                 string fileName = ConfigurationManager.AppSettings[kWbDBXmlFileSetting];
+                if (string.IsNullOrEmpty(fileName))
+                    fileName = Environment.GetEnvironmentVariable(kWbDBXmlFileSetting);
                 if (string.IsNullOrEmpty(fileName))
                     fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, kWbDBXmlFileName);
                 return Path.GetFullPath(fileName);

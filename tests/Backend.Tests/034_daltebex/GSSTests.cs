@@ -7,17 +7,17 @@ using Xunit;
 namespace Backend.Tests.NorleVoTests
 {
     [ClearAmbientTransaction]
-    public class GSSTests : System.IDisposable
+    public class GSSTests
     {
-        private readonly GSSServer _server = new GSSServer();
+        // The program keeps one GSS handler, with its sign-in and the URL it was first given, for the
+        // process, so the tests share one server.
+        private static readonly GSSServer _server = new GSSServer();
 
-        public GSSTests() { _server.AddAccount("mailer1", "secret", "LOC1"); }
+        static GSSTests() { _server.AddAccount("mailer1", "secret", "LOC1"); }
 
-        public void Dispose() { _server.Dispose(); }
-
-        private XElement Run(string method, string body)
+        private XElement Run(string method, string body, string environment = "TEST")
         {
-            return XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><GSS><GSSRequest><MethodRequested>" + method +
+            return XElement.Parse(Program.Dispatch("<wbNPS><Environment>" + environment + "</Environment><GSS><GSSRequest><MethodRequested>" + method +
                 "</MethodRequested><UseThisURL>" + _server.Url + "</UseThisURL>" + body + "</GSSRequest></GSS></wbNPS>"));
         }
 
@@ -45,11 +45,20 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void SignIn_CarriesToTheNextRequest()
+        {
+            SignIn("secret");
+            Assert.Equal("0", (string)Run("LogoutUser", "").Descendants("CommonResult").Single().Element("ResponseCode"));
+        }
+
+        [Fact]
         public void CallBeforeSignIn_IsRefusedWithoutCallingTheService()
         {
-            var reply = Run("TrackPackage", "<TrackPackage><PackageID>P1</PackageID></TrackPackage>");
+            // Production requests have their own session, never signed in here.
+            int received = _server.Received.Count;
+            var reply = Run("TrackPackage", "<TrackPackage><PackageID>P1</PackageID></TrackPackage>", "PROD");
             Assert.StartsWith("Authentication required.", (string)reply.Element("Exception"));
-            Assert.Empty(_server.Received);
+            Assert.Equal(received, _server.Received.Count);
         }
     }
 }

@@ -102,6 +102,16 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void EachLabelKeepsItsOwnFile()
+        {
+            string folder = TempFolder("labels");
+            Func<string, string> label = name => Text(Run("<ExpressMailIntl><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><ExpressMailIntlRequest" + User + "><ToName>" + name + "</ToName><ToCountry>Canada</ToCountry></ExpressMailIntlRequest></ExpressMailIntl>"), "LabelImage");
+            string first = label("Jean Roy"), second = label("Ann Lee");
+            Assert.Contains("Jean Roy", File.ReadAllText(first));
+            Assert.Contains("Ann Lee", File.ReadAllText(second));
+        }
+
+        [Fact]
         public void CustomsFormsAnswerBothForms()
         {
             var reply = Run("<CustomsForms><UNCPathForReturnedFiles></UNCPathForReturnedFiles><CustomsCN22V2Request" + User + "><ToCountry>France</ToCountry></CustomsCN22V2Request><CustomsCP72V3Request" + User + "><ToCountry>Peru</ToCountry></CustomsCP72V3Request></CustomsForms>").Element("CustomsForms");
@@ -170,19 +180,19 @@ namespace Backend.Tests.NorleVoTests
         public void BarcodeBatchDrawsTheCsvRowsAndRewritesTheCsv()
         {
             string folder = TempFolder("batch"), csv = Path.Combine(folder, "rows.csv");
-            File.WriteAllLines(csv, new[] { "1,NPS42" });
+            File.WriteAllLines(csv, new[] { "1,NPS42", "2,NPS43", "3,NPS44", "4,NPS45" });
             var reply = Run("<BarcodeBatch><BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" + folder + "</UNCPathForReturnedImages><BarcodeRequest barcodetype=\"Code39\"><Text><Value>X</Value></Text></BarcodeRequest></BarcodeBatchRequest></BarcodeBatch>");
             Assert.Equal("false", Text(reply, "HasBadBarcodes"));
-            var row = File.ReadAllLines(csv)[1].Split(',');
-            Assert.Equal("true", row[5]);
-            Assert.True(File.Exists(Path.Combine(folder, row[2])));
+            var rows = File.ReadAllLines(csv).Skip(1).Select(l => l.Split(',')).ToList();
+            Assert.Equal(4, rows.Count);
+            Assert.All(rows, row => Assert.True(row[5] == "true" && File.Exists(Path.Combine(folder, row[2]))));
             Assert.Equal("csv file format is wrong", Text(Run("<BarcodeBatch><BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" + folder + "</UNCPathForReturnedImages></BarcodeBatchRequest></BarcodeBatch>"), "BarcodeBatchResponse"));
         }
 
         [Fact]
         public void VersionRequestIsAnswered()
         {
-            Assert.NotNull(Run("<NPSVersion><NPSVersionRequest/></NPSVersion>").Descendants("VersionNumber").Single());
+            Assert.Equal(System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(Program).Assembly.Location).FileVersion, (string)Run("<NPSVersion><NPSVersionRequest/></NPSVersion>").Descendants("VersionNumber").Single());
         }
 
         [Fact]
@@ -282,6 +292,30 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void FreightTableIsImportedFromAnXlsx()
+        {
+            // The sample workbook of 034_daltebex/requests (the rows of wbi2011.csv).
+            string xlsx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/wbi2011.xlsx");
+            var reply = Run("<ServiceRequested>FreightTableImportWBI2011</ServiceRequested><FreightTableImportWBI2011><FreightTableImportWBI2011Request><ImportType>STANDARD</ImportType><FileName>" + xlsx + "</FileName></FreightTableImportWBI2011Request></FreightTableImportWBI2011>");
+            Assert.Null(reply.Element("Exception"));
+            Assert.Equal("60601", Text(reply, "DeliveryZip5or9Digit"));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task MailOwnerApiConnectsToTheServerOfTheWbDBFileNamedByTheEnvironment()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            string wbDB = Path.Combine(TempFolder("wbdb"), "wbDB.xml");
+            File.WriteAllText(wbDB, "<wbDB><ServerInstance>127.0.0.1," + ((IPEndPoint)server.LocalEndpoint).Port + "</ServerInstance></wbDB>");
+            var accepted = server.AcceptSocketAsync().ContinueWith(t => t.Result.Close());
+            Environment.SetEnvironmentVariable("wbDBXmlFile", wbDB);
+            try { Run("<MailOwnerApi><MailOwnerRequest><APIMailOwnerSyncRequest><RequestValue>1</RequestValue><RequestApiType>MailOwnerByMID</RequestApiType></APIMailOwnerSyncRequest></MailOwnerRequest></MailOwnerApi>"); }
+            finally { Environment.SetEnvironmentVariable("wbDBXmlFile", null); server.Stop(); }
+            await accepted; // faults unless the handler connected to the server the file names
+        }
+
+        [Fact]
         public void DatabaseJobsWithoutAServerEndInTheConnectionError()
         {
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<MSSQL><ConnectionRequest/></MSSQL>").Element("Exception"));
@@ -317,6 +351,23 @@ namespace Backend.Tests.NorleVoTests
             Assert.NotNull(Run("<IBApi><ServiceRequested>none</ServiceRequested></IBApi>").Descendants("IBResponse").SingleOrDefault());
             Assert.NotNull(Run("<GalmeRixApi><ServiceRequested>none</ServiceRequested></GalmeRixApi>").Descendants("EstimateResponse").SingleOrDefault());
             Assert.NotNull(Run("<GalmeRixApiV2><ServiceRequested>none</ServiceRequested></GalmeRixApiV2>").Descendants("SimpleEstimateResponse").SingleOrDefault());
+        }
+
+        [Fact]
+        public void EachDocumentNamedOnTheCommandLineIsAnsweredInTurn()
+        {
+            string folder = TempFolder("docs"), version = Path.Combine(folder, "a.xml"), unknown = Path.Combine(folder, "b.xml");
+            File.WriteAllText(version, "<wbNPS><NPSVersion><NPSVersionRequest/></NPSVersion></wbNPS>");
+            File.WriteAllText(unknown, "<wbNPS><NoSuchService/></wbNPS>");
+            var output = new StringWriter();
+            var stdout = Console.Out;
+            Console.SetOut(output);
+            try { Program.Main(new[] { version, unknown }); }
+            finally { Console.SetOut(stdout); }
+            var replies = XElement.Parse("<all>" + output + "</all>").Elements().ToList();
+            Assert.Equal(2, replies.Count);
+            Assert.NotNull(replies[0].Descendants("VersionNumber").SingleOrDefault());
+            Assert.Equal("Unknown service request.", (string)replies[1].Element("Exception"));
         }
 
         [Fact]

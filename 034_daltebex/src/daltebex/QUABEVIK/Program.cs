@@ -10,12 +10,15 @@ using wbXMLRequest;
 namespace daltebex.QUABEVIK
 {
 	/// <summary>
-	/// The NPS request program: reads one request document (the file named by the first argument,
-	/// else standard input), runs the handler of the request element it holds and writes the
+	/// The NPS request program: reads each request document named by the arguments in turn (else
+	/// one from standard input), runs the handler of the request element it holds and writes the
 	/// returned document to standard output. Environment "TEST" runs the handler in test mode.
 	/// </summary>
 	public static class Program
 	{
+		/// <summary>The GSS handler keeps its sign-in token, so one serves every request of the run.</summary>
+		private static readonly wbServiceGSS Gss = new wbServiceGSS();
+
 		/// <summary>Request element -> the handler that reads it.</summary>
 		private static readonly Dictionary<string, Func<wbNPS, bool, wbNPS>> Handlers = new Dictionary<string, Func<wbNPS, bool, wbNPS>>
 		{
@@ -38,7 +41,7 @@ namespace daltebex.QUABEVIK
 			{ "FirstClassMailIntl", (r, t) => new ServiceFirstClassMailIntl().Run(r, t) },
 			{ "FreightTable", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTable") },
 			{ "FreightTableImportWBI2011", (r, t) => new ServiceFreightTable().Run(r, t, r.ServiceRequested ?? "FreightTableImportWBI2011") },
-			{ "GSS", (r, t) => new wbServiceGSS().Run(r) },
+			{ "GSS", (r, t) => Gss.Run(r) },
 			{ "GalmeRixApi", (r, t) => new ServiceGalmeRix().Run(r) },
 			{ "GalmeRixApiV2", (r, t) => new ServiceGalmeRixV2().Run(r) },
 			{ "GalmeRixCreateAccount", (r, t) => new ServiceIXVANORCreateAccount().Run(r) },
@@ -54,7 +57,7 @@ namespace daltebex.QUABEVIK
 			{ "MSIFreightTable", (r, t) => new ServiceMSIFreightTable().Run(r, t) },
 			{ "MSSQL", (r, t) => new ServiceMSSQL().Run(r, t, dbHelper.InstanceTypes.NPS) },
 			{ "MSSQLSpaceCheck", (r, t) => new norleVo.Services.ServiceMSSQLSpaceCheck().Run(r, t) },
-			{ "MailOwnerApi", (r, t) => { pritaTiaOwnerApi.ServiceController.SyncMailOwners(r.MailOwnerApi, new DbHelperInstance().SQLConnectionStringBuilder("wbDB")); return r; } },
+			{ "MailOwnerApi", (r, t) => { pritaTiaOwnerApi.ServiceController.SyncMailOwners(r.MailOwnerApi, new DbHelperInstance().GetSQLConnectionString(new DbHelperInstance().GetWbDBServerInstanceName(null, dbHelper.InstanceTypes.wbProcess), "wbDB")); return r; } },
 			{ "MailXml", RunMailXml },
 			{ "MailXml_ID", (r, t) => new ServiceMailXml14().Run(r, t) },
 			{ "MidCridAPI", (r, t) => new ServiceMidCridAPI().Run(r) },
@@ -89,8 +92,8 @@ namespace daltebex.QUABEVIK
 
 		public static int Main(string[] args)
 		{
-			string request = args.Length > 0 ? File.ReadAllText(args[0]) : Console.In.ReadToEnd();
-			Console.Out.WriteLine(Dispatch(request));
+			foreach (string request in args.Length > 0 ? args.Select(File.ReadAllText) : new[] { Console.In.ReadToEnd() })
+				Console.Out.WriteLine(Dispatch(request));
 			return 0;
 		}
 

@@ -103,18 +103,17 @@ namespace daltebex.DABOX.USPS
 		}
 
 		/// <summary>
-		/// Writes each image element of the reply to a file in the folder and puts the file's path in
-		/// the element instead of the image data.
+		/// Writes each image element of the reply to a file in the folder, named after the reply, the
+		/// label's barcode number and the element, and puts the file's path in the element instead of
+		/// the image data.
 		/// </summary>
 		private static XElement SaveLabelImages(XElement reply, XElement request, string[] imageNodes, string folder)
 		{
 			string imageType = ((string)request.Descendants("ImageType").FirstOrDefault() ?? "PDF").Trim().ToLowerInvariant();
 			string extension = imageType.StartsWith("tif") ? ".tif" : "." + imageType;
-			int fileNumber = 0;
 			foreach (XElement image in reply.Descendants().Where(e => imageNodes.Contains(e.Name.LocalName) && e.Value.Length > 0).ToList())
 			{
-				fileNumber++;
-				string fileName = Path.Combine(folder, string.Format("{0}_{1}_{2}{3}", reply.Name.LocalName, image.Name.LocalName, fileNumber, extension));
+				string fileName = Path.Combine(folder, string.Format("{0}_{1}_{2}{3}", reply.Name.LocalName, (string)reply.Element("BarcodeNumber"), image.Name.LocalName, extension));
 				File.WriteAllBytes(fileName, Convert.FromBase64String(image.Value));
 				image.Value = fileName;
 			}
