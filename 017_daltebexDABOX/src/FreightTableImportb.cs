@@ -243,7 +243,7 @@ namespace daltebex.DABOX
                 {
                     ThrowInvalidNumberOfFieldsMessage(outputFieldNamesArray, 1);
                 }
-                for (uint i = 1; i < lastRow; i++)
+                for (uint i = 1; i <= lastRow; i++)
                 {
                     IRow r = worksheet1.Rows.GetRow(i);
                     if (!r.IsEmpty())
@@ -538,7 +538,7 @@ namespace daltebex.DABOX
                     ThrowInvalidNumberOfFieldsMessage(outputFieldNamesArray, 1);
                 }
 
-                for (uint i = 1; i < lastRow; i++)
+                for (uint i = 1; i <= lastRow; i++)
                 {
                     IRow r = worksheet1.Rows.GetRow(i);
                     if (!r.IsEmpty())

@@ -298,7 +298,7 @@ namespace Backend.Tests.NorleVoTests
             string xlsx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/wbi2011.xlsx");
             var reply = Run("<ServiceRequested>FreightTableImportWBI2011</ServiceRequested><FreightTableImportWBI2011><FreightTableImportWBI2011Request><ImportType>STANDARD</ImportType><FileName>" + xlsx + "</FileName></FreightTableImportWBI2011Request></FreightTableImportWBI2011>");
             Assert.Null(reply.Element("Exception"));
-            Assert.Equal("60601", Text(reply, "DeliveryZip5or9Digit"));
+            Assert.Equal(new[] { "60601", "75201" }, reply.Descendants("DeliveryZip5or9Digit").Select(e => e.Value)); // to the sheet's last row
         }
 
         [Fact]
