@@ -361,6 +361,13 @@ namespace MailDatFlatFile
                         }
                     }
 
+                    // The output files are created before the parallel loop: Files is a plain
+                    // dictionary, and adding to it from several files at once loses entries.
+                    foreach (var key in _Stream.Files.Keys.Where(k => !_Options.GeneratePBCFromPDR || (k != MDFiles.PBC && k != MDFiles.POSTAGEFORMSBARCODE)))
+                    {
+                        _OutputStreams[_Stream.FilePath].CreateFile(key);
+                    }
+
                     _Stream.Files.AsParallel().ForAll(file =>
                     {
                         try
