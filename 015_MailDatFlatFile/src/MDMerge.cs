@@ -555,7 +555,7 @@ namespace MailDatFlatFile
           // Example: if this stream's RMS rows were written from target row 6, the source RMS row
           // at position 2 becomes 6 + 2 = 8. This matches only when FileRecordIndex equals the
           // zero-based row position j used when the RMS rows were written.
-          convertedRow.RMS_ID = (initialIndexRMSFile + FKValues[stream].RMS[convertedRow.RMS_ID].FileRecordIndex).ToString();
+          convertedRow.RMS_ID = (initialIndexRMSFile + FKValues[stream].RMS[convertedRow.RMS_ID].FileRecordIndex).ToString("D8");
           switch (convertedRow.RMR_ID_Type.ToLowerInvariant())
           {
             case "p":
@@ -592,7 +592,7 @@ namespace MailDatFlatFile
                       convertedRow.RMR_ID = origSegID + '-' + convertedRow.RMR_ID.Substring(origSegID.Length + 1);
                       break;
                     case MergerOptionPieceIdEnum.SegmentIndependant:
-                      convertedRow.RMR_ID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.RMR_ID].FileRecordIndex).ToString();
+                      convertedRow.RMR_ID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.RMR_ID].FileRecordIndex).ToString("D22");
                       break;
                     case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
                       // This is the same prefix rewrite, but it uses JobID. JobID was already
@@ -624,7 +624,7 @@ namespace MailDatFlatFile
                   // When PDR rows are folded into PBC, a piece reference is translated with the
                   // PBC start index and the type is changed to "b". The row then refers to a PBC
                   // record in the output.
-                  convertedRow.RMR_ID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.RMR_ID].FileRecordIndex).ToString();
+                  convertedRow.RMR_ID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.RMR_ID].FileRecordIndex).ToString("D9");
                   convertedRow.RMR_ID_Type = "b";
                 }
               }
@@ -642,10 +642,10 @@ namespace MailDatFlatFile
                   };
                 }
               }
-              convertedRow.RMR_ID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.RMR_ID].FileRecordIndex).ToString();
+              convertedRow.RMR_ID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.RMR_ID].FileRecordIndex).ToString("D9");
               break;
             case "c":
-              convertedRow.RMR_ID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.RMR_ID].FileRecordIndex).ToString();
+              convertedRow.RMR_ID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.RMR_ID].FileRecordIndex).ToString("D8");
               break;
           }
           convertedRow["2000"] = "O";
@@ -720,10 +720,6 @@ namespace MailDatFlatFile
           var convertedRow = stream.SFR.Read<RowModelSFR>(j);
           convertedRow = convertedRow.ConvertRow<RowModelSFR>(MDFiles.SFR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          // CQTDatabaseID is replaced by the renumbered value before the segment-dependent branch
-          // below looks it up again in the CQT map. That branch therefore looks up the new value,
-          // not the source key.
-          convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString();
           if (stream.PDR != null && !_Options.GeneratePBCFromPDR)
           {
             switch (_Options.RenumberPDRPieceIDValues)
@@ -735,7 +731,7 @@ namespace MailDatFlatFile
                 convertedRow.PieceID = origSegID + '-' + convertedRow.PieceID.Substring(origSegID.Length + 1);
                 break;
               case MergerOptionPieceIdEnum.SegmentIndependant:
-                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D22");
                 break;
               case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
                 convertedRow.PieceID = convertedRow.JobID + '-' + convertedRow.PieceID.Substring(convertedRow.JobID.Length + 1);
@@ -748,10 +744,13 @@ namespace MailDatFlatFile
             // stream has PDR rows and through the PBC map if it does not. Both use the PBC start
             // index.
             if (null != stream.PDR)
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D9");
             else
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString("D9");
           }
+          // CQTDatabaseID is renumbered only here, after the segment-dependent branch above has
+          // looked up its source key in the CQT map.
+          convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString("D8");
 
           convertedRow["2000"] = "O";
           _TargetFile.SFR.WriteRow(convertedRow);
@@ -830,7 +829,7 @@ namespace MailDatFlatFile
                 convertedRow.PieceID = origSegID + '-' + convertedRow.PieceID.Substring(origSegID.Length + 1);
                 break;
               case MergerOptionPieceIdEnum.SegmentIndependant:
-                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D22");
                 break;
               case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
                 convertedRow.PieceID = convertedRow.JobID + '-' + convertedRow.PieceID.Substring(convertedRow.JobID.Length + 1);
@@ -840,9 +839,9 @@ namespace MailDatFlatFile
           else
           {
             if (null != stream.PDR)
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D9");
             else
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString("D9");
           }
           convertedRow["2000"] = "O";
           _TargetFile.EPD.WriteRow(convertedRow);
@@ -925,7 +924,7 @@ namespace MailDatFlatFile
                 convertedRow.PieceID = origSegID + '-' + convertedRow.PieceID.Substring(origSegID.Length + 1);
                 break;
               case MergerOptionPieceIdEnum.SegmentIndependant:
-                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+                convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D22");
                 break;
               case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
                 convertedRow.PieceID = convertedRow.JobID + '-' + convertedRow.PieceID.Substring(convertedRow.JobID.Length + 1);
@@ -935,9 +934,9 @@ namespace MailDatFlatFile
           else
           {
             if (null != stream.PDR)
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D9");
             else
-              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString("D9");
           }
           convertedRow["2000"] = "O";
           _TargetFile.SFB.WriteRow(convertedRow);
@@ -1004,20 +1003,20 @@ namespace MailDatFlatFile
           switch (_Options.RenumberPDRPieceIDValues)
           {
             case MergerOptionPieceIdEnum.SegmentDependant:
-              // Unlike SFR, the segment lookup here uses CQTDatabaseID before it is renumbered
+              // As in SFR, the segment lookup here uses CQTDatabaseID before it is renumbered
               // below, so the source CQT key is still valid.
               var keyCQT = FKValues[stream].CQT[convertedRow.CQTDatabaseID];
               var origSegID = FKValues[stream].CSM[keyCQT.ContainerID].SegmentID;
               convertedRow.PieceID = origSegID + '-' + convertedRow.PieceID.Substring(origSegID.Length + 1);
               break;
             case MergerOptionPieceIdEnum.SegmentIndependant:
-              convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString();
+              convertedRow.PieceID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.PieceID].FileRecordIndex).ToString("D22");
               break;
             case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
               convertedRow.PieceID = convertedRow.JobID + '-' + convertedRow.PieceID.Substring(convertedRow.JobID.Length + 1);
               break;
           }
-          convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString();
+          convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.UPA.WriteRow(convertedRow);
 
@@ -1064,11 +1063,11 @@ namespace MailDatFlatFile
           var convertedRow = stream.PBC.Read<RowModelPBC>(j);
 
           convertedRow = convertedRow.ConvertRow<RowModelPBC>(MDFiles.PBC, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString();
+          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString("D8");
           // Example: if the target already holds 10 PBC rows, this stream's rows get IDs 11, 12
           // and so on. Old PBC IDs are not kept; references to them are translated through
           // FKValues.
-          convertedRow.PBCUniqueID = (firstIndex + j).ToString();
+          convertedRow.PBCUniqueID = (firstIndex + j).ToString("D9");
 
           convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
@@ -1103,14 +1102,14 @@ namespace MailDatFlatFile
           {
             var convertedRow = stream.PDR.Read<RowModelPDR>(j);
 
-            convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString();
+            convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString("D8");
             convertedRow.JobID = _Options.JobIDOutputData;
 
             RowModelPBC pdr = new RowModelPBC();
             pdr.Initialize();
             pdr.JobID = convertedRow.JobID;
             pdr.PackageID = convertedRow.PackageID;
-            pdr.PBCUniqueID = (internalcount + j).ToString();
+            pdr.PBCUniqueID = (internalcount + j).ToString("D9");
             pdr.ContainerQuantityID = convertedRow.ContainerQuantityID;
             // Only the container quantity, package, job and the two copied fields carry over from
             // PDR. The other PBC fields keep the values set by Initialize.
@@ -1166,7 +1165,6 @@ namespace MailDatFlatFile
           var convertedRow = stream.PDR.Read<RowModelPDR>(j);
 
           convertedRow = convertedRow.ConvertRow<RowModelPDR>(MDFiles.PDR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString();
           switch (_Options.RenumberPDRPieceIDValues)
           {
             case MergerOptionPieceIdEnum.SegmentDependant:
@@ -1178,7 +1176,7 @@ namespace MailDatFlatFile
               // Example: if the first stream has 4 PDR rows, they get 1..4, lastIndex becomes 4,
               // and the next stream starts at 5.
               long tstVal = firstIndex + j;
-              convertedRow.PieceID = tstVal.ToString();
+              convertedRow.PieceID = tstVal.ToString("D22");
               if (lastIndex < tstVal)
                 lastIndex = tstVal;
               break;
@@ -1186,6 +1184,8 @@ namespace MailDatFlatFile
               convertedRow.PieceID = convertedRow.JobID + '-' + convertedRow.PieceID.Substring(convertedRow.JobID.Length + 1);
               break;
           }
+          // Renumbered after the segment-dependent case has looked up the source CQT key.
+          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString("D8");
           convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.PDR.WriteRow(convertedRow);
@@ -1221,20 +1221,20 @@ namespace MailDatFlatFile
           convertedRow = convertedRow.ConvertRow<RowModelPAR>(MDFiles.PAR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
           if (!string.IsNullOrWhiteSpace(convertedRow.MailPieceUnitID))
-            convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[convertedRow.SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
+            convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[convertedRow.SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString("D5");
           if (!string.IsNullOrWhiteSpace(convertedRow.SegmentID))
           {
-            // When segments are combined, every reference points to the single segment "1" written
+            // When segments are combined, every reference points to the single segment "0001" written
             // by MergeSEG.
             if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
-              convertedRow.SegmentID = "1";
+              convertedRow.SegmentID = "0001";
             else
               convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
           }
           if (!string.IsNullOrWhiteSpace(convertedRow.MPA_Unique_Sequence_Grouping_ID))
-            convertedRow.MPA_Unique_Sequence_Grouping_ID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.MPA_Unique_Sequence_Grouping_ID].FileRecordIndex).ToString();
+            convertedRow.MPA_Unique_Sequence_Grouping_ID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.MPA_Unique_Sequence_Grouping_ID].FileRecordIndex).ToString("D10");
           if (!string.IsNullOrWhiteSpace(convertedRow.ComponentID))
-            convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString();
+            convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.PAR.WriteRow(convertedRow);
         }
@@ -1271,7 +1271,7 @@ namespace MailDatFlatFile
 
           var keyCQT = FKValues[stream].CQT[convertedRow.ContainerQuantityID];
           var keyCSM = FKValues[stream].CSM[keyCQT.ContainerID];
-          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString();
+          convertedRow.ContainerQuantityID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.ContainerQuantityID].FileRecordIndex).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.PQT.WriteRow(convertedRow);
         }
@@ -1316,12 +1316,12 @@ namespace MailDatFlatFile
           convertedRow.JobID = _Options.JobIDOutputData;
           // The MPU key is built from the container's source segment, so ContainerID is translated
           // only after this line.
-          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
+          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString("D5");
           convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
           // Example: if 20 CQT rows already exist in the target, this stream's rows get IDs 21, 22
           // and so on. That is the same start index later stored in InitialIndexes for the files
           // that depend on CQT.
-          convertedRow.ContainerQuantityID = (firstIndex + j).ToString();
+          convertedRow.ContainerQuantityID = (firstIndex + j).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.CQT.WriteRow(convertedRow);
         }
@@ -1358,23 +1358,23 @@ namespace MailDatFlatFile
           convertedRow.JobID = _Options.JobIDOutputData;
           // The MPU lookup uses the source SegmentID, so it must come before SegmentID is
           // rewritten.
-          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[convertedRow.SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
+          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[convertedRow.SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString("D5");
           if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
           {
-            convertedRow.SegmentID = "1";
+            convertedRow.SegmentID = "0001";
           }
           else
           {
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
           }
-          convertedRow.PrimaryMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.PrimaryMPAID].FileRecordIndex).ToString();
+          convertedRow.PrimaryMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.PrimaryMPAID].FileRecordIndex).ToString("D10");
           if (!string.IsNullOrWhiteSpace(convertedRow.AdditionalPostageMPAID))
-            convertedRow.AdditionalPostageMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.AdditionalPostageMPAID].FileRecordIndex).ToString();
+            convertedRow.AdditionalPostageMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.AdditionalPostageMPAID].FileRecordIndex).ToString("D10");
           if (!string.IsNullOrWhiteSpace(convertedRow.PostageAdjustmentMPAID))
-            convertedRow.PostageAdjustmentMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.PostageAdjustmentMPAID].FileRecordIndex).ToString();
-          convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString();
+            convertedRow.PostageAdjustmentMPAID = (initialIndexMPAFile + FKValues[stream].MPA[convertedRow.PostageAdjustmentMPAID].FileRecordIndex).ToString("D10");
+          convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString("D8");
           if (!string.IsNullOrWhiteSpace(convertedRow.HostStatementComponentID))
-            convertedRow.HostStatementComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.HostStatementComponentID].FileRecordIndex).ToString();
+            convertedRow.HostStatementComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.HostStatementComponentID].FileRecordIndex).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.MCR.WriteRow(convertedRow);
         }
@@ -1408,10 +1408,10 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelSNR>(MDFiles.SNR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
+          // As in CQT, the MPU key is built from the container's source segment, so ContainerID is
+          // translated only after this line.
+          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString("D5");
           convertedRow.ContainerID = (initialIndexCSMFile + FKValues[stream].CSM[convertedRow.ContainerID].FileRecordIndex).ToString("D6");
-          // ContainerID was already renumbered on the line above, so this CSM lookup uses the new
-          // value rather than the source key.
-          convertedRow.MailPieceUnitID = (initialIndexMPUFile + FKValues[stream].MPU[FKValues[stream].CSM[convertedRow.ContainerID].SegmentID + "-" + convertedRow.MailPieceUnitID].FileRecordIndex).ToString();
           convertedRow["2000"] = "O";
           _TargetFile.SNR.WriteRow(convertedRow);
         }
@@ -1477,7 +1477,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelRMB>(MDFiles.RMB, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.RmsID = (initialIndexRMSFile + FKValues[stream].RMS[convertedRow.RmsID].FileRecordIndex).ToString();
+          convertedRow.RmsID = (initialIndexRMSFile + FKValues[stream].RMS[convertedRow.RmsID].FileRecordIndex).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.RMB.WriteRow(convertedRow);
         }
@@ -1544,7 +1544,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelRMS>(MDFiles.RMS, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.RMS_ID = (firstIndex + j).ToString();
+          convertedRow.RMS_ID = (firstIndex + j).ToString("D8");
           convertedRow["2000"] = "O";
           _TargetFile.RMS.WriteRow(convertedRow);
         }
@@ -1580,7 +1580,7 @@ namespace MailDatFlatFile
           convertedRow = convertedRow.ConvertRow<RowModelCSM>(MDFiles.CSM, FKValues[stream], Version, _Options.MDVersionOutputFiles);
 
           if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
-            convertedRow.SegmentID = "1";
+            convertedRow.SegmentID = "0001";
           else
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
 
@@ -1631,7 +1631,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelMSR>(MDFiles.MSR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
-            convertedRow.SegmentID = "1";
+            convertedRow.SegmentID = "0001";
           else
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
 
@@ -1670,11 +1670,11 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelMPU>(MDFiles.MPU, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
-            convertedRow.SegmentID = "1";
+            convertedRow.SegmentID = "0001";
           else
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
           convertedRow.JobID = _Options.JobIDOutputData;
-          convertedRow.MailPieceUnitID = (firstIndex + j).ToString();
+          convertedRow.MailPieceUnitID = (firstIndex + j).ToString("D5");
           convertedRow["2000"] = "O";
           _TargetFile.MPU.WriteRow(convertedRow);
         }
@@ -1706,7 +1706,7 @@ namespace MailDatFlatFile
 
           convertedRow = convertedRow.ConvertRow<RowModelWSR>(MDFiles.WSR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
           if (_Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays)
-            convertedRow.SegmentID = "1";
+            convertedRow.SegmentID = "0001";
           else
             convertedRow.SegmentID = FKValues[stream].SEG[convertedRow.SegmentID].NewSegmentID;
           convertedRow.JobID = _Options.JobIDOutputData;
@@ -1744,7 +1744,7 @@ namespace MailDatFlatFile
           var convertedRow = stream.CCR.Read<RowModelCCR>(j);
 
           convertedRow = convertedRow.ConvertRow<RowModelCCR>(MDFiles.CCR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString();
+          convertedRow.ComponentID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.ComponentID].FileRecordIndex).ToString("D8");
           convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.CCR.WriteRow(convertedRow);
@@ -1779,7 +1779,7 @@ namespace MailDatFlatFile
 
 
           convertedRow = convertedRow.ConvertRow<RowModelMPA>(MDFiles.MPA, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.MailerPostageAccountID = (firstIndex + j).ToString();
+          convertedRow.MailerPostageAccountID = (firstIndex + j).ToString("D10");
           convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.MPA.WriteRow(convertedRow);
@@ -1813,7 +1813,7 @@ namespace MailDatFlatFile
           var convertedRow = stream.CPT.Read<RowModelCPT>(j);
 
           convertedRow = convertedRow.ConvertRow<RowModelCPT>(MDFiles.CPT, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.ComponentID = (firstIndex + j).ToString();
+          convertedRow.ComponentID = (firstIndex + j).ToString("D8");
           convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.CPT.WriteRow(convertedRow);
@@ -2172,7 +2172,7 @@ namespace MailDatFlatFile
     }
 
     /// <summary>
-    /// This method merges the SEG files. It either writes one combined segment "1", or renumbers
+    /// This method merges the SEG files. It either writes one combined segment "0001", or renumbers
     /// the segments of every stream and records each new ID in NewSegmentID for the dependent
     /// files.
     /// </summary>
@@ -2208,7 +2208,7 @@ namespace MailDatFlatFile
         var convertedRow = streamWithSEG.SEG.Read<RowModelSEG>(0);
         convertedRow = convertedRow.ConvertRow<RowModelSEG>(MDFiles.SEG, FKValues[streamWithSEG], Version, _Options.MDVersionOutputFiles);
         convertedRow.FullServiceIndicator = destSegFullServiceIndicator;
-        convertedRow.SegmentID = "1";
+        convertedRow.SegmentID = "0001";
         convertedRow.JobID = _Options.JobIDOutputData;
         if (!string.IsNullOrEmpty(_Options.JobNumberOutputData))
           convertedRow["1126"] = _Options.JobNumberOutputData;

@@ -147,6 +147,11 @@ namespace Backend.Tests.MailDatFlatFile
                 Assert.Equal(new[] { "000001", "000002" }, Rows(all, MDFiles.CSM).Select(r => r["1006"]));
                 Assert.Equal(new[] { "000001", "000002" }, Rows(all, MDFiles.CQT).Select(r => r["1006"]));
                 Assert.Equal(2, Rows(all, MDFiles.PDR).Count());
+                var quantities = Rows(all, MDFiles.CQT).Select(r => r["1034"]).ToArray();
+                Assert.Equal(new[] { "00000001", "00000002" }, quantities);
+                Assert.Equal(new[] { "00001", "00002" }, Rows(all, MDFiles.MPU).Select(r => r["1003"]));
+                foreach (var file in new[] { MDFiles.PQT, MDFiles.PDR })
+                    Assert.Equal(quantities, Rows(all, file).Select(r => r["1034"]));
                 Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
             }
         }
