@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Linq;
 using MailXmlService;
 using Xunit;
@@ -30,15 +31,18 @@ namespace Backend.Tests.MailXml10
         }
 
         [Fact]
-        public void DeliveryApptQuery_returns_the_service_reply()
+        public void DeliveryApptQuery_answers_from_the_appointments_created()
         {
-            var result = Run("secret", "DeliveryApptQueryRequest",
-                "<DeliveryApptQueryRequest xmlns=\"" + Tm + "\"><ConsigneeApptID>A100</ConsigneeApptID></DeliveryApptQueryRequest>");
+            const string query = "<DeliveryApptQueryRequest xmlns=\"" + Tm + "\"><ShipperApptRequestID>S1</ShipperApptRequestID></DeliveryApptQueryRequest>";
+            Assert.Equal("200", (string)Run("secret", "DeliveryApptQueryRequest", query).Descendants(XName.Get("ReturnCode", Tm)).Single());
+            var created = Run("secret", "DeliveryApptCreateRequest",
+                "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\" ShipperApptRequestID=\"S1\"><ConsigneeFacility/><OneTimeAppt/></DeliveryApptCreateRequest>");
+            var id = (string)created.Descendants(XName.Get("DeliveryApptAccept", Tm)).Single().Attribute("ConsigneeApptID");
+
+            var result = Run("secret", "DeliveryApptQueryRequest", query);
 
             Assert.Equal("false", (string)result.Attribute("Error"));
-            var reply = result.Element(XName.Get("DeliveryApptQueryResponse", Tm));
-            Assert.Equal("A100", (string)reply.Element(XName.Get("ConsigneeApptID", Tm)));
-            Assert.StartsWith("P1-", (string)reply.Element(XName.Get("TrackingID", Tm)));
+            Assert.Equal(id, (string)result.Descendants(XName.Get("DeliveryAppt", Tm)).Single().Attribute("ConsigneeApptID"));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Linq;
 using MailXmlService;
 using Xunit;
@@ -10,7 +11,7 @@ namespace Backend.Tests.MailXml14
     public class MailXml14HandlerTests : IDisposable
     {
         private const string Id = "http://idealliance.org/Specs/mailxml14.0A/mailxml_id";
-        private const string Request = "<USPSMIDCreateValidateRequest xmlns=\"" + Id + "\"><MIDEntry><MailerID>901234567</MailerID></MIDEntry></USPSMIDCreateValidateRequest>";
+        private const string Request = "<USPSMIDCreateValidateRequest xmlns=\"" + Id + "\"><MIDEntry><CustomerCRID>5123456</CustomerCRID><CustomerName>Acme</CustomerName></MIDEntry></USPSMIDCreateValidateRequest>";
         private readonly MailXmlServer _server = new MailXmlServer();
 
         public MailXml14HandlerTests()
@@ -24,9 +25,9 @@ namespace Backend.Tests.MailXml14
             _server.Dispose();
         }
 
-        private static string Run(string password, string serviceName)
+        private static string Run(string password, string serviceName, string request = Request)
         {
-            return new daltebex.MailXml14.WebServiceHandler(true, "mailer1", password, serviceName, Request, "R1", "P1").Run();
+            return new daltebex.MailXml14.WebServiceHandler(true, "mailer1", password, serviceName, request, "R1", "P1").Run();
         }
 
         private static XElement Parse(string xml)
@@ -35,13 +36,15 @@ namespace Backend.Tests.MailXml14
         }
 
         [Fact]
-        public void USPSMIDCreateValidate_returns_the_service_reply()
+        public void USPSMIDCreateValidate_validates_the_MIDs_it_created()
         {
-            var result = Parse(Run("secret", "USPSMIDCreateValidateRequest"));
+            var created = Parse(Run("secret", "USPSMIDCreateValidateRequest"));
+            string mid = (string)created.Descendants(XName.Get("USPSMIDCreateAccept", Id)).Single().Element(XName.Get("MID", Id));
+
+            var result = Parse(Run("secret", "USPSMIDCreateValidateRequest", Request.Replace("<CustomerCRID>", "<MID>" + mid + "</MID><CustomerCRID>")));
 
             Assert.Equal("false", (string)result.Attribute("Error"));
-            var entry = result.Element(XName.Get("USPSMIDCreateValidateResponse", Id)).Element(XName.Get("MIDEntry", Id));
-            Assert.Equal("901234567", (string)entry.Element(XName.Get("MailerID", Id)));
+            Assert.Equal(mid, (string)result.Descendants(XName.Get("USPSMIDValidateAccept", Id)).Single().Element(XName.Get("MID", Id)));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Xml.Linq;
 using MailXmlService;
 using Xunit;
@@ -30,14 +31,14 @@ namespace Backend.Tests.MailXml16
         }
 
         [Fact]
-        public void DeliveryApptCreate_returns_the_service_reply()
+        public void DeliveryApptCreate_returns_the_accepted_appointment()
         {
             var result = Run("secret", "DeliveryApptCreateRequest",
-                "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\"><SchedulerApptID>S-16</SchedulerApptID></DeliveryApptCreateRequest>");
+                "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\"><ConsigneeFacility/><OneTimeAppt><ApptDate>2026-12-16</ApptDate></OneTimeAppt></DeliveryApptCreateRequest>");
 
             Assert.Equal("false", (string)result.Attribute("Error"));
-            var reply = result.Element(XName.Get("DeliveryApptCreateResponse", Tm));
-            Assert.Equal("S-16", (string)reply.Element(XName.Get("SchedulerApptID", Tm)));
+            var accept = result.Element(XName.Get("DeliveryApptCreateResponse", Tm)).Element(XName.Get("DeliveryApptAccept", Tm));
+            Assert.Equal("2026-12-16", (string)accept.Descendants(XName.Get("ApptDate", Tm)).Single());
         }
 
         [Fact]
@@ -48,7 +49,7 @@ namespace Backend.Tests.MailXml16
 
             var sent = XDocument.Parse(_server.Received[0].Body.TrimStart('\uFEFF')).Descendants(XName.Get("DeliveryContentCancelRequest", Tm));
             Assert.Equal("CC9", (string)Assert.Single(sent).Element(XName.Get("ConsigneeContentID", Tm)));
-            Assert.Equal("CC9", (string)result.Element("deliveryContentCancelResponseType").Element(XName.Get("ConsigneeContentID", Tm)));
+            Assert.Equal("200", (string)result.Element("deliveryContentCancelResponseType").Descendants(XName.Get("ReturnCode", Tm)).Single());
         }
 
         [Fact]
