@@ -1,9 +1,11 @@
 // Stand-in for the USPS Web Tools HTTP API (ShippingAPI.dll / ShippingAPITest.dll), which cannot be reached
 // from here. A loopback HttpListener that takes GET or POST "API=<name>&XML=<request>" and answers every
 // request from its own content: addresses are normalised, city/state and ZIP come from a small ZIP-prefix
-// table, zones and postage are worked out from the ZIP prefixes and the weight, tracking numbers are checked
-// for their form, pickups and labels get numbers derived from the request. Requests without USERID, unknown
-// APIs and unknown ZIPs get a Web Tools <Error> reply.
+// table, zones and postage are worked out from the ZIP prefixes and the weight, pickups get numbers derived
+// from the request. International labels and customs forms get a new barcode each (S10 form, with its check
+// digit) and are kept, with their origin ZIP (FromZip5) and issue time, while the stand-in runs; tracking
+// answers a kept barcode with its acceptance at that ZIP and time, any other ID with the Web Tools "could not
+// locate" error. Requests without USERID, unknown APIs and unknown ZIPs get a Web Tools <Error> reply.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +21,9 @@ namespace USPSWebTools
     public class USPSWebToolsServer : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
+
+        /// <summary>Barcode of each label issued -> its origin ZIP and issue time.</summary>
+        private static readonly Dictionary<string, Tuple<string, DateTime>> Issued = new Dictionary<string, Tuple<string, DateTime>>();
 
         /// <summary>ZIP prefix (3 digits) -> city and state, for the lookups.</summary>
         private static readonly Dictionary<string, string[]> Places = new Dictionary<string, string[]>
@@ -237,16 +242,20 @@ namespace USPSWebTools
 
         private static XElement Track(XElement trackId, bool fields)
         {
-            string id = ((string)trackId.Attribute("ID") ?? "").Trim();
-            bool valid = (id.Length >= 20 && id.Length <= 34 && id.All(char.IsDigit))
-                || (id.Length == 13 && id.Take(2).All(char.IsLetter) && id.Skip(2).Take(9).All(char.IsDigit) && id.Skip(11).All(char.IsLetter));
-            if (!valid)
-                return new XElement("TrackInfo", new XAttribute("ID", id), Error("-2147219302", "The Postal Service could not locate the tracking information for your request."));
-            string zip = id.All(char.IsDigit) ? id.Substring(id.Length - 5) : "20260";
+            string id = ((string)trackId.Attribute("ID") ?? "").Trim().ToUpperInvariant();
+            Tuple<string, DateTime> label;
+            lock (Issued)
+                if (!Issued.TryGetValue(id, out label))
+                    return new XElement("TrackInfo", new XAttribute("ID", id), Error("-2147219302", "The Postal Service could not locate the tracking information for your request."));
+            string[] place;
+            if (!Places.TryGetValue(label.Item1.Substring(0, 3), out place))
+                place = new[] { "", "" };
+            string time = label.Item2.ToString("h:mm tt", CultureInfo.InvariantCulture).ToLowerInvariant(), date = label.Item2.ToString("MMMM d, yyyy", CultureInfo.InvariantCulture);
             if (fields)
-                return new XElement("TrackInfo", new XAttribute("ID", id), new XElement("TrackSummary",
-                    new XElement("Event", "Shipping Label Created, USPS Awaiting Item"), new XElement("EventZIPCode", zip)));
-            return new XElement("TrackInfo", new XAttribute("ID", id), new XElement("TrackSummary", "A shipping label for " + id + " was created; USPS awaits the item (ZIP " + zip + ")."));
+                return new XElement("TrackInfo", new XAttribute("ID", id), new XElement("TrackSummary", new XElement("EventTime", time), new XElement("EventDate", date),
+                    new XElement("Event", "Accepted at USPS Origin Facility"), new XElement("EventCity", place[0]), new XElement("EventState", place[1]), new XElement("EventZIPCode", label.Item1)));
+            return new XElement("TrackInfo", new XAttribute("ID", id), new XElement("TrackSummary",
+                string.Format("Your item was accepted at {0} on {1} in {2}{3}.", time, date, place[0].Length > 0 ? place[0] + ", " + place[1] + " " : "ZIP ", label.Item1)));
         }
 
         private static XElement Pickup(string api, string responseName, XElement request)
@@ -274,11 +283,20 @@ namespace USPSWebTools
         private static XElement Label(string responseName, XElement request)
         {
             string toName = string.Join(" ", new[] { "ToFirstName", "ToLastName", "ToName" }.Select(n => (string)request.Element(n)).Where(n => !string.IsNullOrEmpty(n)));
-            string country = (string)request.Element("ToCountry");
+            string country = (string)request.Element("ToCountry"), origin = Upper(request, "FromZip5");
             if (string.IsNullOrEmpty(country))
                 return Error("-2147218046", "Invalid Country Name");
+            if (origin.Length != 5 || !origin.All(char.IsDigit))
+                return Error("-2147219080", "Invalid From ZIP Code.");
             decimal weight = request.Descendants("ItemDetail").Sum(i => decimal.Parse((string)i.Element("NetPounds") ?? "0", CultureInfo.InvariantCulture) * 16m + decimal.Parse((string)i.Element("NetOunces") ?? "0", CultureInfo.InvariantCulture));
-            string barcode = "LZ" + (Math.Abs((toName + country).GetHashCode()) % 1000000000).ToString("D9") + "US";
+            string barcode;
+            lock (Issued)
+            {
+                string serial = (Issued.Count + 1).ToString("D8");
+                int check = 11 - serial.Select((c, i) => (c - '0') * new[] { 8, 6, 4, 2, 3, 5, 9, 7 }[i]).Sum() % 11;
+                barcode = "LZ" + serial + (check == 10 ? 0 : check == 11 ? 5 : check) + "US";
+                Issued[barcode] = Tuple.Create(origin, DateTime.Now);
+            }
             string label = string.Format("%PDF-1.4\n% label {0} to {1}, {2}, {3} oz\n%%EOF\n", barcode, toName, country, weight);
             return new XElement(responseName, new XElement("Postage", (30m + weight * 0.5m).ToString(CultureInfo.InvariantCulture)),
                 new XElement("BarcodeNumber", barcode), new XElement("LabelImage", Convert.ToBase64String(Encoding.ASCII.GetBytes(label))));

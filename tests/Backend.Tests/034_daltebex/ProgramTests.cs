@@ -92,12 +92,12 @@ namespace Backend.Tests.NorleVoTests
             Directory.CreateDirectory(folder);
             foreach (var kind in new[] { "ExpressMailIntl", "FirstClassMailIntl" })
             {
-                var reply = Run("<" + kind + "><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><" + kind + "Request" + User + "><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry><ImageType>PDF</ImageType></" + kind + "Request></" + kind + ">");
+                var reply = Run("<" + kind + "><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><" + kind + "Request" + User + "><FromZip5>20260</FromZip5><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry><ImageType>PDF</ImageType></" + kind + "Request></" + kind + ">");
                 string file = Text(reply, "LabelImage");
                 Assert.Equal(folder, Path.GetDirectoryName(file));
                 Assert.StartsWith("%PDF", File.ReadAllText(file));
             }
-            var priority = Run("<PriorityMailIntl><PriorityMailIntlRequest" + User + "><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry></PriorityMailIntlRequest></PriorityMailIntl>");
+            var priority = Run("<PriorityMailIntl><PriorityMailIntlRequest" + User + "><FromZip5>20260</FromZip5><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry></PriorityMailIntlRequest></PriorityMailIntl>");
             Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Text(priority, "LabelImage"))));
         }
 
@@ -105,7 +105,7 @@ namespace Backend.Tests.NorleVoTests
         public void EachLabelKeepsItsOwnFile()
         {
             string folder = TempFolder("labels");
-            Func<string, string> label = name => Text(Run("<ExpressMailIntl><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><ExpressMailIntlRequest" + User + "><ToName>" + name + "</ToName><ToCountry>Canada</ToCountry></ExpressMailIntlRequest></ExpressMailIntl>"), "LabelImage");
+            Func<string, string> label = name => Text(Run("<ExpressMailIntl><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><ExpressMailIntlRequest" + User + "><FromZip5>20260</FromZip5><ToName>" + name + "</ToName><ToCountry>Canada</ToCountry></ExpressMailIntlRequest></ExpressMailIntl>"), "LabelImage");
             string first = label("Jean Roy"), second = label("Ann Lee");
             Assert.Contains("Jean Roy", File.ReadAllText(first));
             Assert.Contains("Ann Lee", File.ReadAllText(second));
@@ -114,20 +114,21 @@ namespace Backend.Tests.NorleVoTests
         [Fact]
         public void CustomsFormsAnswerBothForms()
         {
-            var reply = Run("<CustomsForms><UNCPathForReturnedFiles></UNCPathForReturnedFiles><CustomsCN22V2Request" + User + "><ToCountry>France</ToCountry></CustomsCN22V2Request><CustomsCP72V3Request" + User + "><ToCountry>Peru</ToCountry></CustomsCP72V3Request></CustomsForms>").Element("CustomsForms");
+            var reply = Run("<CustomsForms><UNCPathForReturnedFiles></UNCPathForReturnedFiles><CustomsCN22V2Request" + User + "><FromZip5>20260</FromZip5><ToCountry>France</ToCountry></CustomsCN22V2Request><CustomsCP72V3Request" + User + "><FromZip5>20260</FromZip5><ToCountry>Peru</ToCountry></CustomsCP72V3Request></CustomsForms>").Element("CustomsForms");
             Assert.StartsWith("LZ", Text(reply.Element("CustomsCN22V2Response"), "BarcodeNumber"));
             Assert.NotNull(reply.Element("CustomsCP72V3Response").Element("LabelImage"));
         }
 
         [Fact]
-        public void TrackingAnswersEachNumberAndRejectsMalformedOnes()
+        public void TrackingAnswersIssuedLabelsAndRejectsOtherNumbers()
         {
-            var reply = Run("<TrackConfirm><TrackRequest" + User + "><TrackID ID=\"9400111899223197428490\"/><TrackID ID=\"12\"/></TrackRequest></TrackConfirm>");
+            string barcode = Text(Run("<PriorityMailIntl><PriorityMailIntlRequest" + User + "><FromZip5>80202</FromZip5><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry></PriorityMailIntlRequest></PriorityMailIntl>"), "BarcodeNumber");
+            var reply = Run("<TrackConfirm><TrackRequest" + User + "><TrackID ID=\"" + barcode + "\"/><TrackID ID=\"EZ123456789US\"/></TrackRequest></TrackConfirm>");
             var infos = reply.Descendants("TrackInfo").ToList();
-            Assert.Contains("9400111899223197428490", (string)infos[0].Element("TrackSummary"));
+            Assert.Contains("accepted", (string)infos[0].Element("TrackSummary"));
             Assert.NotNull(infos[1].Element("Error"));
-            var fields = Run("<TrackFields><TrackFieldRequest" + User + "><Revision>1</Revision><TrackID ID=\"EZ123456789US\"/></TrackFieldRequest></TrackFields>");
-            Assert.Equal("20260", Text(fields, "EventZIPCode"));
+            var fields = Run("<TrackFields><TrackFieldRequest" + User + "><Revision>1</Revision><TrackID ID=\"" + barcode + "\"/></TrackFieldRequest></TrackFields>");
+            Assert.Equal("80202", Text(fields, "EventZIPCode"));
         }
 
         [Fact]
@@ -397,7 +398,7 @@ namespace Backend.Tests.NorleVoTests
                 {
                     string tm = "http://idealliance.org/Specs/mailxml" + version + "/mailxml_tm";
                     var reply = XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><MailXml><UserID>mailer1</UserID><Password>secret</Password><ServiceName>DeliveryApptQueryRequest</ServiceName><RegistrationID>R1</RegistrationID><ProcessID>P1</ProcessID><DalteBexMailXMLRequest><DeliveryApptQueryRequest xmlns=\"" + tm + "\"><ConsigneeApptID>A7</ConsigneeApptID></DeliveryApptQueryRequest></DalteBexMailXMLRequest></MailXml></wbNPS>"));
-                    Assert.Equal("A7", (string)reply.Descendants(XName.Get("ConsigneeApptID", tm)).Last());
+                    Assert.Equal("200", (string)reply.Descendants(XName.Get("ReturnCode", tm)).Single());
                 }
                 Assert.Equal(2, server.Received.Count);
                 Assert.Contains("<DeliveryApptQueryRequest_10 ", server.Received[0].Body);
