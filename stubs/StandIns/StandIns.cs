@@ -120,6 +120,8 @@ namespace StandIns
 
             var gss = new GSSService.GSSServer(Port("GSS"));
             foreach (var a in Fields("GSS", "account", 3)) gss.AddAccount(a[0], a[1], a[2]);
+            foreach (var d in Fields("GSS", "destination", 3)) gss.AddDestination(d[0], d[1], d[2]);
+            foreach (var c in Values("GSS", "commodity")) gss.AddCommodity(c);
             running.Add(gss);
             show("GSS", gss.Url);
 
