@@ -34,6 +34,13 @@ namespace GSSService
         /// <summary>Operations whose result is an XML element of its own (errors come as an Error element).</summary>
         private static readonly string[] XmlResults = { "LoadAndProcessPackageData", "LoadPackageData", "LoadAndRecordLabeledPackage", "GetShipmentHistory", "VerifyGXGPackage", "VerifyGXGPackageToDestinationLocation" };
 
+        /// <summary>The lists the client reads from a result even when it refuses (sent empty then).</summary>
+        private static readonly Dictionary<string, string[]> Lists = new Dictionary<string, string[]>
+        {
+            { "TrackPackage", new[] { "TrackingId", "TrackingEvent" } }, { "TrackPackageWithPostalCode", new[] { "TrackingId", "TrackingEventWithPostalCode" } },
+            { "GetGXGCommodityInfo", new[] { "CommodityNames" } }, { "RetrieveFrozenDispatchesInfo", new[] { "FrozenDispatches" } }, { "RetrieveFrozenDispatchPackagesInfo", new[] { "FrozenDispatchPkgs" } }
+        };
+
         private readonly Dictionary<string, Account> _accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Account> _sessions = new Dictionary<string, Account>(StringComparer.Ordinal);
         private readonly Dictionary<string, string[]> _destinations = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
@@ -281,7 +288,7 @@ namespace GSSService
                     var to = arg("DestinationLocationID") ?? "";
                     if (!_destinations.ContainsKey(to)) throw new Refusal(5, "Unknown destination location " + to + ".");
                     if (a.Receptacles.Any(r => !r.Closed && r.Destination == to)) throw new Refusal(4, "A receptacle to " + to + " is open already.");
-                    var receptacle = new Receptacle { Id = a.Location + "R" + (++_serial).ToString("D5", Invariant), Destination = to };
+                    var receptacle = new Receptacle { Id = a.Location + "R" + (a.Receptacles.Count + 1).ToString("D4", Invariant), Destination = to };
                     a.Receptacles.Add(receptacle);
                     return Result(0, "Receptacle " + receptacle.Id + " opened to " + to + ".");
                 case "CloseReceptacle":
@@ -302,7 +309,7 @@ namespace GSSService
                 case "GenerateActivityReport":
                     var start = Date(arg("StartDate"), false);
                     var stop = Date(arg("StopDate"), true);
-                    return ReportResult(arg("ReportID") + " activity of mailing agent " + arg("MailingAgentID") + " at " + arg("LocationID") + ", " + arg("StartDate") + " to " + arg("StopDate"),
+                    return ReportResult("Report " + arg("ReportID") + ": activity of mailing agent " + arg("MailingAgentID") + " at " + arg("LocationID") + ", " + arg("StartDate") + " to " + arg("StopDate"),
                         a.Packages.Where(p => p.Agent == arg("MailingAgentID")).SelectMany(p => p.Events.Where(e => e.Location == arg("LocationID") && e.Date >= start && e.Date < stop).Select(e => new { p, e }))
                             .OrderBy(x => x.e.Date).Select(x => x.e.Date.ToString("yyyy-MM-dd HH:mm", Invariant) + "  " + x.p.Id + "/" + x.p.Box + "  " + x.p.UspsId + "  " + x.e.Description));
                 case "GenerateVolumePostageReport":
@@ -310,7 +317,7 @@ namespace GSSService
                     var last = Date(arg("StopDate"), true);
                     var byCountry = ((int?)call.Element(Gss + "IncludeDestinationCountry") ?? 0) != 0;
                     var sent = a.Packages.Where(p => p.Agent == arg("MailingAgentID") && a.Location == arg("LocationID") && p.Dispatch?.Id != null && p.Dispatch.Closed >= first && p.Dispatch.Closed < last).ToList();
-                    return ReportResult(arg("ReportID") + " volume and postage of mailing agent " + arg("MailingAgentID") + " at " + arg("LocationID") + ", " + arg("StartDate") + " to " + arg("StopDate"),
+                    return ReportResult("Report " + arg("ReportID") + ": volume and postage of mailing agent " + arg("MailingAgentID") + " at " + arg("LocationID") + ", " + arg("StartDate") + " to " + arg("StopDate"),
                         sent.GroupBy(p => byCountry ? p["RecipientCountry"] : "Dispatch " + p.Dispatch.Id).Select(g => Totals(g.Key, g))
                             .Concat(new[] { Totals("Total", sent) }));
                 case "GetShipmentHistory":
@@ -551,7 +558,10 @@ namespace GSSService
 
         private static LoopbackResponse Error(XElement call, int code, string message)
         {
-            return Reply(call, XmlResults.Contains(call.Name.LocalName) ? new object[] { Status("Error", code, message) } : Result(code, message));
+            string[] lists;
+            Lists.TryGetValue(call.Name.LocalName, out lists);
+            return Reply(call, XmlResults.Contains(call.Name.LocalName) ? new object[] { Status("Error", code, message) }
+                : Result(code, message).Concat((lists ?? new string[0]).Select(n => new XElement(Gss + n))).ToArray());
         }
 
         private static LoopbackResponse Reply(XElement call, object[] result, params XElement[] more)
