@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using daltebex.QUABEVIK;
@@ -45,10 +47,26 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
-        public void SignIn_CarriesToTheNextRequest()
+        public void SignedInMailer_LoadsLabelsAndDispatchesAPackage()
         {
             SignIn("secret");
-            Assert.Equal("0", (string)Run("LogoutUser", "").Descendants("CommonResult").Single().Element("ResponseCode"));
+            var loaded = Run("LoadAndProcessPackageData", "<LoadAndProcessPackageData><Manifest><Package><PackageID>ORD-7</PackageID><MailingAgentID>MA1</MailingAgentID>" +
+                "<RecipientName>Jean Roy</RecipientName><RecipientCountry>Canada</RecipientCountry><Weight>1.2</Weight></Package></Manifest></LoadAndProcessPackageData>");
+            var uspsId = (string)loaded.Descendants("USPSPackageID").Single();
+
+            var folder = Path.Combine(Path.GetTempPath(), "nps-gss-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var label = Run("GetImageLabelsForPackage", "<GetImageLabelsForPackage><PackageID>ORD-7</PackageID><MailingAgentID>MA1</MailingAgentID><FileFormat>pdf</FileFormat><FilePath>" +
+                folder + "</FilePath></GetImageLabelsForPackage>");
+            var pdf = File.ReadAllText(Path.Combine(folder, (string)label.Descendants("Files").Single()));
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("(TO: Jean Roy)", pdf);
+            Assert.Contains("(" + uspsId + ")", pdf);
+
+            var closed = Run("CloseDispatch", "<CloseDispatch><VehicleNum>V1</VehicleNum><VehicleType>Van</VehicleType><DepDateTime>2026-12-14 10:00</DepDateTime>" +
+                "<ArrDateTime>2026-12-14 18:00</ArrDateTime></CloseDispatch>").Descendants("CloseDispatchResult").Single();
+            Assert.Equal("0", (string)closed.Element("ResponseCode"));
+            Assert.Equal("1", (string)closed.Element("PackageCount"));
         }
 
         [Fact]
