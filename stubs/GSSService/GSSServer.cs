@@ -230,7 +230,7 @@ namespace GSSService
                     }
                     return Result(0, "Labeled package " + arg("PackageID") + " removed.");
                 case "GetImageLabelsForPackage":
-                    var labels = find().Select(p => p.UspsId == null || !p.Processed && !p.Labeled ? throw new Refusal(4, "Package " + p.Id + " box " + p.Box + " is not processed.") : Label(p, arg("FileFormat") ?? ""));
+                    var labels = find().Select(p => !p.Processed && !p.Labeled ? throw new Refusal(4, "Package " + p.Id + " box " + p.Box + " is not processed.") : Label(p, arg("FileFormat") ?? ""));
                     return new object[] { Result(0, "Labels for package " + arg("PackageID") + "."), new XElement(Gss + "Label", labels.Select(l => new XElement(Gss + "base64Binary", Convert.ToBase64String(l)))) };
                 case "TrackPackage":
                 case "TrackPackageWithPostalCode":
