@@ -1,0 +1,715 @@
+#!/usr/bin/python3
+# Stand-in: SQL Server for the wbDB jobs (no SQL Server runs here). A TDS 7.4 endpoint on 127.0.0.1 that accepts
+# any sign-in (SQL or SSPI/NTLM) and runs the T-SQL it gets on SQLite: one SQLite file per database in the data
+# folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
+# sqlglot can't turn (batches without semicolons, USE, transactions, CREATE/ALTER DATABASE, sys views, server
+# functions) are handled here. Settings: sqlserver.conf beside this file, or --port / --data.
+import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
+import sqlglot
+from sqlglot import exp
+
+HERE = os.path.dirname(os.path.abspath(__file__))
+VERSION, LEVEL, EDITION = "10.50.1600.1", "RTM", "Express Edition (SQLite stand-in)"
+COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # LCID 1033, SQL_Latin1_General_CP1_CI_AS
+DATA = os.path.join(HERE, "data")
+
+
+# ---- typed values: SQLite's declared column types survive as these marker classes ----
+class Int(int): pass
+class BigInt(int): pass
+class SmallInt(int): pass
+class TinyInt(int): pass
+class Bit(int): pass
+class Real(float): pass
+class Time(str): pass
+
+
+def _num(cls):
+    def conv(b):
+        try: return cls(int(b))
+        except ValueError:
+            try: return cls(int(float(b)))
+            except ValueError: return b.decode()
+    return conv
+
+
+def _datetime(b):
+    try: return datetime.datetime.fromisoformat(b.decode().replace("T", " "))
+    except ValueError: return b.decode()
+
+
+def _decimal(b):
+    try: return decimal.Decimal(b.decode())
+    except decimal.InvalidOperation: return b.decode()
+
+
+CONVERTERS = {"int": _num(Int), "integer": _num(Int), "bigint": _num(BigInt), "smallint": _num(SmallInt),
+              "tinyint": _num(TinyInt), "bit": _num(Bit), "float": lambda b: float(b), "real": lambda b: Real(b),
+              "datetime": _datetime, "datetime2": _datetime, "smalldatetime": _datetime, "date": _datetime,
+              "decimal": _decimal, "numeric": _decimal, "money": _decimal, "time": lambda b: Time(b.decode()),
+              "uniqueidentifier": lambda b: uuid.UUID(b.decode()) if len(b) == 36 else b.decode(),
+              "nvarchar": lambda b: b.decode(), "varchar": lambda b: b.decode(), "nchar": lambda b: b.decode(),
+              "char": lambda b: b.decode(), "ntext": lambda b: b.decode(), "text": lambda b: b.decode()}
+for _n, _c in CONVERTERS.items():
+    sqlite3.register_converter(_n, _c)
+sqlite3.register_adapter(decimal.Decimal, str)
+sqlite3.register_adapter(uuid.UUID, lambda u: str(u).upper())
+sqlite3.register_adapter(datetime.datetime, lambda d: d.isoformat(" "))
+sqlite3.register_adapter(datetime.date, lambda d: d.isoformat())
+sqlite3.register_adapter(datetime.time, lambda t: t.isoformat())
+
+
+class SqlError(Exception):
+    def __init__(self, msg, number=50000):
+        super().__init__(msg)
+        self.number = number
+
+
+# ---- databases ----
+def db_file(name):
+    return os.path.join(DATA, name + ".sqlite")
+
+
+def db_names():
+    names = sorted(f[:-7] for f in os.listdir(DATA) if f.endswith(".sqlite"))
+    return ["master"] + [n for n in names if n.lower() != "master"]
+
+
+def db_id(name):
+    names = [n.lower() for n in db_names()]
+    return None if name is None or name.lower() not in names else (1 if name.lower() == "master" else 4 + names.index(name.lower()))
+
+
+def identity_trigger(qtable, table, column):
+    """An identity column: its value is the row's rowid, so last_insert_rowid() is scope_identity()."""
+    return ('CREATE TRIGGER %s."identity_%s" AFTER INSERT ON "%s" WHEN NEW."%s" IS NULL BEGIN '
+            'UPDATE "%s" SET "%s" = NEW.rowid WHERE rowid = NEW.rowid; END' % (qtable, table, table, column, table, column))
+
+
+def create_wbdb(path):
+    """wbDB's tables from 008's SSDL (identity columns where it says StoreGeneratedPattern="Identity"), no rows."""
+    import xml.etree.ElementTree as ET
+    ssdl = os.path.join(HERE, "..", "..", "008_daltebexDABOEF", "Model", "wbDBModel.ssdl")
+    ns = {"s": "http://schemas.microsoft.com/ado/2009/02/edm/ssdl"}
+    root = ET.parse(ssdl).getroot()
+    if os.path.exists(path):
+        os.remove(path)
+    con = sqlite3.connect(path, isolation_level=None)
+    con.execute("BEGIN")
+    for et in root.findall("s:EntityType", ns):
+        name = et.get("Name")
+        keys = [k.get("Name") for k in et.findall("s:Key/s:PropertyRef", ns)]
+        cols, idents = [], []
+        for p in et.findall("s:Property", ns):
+            t = p.get("Type")
+            t = t.replace("(max)", "")
+            if t == "decimal" and p.get("Precision"):
+                t = "decimal(%s,%s)" % (p.get("Precision"), p.get("Scale") or 0)
+            ident = p.get("StoreGeneratedPattern") == "Identity"
+            if ident:
+                idents.append(p.get("Name"))
+            cols.append('"%s" %s%s' % (p.get("Name"), t, "" if ident or p.get("Nullable") != "false" else " NOT NULL"))
+        cols.append("PRIMARY KEY (%s)" % ", ".join('"%s"' % k for k in keys))
+        con.execute('CREATE TABLE "%s" (%s)' % (name, ", ".join(cols)))
+        for c in idents:
+            con.execute(identity_trigger("main", name, c))
+    con.commit()
+    con.close()
+
+
+# ---- T-SQL -> SQLite ----
+STMT_START = {"SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "USE", "BEGIN", "COMMIT",
+              "ROLLBACK", "SET", "DECLARE", "IF", "EXEC", "EXECUTE", "TRUNCATE", "WITH", "PRINT", "MERGE", "GO"}
+
+
+def words(sql):
+    """(position, upper word, paren depth) of the words outside strings, quoted names and comments."""
+    i, depth, n, out = 0, 0, len(sql), []
+    while i < n:
+        c = sql[i]
+        if c == "'":
+            i += 1
+            while i < n and not (sql[i] == "'" and (i + 1 >= n or sql[i + 1] != "'")):
+                i += 2 if sql[i] == "'" else 1
+            i += 1
+        elif c in "[\"":
+            i = sql.find("]" if c == "[" else '"', i + 1) + 1 or n
+        elif sql.startswith("--", i):
+            i = sql.find("\n", i) + 1 or n
+        elif sql.startswith("/*", i):
+            i = sql.find("*/", i) + 2 if sql.find("*/", i) >= 0 else n
+        elif c == "(":
+            depth += 1; i += 1
+        elif c == ")":
+            depth -= 1; i += 1
+        elif c == ";":
+            out.append((i, ";", depth)); i += 1
+        elif c.isalpha() or c in "_@#":
+            j = i
+            while j < n and (sql[j].isalnum() or sql[j] in "_@#$"):
+                j += 1
+            out.append((i, sql[i:j].upper(), depth)); i = j
+        else:
+            i += 1
+    return out
+
+
+def split_batch(sql):
+    """Statements of a batch, split at semicolons and at statement keywords (T-SQL needs no semicolons)."""
+    ws, cuts, prev, kind, seen = words(sql), [0], None, None, set()
+    for k, (pos, w, depth) in enumerate(ws):
+        if w == ";" and depth == 0:
+            cuts.append(pos); kind = None; prev = w; continue
+        if depth == 0 and w in STMT_START and kind is not None:
+            follows = prev in ("UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "(", "ELSE", "THEN") \
+                or (w == "SELECT" and kind in ("INSERT", "WITH", "CREATE") and prev != "END") \
+                or (w in ("SELECT", "INSERT", "UPDATE", "DELETE") and kind == "WITH") \
+                or (w == "SET" and kind in ("UPDATE",)) or (kind == "BEGIN" and w in ("TRAN", "TRANSACTION")) \
+                or (w in ("INSERT", "UPDATE", "DELETE", "SELECT") and kind in ("CREATE", "ALTER") and "TRIGGER" in seen) \
+                or (kind in ("EXEC", "EXECUTE") and prev in ("EXEC", "EXECUTE"))
+            if not follows:
+                cuts.append(pos); kind = None
+        if kind is None and w != ";":
+            kind, seen = w, set()
+        if kind is not None:
+            seen.add(w)
+        if w == "VALUES" and kind == "INSERT":
+            kind = "INSERT-VALUES"
+        prev = w
+    cuts.append(len(sql))
+    parts = [sql[a:b].strip().lstrip(";").strip() for a, b in zip(cuts, cuts[1:])]
+    return [p for p in parts if p and p.upper() != "GO"]
+
+
+class Session:
+    """One client connection: its SQLite connection (every database attached), current database, transaction."""
+
+    def __init__(self, database):
+        self.con = sqlite3.connect(":memory:", detect_types=sqlite3.PARSE_DECLTYPES, isolation_level=None,
+                                   check_same_thread=False, timeout=60)
+        self.attached = set()
+        self.database = "master"
+        self.nocount = False
+        self.tran = 0
+        self.con.create_function("SERVERPROPERTY", 1, self.serverproperty)
+        self.con.create_function("DB_NAME", 0, lambda: self.database)
+        self.con.create_function("DB_NAME", 1, lambda i: next((n for n in db_names() if db_id(n) == i), None))
+        self.con.create_function("DB_ID", 0, lambda: db_id(self.database))
+        self.con.create_function("DB_ID", 1, db_id)
+        self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
+        self.con.create_function("GETDATE", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
+        self.con.create_function("CURRENT_TIMESTAMP", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
+        self.con.create_function("OBJECT_ID", 1, self.object_id)
+        self.con.create_function("OBJECT_ID", 2, lambda n, t: self.object_id(n))
+        self.con.execute("CREATE TEMP TABLE sys_databases (name TEXT, database_id int, state tinyint, state_desc TEXT, "
+                         "compatibility_level tinyint, collation_name TEXT, create_date datetime, is_read_only bit)")
+        self.con.execute("CREATE TEMP TABLE sys_master_files (database_id int, file_id int, type tinyint, "
+                         "type_desc TEXT, name TEXT, physical_name TEXT, size int, max_size int)")
+        self.use(database or "master")
+
+    @staticmethod
+    def serverproperty(name):
+        return {"productversion": VERSION, "productlevel": LEVEL, "edition": EDITION, "engineedition": 4,
+                "servername": "127.0.0.1", "machinename": socket.gethostname(), "instancename": None,
+                "collation": "SQL_Latin1_General_CP1_CI_AS", "isintegratedsecurityonly": 0}.get(str(name).lower())
+
+    def object_id(self, name):
+        if not name:
+            return None
+        parts = [p.strip("[]\"") for p in name.split(".")]
+        db = parts[0] if len(parts) == 3 else self.database
+        if parts[-1].startswith("#"):
+            db = "temp"
+        self.attach(db)
+        row = self.con.execute('SELECT rowid FROM "%s".sqlite_master WHERE lower(name) = lower(?)' % db, (parts[-1],)).fetchone()
+        return row and row[0]
+
+    def attach(self, name):
+        if name.lower() in ("temp", "main") or name.lower() in self.attached:
+            return
+        if not os.path.exists(db_file(name)) and name.lower() != "master":
+            raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
+        self.con.execute("ATTACH DATABASE ? AS \"%s\"" % name, (db_file(name),))
+        self.attached.add(name.lower())
+
+    def use(self, name):
+        name = name.strip("[]\"")
+        self.attach(name)
+        self.database = next((n for n in db_names() if n.lower() == name.lower()), name)
+
+    def refresh_sys(self):
+        self.con.execute("DELETE FROM sys_databases")
+        self.con.execute("DELETE FROM sys_master_files")
+        for n in db_names():
+            i, f = db_id(n), db_file(n)
+            size = (os.path.getsize(f) + 8191) // 8192 if os.path.exists(f) else 0
+            self.con.execute("INSERT INTO sys_databases VALUES (?, ?, 0, 'ONLINE', 100, 'SQL_Latin1_General_CP1_CI_AS', "
+                             "?, 0)", (n, i, datetime.datetime.fromtimestamp(os.path.getmtime(f)) if os.path.exists(f) else None))
+            self.con.execute("INSERT INTO sys_master_files VALUES (?, 1, 0, 'ROWS', ?, ?, ?, -1)", (i, n, f, size))
+
+    # -- one statement: special forms first, then sqlglot --
+    def translate(self, stmt):
+        """SQLite statements for one T-SQL statement (None when it is done here already)."""
+        s = stmt.strip()
+        u = re.sub(r"\s+", " ", s.upper())
+        m = re.match(r"USE\s+(\S+)$", s, re.I)
+        if m:
+            self.use(m.group(1)); return None
+        if re.match(r"(BEGIN\s+TRAN(SACTION)?|COMMIT|ROLLBACK)\b", u):
+            if u.startswith("BEGIN"):
+                self.begin()
+            elif u.startswith("COMMIT"):
+                self.commit()
+            else:
+                self.rollback()
+            return None
+        m = re.match(r"CREATE\s+DATABASE\s+(\[[^\]]+\]|\w+)", s, re.I)
+        if m:
+            name = m.group(1).strip("[]")
+            if os.path.exists(db_file(name)) or name.lower() == "master":
+                raise SqlError("Database '%s' already exists. Choose a different database name." % name, 1801)
+            sqlite3.connect(db_file(name)).close()
+            return None
+        m = re.match(r"DROP\s+DATABASE\s+(\[[^\]]+\]|\w+)", s, re.I)
+        if m:
+            name = m.group(1).strip("[]")
+            if name.lower() in self.attached:
+                self.con.execute('DETACH DATABASE "%s"' % name); self.attached.discard(name.lower())
+            if not os.path.exists(db_file(name)):
+                raise SqlError("Cannot drop the database '%s', because it does not exist." % name, 3701)
+            os.remove(db_file(name))
+            return None
+        if re.match(r"(ALTER\s+DATABASE|SET\s+(?!@)\w+|PRINT|DBCC|CHECKPOINT)\b", u):
+            if u.startswith("SET NOCOUNT"):
+                self.nocount = u.endswith(" ON")
+            return None
+        s = re.sub(r"(?i)\bscope_identity\s*\(\s*\)|@@IDENTITY", "last_insert_rowid()", s)
+        s = re.sub(r"(?i)@@ROWCOUNT", "changes()", s)
+        s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
+        s = re.sub(r"(?i)@@SPID", "1", s)
+        m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
+        if m:
+            return self.create_table(m.group(1), m.group(2))
+        try:
+            trees = sqlglot.parse(s, read="tsql")
+        except Exception as ex:
+            raise SqlError("Incorrect syntax: %s" % str(ex).split("\n")[0], 102)
+        out = []
+        for tree in trees:
+            if tree is None:
+                continue
+            uses_sys = False
+            for t in tree.find_all(exp.Table):
+                db, cat = t.text("db"), t.text("catalog")
+                name = t.name
+                if db.lower() == "sys" or (db.lower() == "information_schema"):
+                    uses_sys = True
+                    t.set("this", exp.to_identifier("sys_" + name.lower()))
+                    t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
+                elif name.startswith("#"):
+                    t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
+                elif cat or db or not self.is_cte(tree, name):
+                    target = cat or self.database
+                    self.attach(target)
+                    t.set("db", exp.to_identifier(target, quoted=True)); t.set("catalog", None)
+            if uses_sys:
+                self.refresh_sys()
+            out.append(tree.sql(dialect="sqlite"))
+        return out
+
+    @staticmethod
+    def is_cte(tree, name):
+        return any(c.alias == name for c in tree.find_all(exp.CTE))
+
+    def create_table(self, name, body):
+        """CREATE TABLE keeps the T-SQL types (they give the column metadata); IDENTITY becomes a rowid trigger."""
+        parts = [p.strip("[]\"") for p in name.split(".")]
+        table = parts[-1]
+        db = "temp" if table.startswith("#") else (parts[0] if len(parts) == 3 else self.database)
+        self.attach(db)
+        idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+\w+(?:\s*\([^)]*\))?\s+IDENTITY\b", body, re.I)]
+        body = re.sub(r"(?i)\bIDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", "", body)
+        body = re.sub(r"(?i)\b(NON)?CLUSTERED\b|\bWITH\s*\([^)]*\)|\bON\s+\[?PRIMARY\]?|\bTEXTIMAGE_ON\s+\[?PRIMARY\]?", "", body)
+        body = re.sub(r"(?i)\b(n?varchar|varbinary)\s*\(\s*max\s*\)", r"\1", body)
+        for c in idents:  # NOT NULL would refuse the row before the trigger gives the value
+            body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+\w+(?:\s*\([^)]*\))?)\s+NOT\s+NULL" % c, r"\1", body)
+        sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, body)
+        return [sql] + [identity_trigger('"%s"' % db, table, c) for c in idents]
+
+    def begin(self):
+        if self.tran == 0:
+            self.con.execute("BEGIN")
+        self.tran += 1
+
+    def commit(self):
+        if self.tran:
+            self.tran -= 1
+            if self.tran == 0:
+                self.con.execute("COMMIT")
+
+    def rollback(self):
+        if self.tran:
+            self.tran = 0
+            self.con.execute("ROLLBACK")
+
+    def run(self, sql, params=None):
+        """Runs a batch; yields (columns, rows, rowcount) per statement (columns None for no result set)."""
+        for stmt in split_batch(sql):
+            for one in self.translate(stmt) or []:
+                try:
+                    names = set(re.findall(r"@(\w+)", one))
+                    cur = self.con.execute(one, {k: v for k, v in (params or {}).items() if k in names})
+                    rows = cur.fetchall() if cur.description else None
+                except sqlite3.Error as ex:
+                    raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
+                if cur.description:
+                    yield [d[0] for d in cur.description], rows, len(rows)
+                else:
+                    yield None, None, cur.rowcount
+
+
+# ---- TDS ----
+def us_varchar(s):
+    b = s.encode("utf-16-le"); return struct.pack("<H", len(s)) + b
+
+
+def b_varchar(s):
+    b = s.encode("utf-16-le"); return struct.pack("<B", len(s)) + b
+
+
+def envchange(kind, new, old):
+    body = bytes([kind]) + new + old
+    return b"\xe3" + struct.pack("<H", len(body)) + body
+
+
+def done(status=0, count=None, token=0xFD, cmd=0xC1):
+    if count is not None and count >= 0:
+        status |= 0x10
+    return bytes([token]) + struct.pack("<HHQ", status, cmd, max(count or 0, 0))
+
+
+def error_token(msg, number=50000, cls=16):
+    body = struct.pack("<iBB", number, 1, cls) + us_varchar(msg) + b_varchar("127.0.0.1") + b_varchar("") + struct.pack("<i", 1)
+    return b"\xaa" + struct.pack("<H", len(body)) + body
+
+
+NULL_PLP = struct.pack("<Q", 0xFFFFFFFFFFFFFFFF)
+
+
+def plp(b):
+    return struct.pack("<QI", len(b), len(b)) + b + b"\0\0\0\0" if b else struct.pack("<QI", 0, 0)
+
+
+def column_type(values):
+    """(type_info bytes, value encoder, NULL bytes) for a column from its values' types."""
+    v = next((x for x in values if x is not None), None)
+    for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (Int, 4)):
+        if isinstance(v, cls):
+            if cls is Bit:
+                return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
+            fmt = {1: "<B", 2: "<h", 4: "<i", 8: "<q"}[size]
+            return bytes([0x26, size]), lambda x, f=fmt, n=size: bytes([n]) + struct.pack(f, x), b"\0"
+    if isinstance(v, bool):
+        return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
+    if isinstance(v, int):
+        big = any(x is not None and not -2**31 <= x < 2**31 for x in values)
+        return (b"\x26\x08", lambda x: b"\x08" + struct.pack("<q", x), b"\0") if big else (b"\x26\x04", lambda x: b"\x04" + struct.pack("<i", x), b"\0")
+    if isinstance(v, Real):
+        return b"\x6d\x04", lambda x: b"\x04" + struct.pack("<f", x), b"\0"
+    if isinstance(v, float):
+        return b"\x6d\x08", lambda x: b"\x08" + struct.pack("<d", float(x)), b"\0"
+    if isinstance(v, datetime.datetime):
+        def enc(x):
+            d = x - datetime.datetime(1900, 1, 1)
+            return b"\x08" + struct.pack("<iI", d.days, round((d.seconds + d.microseconds / 1e6) * 300))
+        return b"\x6f\x08", enc, b"\0"
+    if isinstance(v, decimal.Decimal):
+        scale = max([-x.as_tuple().exponent for x in values if isinstance(x, decimal.Decimal)] + [0])
+        scale = min(scale, 18)
+        def enc(x, s=scale):
+            n = int(x.scaleb(s).to_integral_value())
+            return b"\x11" + bytes([1 if n >= 0 else 0]) + abs(n).to_bytes(16, "little")
+        return bytes([0x6a, 17, 38, scale]), enc, b"\0"
+    if isinstance(v, uuid.UUID):
+        return b"\x24\x10", lambda x: b"\x10" + x.bytes_le, b"\0"
+    if isinstance(v, (bytes, bytearray, memoryview)):
+        return b"\xa5\xff\xff", lambda x: plp(bytes(x)), NULL_PLP
+    return b"\xe7\xff\xff" + COLLATION, lambda x: plp(str(x).encode("utf-16-le")), NULL_PLP
+
+
+def result_set(columns, rows):
+    out, encs = [b"\x81" + struct.pack("<H", len(columns))], []
+    for i, name in enumerate(columns):
+        vals = [r[i] for r in rows]
+        if any(isinstance(x, (str, Time)) for x in vals) and not all(isinstance(x, (str, type(None))) for x in vals):
+            vals = [None if x is None else str(x) for x in vals]
+            rows = [tuple(vals[k] if j == i else r[j] for j in range(len(r))) for k, r in enumerate(rows)]
+        ti, enc, null = column_type(vals)
+        encs.append((enc, null))
+        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name or ""))
+    for r in rows:
+        out.append(b"\xd1")
+        for (enc, null), x in zip(encs, r):
+            out.append(null if x is None else enc(x))
+    return b"".join(out)
+
+
+def read_type_value(buf, i):
+    """One RPC parameter's TYPE_INFO and value at buf[i:] -> (value, next index)."""
+    t = buf[i]; i += 1
+    fixed = {0x30: ("<B", 1), 0x32: ("<B", 1), 0x34: ("<h", 2), 0x38: ("<i", 4), 0x7f: ("<q", 8), 0x3b: ("<f", 4), 0x3e: ("<d", 8)}
+    if t in fixed:
+        f, n = fixed[t]; v = struct.unpack_from(f, buf, i)[0]
+        return (bool(v) if t == 0x32 else v), i + n
+    if t == 0x1f:
+        return None, i
+    if t in (0x26, 0x68, 0x6d, 0x6f, 0x6e, 0x24):  # INTN BITN FLTN DATETIMN MONEYN GUID
+        i += 1; n = buf[i]; i += 1; d = buf[i:i + n]; i += n
+        if n == 0:
+            return None, i
+        if t == 0x26: return int.from_bytes(d, "little", signed=True), i
+        if t == 0x68: return bool(d[0]), i
+        if t == 0x6d: return struct.unpack("<f" if n == 4 else "<d", d)[0], i
+        if t == 0x24: return uuid.UUID(bytes_le=bytes(d)), i
+        if t == 0x6e:
+            v = struct.unpack("<i", d)[0] if n == 4 else (struct.unpack("<i", d[:4])[0] << 32) + struct.unpack("<I", d[4:])[0]
+            return decimal.Decimal(v) / 10000, i
+        if n == 4:
+            days, mins = struct.unpack("<HH", d)
+            return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, minutes=mins), i
+        days, ticks = struct.unpack("<iI", d)
+        return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3)), i
+    if t in (0x6a, 0x6c):
+        i += 1; scale = buf[i + 1]; i += 2; n = buf[i]; i += 1
+        if n == 0:
+            return None, i
+        v = int.from_bytes(buf[i + 1:i + n], "little") * (1 if buf[i] else -1)
+        return decimal.Decimal(v).scaleb(-scale), i + n
+    if t in (0x28, 0x29, 0x2a, 0x2b):  # DATE TIME DATETIME2 DATETIMEOFFSET
+        scale = 0
+        if t != 0x28:
+            scale = buf[i]; i += 1
+        n = buf[i]; i += 1; d = buf[i:i + n]; i += n
+        if n == 0:
+            return None, i
+        tl = {0: 3, 1: 3, 2: 3, 3: 4, 4: 4, 5: 5, 6: 5, 7: 5}[scale]
+        tm = datetime.timedelta(microseconds=int.from_bytes(d[:tl], "little") * 10 ** (6 - scale) if scale <= 6
+                                else int.from_bytes(d[:tl], "little") // 10) if t != 0x28 else None
+        if t == 0x29:
+            return (datetime.datetime(1900, 1, 1) + tm).time(), i
+        dd = d if t == 0x28 else d[tl:tl + 3]
+        day = datetime.datetime(1, 1, 1) + datetime.timedelta(days=int.from_bytes(dd, "little"))
+        return (day if t == 0x28 else day + tm), i
+    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):
+        maxlen = struct.unpack_from("<H", buf, i)[0]; i += 2
+        if t in (0xe7, 0xa7, 0xef, 0xaf):
+            i += 5
+        text = t in (0xe7, 0xef)
+        if maxlen == 0xFFFF:  # PLP
+            total = struct.unpack_from("<Q", buf, i)[0]; i += 8
+            if total == 0xFFFFFFFFFFFFFFFF:
+                return None, i
+            parts = []
+            while True:
+                n = struct.unpack_from("<I", buf, i)[0]; i += 4
+                if n == 0: break
+                parts.append(buf[i:i + n]); i += n
+            d = b"".join(parts)
+        else:
+            n = struct.unpack_from("<H", buf, i)[0]; i += 2
+            if n == 0xFFFF:
+                return None, i
+            d = buf[i:i + n]; i += n
+        if text: return d.decode("utf-16-le"), i
+        if t in (0xa7, 0xaf): return d.decode("latin-1"), i
+        return bytes(d), i
+    if t in (0x63, 0x23, 0x22, 0xf1):  # NTEXT TEXT IMAGE XML
+        raise SqlError("Parameter type 0x%02x is not supported by the stand-in." % t)
+    raise SqlError("Unknown parameter type 0x%02x." % t)
+
+
+class Client(threading.Thread):
+    def __init__(self, sock):
+        super().__init__(daemon=True)
+        self.sock, self.packet_size, self.session, self.login_db = sock, 4096, None, "master"
+
+    def recv_exact(self, n):
+        b = b""
+        while len(b) < n:
+            c = self.sock.recv(n - len(b))
+            if not c:
+                raise ConnectionError()
+            b += c
+        return b
+
+    def read_message(self):
+        data, kind, status = b"", None, 0
+        while True:
+            h = self.recv_exact(8)
+            kind, st, length = h[0], h[1], struct.unpack(">H", h[2:4])[0]
+            status |= st
+            data += self.recv_exact(length - 8)
+            if st & 1:
+                return kind, status, data
+
+    def send(self, kind, data):
+        size = self.packet_size - 8
+        chunks = [data[i:i + size] for i in range(0, len(data), size)] or [b""]
+        for k, c in enumerate(chunks):
+            last = k == len(chunks) - 1
+            self.sock.sendall(struct.pack(">BBHHBB", kind, 1 if last else 0, len(c) + 8, 0, (k + 1) % 256, 0) + c)
+
+    def run(self):
+        try:
+            while True:
+                kind, status, data = self.read_message()
+                if status & 0x18 and self.session:  # RESETCONNECTION: the pooled connection starts afresh
+                    self.session.rollback(); self.session.use(self.login_db); self.session.nocount = False
+                if kind == 0x12:
+                    self.send(4, self.prelogin())
+                elif kind == 0x10:
+                    self.send(4, self.login(data))
+                elif kind == 0x01:
+                    self.send(4, self.batch(data))
+                elif kind == 0x03:
+                    self.send(4, self.rpc(data))
+                elif kind == 0x0E:
+                    self.send(4, self.tm(data))
+                elif kind == 0x06:
+                    self.send(4, done(0x20))
+                else:
+                    self.send(4, error_token("Unsupported TDS message %d." % kind) + done(2))
+        except (ConnectionError, OSError):
+            pass
+        finally:
+            self.sock.close()
+            if self.session:
+                self.session.con.close()
+
+    @staticmethod
+    def prelogin():
+        opts = [(0, bytes([10, 50, 0x06, 0x40, 0, 0])),
+                (1, b"\x02"), (2, b"\x00"), (3, b""), (4, b"\x00")]
+        head, body, off = b"", b"", 5 * len(opts) + 1
+        for tok, val in opts:
+            head += struct.pack(">BHH", tok, off + len(body), len(val)); body += val
+        return head + b"\xff" + body
+
+    def login(self, d):
+        self.packet_size = max(512, min(struct.unpack_from("<I", d, 8)[0], 32767))
+        ib, cch = struct.unpack_from("<HH", d, 68)
+        self.login_db = d[ib:ib + cch * 2].decode("utf-16-le") or "master"
+        try:
+            self.session = Session(self.login_db)
+        except SqlError as ex:
+            return error_token("Cannot open database \"%s\" requested by the login. The login failed." % self.login_db, 4060, 11) + done(2)
+        db = self.session.database
+        ack = struct.pack("<B", 1) + bytes([0x74, 0, 0, 4]) + b_varchar("Microsoft SQL Server") + bytes([10, 50, 0x06, 0x40])
+        return (envchange(1, b_varchar(db), b_varchar("master")) + envchange(7, bytes([5]) + COLLATION, b"\x00")
+                + envchange(2, b_varchar("us_english"), b_varchar(""))
+                + b"\xad" + struct.pack("<H", len(ack)) + ack
+                + envchange(4, b_varchar(str(self.packet_size)), b_varchar(str(self.packet_size))) + done(0))
+
+    @staticmethod
+    def skip_headers(d):
+        return struct.unpack_from("<I", d, 0)[0] if len(d) >= 4 else 0
+
+    def execute(self, sql, params, token):
+        """Runs sql; the tokens of its statements, each closed by a DONE (token) with MORE on all but the last."""
+        out, db, ok = [], self.session.database, True   # out: (tokens, status, count, cmd)
+        try:
+            for cols, rows, count in self.session.run(sql, params):
+                if cols is not None:
+                    out.append((result_set(cols, rows), 0, count, 0xC1))
+                else:
+                    out.append((b"", 0, None if self.session.nocount or count < 0 else count, 0xC3))
+        except SqlError as ex:
+            out.append((error_token(str(ex), ex.number), 0x02, None, 0xC1)); ok = False
+        except Exception as ex:
+            out.append((error_token("Stand-in failure: %r" % ex), 0x02, None, 0xC1)); ok = False
+        env = envchange(1, b_varchar(self.session.database), b_varchar(db)) if self.session.database != db else b""
+        return env + b"".join(t + done(st | (0x01 if k < len(out) - 1 else 0), c, token, cmd)
+                              for k, (t, st, c, cmd) in enumerate(out)), ok
+
+    def batch(self, d):
+        sql = d[self.skip_headers(d):].decode("utf-16-le")
+        out, ok = self.execute(sql, {}, 0xFD)
+        return out or done(0)
+
+    def rpc(self, d):
+        i = self.skip_headers(d)
+        n = struct.unpack_from("<H", d, i)[0]; i += 2
+        if n == 0xFFFF:
+            proc = {10: "sp_executesql"}.get(struct.unpack_from("<H", d, i)[0], "proc%d" % struct.unpack_from("<H", d, i)[0]); i += 2
+        else:
+            proc = d[i:i + 2 * n].decode("utf-16-le"); i += 2 * n
+        i += 2
+        params = []
+        try:
+            while i < len(d) and d[i] not in (0x80, 0xFF):
+                ln = d[i]; name = d[i + 1:i + 1 + 2 * ln].decode("utf-16-le"); i += 1 + 2 * ln + 1
+                v, i = read_type_value(d, i)
+                params.append((name, v))
+        except SqlError as ex:
+            return error_token(str(ex)) + done(0x02, None, 0xFE)
+        if proc.lower() in ("sp_executesql", "sys.sp_executesql"):
+            sql = params[0][1]
+            out, ok = self.execute(sql, {k.lstrip("@"): v for k, v in params[2:]}, 0xFF)
+        elif proc.lower() in ("sp_reset_connection", "sys.sp_reset_connection"):
+            out, ok = b"", True
+        else:
+            out, ok = error_token("Could not find stored procedure '%s'." % proc, 2812), False
+        return out + b"\x79" + struct.pack("<i", 0 if ok else -6) + done(0 if ok else 2, None, 0xFE, 0xE0)
+
+    def tm(self, d):
+        i = self.skip_headers(d)
+        req = struct.unpack_from("<H", d, i)[0]
+        s = self.session
+        try:
+            if req == 5:
+                s.begin(); s.tran_id = getattr(s, "tran_id", 0) + 1
+                return envchange(8, bytes([8]) + struct.pack("<Q", s.tran_id), b"\x00") + done(0)
+            old = bytes([8]) + struct.pack("<Q", getattr(s, "tran_id", 0))
+            if req == 7:
+                s.commit(); return envchange(9, b"\x00", old) + done(0)
+            if req == 8:
+                s.rollback(); return envchange(10, b"\x00", old) + done(0)
+            return done(0)
+        except sqlite3.Error as ex:
+            return error_token(str(ex)) + done(2)
+
+
+def main():
+    global DATA
+    conf = {"port": "1433", "data": "data"}
+    path = os.path.join(HERE, "sqlserver.conf")
+    args = sys.argv[1:]
+    if args and not args[0].startswith("--"):
+        path = args.pop(0)
+    if os.path.exists(path):
+        for line in open(path):
+            if "=" in line and not line.lstrip().startswith("#"):
+                k, v = line.split("=", 1); conf[k.strip()] = v.strip()
+    for k, v in zip(args[::2], args[1::2]):
+        conf[k.lstrip("-")] = v
+    DATA = os.path.join(os.path.dirname(os.path.abspath(path)), conf["data"])
+    os.makedirs(DATA, exist_ok=True)
+    for name in ("master",):
+        if not os.path.exists(db_file(name)):
+            sqlite3.connect(db_file(name)).close()
+    if not os.path.exists(db_file("wbDB")):
+        create_wbdb(db_file("wbDB") + ".new")
+        os.replace(db_file("wbDB") + ".new", db_file("wbDB"))
+    srv = socket.socket(socket.AF_INET, socket.SOCK_STREAM)
+    srv.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+    srv.bind(("127.0.0.1", int(conf["port"])))
+    srv.listen(16)
+    print("SQL Server stand-in on 127.0.0.1:%s, databases in %s" % (conf["port"], DATA), flush=True)
+    while True:
+        c, _ = srv.accept()
+        c.setsockopt(socket.IPPROTO_TCP, socket.TCP_NODELAY, 1)
+        Client(c).start()
+
+
+if __name__ == "__main__":
+    main()
