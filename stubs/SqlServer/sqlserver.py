@@ -12,6 +12,7 @@ HERE = os.path.dirname(os.path.abspath(__file__))
 VERSION, LEVEL, EDITION = "10.50.1600.1", "RTM", "Express Edition (SQLite stand-in)"
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # LCID 1033, SQL_Latin1_General_CP1_CI_AS
 DATA = os.path.join(HERE, "data")
+TRACE = bool(os.environ.get("SQLSERVER_TRACE"))  # print each statement as run on SQLite
 
 
 # ---- typed values: SQLite's declared column types survive as these marker classes ----
@@ -47,9 +48,8 @@ CONVERTERS = {"int": _num(Int), "integer": _num(Int), "bigint": _num(BigInt), "s
               "tinyint": _num(TinyInt), "bit": _num(Bit), "float": lambda b: float(b), "real": lambda b: Real(b),
               "datetime": _datetime, "datetime2": _datetime, "smalldatetime": _datetime, "date": _datetime,
               "decimal": _decimal, "numeric": _decimal, "money": _decimal, "time": lambda b: Time(b.decode()),
-              "uniqueidentifier": lambda b: uuid.UUID(b.decode()) if len(b) == 36 else b.decode(),
-              "nvarchar": lambda b: b.decode(), "varchar": lambda b: b.decode(), "nchar": lambda b: b.decode(),
-              "char": lambda b: b.decode(), "ntext": lambda b: b.decode(), "text": lambda b: b.decode()}
+              "uniqueidentifier": lambda b: uuid.UUID(b.decode()) if len(b) == 36 else b.decode()}
+# (no converters for text: Python's sqlite3 hands a converter's empty value on as NULL)
 for _n, _c in CONVERTERS.items():
     sqlite3.register_converter(_n, _c)
 sqlite3.register_adapter(decimal.Decimal, str)
@@ -118,6 +118,49 @@ def create_wbdb(path):
 
 
 # ---- T-SQL -> SQLite ----
+T = exp.DataType.Type
+TEXT_CASTS = {T.DATETIME, T.DATE, T.UNIQUEIDENTIFIER, T.NVARCHAR, T.VARCHAR, T.NCHAR, T.CHAR, T.TEXT}
+HINT_TYPES = {T.BIGINT: BigInt, T.INT: Int, T.SMALLINT: SmallInt, T.TINYINT: TinyInt, T.BOOLEAN: Bit,
+              T.FLOAT: float, T.DOUBLE: float, T.DECIMAL: decimal.Decimal, T.MONEY: decimal.Decimal,
+              T.DATETIME: datetime.datetime, T.DATE: datetime.datetime, T.NVARCHAR: str, T.VARCHAR: str,
+              T.NCHAR: str, T.CHAR: str, T.TEXT: str}
+
+
+def type_hint(e):
+    """The SQL Server type of a select expression where T-SQL says it (CAST, COUNT, SUM of a CAST, ...)."""
+    e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
+    if isinstance(e, exp.Cast):
+        return HINT_TYPES.get(e.to.this)
+    if isinstance(e, exp.Count):
+        return Int
+    if isinstance(e, exp.Anonymous) and e.name.upper() == "COUNT_BIG":
+        return BigInt
+    if isinstance(e, (exp.Sum, exp.Max, exp.Min, exp.Coalesce, exp.Paren)):
+        return type_hint(e.this)
+    if isinstance(e, exp.Case):
+        return next((h for h in (type_hint(i.args.get("true")) for i in e.args.get("ifs", [])) if h), None)
+    return None
+
+
+def apply_hints(rows, hints):
+    if not hints or not rows:
+        return rows
+    def conv(x, h):
+        if x is None or h is None or type(x) is h:
+            return x
+        try:
+            if h is datetime.datetime:
+                return _datetime(str(x).encode()) if isinstance(x, str) else x
+            if h is str:
+                return str(x)
+            if h is decimal.Decimal:
+                return decimal.Decimal(str(x))
+            if issubclass(h, int) and not isinstance(x, (str, bytes)):
+                return h(int(x))
+            return h(x) if not isinstance(x, (str, bytes)) else x
+        except (ValueError, TypeError, decimal.InvalidOperation):
+            return x
+    return [tuple(conv(x, hints[i]) if i < len(hints) else x for i, x in enumerate(r)) for r in rows]
 STMT_START = {"SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "USE", "BEGIN", "COMMIT",
               "ROLLBACK", "SET", "DECLARE", "IF", "EXEC", "EXECUTE", "TRUNCATE", "WITH", "PRINT", "MERGE", "GO"}
 
@@ -197,8 +240,8 @@ class Session:
         self.con.create_function("DB_ID", 0, lambda: db_id(self.database))
         self.con.create_function("DB_ID", 1, db_id)
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
-        self.con.create_function("GETDATE", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
-        self.con.create_function("CURRENT_TIMESTAMP", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
+        self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
+        self.con.create_function("NOW_UTC", 0, lambda: datetime.datetime.utcnow().isoformat(" ", "milliseconds"))
         self.con.create_function("OBJECT_ID", 1, self.object_id)
         self.con.create_function("OBJECT_ID", 2, lambda n, t: self.object_id(n))
         self.con.execute("CREATE TEMP TABLE sys_databases (name TEXT, database_id int, state tinyint, state_desc TEXT, "
@@ -287,6 +330,8 @@ class Session:
         s = re.sub(r"(?i)@@ROWCOUNT", "changes()", s)
         s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
         s = re.sub(r"(?i)@@SPID", "1", s)
+        s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
+        s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
         if m:
             return self.create_table(m.group(1), m.group(2))
@@ -299,6 +344,8 @@ class Session:
             if tree is None:
                 continue
             uses_sys = False
+            for n in list(tree.find_all(exp.National)):  # N'...' is a plain string in SQLite
+                n.replace(n.this)
             for t in tree.find_all(exp.Table):
                 db, cat = t.text("db"), t.text("catalog")
                 name = t.name
@@ -314,7 +361,14 @@ class Session:
                     t.set("db", exp.to_identifier(target, quoted=True)); t.set("catalog", None)
             if uses_sys:
                 self.refresh_sys()
-            out.append(tree.sql(dialect="sqlite"))
+            hints = [type_hint(e) for e in tree.expressions] if isinstance(tree, exp.Select) else None
+            for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
+                if c.to.this in TEXT_CASTS:
+                    c.set("to", exp.DataType.build("text"))
+            for a in list(tree.find_all(exp.Anonymous)):
+                if a.name.upper() == "COUNT_BIG":
+                    a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
+            out.append((tree.sql(dialect="sqlite"), hints))
         return out
 
     @staticmethod
@@ -334,7 +388,7 @@ class Session:
         for c in idents:  # NOT NULL would refuse the row before the trigger gives the value
             body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+\w+(?:\s*\([^)]*\))?)\s+NOT\s+NULL" % c, r"\1", body)
         sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, body)
-        return [sql] + [identity_trigger('"%s"' % db, table, c) for c in idents]
+        return [(sql, None)] + [(identity_trigger('"%s"' % db, table, c), None) for c in idents]
 
     def begin(self):
         if self.tran == 0:
@@ -355,7 +409,9 @@ class Session:
     def run(self, sql, params=None):
         """Runs a batch; yields (columns, rows, rowcount) per statement (columns None for no result set)."""
         for stmt in split_batch(sql):
-            for one in self.translate(stmt) or []:
+            for one, hints in self.translate(stmt) or []:
+                if TRACE:
+                    print("[%s] %s" % (self.database, one), flush=True)
                 try:
                     names = set(re.findall(r"@(\w+)", one))
                     cur = self.con.execute(one, {k: v for k, v in (params or {}).items() if k in names})
@@ -363,7 +419,7 @@ class Session:
                 except sqlite3.Error as ex:
                     raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
                 if cur.description:
-                    yield [d[0] for d in cur.description], rows, len(rows)
+                    yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows)
                 else:
                     yield None, None, cur.rowcount
 
@@ -375,6 +431,10 @@ def us_varchar(s):
 
 def b_varchar(s):
     b = s.encode("utf-16-le"); return struct.pack("<B", len(s)) + b
+
+
+def us_varbyte(b):
+    return struct.pack("<H", len(b)) + b
 
 
 def envchange(kind, new, old):
@@ -432,9 +492,14 @@ def column_type(values):
         return bytes([0x6a, 17, 38, scale]), enc, b"\0"
     if isinstance(v, uuid.UUID):
         return b"\x24\x10", lambda x: b"\x10" + x.bytes_le, b"\0"
+    # (n)varchar(max) / varbinary(max) (PLP) only for long values, else nvarchar(4000) / varbinary(8000)
     if isinstance(v, (bytes, bytearray, memoryview)):
-        return b"\xa5\xff\xff", lambda x: plp(bytes(x)), NULL_PLP
-    return b"\xe7\xff\xff" + COLLATION, lambda x: plp(str(x).encode("utf-16-le")), NULL_PLP
+        if any(x is not None and len(x) > 8000 for x in values):
+            return b"\xa5\xff\xff", lambda x: plp(bytes(x)), NULL_PLP
+        return b"\xa5\x40\x1f", lambda x: us_varbyte(bytes(x)), b"\xff\xff"
+    if any(x is not None and len(str(x)) > 4000 for x in values):
+        return b"\xe7\xff\xff" + COLLATION, lambda x: plp(str(x).encode("utf-16-le")), NULL_PLP
+    return b"\xe7\x40\x1f" + COLLATION, lambda x: us_varbyte(str(x).encode("utf-16-le")), b"\xff\xff"
 
 
 def result_set(columns, rows):
