@@ -132,10 +132,10 @@ namespace daltebex.Helpers.Data
             return bldr.ConnectionString;
         }
 
-        /// <summary>Entity Framework connection string of modelName over dbName at ServerInstance.</summary>
+        /// <summary>Entity Framework connection string of modelName over dbName (ModelName, DBName when empty) at ServerInstance.</summary>
         public string EFConnectionStringBuilder(string modelName, string dbName)
         {
-            return dbHelper.EFConnectionStringBuilder(ServerInstance, modelName, dbName);
+            return dbHelper.EFConnectionStringBuilder(ServerInstance, string.IsNullOrEmpty(modelName) ? ModelName : modelName, string.IsNullOrEmpty(dbName) ? DBName : dbName);
         }
 
         /// <summary>
