@@ -588,7 +588,16 @@ def read_type_value(buf, i):
         if text: return d.decode("utf-16-le"), i
         if t in (0xa7, 0xaf): return d.decode("latin-1"), i
         return bytes(d), i
-    if t in (0x63, 0x23, 0x22, 0xf1):  # NTEXT TEXT IMAGE XML
+    if t in (0x63, 0x23, 0x22):  # NTEXT TEXT IMAGE (EF4's nvarchar(max) parameters): 4-byte sizes, collation for text
+        i += 4 + (5 if t != 0x22 else 0)
+        n = struct.unpack_from("<I", buf, i)[0]; i += 4
+        if n == 0xFFFFFFFF:
+            return None, i
+        d = buf[i:i + n]; i += n
+        if t == 0x63: return d.decode("utf-16-le"), i
+        if t == 0x23: return d.decode("latin-1"), i
+        return bytes(d), i
+    if t == 0xf1:  # XML
         raise SqlError("Parameter type 0x%02x is not supported by the stand-in." % t)
     raise SqlError("Unknown parameter type 0x%02x." % t)
 
