@@ -368,6 +368,9 @@ class Session:
             for a in list(tree.find_all(exp.Anonymous)):
                 if a.name.upper() == "COUNT_BIG":
                     a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
+            for a in list(tree.find_all(exp.Anonymous)):  # LEFT(s, n): SQLite has only SUBSTR
+                if a.name.upper() == "LEFT" and len(a.expressions) == 2:
+                    a.replace(exp.Substring(this=a.expressions[0], start=exp.Literal.number(1), length=a.expressions[1]))
             out.append((tree.sql(dialect="sqlite"), hints))
         return out
 
