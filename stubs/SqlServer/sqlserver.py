@@ -197,31 +197,93 @@ def words(sql):
     return out
 
 
-def split_batch(sql):
-    """Statements of a batch, split at semicolons and at statement keywords (T-SQL needs no semicolons)."""
-    ws, cuts, prev, kind, seen = words(sql), [0], None, None, set()
-    for k, (pos, w, depth) in enumerate(ws):
-        if w == ";" and depth == 0:
-            cuts.append(pos); kind = None; prev = w; continue
-        if depth == 0 and w in STMT_START and kind is not None:
-            follows = prev in ("UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "(", "ELSE", "THEN") \
-                or (w == "SELECT" and kind in ("INSERT", "WITH", "CREATE") and prev != "END") \
-                or (w in ("SELECT", "INSERT", "UPDATE", "DELETE") and kind == "WITH") \
-                or (w == "SET" and kind in ("UPDATE",)) or (kind == "BEGIN" and w in ("TRAN", "TRANSACTION")) \
-                or (w in ("INSERT", "UPDATE", "DELETE", "SELECT") and kind in ("CREATE", "ALTER") and "TRIGGER" in seen) \
-                or (kind in ("EXEC", "EXECUTE") and prev in ("EXEC", "EXECUTE"))
-            if not follows:
-                cuts.append(pos); kind = None
-        if kind is None and w != ";":
-            kind, seen = w, set()
-        if kind is not None:
-            seen.add(w)
-        if w == "VALUES" and kind == "INSERT":
-            kind = "INSERT-VALUES"
-        prev = w
-    cuts.append(len(sql))
-    parts = [sql[a:b].strip().lstrip(";").strip() for a, b in zip(cuts, cuts[1:])]
-    return [p for p in parts if p and p.upper() != "GO"]
+def continues(kind, prev, w, seen):
+    """Whether statement keyword w goes on with the statement of the given kind (INSERT ... SELECT, UNION SELECT)."""
+    return prev in ("UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "THEN") \
+        or (w == "SELECT" and kind in ("INSERT", "WITH", "CREATE")) \
+        or (w in ("SELECT", "INSERT", "UPDATE", "DELETE") and kind == "WITH") \
+        or (w == "SET" and kind == "UPDATE") or (kind in ("CREATE", "ALTER") and "TRIGGER" in seen) \
+        or (kind in ("EXEC", "EXECUTE") and prev in ("EXEC", "EXECUTE"))
+
+
+def parse_batch(sql):
+    """A batch as nodes ("sql", text), ("if", condition, then node, else node), ("block", nodes): T-SQL needs no
+    semicolons, so statements end where the next statement keyword begins (or at ELSE / a block's END)."""
+    ws = words(sql)
+    n, k = len(ws), [0]
+
+    def peek():
+        return ws[k[0]][1] if k[0] < n else None
+
+    def node():
+        i = k[0]
+        pos, w, depth = ws[i]
+        if w == "IF":
+            j = i + 1
+            while j < n and not (ws[j][2] == depth and ws[j][1] in STMT_START):
+                j += 1
+            cond = sql[pos + 2:ws[j][0] if j < n else len(sql)]
+            k[0] = j
+            then = node() if j < n else None
+            other = None
+            if peek() == "ELSE":
+                k[0] += 1
+                other = node()
+            return ("if", cond, then, other)
+        if w == "BEGIN" and (i + 1 >= n or ws[i + 1][1] not in ("TRAN", "TRANSACTION", "DISTRIBUTED")):
+            k[0] += 1
+            body = []
+            while peek() not in (None, "END"):
+                body.append(node())
+            k[0] += 1
+            return ("block", [b for b in body if b])
+        kind, prev, seen, cases, j = w, w, {w}, 0, i + 1
+        while j < n:
+            x, d = ws[j][1], ws[j][2]
+            if d == depth:
+                if x == ";":
+                    break
+                if x == "CASE":
+                    cases += 1
+                elif x == "END":
+                    if not cases:
+                        break
+                    cases -= 1
+                elif x == "ELSE" and not cases:
+                    break
+                elif x in STMT_START and not continues(kind, prev, x, seen):
+                    break
+                if x == "VALUES" and kind == "INSERT":
+                    kind = "INSERT-VALUES"
+            seen.add(x)
+            prev = x
+            j += 1
+        end = ws[j][0] if j < n else len(sql)
+        k[0] = j + 1 if j < n and ws[j][1] == ";" else j
+        text = sql[pos:end].strip()
+        return None if text.upper() == "GO" else ("sql", text)
+
+    nodes = []
+    while k[0] < n:
+        if peek() in (";", "END"):
+            k[0] += 1
+            continue
+        nodes.append(node())
+    return [x for x in nodes if x]
+
+
+def split_args(text):
+    """The comma-separated arguments of an EXEC (outside strings and parentheses)."""
+    args, depth, quote, cur = [], 0, False, ""
+    for c in text:
+        if c == "'":
+            quote = not quote
+        elif not quote and c in "()":
+            depth += 1 if c == "(" else -1
+        elif not quote and c == "," and depth == 0:
+            args.append(cur.strip()); cur = ""; continue
+        cur += c
+    return args + [cur.strip()] if cur.strip() else args
 
 
 class Session:
@@ -248,6 +310,8 @@ class Session:
                          "compatibility_level tinyint, collation_name TEXT, create_date datetime, is_read_only bit)")
         self.con.execute("CREATE TEMP TABLE sys_master_files (database_id int, file_id int, type tinyint, "
                          "type_desc TEXT, name TEXT, physical_name TEXT, size int, max_size int)")
+        self.con.execute("CREATE TEMP VIEW sys_sysdatabases AS SELECT name, database_id AS dbid, create_date AS crdate "
+                         "FROM sys_databases")
         self.use(database or "master")
 
     @staticmethod
@@ -330,6 +394,7 @@ class Session:
         s = re.sub(r"(?i)@@ROWCOUNT", "changes()", s)
         s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
         s = re.sub(r"(?i)@@SPID", "1", s)
+        s = re.sub(r"([\w\]])\.\.([\w\[])", r"\1.dbo.\2", s)  # db..table
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
         s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
@@ -349,7 +414,7 @@ class Session:
             for t in tree.find_all(exp.Table):
                 db, cat = t.text("db"), t.text("catalog")
                 name = t.name
-                if db.lower() == "sys" or (db.lower() == "information_schema"):
+                if db.lower() == "sys" or name.lower() == "sysdatabases":
                     uses_sys = True
                     t.set("this", exp.to_identifier("sys_" + name.lower()))
                     t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
@@ -408,29 +473,54 @@ class Session:
 
     def run(self, sql, params=None):
         """Runs a batch; yields (columns, rows, rowcount) per statement (columns None for no result set)."""
-        for stmt in split_batch(sql):
-            for one, hints in self.translate(stmt) or []:
-                if TRACE:
-                    print("[%s] %s" % (self.database, one), flush=True)
-                try:
-                    names = set(re.findall(r"@(\w+)", one))
-                    cur = self.con.execute(one, {k: v for k, v in (params or {}).items() if k in names})
-                    rows = cur.fetchall() if cur.description else None
-                except sqlite3.Error as ex:
-                    raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
-                if cur.description:
-                    yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows)
-                else:
-                    yield None, None, cur.rowcount
+        yield from self.run_nodes(parse_batch(sql), params or {})
+
+    def run_nodes(self, nodes, params):
+        for nd in nodes:
+            if nd[0] == "block":
+                yield from self.run_nodes(nd[1], params)
+            elif nd[0] == "if":
+                branch = nd[2] if self.scalar("CASE WHEN %s THEN 1 ELSE 0 END" % nd[1], params) else nd[3]
+                yield from self.run_nodes([branch] if branch else [], params)
+            else:
+                yield from self.statement(nd[1], params)
+
+    def scalar(self, expression, params):
+        return next(iter(self.statement("SELECT " + expression, params)))[1][0][0]
+
+    def statement(self, stmt, params):
+        m = re.match(r"(?is)EXEC(?:UTE)?\s+(?:sys\.)?sp_executesql\s+(.*)$", stmt)
+        if m:  # EXEC sp_executesql N'sql', N'@a type, ...', @a = value, ...
+            args = split_args(m.group(1))
+            inner = {}
+            for arg in args[2:]:
+                name, value = arg.split("=", 1)
+                value = value.strip()
+                inner[name.strip().lstrip("@")] = params.get(value[1:]) if value.startswith("@") else self.scalar(value, params)
+            yield from self.run(self.scalar(args[0], params), inner)
+            return
+        for one, hints in self.translate(stmt) or []:
+            if TRACE:
+                print("[%s] %s" % (self.database, one), flush=True)
+            try:
+                names = set(re.findall(r"@(\w+)", one))
+                cur = self.con.execute(one, {k: v for k, v in (params or {}).items() if k in names})
+                rows = cur.fetchall() if cur.description else None
+            except sqlite3.Error as ex:
+                raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
+            if cur.description:
+                yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows)
+            else:
+                yield None, None, cur.rowcount
 
 
 # ---- TDS ----
 def us_varchar(s):
-    b = s.encode("utf-16-le"); return struct.pack("<H", len(s)) + b
+    b = s.encode("utf-16-le"); return struct.pack("<H", len(b) // 2) + b
 
 
 def b_varchar(s):
-    b = s.encode("utf-16-le"); return struct.pack("<B", len(s)) + b
+    b = s.encode("utf-16-le"); return struct.pack("<B", len(b) // 2) + b
 
 
 def us_varbyte(b):
@@ -689,6 +779,8 @@ class Client(threading.Thread):
                 else:
                     out.append((b"", 0, None if self.session.nocount or count < 0 else count, 0xC3))
         except SqlError as ex:
+            if TRACE:
+                print("[%s] error: %s\n  in: %s" % (self.session.database, ex, sql), flush=True)
             out.append((error_token(str(ex), ex.number), 0x02, None, 0xC1)); ok = False
         except Exception as ex:
             out.append((error_token("Stand-in failure: %r" % ex), 0x02, None, 0xC1)); ok = False
