@@ -9,7 +9,7 @@ namespace DataSourceDialog
     /// Opens 035's SQL Server connection dialog (needs X; under Xvfb: xvfb-run mono DataSourceDialog.exe).
     ///   DataSourceDialog                 the dialog for the user; prints the chosen connection
     ///   DataSourceDialog --test SERVER   types SERVER into the dialog, presses Test, prints the message
-    ///                                    the dialog shows and cancels
+    ///                                    the dialog shows, opens the database list, prints it and cancels
     /// </summary>
     public static class Program
     {
@@ -18,9 +18,10 @@ namespace DataSourceDialog
         {
             if (args.Length == 2 && args[0] == "--test")
             {
-                string closed;
-                string shown = TestConnection(args[1], out closed);
+                string closed, databases;
+                string shown = TestConnection(args[1], out closed, out databases);
                 Console.WriteLine("Dialog showed: " + shown);
+                Console.WriteLine("Database list: " + databases);
                 Console.WriteLine("Dialog result: " + closed);
                 return 0;
             }
@@ -36,11 +37,12 @@ namespace DataSourceDialog
 
         /// <summary>
         /// Drives the dialog as a user would: server name typed, Test pressed; returns the text of the
-        /// message box the dialog shows ("caption: text"), after closing it and cancelling the dialog.
+        /// message box the dialog shows ("caption: text"), after closing it, opening the database list (its
+        /// items in databases) and cancelling the dialog.
         /// </summary>
-        public static string TestConnection(string server, out string closed)
+        public static string TestConnection(string server, out string closed, out string databases)
         {
-            string shown = null;
+            string shown = null, listed = null;
             bool pressed = false;
             using (var dialog = new ConnectionDialog())
             using (var timer = new Timer { Interval = 200 })
@@ -69,12 +71,18 @@ namespace DataSourceDialog
                     if (shown != null)
                     {
                         timer.Stop();
+                        ComboBox list = (ComboBox)form.Controls.Find("m_CmbDB", true)[0];
+                        typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                        var items = new System.Collections.Generic.List<string>();
+                        foreach (object item in list.Items) items.Add(list.GetItemText(item));
+                        listed = string.Join(", ", items);
                         ((Button)form.Controls.Find("m_btnCancel", true)[0]).PerformClick();
                     }
                 };
                 timer.Start();
                 closed = dialog.Show().ToString();
             }
+            databases = listed;
             return shown;
         }
 

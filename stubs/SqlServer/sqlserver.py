@@ -3,7 +3,7 @@
 # any sign-in (SQL or SSPI/NTLM) and runs the T-SQL it gets on SQLite: one SQLite file per database in the data
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
 # sqlglot can't turn (batches without semicolons, USE, transactions, CREATE/ALTER DATABASE, sys views, server
-# functions) are handled here. Settings: sqlserver.conf beside this file, or --port / --data.
+# functions) are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import sqlglot
 from sqlglot import exp
@@ -847,6 +847,9 @@ def main():
         for line in open(path):
             if "=" in line and not line.lstrip().startswith("#"):
                 k, v = line.split("=", 1); conf[k.strip()] = v.strip()
+    if "--stdin" in args:  # --stdin: run while the starting process keeps standard input open (tests)
+        args.remove("--stdin")
+        threading.Thread(target=lambda: (sys.stdin.read(), os._exit(0)), daemon=True).start()
     for k, v in zip(args[::2], args[1::2]):
         conf[k.lstrip("-")] = v
     DATA = os.path.join(os.path.dirname(os.path.abspath(path)), conf["data"])

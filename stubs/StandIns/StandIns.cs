@@ -2,7 +2,8 @@
 // examples/PluginHost need, each on the fixed port of its section in the settings file (standins.conf beside this
 // file, copied to the output; or the file named as the only argument), with the accounts, keys and published data
 // sets read from that file. It also makes the SIM scale's reading file and starts CUPS (cupsd) with the [Printer]
-// section's PDF printer as the default printer. Prints each address and runs until SIGINT or SIGTERM; it never
+// section's PDF printer as the default printer, and the SQL Server stand-in (Debian's python3 running
+// stubs/SqlServer/sqlserver.py) with the [SqlServer] port and data folder. Prints each address and runs until SIGINT or SIGTERM; it never
 // reads standard input.
 using System;
 using System.Collections.Generic;
@@ -159,9 +160,13 @@ namespace StandIns
 
             var cupsd = StartPrinter();
 
+            var sqlServer = StartSqlServer(here);
+            show("SqlServer", "127.0.0.1," + Port("SqlServer") + " (TDS; pid " + sqlServer.Id + ")");
+
             Console.WriteLine("Running until stopped (SIGINT or SIGTERM).");
             UnixSignal.WaitAny(new[] { new UnixSignal(Signum.SIGINT), new UnixSignal(Signum.SIGTERM) });
             if (cupsd != null && !cupsd.HasExited) cupsd.Kill();
+            if (!sqlServer.HasExited) sqlServer.Kill();
             running.Reverse();
             running.ForEach(r => r.Dispose());
             return 0;
@@ -175,6 +180,14 @@ namespace StandIns
                 process.WaitForExit();
                 return output.Trim();
             }
+        }
+
+        /// <summary>Starts the SQL Server stand-in on the [SqlServer] port, its databases in the data folder (relative to stubs/SqlServer).</summary>
+        private static Process StartSqlServer(string here)
+        {
+            var script = Path.GetFullPath(Path.Combine(here, "..", "..", "..", "SqlServer", "sqlserver.py"));
+            return Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + script + "\" --port " + Port("SqlServer") + " --data \"" + Value("SqlServer", "data") + "\"")
+                { UseShellExecute = false });
         }
 
         /// <summary>Starts cupsd (unless a scheduler runs already) and makes the [Printer] printer the default one.</summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
@@ -120,27 +119,28 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PhysicalPostalEntryPointAndFacilityType);
         }
 
-        // MDMgr's merger options name a folder: every set in it is merged, the renumbered IDs
-        // zero-filled as the input had them.
+        // norleVo's MDMgr (after its connection test to wbDB, here the SQL Server stand-in) splits the set by
+        // container group, then merges the sets of the split folder back, the renumbered IDs zero-filled as the
+        // input had them.
         [Fact]
-        public void SplitsByContainerGroupAndMDMgrMergesTheSetsBack()
+        public void MDMgrSplitsByContainerGroupAndMergesTheSetsBack()
         {
-            SplitIntoTwo(SplitProcesses.ContainerGroup);
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001");
             XNamespace ns = "MDMgrNamespace";
-            var request = new XElement("DalteBexMDMgrRequest", new XElement(ns + "MergerOptions",
-                new XElement(ns + "InputFilesPath", Path.Combine(root, "split")), new XElement(ns + "OutputFilesPath", Path.Combine(root, "merged")),
-                new XElement(ns + "WorkPathRoot", Path.Combine(root, "work")), new XElement(ns + "JobIDOutputData", "J0000009")));
-            // The SQL Server connection check comes first in Run: here the options are parsed and
-            // merged as Run does after it.
-            var mgr = new daltebex.QUABEVIK.ServiceMDMgr();
-            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            mgr.GetType().GetMethod("ParseOperationalParameters", flags).Invoke(mgr, new object[] { request.ToString() });
-            var merge = (MDMergerOptions)mgr.GetType().GetField("_mdMergerOptions", flags).GetValue(mgr);
-            Directory.CreateDirectory(merge.OutputFilesPath);
-            var log = new MDMessageLogger();
-            using (var mdMerge = new MDMerge(merge, "wbDBModel", "wbDB", "127.0.0.1", log))
-                Assert.True(mdMerge.Run(null), Log(log));
-            var merged = Directory.GetFiles(merge.OutputFilesPath, "*.zip").Single();
+            foreach (var folder in new[] { "split", "merged" })
+                Directory.CreateDirectory(Path.Combine(root, folder));
+            using (Backend.Tests.SqlServer.Use())
+            {
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr(new XElement(ns + "SplitterOptions",
+                    new XElement(ns + "MDSetPath", Path.Combine(root, "in")), new XElement(ns + "MDSetCommonName", "job"),
+                    new XElement(ns + "MDImportPath", Path.Combine(root, "split")), new XElement(ns + "MDSplitOutputPath", Path.Combine(root, "work")),
+                    new XElement(ns + "SplitProcessToRun", (int)SplitProcesses.ContainerGroup), new XElement(ns + "ValidateInputFiles", "true"))));
+                Assert.Equal(2, Directory.GetFiles(Path.Combine(root, "split"), "*.zip").Length);
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr(new XElement(ns + "MergerOptions",
+                    new XElement(ns + "InputFilesPath", Path.Combine(root, "split")), new XElement(ns + "OutputFilesPath", Path.Combine(root, "merged")),
+                    new XElement(ns + "WorkPathRoot", Path.Combine(root, "work")), new XElement(ns + "JobIDOutputData", "J0000009"))));
+            }
+            var merged = Directory.GetFiles(Path.Combine(root, "merged"), "*.zip").Single();
             using (var all = new MDFileStream().Initialize(merged, Path.Combine(root, "check")))
             {
                 Assert.Equal(new[] { "0001", "0002" }, Rows(all, MDFiles.SEG).Select(r => r["1002"]));
@@ -154,6 +154,14 @@ namespace Backend.Tests.MailDatFlatFile
                     Assert.Equal(quantities, Rows(all, file).Select(r => r["1034"]));
                 Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
             }
+        }
+
+        static string MDMgr(XElement options)
+        {
+            var reply = XElement.Parse(daltebex.QUABEVIK.Program.Dispatch(new XElement("wbNPS", new XElement("MDMgr", new XElement("DalteBexMDMgrRequest", options))).ToString()));
+            Assert.Null(reply.Element("Exception"));
+            Assert.Null(reply.Descendants("Error").FirstOrDefault());
+            return (string)reply.Descendants("ProcessStatus").Single();
         }
 
         [Fact]

@@ -316,12 +316,38 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void MSSQLConnectionRequestReadsTheServerOfTheWbDBFile()
+        {
+            using (SqlServer.Use())
+            {
+                var reply = Run("<MSSQL><ConnectionRequest/></MSSQL>");
+                Assert.Null(reply.Element("Exception"));
+                Assert.Equal("true", Text(reply, "IsConnected"));
+                Assert.Equal(SqlServer.Instance, Text(reply, "ServerInfo"));
+                Assert.Equal("RTM", Text(reply, "ProductLevel"));
+            }
+        }
+
+        [Fact]
+        public void RegistrationReadsBackTheStoredKeys()
+        {
+            SqlServer.Execute("INSERT INTO dbo.Registration (RegistrationString, Product, MachineName, DateTimeAdded, DateTimeUpdated) VALUES (@key, 1, @machine, GETDATE(), GETDATE())",
+                "@key", "TM-KEY-7", "@machine", "MAILROOM-7");
+            using (SqlServer.Use())
+            {
+                var reply = Run("<Registration><ServiceRequested>REG_KEY_BY_PRODUCT_USER</ServiceRequested><RMGetRegistrationStringRequest><ProductName>TM</ProductName><MachineName>MAILROOM-7</MachineName></RMGetRegistrationStringRequest></Registration>");
+                Assert.Null(reply.Element("Exception"));
+                Assert.Equal("TM-KEY-7", Text(reply, "RegistrationString"));
+                Assert.Equal("TM", Text(reply, "Product"));
+                reply = Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested><RMGetRegistrationStringsForProductRequest><ProductName>TM</ProductName></RMGetRegistrationStringsForProductRequest></Registration>");
+                Assert.Contains("MAILROOM-7", reply.Descendants("MachineName").Select(e => e.Value));
+            }
+        }
+
+        [Fact]
         public void DatabaseJobsWithoutAServerEndInTheConnectionError()
         {
-            Assert.StartsWith("Connection to database could not be established.", (string)Run("<MSSQL><ConnectionRequest/></MSSQL>").Element("Exception"));
-            Assert.StartsWith("Connection to database could not be established.", (string)Run("<Registration><ServiceRequested>REG_KEYS_BY_PRODUCT</ServiceRequested></Registration>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<StatementMgr><ServiceRequested>GENERATESTATEMENT</ServiceRequested></StatementMgr>").Element("Exception"));
-            Assert.StartsWith("Connection to database could not be established.", (string)Run("<MDMgr><DalteBexMDMgrRequest/></MDMgr>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<TMS><ServiceRequested>TMS_SCANFILE_REQUEST</ServiceRequested></TMS>").Element("Exception"));
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<RegHive><ServiceRequested>GETSETTINGS</ServiceRequested></RegHive>").Element("Exception"));
             Assert.Contains("Connection to database could not be established.", (string)Run("<CentralizedLoggingMgr><DeleteLogsRequest/></CentralizedLoggingMgr>").Element("Exception"));

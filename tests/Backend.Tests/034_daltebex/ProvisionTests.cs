@@ -7,11 +7,21 @@ namespace Backend.Tests.NorleVoTests
     public class ProvisionTests
     {
         [Fact]
-        public void ProvisionLookupWithoutAServerEndsInTheConnectionError()
+        public void ProvisionLookupFindsTheRowInWbDB()
         {
-            var reply = XElement.Parse(Program.Dispatch("<wbNPS><Provision><FindProvisionInDBRequest><LogFilePath></LogFilePath></FindProvisionInDBRequest></Provision></wbNPS>"));
-            Assert.StartsWith("Connection to database could not be established.", (string)reply.Element("Exception"));
-            Assert.Null(reply.Element("Provision").Element("FindProvisionInDBResponse"));
+            SqlServer.Execute("DELETE FROM dbo.ProvisionInfo");
+            SqlServer.Execute("INSERT INTO dbo.ProvisionInfo (ApiKey, ApiAccessID, IsProvisioned, ApplicationName, CompanyID, RequestorID, NameCompany, CompanyLocID, NameLocation, ZipCode, State, PCSSent, PCSTaken, SiteID, CRID, " +
+                "PdfIsCRIDSubDirectorySelected, PdfUseCustomNaming, XmlIsCRIDSubDirectorySelected, XmlUseCustomNaming, IsEnterprise) VALUES (@key, 'wbi-access-1', 1, 'NPS', 42, 7, 'Acme Mail Co', 3, 'Main', '30301', 'GA', '', '', 1, '5001234', 0, 0, 0, 0, 0)",
+                "@key", "wbi-key-1");
+            using (SqlServer.Use())
+            {
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><Provision><FindProvisionInDBRequest><LogFilePath></LogFilePath></FindProvisionInDBRequest></Provision></wbNPS>"));
+                Assert.Null(reply.Element("Exception"));
+                var found = reply.Element("Provision").Element("FindProvisionInDBResponse");
+                Assert.Equal("wbi-key-1", (string)found.Element("ApiKey"));
+                Assert.Equal("42", (string)found.Element("CompanyID"));
+                Assert.Equal("", (string)found.Element("PCSSent"));
+            }
         }
 
         [Fact]

@@ -7,11 +7,18 @@ namespace Backend.Tests.NorleVoTests
     public class ServiceMSSQLSpaceCheckTests
     {
         [Fact]
-        public void SpaceCheckWithoutAServerEndsInTheConnectionError()
+        public void SpaceCheckReadsTheSizeOfTheDataWritten()
         {
-            var reply = XElement.Parse(Program.Dispatch("<wbNPS><MSSQLSpaceCheck><SpaceCheckRequest><ConnectionString>Data Source=127.0.0.1,1;Initial Catalog=master;Connect Timeout=2</ConnectionString><DBName>wbDB</DBName></SpaceCheckRequest></MSSQLSpaceCheck></wbNPS>"));
-            Assert.False(string.IsNullOrEmpty((string)reply.Element("Exception")));
-            Assert.Null(reply.Element("MSSQLSpaceCheck").Element("SpaceCheckResponse"));
+            SqlServer.ExecuteIn("master", "CREATE DATABASE SpaceCheckJob");
+            SqlServer.ExecuteIn("SpaceCheckJob", "CREATE TABLE dbo.Scans (ID int IDENTITY(1,1) NOT NULL, Data varbinary(max) NULL)");
+            SqlServer.ExecuteIn("SpaceCheckJob", "INSERT INTO dbo.Scans (Data) VALUES (@data)", "@data", new byte[3 * 1024 * 1024]);
+            using (SqlServer.Use())
+            {
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><MSSQLSpaceCheck><SpaceCheckRequest><ConnectionString>Data Source=" + SqlServer.Instance +
+                    ";Initial Catalog=master;Integrated Security=True</ConnectionString><DBName>SpaceCheckJob</DBName></SpaceCheckRequest></MSSQLSpaceCheck></wbNPS>"));
+                Assert.Null(reply.Element("Exception"));
+                Assert.Matches(@"^SpaceCheckJob: data 3\.\d\d MB, log 0\.00 MB$", (string)reply.Element("MSSQLSpaceCheck").Element("SpaceCheckResponse"));
+            }
         }
     }
 }
