@@ -1,0 +1,26 @@
+using System.Xml.Linq;
+using daltebex.QUABEVIK;
+using Xunit;
+
+namespace Backend.Tests.NorleVoTests
+{
+    public class ServiceTMSTests
+    {
+        [Fact]
+        public void ScanFileRequestListsTheFilesOfTheSource()
+        {
+            SqlServer.Execute("SET IDENTITY_INSERT dbo.TMSSource ON; INSERT INTO dbo.TMSSource (TMSSourceID, SourceID, NameSource, SiteID) VALUES (905, 905, N'Plant A scanner', 7); " +
+                "SET IDENTITY_INSERT dbo.TMSSource OFF; INSERT INTO dbo.TMSH (DateOfMailing, ImportNameFile, ProcessStatus, SiteID, MLSSysID, TMSSourceID) VALUES (@date, N'scan_1209.csv', 1, 7, 88, 905)",
+                "@date", new System.DateTime(2026, 12, 9));
+            using (SqlServer.Use())
+            {
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><TMS><ServiceRequested>TMS_SCANFILE_REQUEST</ServiceRequested><TMSScanFileRequest><TMSSourceID>905</TMSSourceID>" +
+                    "<DateOfMailingFrom>2026-12-01T00:00:00</DateOfMailingFrom><DateOfMailingThru>2026-12-31T00:00:00</DateOfMailingThru><ProcessStatus>0</ProcessStatus></TMSScanFileRequest></TMS></wbNPS>"));
+                Assert.Null(reply.Element("Exception"));
+                var files = reply.Element("TMS").Element("TMSScanFileResponse");
+                Assert.Equal("scan_1209.csv", (string)files.Element("ImportNameFile"));
+                Assert.Equal("88", (string)files.Element("MLSSysID"));
+            }
+        }
+    }
+}
