@@ -427,6 +427,8 @@ class Session:
             if uses_sys:
                 self.refresh_sys()
             hints = [type_hint(e) for e in tree.expressions] if isinstance(tree, exp.Select) else None
+            if hints:
+                self.derived_hints(tree, hints)
             for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
                 if c.to.this in TEXT_CASTS:
                     c.set("to", exp.DataType.build("text"))
@@ -438,6 +440,24 @@ class Session:
                     a.replace(exp.Substring(this=a.expressions[0], start=exp.Literal.number(1), length=a.expressions[1]))
             out.append((tree.sql(dialect="sqlite"), hints))
         return out
+
+    def derived_hints(self, tree, hints):
+        """EF4 reads MAX/MIN through a derived table ("GroupBy1"."A1" over MAX("Extent1"."col")): SQLite drops the
+        column's declared type on the aggregate, so the hint comes from the inner column (datetime stays datetime)."""
+        for i, e in enumerate(tree.expressions):
+            col = e.this if isinstance(e, exp.Alias) else e
+            if hints[i] is not None or not isinstance(col, exp.Column) or not col.table:
+                continue
+            sub = next((q for q in tree.find_all(exp.Subquery) if q.alias == col.table), None)
+            inner = sub and next((x for x in sub.this.expressions if x.alias_or_name == col.name), None)
+            agg = inner.this if isinstance(inner, exp.Alias) else inner
+            if not isinstance(agg, (exp.Max, exp.Min)) or not isinstance(agg.this, exp.Column):
+                continue
+            t = next((t for t in sub.this.find_all(exp.Table) if t.alias_or_name == agg.this.table), None)
+            row = t and self.con.execute("SELECT type FROM pragma_table_info(?, ?) WHERE name = ?",
+                                         (t.name, t.text("db") or "main", agg.this.name)).fetchone()
+            if row and row[0].lower() in ("datetime", "date", "datetime2", "smalldatetime"):
+                hints[i] = datetime.datetime
 
     @staticmethod
     def is_cte(tree, name):
