@@ -301,6 +301,7 @@ class Session:
         self.con.create_function("DB_NAME", 1, lambda i: next((n for n in db_names() if db_id(n) == i), None))
         self.con.create_function("DB_ID", 0, lambda: db_id(self.database))
         self.con.create_function("DB_ID", 1, db_id)
+        self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
         self.con.create_function("NOW_UTC", 0, lambda: datetime.datetime.utcnow().isoformat(" ", "milliseconds"))
@@ -395,6 +396,8 @@ class Session:
         s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
         s = re.sub(r"(?i)@@SPID", "1", s)
         s = re.sub(r"([\w\]])\.\.([\w\[])", r"\1.dbo.\2", s)  # db..table
+        s = re.sub(r"(?is)^DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?([\w\[\]\.\"]+)\s*(WHERE\s+.*)?$",
+                   lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
         s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
@@ -446,14 +449,38 @@ class Session:
         table = parts[-1]
         db = "temp" if table.startswith("#") else (parts[0] if len(parts) == 3 else self.database)
         self.attach(db)
-        idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+\w+(?:\s*\([^)]*\))?\s+IDENTITY\b", body, re.I)]
+        coltype = r"[\[\"]?\w+[\]\"]?(?:\s*\([^)]*\))?"
+        idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+%s\s+IDENTITY\b" % coltype, body, re.I)]
         body = re.sub(r"(?i)\bIDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", "", body)
         body = re.sub(r"(?i)\b(NON)?CLUSTERED\b|\bWITH\s*\([^)]*\)|\bON\s+\[?PRIMARY\]?|\bTEXTIMAGE_ON\s+\[?PRIMARY\]?", "", body)
         body = re.sub(r"(?i)\b(n?varchar|varbinary)\s*\(\s*max\s*\)", r"\1", body)
         for c in idents:  # NOT NULL would refuse the row before the trigger gives the value
-            body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+\w+(?:\s*\([^)]*\))?)\s+NOT\s+NULL" % c, r"\1", body)
+            body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+%s)\s+NOT\s+NULL" % (c, coltype), r"\1", body)
         sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, body)
         return [(sql, None)] + [(identity_trigger('"%s"' % db, table, c), None) for c in idents]
+
+    def procedure(self, proc, args, params):
+        if proc == "sp_executesql":  # EXEC sp_executesql N'sql', N'@a type, ...', @a = value, ...
+            inner = {}
+            for arg in args[2:]:
+                name, value = arg.split("=", 1)
+                value = value.strip()
+                inner[name.strip().lstrip("@")] = params.get(value[1:]) if value.startswith("@") else self.scalar(value, params)
+            yield from self.run(self.scalar(args[0], params), inner)
+        elif proc == "sp_rename":  # 'table', 'new name' or 'table.column', 'new name', 'COLUMN'
+            old, new = [self.scalar(a, params) for a in args[:2]]
+            parts = [p.strip("[]\"") for p in old.split(".")]
+            column = len(args) > 2 and str(self.scalar(args[2], params)).upper() == "COLUMN"
+            table = parts[-2] if column else parts[-1]
+            db = parts[0] if len(parts) == (4 if column else 3) else self.database
+            self.attach(db)
+            try:
+                self.con.execute('ALTER TABLE "%s"."%s" RENAME %s TO "%s"' % (db, table, 'COLUMN "%s"' % parts[-1] if column else "", new))
+            except sqlite3.Error as ex:
+                raise SqlError("sp_rename: %s" % ex, 15248)
+            yield None, None, -1
+        elif proc not in ("sp_dbcmptlevel", "sp_fulltext_database", "sp_reset_connection"):  # these have no effect here
+            raise SqlError("Could not find stored procedure '%s'." % proc, 2812)
 
     def begin(self):
         if self.tran == 0:
@@ -473,7 +500,7 @@ class Session:
 
     def run(self, sql, params=None):
         """Runs a batch; yields (columns, rows, rowcount) per statement (columns None for no result set)."""
-        yield from self.run_nodes(parse_batch(sql), params or {})
+        yield from self.run_nodes(parse_batch(sql), dict(params or {}))  # the batch's variables join its parameters
 
     def run_nodes(self, nodes, params):
         for nd in nodes:
@@ -486,18 +513,25 @@ class Session:
                 yield from self.statement(nd[1], params)
 
     def scalar(self, expression, params):
-        return next(iter(self.statement("SELECT " + expression, params)))[1][0][0]
+        rows = next(iter(self.statement("SELECT " + expression, params)))[1]
+        return rows[0][0] if rows else None
 
     def statement(self, stmt, params):
-        m = re.match(r"(?is)EXEC(?:UTE)?\s+(?:sys\.)?sp_executesql\s+(.*)$", stmt)
-        if m:  # EXEC sp_executesql N'sql', N'@a type, ...', @a = value, ...
-            args = split_args(m.group(1))
-            inner = {}
-            for arg in args[2:]:
-                name, value = arg.split("=", 1)
-                value = value.strip()
-                inner[name.strip().lstrip("@")] = params.get(value[1:]) if value.startswith("@") else self.scalar(value, params)
-            yield from self.run(self.scalar(args[0], params), inner)
+        m = re.match(r"(?is)DECLARE\s+(@.*)$", stmt)
+        if m:  # DECLARE @a type [= value], ...
+            for d in split_args(m.group(1)):
+                v = re.match(r"(?is)@(\w+)\s+(?:AS\s+)?\w+(?:\s*\([^)]*\))?\s*(?:=\s*(.*))?$", d)
+                if not v:
+                    raise SqlError("DECLARE form not handled by the stand-in: %s" % d)
+                params[v.group(1)] = self.scalar(v.group(2), params) if v.group(2) else None
+            return
+        m = re.match(r"(?is)(?:SET|SELECT)\s+@(\w+)\s*=\s*(.*)$", stmt)
+        if m:  # SET @a = value, SELECT @a = column FROM ...
+            params[m.group(1)] = self.scalar(m.group(2), params)
+            return
+        m = re.match(r"(?is)EXEC(?:UTE)?\s+([\w\[\]\.]+)\s*(.*)$", stmt)
+        if m:
+            yield from self.procedure(m.group(1).split(".")[-1].strip("[]").lower(), split_args(m.group(2)), params)
             return
         for one, hints in self.translate(stmt) or []:
             if TRACE:
