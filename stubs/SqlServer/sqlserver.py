@@ -294,8 +294,9 @@ class Session:
                                    check_same_thread=False, timeout=60)
         self.attached = set()
         self.database = "master"
-        self.nocount = False
+        self.nocount = self.fmtonly = False
         self.tran = 0
+        self.bulk = None  # (database, table) of the last INSERT BULK
         self.con.create_function("SERVERPROPERTY", 1, self.serverproperty)
         self.con.create_function("DB_NAME", 0, lambda: self.database)
         self.con.create_function("DB_NAME", 1, lambda i: next((n for n in db_names() if db_id(n) == i), None))
@@ -331,6 +332,37 @@ class Session:
         self.attach(db)
         row = self.con.execute('SELECT rowid FROM "%s".sqlite_master WHERE lower(name) = lower(?)' % db, (parts[-1],)).fetchone()
         return row and row[0]
+
+    def split_name(self, name):
+        """(database, table) of a one-, two- or three-part table name."""
+        parts = [p.strip("[]\"") for p in name.split(".")]
+        if parts[-1].startswith("#"):
+            return "temp", parts[-1]
+        return (parts[0] if len(parts) == 3 else self.database), parts[-1]
+
+    def columns(self, name):
+        """(index, name, declared type) of a table's columns."""
+        db, table = self.split_name(name)
+        self.attach(db)
+        cols = self.con.execute('PRAGMA "%s".table_info("%s")' % (db, table)).fetchall()
+        if not cols:
+            raise SqlError("Invalid object name '%s'." % name, 208)
+        return [(c[0], c[1], c[2] or "") for c in cols]
+
+    def bulk_insert(self, names, rows):
+        db, table = self.bulk
+        sql = 'INSERT INTO "%s"."%s" (%s) VALUES (%s)' % (db, table, ", ".join('"%s"' % n for n in names), ", ".join("?" * len(names)))
+        own = self.tran == 0
+        if own:
+            self.con.execute("BEGIN")
+        try:
+            self.con.executemany(sql, rows)
+        except sqlite3.Error as ex:
+            if own:
+                self.con.execute("ROLLBACK")
+            raise SqlError("%s (bulk copy into %s)" % (ex, table))
+        if own:
+            self.con.execute("COMMIT")
 
     def attach(self, name):
         if name.lower() in ("temp", "main") or name.lower() in self.attached:
@@ -390,11 +422,14 @@ class Session:
         if re.match(r"(ALTER\s+DATABASE|SET\s+(?!@)\w+|PRINT|DBCC|CHECKPOINT)\b", u):
             if u.startswith("SET NOCOUNT"):
                 self.nocount = u.endswith(" ON")
+            if u.startswith("SET FMTONLY"):
+                self.fmtonly = u.endswith(" ON")
             return None
         s = re.sub(r"(?i)\bscope_identity\s*\(\s*\)|@@IDENTITY", "last_insert_rowid()", s)
         s = re.sub(r"(?i)@@ROWCOUNT", "changes()", s)
         s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
         s = re.sub(r"(?i)@@SPID", "1", s)
+        s = re.sub(r"(?i)@@TRANCOUNT", str(self.tran), s)
         s = re.sub(r"([\w\]])\.\.([\w\[])", r"\1.dbo.\2", s)  # db..table
         s = re.sub(r"(?is)^DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?([\w\[\]\.\"]+)\s*(WHERE\s+.*)?$",
                    lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
@@ -478,7 +513,12 @@ class Session:
                 self.con.execute('ALTER TABLE "%s"."%s" RENAME %s TO "%s"' % (db, table, 'COLUMN "%s"' % parts[-1] if column else "", new))
             except sqlite3.Error as ex:
                 raise SqlError("sp_rename: %s" % ex, 15248)
-            yield None, None, -1
+            yield None, None, -1, None
+        elif proc in ("sp_tablecollations_90", "sp_tablecollations_100"):  # SqlBulkCopy: collation per column
+            text = ("char", "varchar", "nchar", "nvarchar", "text", "ntext")
+            rows = [(Int(c[0] + 1), c[1]) + ((COLLATION, "SQL_Latin1_General_CP1_CI_AS") if re.split(r"[ (]", c[2].lower())[0] in text
+                                             else (None, None)) for c in self.columns(self.scalar(args[0], params))]
+            yield ["colid", "name", "tds_collation", "collation_name"], rows, len(rows), [Int(0), "", b"", ""]
         elif proc not in ("sp_dbcmptlevel", "sp_fulltext_database", "sp_reset_connection"):  # these have no effect here
             raise SqlError("Could not find stored procedure '%s'." % proc, 2812)
 
@@ -529,6 +569,15 @@ class Session:
         if m:  # SET @a = value, SELECT @a = column FROM ...
             params[m.group(1)] = self.scalar(m.group(2), params)
             return
+        m = re.match(r"(?is)SELECT\s+\*\s+FROM\s+([\w\[\]\.#]+)$", stmt)
+        if m and self.fmtonly:  # SqlBulkCopy asks for the destination's columns
+            cols = self.columns(m.group(1))
+            yield [c[1] for c in cols], [], 0, [decl_sample(c[2]) for c in cols]
+            return
+        m = re.match(r"(?is)INSERT\s+BULK\s+([\w\[\]\.#]+)", stmt)
+        if m:  # the rows follow in a bulk load message
+            self.bulk = self.split_name(m.group(1))
+            return
         m = re.match(r"(?is)EXEC(?:UTE)?\s+([\w\[\]\.]+)\s*(.*)$", stmt)
         if m:
             yield from self.procedure(m.group(1).split(".")[-1].strip("[]").lower(), split_args(m.group(2)), params)
@@ -543,9 +592,9 @@ class Session:
             except sqlite3.Error as ex:
                 raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
             if cur.description:
-                yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows)
+                yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows), None
             else:
-                yield None, None, cur.rowcount
+                yield None, None, cur.rowcount, None
 
 
 # ---- TDS ----
@@ -626,14 +675,29 @@ def column_type(values):
     return b"\xe7\x40\x1f" + COLLATION, lambda x: us_varbyte(str(x).encode("utf-16-le")), b"\xff\xff"
 
 
-def result_set(columns, rows):
+def decl_sample(decl):
+    """A value of a declared column type, for the metadata of an empty result (SqlBulkCopy sends values as given)."""
+    m = re.match(r"\s*\[?(\w+)\]?\s*(?:\(\s*(\w+)\s*(?:,\s*(\d+))?\s*\))?", decl)
+    base, size, scale = (m.group(1).lower(), m.group(2), m.group(3)) if m else ("", None, None)
+    samples = {"int": Int(0), "integer": Int(0), "bigint": BigInt(0), "smallint": SmallInt(0), "tinyint": TinyInt(0),
+               "bit": Bit(0), "float": 0.0, "real": Real(0), "datetime": datetime.datetime(1900, 1, 1),
+               "smalldatetime": datetime.datetime(1900, 1, 1), "date": datetime.datetime(1900, 1, 1),
+               "uniqueidentifier": uuid.UUID(int=0), "varbinary": b"", "binary": b"", "image": b""}
+    if base in ("decimal", "numeric", "money"):
+        return decimal.Decimal(0).scaleb(-int(scale or (4 if base == "money" else 0)))
+    if base in samples:
+        return samples[base] if base != "varbinary" or (size and size.isdigit()) else b"\0" * 8001
+    return "" if size and size.isdigit() else "\0" * 4001  # (n)varchar(max), text: PLP
+
+
+def result_set(columns, rows, samples=None):
     out, encs = [b"\x81" + struct.pack("<H", len(columns))], []
     for i, name in enumerate(columns):
         vals = [r[i] for r in rows]
         if any(isinstance(x, (str, Time)) for x in vals) and not all(isinstance(x, (str, type(None))) for x in vals):
             vals = [None if x is None else str(x) for x in vals]
             rows = [tuple(vals[k] if j == i else r[j] for j in range(len(r))) for k, r in enumerate(rows)]
-        ti, enc, null = column_type(vals)
+        ti, enc, null = column_type(vals if rows or not samples else [samples[i]])
         encs.append((enc, null))
         out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name or ""))
     for r in rows:
@@ -643,58 +707,33 @@ def result_set(columns, rows):
     return b"".join(out)
 
 
-def read_type_value(buf, i):
-    """One RPC parameter's TYPE_INFO and value at buf[i:] -> (value, next index)."""
+FIXED = {0x30: ("<B", 1), 0x32: ("<B", 1), 0x34: ("<h", 2), 0x38: ("<i", 4), 0x7f: ("<q", 8), 0x3b: ("<f", 4), 0x3e: ("<d", 8)}
+
+
+def read_type_info(buf, i):
+    """TYPE_INFO at buf[i:] -> ((type, length or scale), next index)."""
     t = buf[i]; i += 1
-    fixed = {0x30: ("<B", 1), 0x32: ("<B", 1), 0x34: ("<h", 2), 0x38: ("<i", 4), 0x7f: ("<q", 8), 0x3b: ("<f", 4), 0x3e: ("<d", 8)}
-    if t in fixed:
-        f, n = fixed[t]; v = struct.unpack_from(f, buf, i)[0]
+    if t in FIXED or t in (0x1f, 0x28):
+        return (t, 0), i
+    if t in (0x26, 0x68, 0x6d, 0x6f, 0x6e, 0x24, 0x29, 0x2a, 0x2b):  # length, or scale of TIME/DATETIME2/OFFSET
+        return (t, buf[i]), i + 1
+    if t in (0x6a, 0x6c):  # DECIMALN/NUMERICN: length, precision, scale
+        return (t, buf[i + 2]), i + 3
+    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):  # (n)varchar/(n)char (collation follows), varbinary/binary
+        return (t, struct.unpack_from("<H", buf, i)[0]), i + (7 if t in (0xe7, 0xa7, 0xef, 0xaf) else 2)
+    raise SqlError("Type 0x%02x (text, ntext, image, xml, sql_variant, UDT) is not supported by the stand-in." % t)
+
+
+def read_value(buf, i, info):
+    """A value of the type info at buf[i:] -> (value, next index)."""
+    t, arg = info
+    if t in FIXED:
+        f, n = FIXED[t]; v = struct.unpack_from(f, buf, i)[0]
         return (bool(v) if t == 0x32 else v), i + n
     if t == 0x1f:
         return None, i
-    if t in (0x26, 0x68, 0x6d, 0x6f, 0x6e, 0x24):  # INTN BITN FLTN DATETIMN MONEYN GUID
-        i += 1; n = buf[i]; i += 1; d = buf[i:i + n]; i += n
-        if n == 0:
-            return None, i
-        if t == 0x26: return int.from_bytes(d, "little", signed=True), i
-        if t == 0x68: return bool(d[0]), i
-        if t == 0x6d: return struct.unpack("<f" if n == 4 else "<d", d)[0], i
-        if t == 0x24: return uuid.UUID(bytes_le=bytes(d)), i
-        if t == 0x6e:
-            v = struct.unpack("<i", d)[0] if n == 4 else (struct.unpack("<i", d[:4])[0] << 32) + struct.unpack("<I", d[4:])[0]
-            return decimal.Decimal(v) / 10000, i
-        if n == 4:
-            days, mins = struct.unpack("<HH", d)
-            return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, minutes=mins), i
-        days, ticks = struct.unpack("<iI", d)
-        return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3)), i
-    if t in (0x6a, 0x6c):
-        i += 1; scale = buf[i + 1]; i += 2; n = buf[i]; i += 1
-        if n == 0:
-            return None, i
-        v = int.from_bytes(buf[i + 1:i + n], "little") * (1 if buf[i] else -1)
-        return decimal.Decimal(v).scaleb(-scale), i + n
-    if t in (0x28, 0x29, 0x2a, 0x2b):  # DATE TIME DATETIME2 DATETIMEOFFSET
-        scale = 0
-        if t != 0x28:
-            scale = buf[i]; i += 1
-        n = buf[i]; i += 1; d = buf[i:i + n]; i += n
-        if n == 0:
-            return None, i
-        tl = {0: 3, 1: 3, 2: 3, 3: 4, 4: 4, 5: 5, 6: 5, 7: 5}[scale]
-        tm = datetime.timedelta(microseconds=int.from_bytes(d[:tl], "little") * 10 ** (6 - scale) if scale <= 6
-                                else int.from_bytes(d[:tl], "little") // 10) if t != 0x28 else None
-        if t == 0x29:
-            return (datetime.datetime(1900, 1, 1) + tm).time(), i
-        dd = d if t == 0x28 else d[tl:tl + 3]
-        day = datetime.datetime(1, 1, 1) + datetime.timedelta(days=int.from_bytes(dd, "little"))
-        return (day if t == 0x28 else day + tm), i
     if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):
-        maxlen = struct.unpack_from("<H", buf, i)[0]; i += 2
-        if t in (0xe7, 0xa7, 0xef, 0xaf):
-            i += 5
-        text = t in (0xe7, 0xef)
-        if maxlen == 0xFFFF:  # PLP
+        if arg == 0xFFFF:  # PLP: total length, chunks, terminator
             total = struct.unpack_from("<Q", buf, i)[0]; i += 8
             if total == 0xFFFFFFFFFFFFFFFF:
                 return None, i
@@ -709,12 +748,34 @@ def read_type_value(buf, i):
             if n == 0xFFFF:
                 return None, i
             d = buf[i:i + n]; i += n
-        if text: return d.decode("utf-16-le"), i
+        if t in (0xe7, 0xef): return d.decode("utf-16-le"), i
         if t in (0xa7, 0xaf): return d.decode("latin-1"), i
         return bytes(d), i
-    if t in (0x63, 0x23, 0x22, 0xf1):  # NTEXT TEXT IMAGE XML
-        raise SqlError("Parameter type 0x%02x is not supported by the stand-in." % t)
-    raise SqlError("Unknown parameter type 0x%02x." % t)
+    n = buf[i]; i += 1; d = buf[i:i + n]; i += n
+    if n == 0:
+        return None, i
+    if t == 0x26: return int.from_bytes(d, "little", signed=True), i
+    if t == 0x68: return bool(d[0]), i
+    if t == 0x6d: return struct.unpack("<f" if n == 4 else "<d", d)[0], i
+    if t == 0x24: return uuid.UUID(bytes_le=bytes(d)), i
+    if t == 0x6e:
+        v = struct.unpack("<i", d)[0] if n == 4 else (struct.unpack("<i", d[:4])[0] << 32) + struct.unpack("<I", d[4:])[0]
+        return decimal.Decimal(v) / 10000, i
+    if t == 0x6f:
+        if n == 4:
+            days, mins = struct.unpack("<HH", d)
+            return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, minutes=mins), i
+        days, ticks = struct.unpack("<iI", d)
+        return datetime.datetime(1900, 1, 1) + datetime.timedelta(days=days, milliseconds=round(ticks * 10 / 3)), i
+    if t in (0x6a, 0x6c):
+        return decimal.Decimal(int.from_bytes(d[1:], "little") * (1 if d[0] else -1)).scaleb(-arg), i
+    # DATE, TIME, DATETIME2, DATETIMEOFFSET: time in 10^-scale seconds, then days since 0001-01-01
+    tl = 0 if t == 0x28 else (3 if arg <= 2 else 4 if arg <= 4 else 5)
+    tm = datetime.timedelta(microseconds=int.from_bytes(d[:tl], "little") * 10 ** 6 // 10 ** arg)
+    if t == 0x29:
+        return (datetime.datetime(1900, 1, 1) + tm).time(), i
+    day = datetime.datetime(1, 1, 1) + datetime.timedelta(days=int.from_bytes(d[tl:tl + 3], "little"))
+    return day + tm, i
 
 
 class Client(threading.Thread):
@@ -762,6 +823,8 @@ class Client(threading.Thread):
                     self.send(4, self.batch(data))
                 elif kind == 0x03:
                     self.send(4, self.rpc(data))
+                elif kind == 0x07:
+                    self.send(4, self.bulk_load(data))
                 elif kind == 0x0E:
                     self.send(4, self.tm(data))
                 elif kind == 0x06:
@@ -807,9 +870,9 @@ class Client(threading.Thread):
         """Runs sql; the tokens of its statements, each closed by a DONE (token) with MORE on all but the last."""
         out, db, ok = [], self.session.database, True   # out: (tokens, status, count, cmd)
         try:
-            for cols, rows, count in self.session.run(sql, params):
+            for cols, rows, count, samples in self.session.run(sql, params):
                 if cols is not None:
-                    out.append((result_set(cols, rows), 0, count, 0xC1))
+                    out.append((result_set(cols, rows, samples), 0, count, 0xC1))
                 else:
                     out.append((b"", 0, None if self.session.nocount or count < 0 else count, 0xC3))
         except SqlError as ex:
@@ -839,7 +902,8 @@ class Client(threading.Thread):
         try:
             while i < len(d) and d[i] not in (0x80, 0xFF):
                 ln = d[i]; name = d[i + 1:i + 1 + 2 * ln].decode("utf-16-le"); i += 1 + 2 * ln + 1
-                v, i = read_type_value(d, i)
+                info, i = read_type_info(d, i)
+                v, i = read_value(d, i, info)
                 params.append((name, v))
         except SqlError as ex:
             return error_token(str(ex)) + done(0x02, None, 0xFE)
@@ -851,6 +915,34 @@ class Client(threading.Thread):
         else:
             out, ok = error_token("Could not find stored procedure '%s'." % proc, 2812), False
         return out + b"\x79" + struct.pack("<i", 0 if ok else -6) + done(0 if ok else 2, None, 0xFE, 0xE0)
+
+    def bulk_load(self, d):
+        """SqlBulkCopy's rows (COLMETADATA, ROW/NBCROW tokens, DONE) into the table of the last INSERT BULK."""
+        try:
+            count = struct.unpack_from("<H", d, 1)[0]; i = 3
+            infos, names = [], []
+            for _ in range(count):
+                info, i = read_type_info(d, i + 6)
+                n = d[i]; names.append(d[i + 1:i + 1 + 2 * n].decode("utf-16-le")); i += 1 + 2 * n
+                infos.append(info)
+            rows = []
+            while d[i] in (0xD1, 0xD2):
+                nulls = 0
+                if d[i] == 0xD2:
+                    nb = (count + 7) // 8
+                    nulls = int.from_bytes(d[i + 1:i + 1 + nb], "little"); i += nb
+                i += 1
+                row = []
+                for k, info in enumerate(infos):
+                    if nulls >> k & 1:
+                        row.append(None)
+                    else:
+                        v, i = read_value(d, i, info); row.append(v)
+                rows.append(row)
+            self.session.bulk_insert(names, rows)
+            return done(0, len(rows))
+        except SqlError as ex:
+            return error_token(str(ex), ex.number) + done(2)
 
     def tm(self, d):
         i = self.skip_headers(d)
