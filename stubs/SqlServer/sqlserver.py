@@ -272,6 +272,36 @@ def parse_batch(sql):
     return [x for x in nodes if x]
 
 
+def update_from(sql):
+    """T-SQL's UPDATE a SET ... FROM t a [INNER] JOIN u b ON ... WHERE ... as SQLite's
+    UPDATE t AS a SET ... FROM u AS b WHERE (on) AND (where); other forms are left as they are."""
+    top = [(p, w) for p, w, d in words(sql) if d == 0]
+    keys = [w for p, w in top]
+    if not keys or keys[0] != "UPDATE" or "SET" not in keys or "FROM" not in keys or "JOIN" not in keys:
+        return sql
+    at = {w: p for p, w in reversed(top) if w in ("SET", "FROM", "WHERE")}
+    if any(w in ("LEFT", "RIGHT", "FULL", "OUTER", "CROSS") for w in keys) or at["FROM"] < at["SET"]:
+        return sql
+    target = sql[len("UPDATE"):at["SET"]].strip()
+    end = at.get("WHERE", len(sql)) if at.get("WHERE", 0) > at["FROM"] else len(sql)
+    source = re.sub(r"(?i)\bINNER\s+JOIN\b", " JOIN ", sql[at["FROM"] + 4:end])
+    items, conds = [], []
+    for part in re.split(r"(?i)\bJOIN\b", source):
+        item, on = (re.split(r"(?i)\bON\b", part, 1) + [""])[:2]
+        items.append(re.sub(r"(?i)\s+AS\s+", " ", item.strip()).split())
+        if on.strip():
+            conds.append("(%s)" % on.strip())
+    own = next((i for i in items if i[-1].strip("[]") == target.strip("[]")), None)
+    if own is None:
+        return sql
+    items.remove(own)
+    if end < len(sql):
+        conds.append("(%s)" % sql[end + 5:].strip())
+    return "UPDATE %s AS %s SET %s%s%s" % (own[0], own[-1], sql[at["SET"] + 3:at["FROM"]].strip(),
+                                         " FROM " + ", ".join(" AS ".join(i) for i in items) if items else "",
+                                         " WHERE " + " AND ".join(conds) if conds else "")
+
+
 def split_args(text):
     """The comma-separated arguments of an EXEC (outside strings and parentheses)."""
     args, depth, quote, cur = [], 0, False, ""
@@ -431,6 +461,7 @@ class Session:
         s = re.sub(r"(?i)@@SPID", "1", s)
         s = re.sub(r"(?i)@@TRANCOUNT", str(self.tran), s)
         s = re.sub(r"([\w\]])\.\.([\w\[])", r"\1.dbo.\2", s)  # db..table
+        s = update_from(s)
         s = re.sub(r"(?is)^DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?([\w\[\]\.\"]+)\s*(WHERE\s+.*)?$",
                    lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
@@ -471,6 +502,11 @@ class Session:
             for a in list(tree.find_all(exp.Anonymous)):
                 if a.name.upper() == "COUNT_BIG":
                     a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
+            into = tree.args.get("into") if isinstance(tree, exp.Select) else None
+            if into:  # SELECT ... INTO t: the new table's column types are SQLite's (int, text, real, numeric)
+                tree.set("into", None)
+                out.append(("CREATE TABLE %s AS %s" % (into.this.sql(dialect="sqlite"), tree.sql(dialect="sqlite")), None))
+                continue
             out.append((tree.sql(dialect="sqlite"), hints))
         return out
 
@@ -638,6 +674,8 @@ def column_type(values):
     v = next((x for x in values if x is not None), None)
     for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (Int, 4)):
         if isinstance(v, cls):
+            if cls is not Bit and any(x is not None and not -2 ** (8 * size - 1) <= x < 2 ** (8 * size - 1) for x in values):
+                size = 8  # (an int column of SELECT ... INTO holding bigint values)
             if cls is Bit:
                 return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
             fmt = {1: "<B", 2: "<h", 4: "<i", 8: "<q"}[size]
