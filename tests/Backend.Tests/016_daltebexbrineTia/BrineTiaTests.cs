@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using daltebex.brineTia;
 using Xunit;
 
@@ -6,16 +7,24 @@ namespace Backend.Tests.BrineTiaTests
 {
     public class BrineTiaTests
     {
-        // No SQL Server here: port 1 on the loopback refuses the connection.
+        // For the checks made before any query: port 1 on the loopback refuses the connection.
         private const string NoServer = "127.0.0.1,1";
 
         [Fact]
-        public void AddSiblingWithoutDatabaseEndsInItsConnectionError()
+        public void AddedSiblingIsReprintedWithTheTrayOfThePiece()
         {
-            using (var api = new APIwbDB(NoServer))
+            SqlServer.Execute("INSERT INTO dbo.IMBM (NamesID, USPSMailerID, IMBType, JobID, JobNumber, SequenceNumber, SiteID, ClaSysID, ContainerID, IsSibling, SiblingParentContainerID, ProcessStatus, IsSNDuplicate, " +
+                "IMB24Barcode, LabelDestLine1, LabelContentLine1, OriginalJobID, ContainerDestZip) VALUES (1, '916016', 1, 916, 'J916', 500, 0, 916, 12, 0, 0, 1, 0, '303040031916016000005001', 'ATLANTA GA 303', 'FCM LTR 3D MACH', 'J916', '30304')");
+            SqlServer.Execute("INSERT INTO dbo.IMPieceBarcode (SequenceNumber, ClaSysID, ContainerID, ProcessStatus, SiteID, PieceBarcodeValue) VALUES (1, 916, 12, 1, 0, '0070012345916016000000001303043')");
+            using (SqlServer.Use())
+            using (var api = new APIwbDB(SqlServer.Instance))
             {
-                var ex = Assert.Throws<Exception>(() => api.AddSibling("99123456789012345678", "123456"));
-                Assert.StartsWith("Can not get Tray for IMB24Barcode = 99123456789012345678 from IMBM. Error: ", ex.Message);
+                var sibling = api.AddSibling("303040031916016000005001", "916016");
+                Assert.Equal("303040031916016000000011", sibling.IMB24Barcode);
+                Assert.Equal(12, sibling.SiblingParentContainerID);
+                var trays = api.ReprintTray("0070012345916016000000001303043").ReprintTrays;
+                Assert.Equal(new[] { "303040031916016000005001", "303040031916016000000011" }, trays.Select(t => t.IMB24Barcode));
+                Assert.Equal("ATLANTA GA 303", trays[1].LabelDestLine1);
             }
         }
 

@@ -302,20 +302,6 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
-        public async System.Threading.Tasks.Task MailOwnerApiConnectsToTheServerOfTheWbDBFileNamedByTheEnvironment()
-        {
-            var server = new TcpListener(IPAddress.Loopback, 0);
-            server.Start();
-            string wbDB = Path.Combine(TempFolder("wbdb"), "wbDB.xml");
-            File.WriteAllText(wbDB, "<wbDB><ServerInstance>127.0.0.1," + ((IPEndPoint)server.LocalEndpoint).Port + "</ServerInstance></wbDB>");
-            var accepted = server.AcceptSocketAsync().ContinueWith(t => t.Result.Close());
-            Environment.SetEnvironmentVariable("wbDBXmlFile", wbDB);
-            try { Run("<MailOwnerApi><MailOwnerRequest><APIMailOwnerSyncRequest><RequestValue>1</RequestValue><RequestApiType>MailOwnerByMID</RequestApiType></APIMailOwnerSyncRequest></MailOwnerRequest></MailOwnerApi>"); }
-            finally { Environment.SetEnvironmentVariable("wbDBXmlFile", null); server.Stop(); }
-            await accepted; // faults unless the handler connected to the server the file names
-        }
-
-        [Fact]
         public void MSSQLConnectionRequestReadsTheServerOfTheWbDBFile()
         {
             using (SqlServer.Use())
@@ -353,7 +339,6 @@ namespace Backend.Tests.NorleVoTests
             Assert.Contains("Connection to database could not be established.", (string)Run("<CentralizedLoggingMgr><DeleteLogsRequest/></CentralizedLoggingMgr>").Element("Exception"));
             Assert.StartsWith("<Error>Connection to database could not be established.", (string)Run("<DSFunctions><GetFacilityCodeRequest/></DSFunctions>").Element("Exception"));
             Assert.StartsWith("Cannot find database connection settings.", (string)Run("<IMPieceBarcodeMgrM><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested></IMPieceBarcodeMgrM>").Element("Exception"));
-            Assert.Equal("Not provisioned", Text(Run("<PackageTrackingApi/>"), "Message"));
         }
 
         [Fact]

@@ -7,11 +7,16 @@ namespace Backend.Tests.NorleVoTests
     public class ServiceLabelingListTests
     {
         [Fact]
-        public void LabelingListJobWithoutAServerEndsInTheConnectionError()
+        public void MailAirportCodeOfAZipIsStoredThenListed()
         {
-            var reply = XElement.Parse(Program.Dispatch("<wbNPS><LL><ServiceRequested>LL_LISTCIN_REQUEST</ServiceRequested><LLListCinRequest><Class>FC</Class></LLListCinRequest></LL></wbNPS>"));
-            Assert.StartsWith("Connection to database could not be established.", (string)reply.Element("Exception"));
-            Assert.Null(reply.Element("LL").Element("LLListCinResponse"));
+            using (SqlServer.Use())
+            {
+                var stored = XElement.Parse(Program.Dispatch("<wbNPS><LL><ServiceRequested>LL_UPDMAILACT_REQUEST</ServiceRequested><LLUpdMailActRequest><Zip>30301</Zip><Code>ATL</Code></LLUpdMailActRequest></LL></wbNPS>"));
+                Assert.Equal("Added airport code ATL for ZIP 30301.", (string)stored.Element("LL").Element("LLUpdMailActResponse"));
+                var listed = XElement.Parse(Program.Dispatch("<wbNPS><LL><ServiceRequested>LL_LISTMAILACT_REQUEST</ServiceRequested><LLListMailActRequest><Zip>30301</Zip></LLListMailActRequest></LL></wbNPS>"));
+                Assert.Null(listed.Element("Exception"));
+                Assert.Equal("ATL", (string)listed.Element("LL").Element("LLListMailActResponse").Element("LLMailAirports").Element("LLMailAirportType").Element("AirportCode"));
+            }
         }
     }
 }
