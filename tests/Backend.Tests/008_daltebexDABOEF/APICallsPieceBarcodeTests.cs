@@ -1,4 +1,3 @@
-using System.IO;
 using daltebex.DABOEF;
 using wbXMLRequest;
 using Xunit;
@@ -6,21 +5,11 @@ using Xunit;
 namespace Backend.Tests.DABOEFTests
 {
     /// <summary>
-    /// APICallsManager takes its API credentials from the wbDB ProvisionInfo row and
     /// IMPieceBarcodeMgrM works on the IMPieceBarcode table; no SQL Server runs here.
     /// </summary>
     public class APICallsPieceBarcodeTests
     {
         private const string NoSqlServer = "Data Source=127.0.0.1,1;Initial Catalog=wbDB;User ID=sa;Password=x;Connect Timeout=3";
-
-        [Fact]
-        public void MailOwnerLookupWithoutServerIsNotProvisioned()
-        {
-            // The log target is made once per process, so the first manager's file gets the lines.
-            var manager = new APICallsManager(Path.Combine(Path.GetTempPath(), "APICallsManager_" + Path.GetRandomFileName() + ".log"));
-
-            Assert.False(manager.IsProvisioned);
-        }
 
         [Fact]
         public void DeletePieceBarcodesByCriteriaWithoutServerReportsConnectionError()

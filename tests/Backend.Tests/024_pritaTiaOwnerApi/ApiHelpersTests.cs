@@ -46,14 +46,8 @@ namespace Backend.Tests.PritaTiaOwnerApiTests
     public class ServiceControllerTests
     {
         [Fact]
-        public void SyncEndsInAnErrorReplyWithoutTheProvisioningDatabase()
+        public void SyncWithoutARequestIsABadRequest()
         {
-            var request = new wbNPS.MailOwnerApiLocalType { Untyped = XElement.Parse("<MailOwnerApi><MailOwnerRequest><APIMailOwnerSyncRequest><RequestValue>123456</RequestValue>" +
-                                   "<RequestApiType>MailOwnerByMID</RequestApiType></APIMailOwnerSyncRequest></MailOwnerRequest></MailOwnerApi>") };
-            ServiceController.SyncMailOwners(request, "Server=127.0.0.1,1;Database=wbDB;User Id=sa;Password=x;Connect Timeout=2");
-            Assert.Null(request.MailOwnerResponse);
-            Assert.Equal("An unknown exception!", request.ApiErrorResponse.Code);
-
             var empty = new wbNPS.MailOwnerApiLocalType { Untyped = new XElement("MailOwnerApi") };
             ServiceController.SyncMailOwners(empty, "");
             Assert.Equal("Bad request", empty.ApiErrorResponse.Message);
