@@ -12,13 +12,11 @@ namespace wbXMLRequest
     internal static class XsdTypes
     {
         internal static readonly XmlSchemaDatatype AnyUri = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.AnyUri).Datatype;
-        internal static readonly XmlSchemaDatatype Base64Binary = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Base64Binary).Datatype;
         internal static readonly XmlSchemaDatatype Boolean = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Boolean).Datatype;
         internal static readonly XmlSchemaDatatype Byte = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Byte).Datatype;
         internal static readonly XmlSchemaDatatype DateTime = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.DateTime).Datatype;
         internal static readonly XmlSchemaDatatype Decimal = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Decimal).Datatype;
         internal static readonly XmlSchemaDatatype Double = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Double).Datatype;
-        internal static readonly XmlSchemaDatatype Duration = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Duration).Datatype;
         internal static readonly XmlSchemaDatatype Float = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Float).Datatype;
         internal static readonly XmlSchemaDatatype Int = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Int).Datatype;
         internal static readonly XmlSchemaDatatype Long = XmlSchemaType.GetBuiltInSimpleType(XmlTypeCode.Long).Datatype;
@@ -36,8 +34,6 @@ namespace wbXMLRequest
         public new class IMPieceBarcodeMgrLocalType : wbNPS.IMPieceBarcodeMgrLocalType
         {
         }
-
-        public static new wbQUABEVIK Parse(string xml) { return new wbQUABEVIK { Untyped = XElement.Parse(xml) }; }
     }
 
     public partial class APIGetPackageTrackingResponseType : XTypedElement
@@ -485,18 +481,6 @@ namespace wbXMLRequest
         public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
         public PriceEPRequestType PriceRequest { get { return XTypedServices.ToXTypedElement<PriceEPRequestType>(this.GetElement("PriceRequest"), null); } set { this.SetElement("PriceRequest", value); } }
-
-        public partial class PriceRequestLocalType : XTypedElement
-        {
-            public string Carriers { get { return XTypedServices.ParseValue<string>(this.GetElement("Carriers"), XsdTypes.String); } set { this.SetElement("Carriers", value, XsdTypes.String); } }
-            public string DeliveryDays { get { return XTypedServices.ParseValue<string>(this.GetElement("DeliveryDays"), XsdTypes.String); } set { this.SetElement("DeliveryDays", value, XsdTypes.String); } }
-            public string UspsPrice { get { return XTypedServices.ParseValue<string>(this.GetElement("UspsPrice"), XsdTypes.String); } set { this.SetElement("UspsPrice", value, XsdTypes.String); } }
-        }
-    }
-
-    public partial class CredentialsType : XTypedElement
-    {
-        public string UserName { get { return XTypedServices.ParseValue<string>(this.GetElement("UserName"), XsdTypes.String); } set { this.SetElement("UserName", value, XsdTypes.String); } }
     }
 
     public partial class CustomsFormType : XTypedElement
@@ -599,10 +583,6 @@ namespace wbXMLRequest
 
         public partial class PrintFieldsLocalType : XTypedElement
         {
-
-            public partial class QueryLocalType : XTypedElement
-            {
-            }
         }
 
         public partial class PrinterSettingsLocalType : XTypedElement
@@ -1548,8 +1528,6 @@ namespace wbXMLRequest
                     public partial class PartTotalLocalType : XTypedElement
                     {
                         public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
-                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
-                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
                     }
 
                     public partial class RpnTableLocalType : XTypedElement
@@ -1757,8 +1735,6 @@ namespace wbXMLRequest
                     public partial class PartTotalLocalType : XTypedElement
                     {
                         public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
-                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
-                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
                     }
 
                     public partial class RpnTableLocalType : XTypedElement
@@ -2029,8 +2005,6 @@ namespace wbXMLRequest
                     public partial class PartTotalLocalType : XTypedElement
                     {
                         public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
-                        public string Total2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total2"), XsdTypes.String); } set { this.SetElement("Total2", value, XsdTypes.String); } }
-                        public string Total3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Total3"), XsdTypes.String); } set { this.SetElement("Total3", value, XsdTypes.String); } }
                     }
 
                     public partial class PresortedFlatsLocalType : XTypedElement
@@ -2273,18 +2247,6 @@ namespace wbXMLRequest
     {
     }
 
-    public partial class InductionAddressType : XTypedElement
-    {
-        public string City { get { return XTypedServices.ParseValue<string>(this.GetElement("City"), XsdTypes.String); } set { this.SetElement("City", value, XsdTypes.String); } }
-        public string CompanyName { get { return XTypedServices.ParseValue<string>(this.GetElement("CompanyName"), XsdTypes.String); } set { this.SetElement("CompanyName", value, XsdTypes.String); } }
-        public string CountryCode { get { return XTypedServices.ParseValue<string>(this.GetElement("CountryCode"), XsdTypes.String); } set { this.SetElement("CountryCode", value, XsdTypes.String); } }
-        public string Line1 { get { return XTypedServices.ParseValue<string>(this.GetElement("Line1"), XsdTypes.String); } set { this.SetElement("Line1", value, XsdTypes.String); } }
-        public string Line2 { get { return XTypedServices.ParseValue<string>(this.GetElement("Line2"), XsdTypes.String); } set { this.SetElement("Line2", value, XsdTypes.String); } }
-        public string Line3 { get { return XTypedServices.ParseValue<string>(this.GetElement("Line3"), XsdTypes.String); } set { this.SetElement("Line3", value, XsdTypes.String); } }
-        public string PostalCode { get { return XTypedServices.ParseValue<string>(this.GetElement("PostalCode"), XsdTypes.String); } set { this.SetElement("PostalCode", value, XsdTypes.String); } }
-        public string StateProvince { get { return XTypedServices.ParseValue<string>(this.GetElement("StateProvince"), XsdTypes.String); } set { this.SetElement("StateProvince", value, XsdTypes.String); } }
-    }
-
     public partial class LabelRequestType : XTypedElement
     {
         public CustomsFormType CustomsForm { get { return XTypedServices.ToXTypedElement<CustomsFormType>(this.GetElement("CustomsForm"), null); } set { this.SetElement("CustomsForm", value); } }
@@ -2302,29 +2264,6 @@ namespace wbXMLRequest
         public double? Value { get { return XTypedServices.ParseValue<double?>(this.GetElement("Value"), XsdTypes.Double); } set { this.SetElement("Value", value, XsdTypes.Double); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
-
-        public partial class CustomsFormLocalType : XTypedElement
-        {
-            public string CertificateNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("CertificateNumber"), XsdTypes.String); } set { this.SetElement("CertificateNumber", value, XsdTypes.String); } }
-            public string ContentsType { get { return XTypedServices.ParseValue<string>(this.GetElement("ContentsType"), XsdTypes.String); } set { this.SetElement("ContentsType", value, XsdTypes.String); } }
-            public string CustomsItems { get { return XTypedServices.ParseValue<string>(this.GetElement("CustomsItems"), XsdTypes.String); } set { this.SetElement("CustomsItems", value, XsdTypes.String); } }
-            public string ImportersContact { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersContact"), XsdTypes.String); } set { this.SetElement("ImportersContact", value, XsdTypes.String); } }
-            public string ImportersCustomsReference { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersCustomsReference"), XsdTypes.String); } set { this.SetElement("ImportersCustomsReference", value, XsdTypes.String); } }
-            public string ImportersCustomsReferenceType { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersCustomsReferenceType"), XsdTypes.String); } set { this.SetElement("ImportersCustomsReferenceType", value, XsdTypes.String); } }
-            public string InsuredNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("InsuredNumber"), XsdTypes.String); } set { this.SetElement("InsuredNumber", value, XsdTypes.String); } }
-            public string InvoiceNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("InvoiceNumber"), XsdTypes.String); } set { this.SetElement("InvoiceNumber", value, XsdTypes.String); } }
-            public string LicenseNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("LicenseNumber"), XsdTypes.String); } set { this.SetElement("LicenseNumber", value, XsdTypes.String); } }
-            public string PfcItn { get { return XTypedServices.ParseValue<string>(this.GetElement("PfcItn"), XsdTypes.String); } set { this.SetElement("PfcItn", value, XsdTypes.String); } }
-            public string RestrictionComments { get { return XTypedServices.ParseValue<string>(this.GetElement("RestrictionComments"), XsdTypes.String); } set { this.SetElement("RestrictionComments", value, XsdTypes.String); } }
-            public string RestrictionType { get { return XTypedServices.ParseValue<string>(this.GetElement("RestrictionType"), XsdTypes.String); } set { this.SetElement("RestrictionType", value, XsdTypes.String); } }
-            public string SendersCustomsReference { get { return XTypedServices.ParseValue<string>(this.GetElement("SendersCustomsReference"), XsdTypes.String); } set { this.SetElement("SendersCustomsReference", value, XsdTypes.String); } }
-        }
-
-        public partial class DimensionsLocalType : XTypedElement
-        {
-            public string Height { get { return XTypedServices.ParseValue<string>(this.GetElement("Height"), XsdTypes.String); } set { this.SetElement("Height", value, XsdTypes.String); } }
-            public string Width { get { return XTypedServices.ParseValue<string>(this.GetElement("Width"), XsdTypes.String); } set { this.SetElement("Width", value, XsdTypes.String); } }
-        }
 
         public partial class MetadataLocalType : XTypedElement
         {
@@ -2352,21 +2291,6 @@ namespace wbXMLRequest
         public double? TotalAmount { get { return XTypedServices.ParseValue<double?>(this.GetElement("TotalAmount"), XsdTypes.Double); } set { this.SetElement("TotalAmount", value, XsdTypes.Double); } }
         public UserType User { get { return XTypedServices.ToXTypedElement<UserType>(this.GetElement("User"), null); } set { this.SetElement("User", value); } }
         public UspsResponseType UspsResponse { get { return XTypedServices.ToXTypedElement<UspsResponseType>(this.GetElement("UspsResponse"), null); } set { this.SetElement("UspsResponse", value); } }
-
-        public partial class UserLocalType : XTypedElement
-        {
-            public string AccountBalance { get { return XTypedServices.ParseValue<string>(this.GetElement("AccountBalance"), XsdTypes.String); } set { this.SetElement("AccountBalance", value, XsdTypes.String); } }
-            public string AccountType { get { return XTypedServices.ParseValue<string>(this.GetElement("AccountType"), XsdTypes.String); } set { this.SetElement("AccountType", value, XsdTypes.String); } }
-            public string BillingType { get { return XTypedServices.ParseValue<string>(this.GetElement("BillingType"), XsdTypes.String); } set { this.SetElement("BillingType", value, XsdTypes.String); } }
-        }
-
-        public partial class UspsResponseLocalType : XTypedElement
-        {
-            public string Fees { get { return XTypedServices.ParseValue<string>(this.GetElement("Fees"), XsdTypes.String); } set { this.SetElement("Fees", value, XsdTypes.String); } }
-            public string Pricing { get { return XTypedServices.ParseValue<string>(this.GetElement("Pricing"), XsdTypes.String); } set { this.SetElement("Pricing", value, XsdTypes.String); } }
-            public string TrackingNumbers { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingNumbers"), XsdTypes.String); } set { this.SetElement("TrackingNumbers", value, XsdTypes.String); } }
-            public string Zone { get { return XTypedServices.ParseValue<string>(this.GetElement("Zone"), XsdTypes.String); } set { this.SetElement("Zone", value, XsdTypes.String); } }
-        }
     }
 
     public partial class MDSMConfigType : XTypedElement
@@ -2578,11 +2502,6 @@ namespace wbXMLRequest
         public partial class UspsManifestResponsesLocalType : XTypedElement
         {
             public IList<UspsManifestResponseType> UspsManifestResponse { get { return new XTypedList<UspsManifestResponseType>(this, null, "UspsManifestResponse"); } set { XTypedList<UspsManifestResponseType>.Initialize(this, null, value, "UspsManifestResponse"); } }
-
-            public partial class UspsManifestResponseLocalType : XTypedElement
-            {
-                public string ImageFullPath { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageFullPath"), XsdTypes.String); } set { this.SetElement("ImageFullPath", value, XsdTypes.String); } }
-            }
         }
     }
 
@@ -2706,19 +2625,6 @@ namespace wbXMLRequest
         public double PostageAmount { get { return XTypedServices.ParseValue<double>(this.GetElement("PostageAmount"), XsdTypes.Double); } set { this.SetElement("PostageAmount", value, XsdTypes.Double); } }
         public ShipmentEPType Shipment { get { return XTypedServices.ToXTypedElement<ShipmentEPType>(this.GetElement("Shipment"), null); } set { this.SetElement("Shipment", value); } }
         public double TotalAmount { get { return XTypedServices.ParseValue<double>(this.GetElement("TotalAmount"), XsdTypes.Double); } set { this.SetElement("TotalAmount", value, XsdTypes.Double); } }
-
-        public partial class ShipmentLocalType : XTypedElement
-        {
-            public string EPSubCarrierID { get { return XTypedServices.ParseValue<string>(this.GetElement("EPSubCarrierID"), XsdTypes.String); } set { this.SetElement("EPSubCarrierID", value, XsdTypes.String); } }
-            public string RateID { get { return XTypedServices.ParseValue<string>(this.GetElement("RateID"), XsdTypes.String); } set { this.SetElement("RateID", value, XsdTypes.String); } }
-            public RatesLocalType Rates { get { return XTypedServices.ToXTypedElement<RatesLocalType>(this.GetElement("Rates"), null); } set { this.SetElement("Rates", value); } }
-            public string SelectedRate { get { return XTypedServices.ParseValue<string>(this.GetElement("SelectedRate"), XsdTypes.String); } set { this.SetElement("SelectedRate", value, XsdTypes.String); } }
-
-            public partial class RatesLocalType : XTypedElement
-            {
-                public IList<string> Rate { get { return new XSimpleList<string>(this, XsdTypes.String, "Rate"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Rate"); } }
-            }
-        }
     }
 
     public partial class PriceRequestType : XTypedElement
@@ -2736,37 +2642,12 @@ namespace wbXMLRequest
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
 
-        public partial class CustomsFormLocalType : XTypedElement
-        {
-            public string CertificateNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("CertificateNumber"), XsdTypes.String); } set { this.SetElement("CertificateNumber", value, XsdTypes.String); } }
-            public string ContentsType { get { return XTypedServices.ParseValue<string>(this.GetElement("ContentsType"), XsdTypes.String); } set { this.SetElement("ContentsType", value, XsdTypes.String); } }
-            public string CustomsItems { get { return XTypedServices.ParseValue<string>(this.GetElement("CustomsItems"), XsdTypes.String); } set { this.SetElement("CustomsItems", value, XsdTypes.String); } }
-            public string ImportersContact { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersContact"), XsdTypes.String); } set { this.SetElement("ImportersContact", value, XsdTypes.String); } }
-            public string ImportersCustomsReference { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersCustomsReference"), XsdTypes.String); } set { this.SetElement("ImportersCustomsReference", value, XsdTypes.String); } }
-            public string ImportersCustomsReferenceType { get { return XTypedServices.ParseValue<string>(this.GetElement("ImportersCustomsReferenceType"), XsdTypes.String); } set { this.SetElement("ImportersCustomsReferenceType", value, XsdTypes.String); } }
-            public string InsuredNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("InsuredNumber"), XsdTypes.String); } set { this.SetElement("InsuredNumber", value, XsdTypes.String); } }
-            public string InvoiceNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("InvoiceNumber"), XsdTypes.String); } set { this.SetElement("InvoiceNumber", value, XsdTypes.String); } }
-            public string LicenseNumber { get { return XTypedServices.ParseValue<string>(this.GetElement("LicenseNumber"), XsdTypes.String); } set { this.SetElement("LicenseNumber", value, XsdTypes.String); } }
-            public string PfcItn { get { return XTypedServices.ParseValue<string>(this.GetElement("PfcItn"), XsdTypes.String); } set { this.SetElement("PfcItn", value, XsdTypes.String); } }
-            public string RestrictionComments { get { return XTypedServices.ParseValue<string>(this.GetElement("RestrictionComments"), XsdTypes.String); } set { this.SetElement("RestrictionComments", value, XsdTypes.String); } }
-            public string RestrictionType { get { return XTypedServices.ParseValue<string>(this.GetElement("RestrictionType"), XsdTypes.String); } set { this.SetElement("RestrictionType", value, XsdTypes.String); } }
-            public string SendersCustomsReference { get { return XTypedServices.ParseValue<string>(this.GetElement("SendersCustomsReference"), XsdTypes.String); } set { this.SetElement("SendersCustomsReference", value, XsdTypes.String); } }
-        }
-
-        public partial class DimensionsLocalType : XTypedElement
-        {
-            public string Height { get { return XTypedServices.ParseValue<string>(this.GetElement("Height"), XsdTypes.String); } set { this.SetElement("Height", value, XsdTypes.String); } }
-            public string Width { get { return XTypedServices.ParseValue<string>(this.GetElement("Width"), XsdTypes.String); } set { this.SetElement("Width", value, XsdTypes.String); } }
-        }
-
         public partial class UspsPriceLocalType : XTypedElement
         {
             public string DduFacilityName { get { return XTypedServices.ParseValue<string>(this.GetElement("DduFacilityName"), XsdTypes.String); } set { this.SetElement("DduFacilityName", value, XsdTypes.String); } }
             public string EntryFacility { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryFacility"), XsdTypes.String); } set { this.SetElement("EntryFacility", value, XsdTypes.String); } }
-            public string EntryFacilityName { get { return XTypedServices.ParseValue<string>(this.GetElement("EntryFacilityName"), XsdTypes.String); } set { this.SetElement("EntryFacilityName", value, XsdTypes.String); } }
             public string ImageSize { get { return XTypedServices.ParseValue<string>(this.GetElement("ImageSize"), XsdTypes.String); } set { this.SetElement("ImageSize", value, XsdTypes.String); } }
             public string MailClass { get { return XTypedServices.ParseValue<string>(this.GetElement("MailClass"), XsdTypes.String); } set { this.SetElement("MailClass", value, XsdTypes.String); } }
-            public string NassCode { get { return XTypedServices.ParseValue<string>(this.GetElement("NassCode"), XsdTypes.String); } set { this.SetElement("NassCode", value, XsdTypes.String); } }
             public OpenAndDistributeLocalType OpenAndDistribute { get { return XTypedServices.ToXTypedElement<OpenAndDistributeLocalType>(this.GetElement("OpenAndDistribute"), null); } set { this.SetElement("OpenAndDistribute", value); } }
             public string POZIPCode { get { return XTypedServices.ParseValue<string>(this.GetElement("POZIPCode"), XsdTypes.String); } set { this.SetElement("POZIPCode", value, XsdTypes.String); } }
             public ServicesLocalType Services { get { return XTypedServices.ToXTypedElement<ServicesLocalType>(this.GetElement("Services"), null); } set { this.SetElement("Services", value); } }
@@ -2796,25 +2677,6 @@ namespace wbXMLRequest
         public double TotalAmount { get { return XTypedServices.ParseValue<double>(this.GetElement("TotalAmount"), XsdTypes.Double); } set { this.SetElement("TotalAmount", value, XsdTypes.Double); } }
         public UserType User { get { return XTypedServices.ToXTypedElement<UserType>(this.GetElement("User"), null); } set { this.SetElement("User", value); } }
         public UspsResponseType UspsPriceResponse { get { return XTypedServices.ToXTypedElement<UspsResponseType>(this.GetElement("UspsPriceResponse"), null); } set { this.SetElement("UspsPriceResponse", value); } }
-
-        public partial class UserLocalType : XTypedElement
-        {
-            public string AccountBalance { get { return XTypedServices.ParseValue<string>(this.GetElement("AccountBalance"), XsdTypes.String); } set { this.SetElement("AccountBalance", value, XsdTypes.String); } }
-            public string AccountType { get { return XTypedServices.ParseValue<string>(this.GetElement("AccountType"), XsdTypes.String); } set { this.SetElement("AccountType", value, XsdTypes.String); } }
-            public string BillingType { get { return XTypedServices.ParseValue<string>(this.GetElement("BillingType"), XsdTypes.String); } set { this.SetElement("BillingType", value, XsdTypes.String); } }
-        }
-
-        public partial class UspsPriceResponseLocalType : XTypedElement
-        {
-            public FeesLocalType Fees { get { return XTypedServices.ToXTypedElement<FeesLocalType>(this.GetElement("Fees"), null); } set { this.SetElement("Fees", value); } }
-            public string Pricing { get { return XTypedServices.ParseValue<string>(this.GetElement("Pricing"), XsdTypes.String); } set { this.SetElement("Pricing", value, XsdTypes.String); } }
-            public string Zone { get { return XTypedServices.ParseValue<string>(this.GetElement("Zone"), XsdTypes.String); } set { this.SetElement("Zone", value, XsdTypes.String); } }
-
-            public partial class FeesLocalType : XTypedElement
-            {
-                public IList<string> Fee { get { return new XSimpleList<string>(this, XsdTypes.String, "Fee"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Fee"); } }
-            }
-        }
     }
 
     public partial class RateV11 : XTypedElement
@@ -2914,16 +2776,6 @@ namespace wbXMLRequest
         {
             public IList<FeeEPType> Fee { get { return new XTypedList<FeeEPType>(this, null, "Fee"); } set { XTypedList<FeeEPType>.Initialize(this, null, value, "Fee"); } }
         }
-
-        public partial class ShipmentLocalType : XTypedElement
-        {
-            public RatesLocalType Rates { get { return XTypedServices.ToXTypedElement<RatesLocalType>(this.GetElement("Rates"), null); } set { this.SetElement("Rates", value); } }
-
-            public partial class RatesLocalType : XTypedElement
-            {
-                public IList<string> Rate { get { return new XSimpleList<string>(this, XsdTypes.String, "Rate"); } set { XSimpleList<string>.Initialize(this, XsdTypes.String, value, "Rate"); } }
-            }
-        }
     }
 
     public partial class ShipmentEPType : XTypedElement
@@ -2946,8 +2798,6 @@ namespace wbXMLRequest
     {
         public System.Uri ImagePath { get { return XTypedServices.ParseValue<System.Uri>(this.GetElement("ImagePath"), XsdTypes.AnyUri); } set { this.SetElement("ImagePath", value, XsdTypes.AnyUri); } }
         public int ImageResolution { get { return XTypedServices.ParseValue<int>(this.GetElement("ImageResolution"), XsdTypes.Int); } set { this.SetElement("ImageResolution", value, XsdTypes.Int); } }
-        public string RateID { get { return XTypedServices.ParseValue<string>(this.GetElement("RateID"), XsdTypes.String); } set { this.SetElement("RateID", value, XsdTypes.String); } }
-        public string ShipmentID { get { return XTypedServices.ParseValue<string>(this.GetElement("ShipmentID"), XsdTypes.String); } set { this.SetElement("ShipmentID", value, XsdTypes.String); } }
     }
 
     public partial class ShipmentResponseType : XTypedElement
@@ -3198,14 +3048,6 @@ namespace wbXMLRequest
         public double Value { get { return XTypedServices.ParseValue<double>(this.GetElement("Value"), XsdTypes.Double); } set { this.SetElement("Value", value, XsdTypes.Double); } }
         public decimal Weight { get { return XTypedServices.ParseValue<decimal>(this.GetElement("Weight"), XsdTypes.Decimal); } set { this.SetElement("Weight", value, XsdTypes.Decimal); } }
         public string WeightUnit { get { return XTypedServices.ParseValue<string>(this.GetElement("WeightUnit"), XsdTypes.String); } set { this.SetElement("WeightUnit", value, XsdTypes.String); } }
-
-        public partial class UspsResponseLocalType : XTypedElement
-        {
-            public string Fees { get { return XTypedServices.ParseValue<string>(this.GetElement("Fees"), XsdTypes.String); } set { this.SetElement("Fees", value, XsdTypes.String); } }
-            public string Pricing { get { return XTypedServices.ParseValue<string>(this.GetElement("Pricing"), XsdTypes.String); } set { this.SetElement("Pricing", value, XsdTypes.String); } }
-            public string TrackingNumbers { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingNumbers"), XsdTypes.String); } set { this.SetElement("TrackingNumbers", value, XsdTypes.String); } }
-            public string Zone { get { return XTypedServices.ParseValue<string>(this.GetElement("Zone"), XsdTypes.String); } set { this.SetElement("Zone", value, XsdTypes.String); } }
-        }
     }
 
     public partial class UserDetailsResponseType : XTypedElement
@@ -3354,7 +3196,6 @@ namespace wbXMLRequest
     public partial class wbNPS : XTypedElement
     {
         public static wbNPS Parse(string xml) { return new wbNPS { Untyped = XElement.Parse(xml) }; }
-        public static wbNPS Load(string xmlFile) { return new wbNPS { Untyped = XElement.Load(xmlFile) }; }
         public AddressValidationLocalType AddressValidation { get { return XTypedServices.ToXTypedElement<AddressValidationLocalType>(this.GetElement("AddressValidation"), null); } set { this.SetElement("AddressValidation", value); } }
         public BarcodeBatchLocalType BarcodeBatch { get { return XTypedServices.ToXTypedElement<BarcodeBatchLocalType>(this.GetElement("BarcodeBatch"), null); } set { this.SetElement("BarcodeBatch", value); } }
         public BarcodesLocalType Barcodes { get { return XTypedServices.ToXTypedElement<BarcodesLocalType>(this.GetElement("Barcodes"), null); } set { this.SetElement("Barcodes", value); } }
@@ -3387,7 +3228,6 @@ namespace wbXMLRequest
         public IMPieceBarcodeMgrMLocalType IMPieceBarcodeMgrM { get { return XTypedServices.ToXTypedElement<IMPieceBarcodeMgrMLocalType>(this.GetElement("IMPieceBarcodeMgrM"), null); } set { this.SetElement("IMPieceBarcodeMgrM", value); } }
         public IntlRatesLocalType IntlRates { get { return XTypedServices.ToXTypedElement<IntlRatesLocalType>(this.GetElement("IntlRates"), null); } set { this.SetElement("IntlRates", value); } }
         public LLLocalType LL { get { return XTypedServices.ToXTypedElement<LLLocalType>(this.GetElement("LL"), null); } set { this.SetElement("LL", value); } }
-        public LabelGeneratorLocalType LabelGenerator { get { return XTypedServices.ToXTypedElement<LabelGeneratorLocalType>(this.GetElement("LabelGenerator"), null); } set { this.SetElement("LabelGenerator", value); } }
         public MDMgrLocalType MDMgr { get { return XTypedServices.ToXTypedElement<MDMgrLocalType>(this.GetElement("MDMgr"), null); } set { this.SetElement("MDMgr", value); } }
         public MDSMLocalType MDSM { get { return XTypedServices.ToXTypedElement<MDSMLocalType>(this.GetElement("MDSM"), null); } set { this.SetElement("MDSM", value); } }
         public MSIFreightTableLocalType MSIFreightTable { get { return XTypedServices.ToXTypedElement<MSIFreightTableLocalType>(this.GetElement("MSIFreightTable"), null); } set { this.SetElement("MSIFreightTable", value); } }
@@ -4259,12 +4099,6 @@ namespace wbXMLRequest
                     public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
                 }
 
-                public partial class CommonResultLocalType : XTypedElement
-                {
-                    public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                    public int ResponseCode { get { return XTypedServices.ParseValue<int>(this.GetElement("ResponseCode"), XsdTypes.Int); } set { this.SetElement("ResponseCode", value, XsdTypes.Int); } }
-                }
-
                 public partial class DestinationLocationsResultLocalType : XTypedElement
                 {
                     public string DestinationLocations { get { return XTypedServices.ParseValue<string>(this.GetElement("DestinationLocations"), XsdTypes.String); } set { this.SetElement("DestinationLocations", value, XsdTypes.String); } }
@@ -4396,19 +4230,6 @@ namespace wbXMLRequest
                     public string PrequoteRedirect { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteRedirect"), XsdTypes.String); } set { this.SetElement("PrequoteRedirect", value, XsdTypes.String); } }
                     public string PrequoteRetrieve { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteRetrieve"), XsdTypes.String); } set { this.SetElement("PrequoteRetrieve", value, XsdTypes.String); } }
                 }
-
-                public partial class ResultLocalType : XTypedElement
-                {
-                    public string Committed { get { return XTypedServices.ParseValue<string>(this.GetElement("Committed"), XsdTypes.String); } set { this.SetElement("Committed", value, XsdTypes.String); } }
-                    public string PrequoteId { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteId"), XsdTypes.String); } set { this.SetElement("PrequoteId", value, XsdTypes.String); } }
-                    public ShipmentsLocalType Shipments { get { return XTypedServices.ToXTypedElement<ShipmentsLocalType>(this.GetElement("Shipments"), null); } set { this.SetElement("Shipments", value); } }
-                    public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
-
-                    public partial class ShipmentsLocalType : XTypedElement
-                    {
-                        public IList<SimpleShipmentType> Shipment { get { return new XTypedList<SimpleShipmentType>(this, null, "Shipment"); } set { XTypedList<SimpleShipmentType>.Initialize(this, null, value, "Shipment"); } }
-                    }
-                }
             }
         }
 
@@ -4456,19 +4277,6 @@ namespace wbXMLRequest
                     public string PrequoteRedirect { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteRedirect"), XsdTypes.String); } set { this.SetElement("PrequoteRedirect", value, XsdTypes.String); } }
                     public string PrequoteRetrieve { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteRetrieve"), XsdTypes.String); } set { this.SetElement("PrequoteRetrieve", value, XsdTypes.String); } }
                 }
-
-                public partial class ResultLocalType : XTypedElement
-                {
-                    public string Committed { get { return XTypedServices.ParseValue<string>(this.GetElement("Committed"), XsdTypes.String); } set { this.SetElement("Committed", value, XsdTypes.String); } }
-                    public string PrequoteId { get { return XTypedServices.ParseValue<string>(this.GetElement("PrequoteId"), XsdTypes.String); } set { this.SetElement("PrequoteId", value, XsdTypes.String); } }
-                    public ShipmentsLocalType Shipments { get { return XTypedServices.ToXTypedElement<ShipmentsLocalType>(this.GetElement("Shipments"), null); } set { this.SetElement("Shipments", value); } }
-                    public string Total { get { return XTypedServices.ParseValue<string>(this.GetElement("Total"), XsdTypes.String); } set { this.SetElement("Total", value, XsdTypes.String); } }
-
-                    public partial class ShipmentsLocalType : XTypedElement
-                    {
-                        public IList<ShipmentResponseType> Shipment { get { return new XTypedList<ShipmentResponseType>(this, null, "Shipment"); } set { XTypedList<ShipmentResponseType>.Initialize(this, null, value, "Shipment"); } }
-                    }
-                }
             }
         }
 
@@ -4490,11 +4298,6 @@ namespace wbXMLRequest
                 public AccountCreateModelType AccountCreateModel { get { return XTypedServices.ToXTypedElement<AccountCreateModelType>(this.GetElement("AccountCreateModel"), null); } set { this.SetElement("AccountCreateModel", value); } }
                 public string EndPoint { get { return XTypedServices.ParseValue<string>(this.GetElement("EndPoint"), XsdTypes.String); } set { this.SetElement("EndPoint", value, XsdTypes.String); } }
             }
-
-            public partial class CreateAccountResponseLocalType : XTypedElement
-            {
-                public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
-            }
         }
 
         public partial class GetPackageTrackingApiLocalType : XTypedElement
@@ -4506,11 +4309,6 @@ namespace wbXMLRequest
             public partial class APIGetPackageTrackingRequestLocalType : XTypedElement
             {
                 public string TrackingNum { get { return XTypedServices.ParseValue<string>(this.GetElement("TrackingNum"), XsdTypes.String); } set { this.SetElement("TrackingNum", value, XsdTypes.String); } }
-            }
-
-            public partial class APIGetPackageTrackingResponseLocalType : XTypedElement
-            {
-                public IList<APIPackageTrackItemType> APIPackageTrackItem { get { return new XTypedList<APIPackageTrackItemType>(this, null, "APIPackageTrackItem"); } set { XTypedList<APIPackageTrackItemType>.Initialize(this, null, value, "APIPackageTrackItem"); } }
             }
 
             public partial class ApiErrorResponseLocalType : XTypedElement
@@ -4570,47 +4368,6 @@ namespace wbXMLRequest
                 public UserDetailsResponseType UserDetailsResponse { get { return XTypedServices.ToXTypedElement<UserDetailsResponseType>(this.GetElement("UserDetailsResponse"), null); } set { this.SetElement("UserDetailsResponse", value); } }
                 public UspsServicesResponseType UspsServicesResponse { get { return XTypedServices.ToXTypedElement<UspsServicesResponseType>(this.GetElement("UspsServicesResponse"), null); } set { this.SetElement("UspsServicesResponse", value); } }
                 public VoidLableResponseType VoidLabelResponse { get { return XTypedServices.ToXTypedElement<VoidLableResponseType>(this.GetElement("VoidLabelResponse"), null); } set { this.SetElement("VoidLabelResponse", value); } }
-
-                public partial class LabelResponseLocalType : XTypedElement
-                {
-                    public string ImagePath { get { return XTypedServices.ParseValue<string>(this.GetElement("ImagePath"), XsdTypes.String); } set { this.SetElement("ImagePath", value, XsdTypes.String); } }
-                    public string JsonRequestFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonRequestFileFullName"), XsdTypes.String); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.String); } }
-                    public string JsonResponseFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonResponseFileFullName"), XsdTypes.String); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.String); } }
-                }
-
-                public partial class ManifestResponseLocalType : XTypedElement
-                {
-                    public string JsonRequestFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonRequestFileFullName"), XsdTypes.String); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.String); } }
-                    public string JsonResponseFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonResponseFileFullName"), XsdTypes.String); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.String); } }
-                    public UspsManifestResponsesLocalType UspsManifestResponses { get { return XTypedServices.ToXTypedElement<UspsManifestResponsesLocalType>(this.GetElement("UspsManifestResponses"), null); } set { this.SetElement("UspsManifestResponses", value); } }
-
-                    public partial class UspsManifestResponsesLocalType : XTypedElement
-                    {
-                        public UspsManifestResponseType UspsManifestResponse { get { return XTypedServices.ToXTypedElement<UspsManifestResponseType>(this.GetElement("UspsManifestResponse"), null); } set { this.SetElement("UspsManifestResponse", value); } }
-                    }
-                }
-
-                public partial class PriceResponseLocalType : XTypedElement
-                {
-                    public string JsonRequestFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonRequestFileFullName"), XsdTypes.String); } set { this.SetElement("JsonRequestFileFullName", value, XsdTypes.String); } }
-                    public string JsonResponseFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonResponseFileFullName"), XsdTypes.String); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.String); } }
-                }
-
-                public partial class UpdatePackageResponseLocalType : XTypedElement
-                {
-                    public string ImagePath { get { return XTypedServices.ParseValue<string>(this.GetElement("ImagePath"), XsdTypes.String); } set { this.SetElement("ImagePath", value, XsdTypes.String); } }
-                    public string JsonResponseFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonResponseFileFullName"), XsdTypes.String); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.String); } }
-                }
-
-                public partial class UserDetailsResponseLocalType : XTypedElement
-                {
-                    public string JsonResponseFileFullName { get { return XTypedServices.ParseValue<string>(this.GetElement("JsonResponseFileFullName"), XsdTypes.String); } set { this.SetElement("JsonResponseFileFullName", value, XsdTypes.String); } }
-                }
-
-                public partial class VoidLabelResponseLocalType : XTypedElement
-                {
-                    public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
-                }
             }
         }
 
@@ -4686,11 +4443,6 @@ namespace wbXMLRequest
                 public string TargetUNCPathFileName { get { return XTypedServices.ParseValue<string>(this.GetElement("TargetUNCPathFileName"), XsdTypes.String); } set { this.SetElement("TargetUNCPathFileName", value, XsdTypes.String); } }
                 public int ValidationErrorsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("ValidationErrorsCount"), XsdTypes.Int); } set { this.SetElement("ValidationErrorsCount", value, XsdTypes.Int); } }
                 public bool ValidationErrorsPresent { get { return XTypedServices.ParseValue<bool>(this.GetElement("ValidationErrorsPresent"), XsdTypes.Boolean); } set { this.SetElement("ValidationErrorsPresent", value, XsdTypes.Boolean); } }
-
-                public partial class ExceptionsLocalType : XTypedElement
-                {
-                    public string Exception { get { return XTypedServices.ParseValue<string>(this.GetElement("Exception"), XsdTypes.String); } set { this.SetElement("Exception", value, XsdTypes.String); } }
-                }
             }
 
             public partial class IMBMAssignmentFileRequestLocalType : XTypedElement
@@ -4829,11 +4581,6 @@ namespace wbXMLRequest
                 public int UpdatedCount { get { return XTypedServices.ParseValue<int>(this.GetElement("UpdatedCount"), XsdTypes.Int); } set { this.SetElement("UpdatedCount", value, XsdTypes.Int); } }
                 public int ValidationErrorsCount { get { return XTypedServices.ParseValue<int>(this.GetElement("ValidationErrorsCount"), XsdTypes.Int); } set { this.SetElement("ValidationErrorsCount", value, XsdTypes.Int); } }
                 public bool ValidationErrorsPresent { get { return XTypedServices.ParseValue<bool>(this.GetElement("ValidationErrorsPresent"), XsdTypes.Boolean); } set { this.SetElement("ValidationErrorsPresent", value, XsdTypes.Boolean); } }
-
-                public partial class ExceptionsLocalType : XTypedElement
-                {
-                    public string Exception { get { return XTypedServices.ParseValue<string>(this.GetElement("Exception"), XsdTypes.String); } set { this.SetElement("Exception", value, XsdTypes.String); } }
-                }
             }
 
             public partial class IMBMClientAssignmentFileRequestLocalType : XTypedElement
@@ -4953,11 +4700,6 @@ namespace wbXMLRequest
                 public bool NotFoundForDeleting { get { return XTypedServices.ParseValue<bool>(this.GetElement("NotFoundForDeleting"), XsdTypes.Boolean); } set { this.SetElement("NotFoundForDeleting", value, XsdTypes.Boolean); } }
                 public string ResultMessage { get { return XTypedServices.ParseValue<string>(this.GetElement("ResultMessage"), XsdTypes.String); } set { this.SetElement("ResultMessage", value, XsdTypes.String); } }
                 public bool ValidationErrorsPresent { get { return XTypedServices.ParseValue<bool>(this.GetElement("ValidationErrorsPresent"), XsdTypes.Boolean); } set { this.SetElement("ValidationErrorsPresent", value, XsdTypes.Boolean); } }
-
-                public partial class ExceptionsLocalType : XTypedElement
-                {
-                    public string Exception { get { return XTypedServices.ParseValue<string>(this.GetElement("Exception"), XsdTypes.String); } set { this.SetElement("Exception", value, XsdTypes.String); } }
-                }
             }
 
             public partial class IMBMDeleteRecordsByCriteriaRequestLocalType : XTypedElement
@@ -6239,22 +5981,6 @@ namespace wbXMLRequest
             }
         }
 
-        public partial class LabelGeneratorLocalType : XTypedElement
-        {
-            public LabelGeneratorRequestLocalType LabelGeneratorRequest { get { return XTypedServices.ToXTypedElement<LabelGeneratorRequestLocalType>(this.GetElement("LabelGeneratorRequest"), null); } set { this.SetElement("LabelGeneratorRequest", value); } }
-            public LabelGeneratorResponceLocalType LabelGeneratorResponce { get { return XTypedServices.ToXTypedElement<LabelGeneratorResponceLocalType>(this.GetElement("LabelGeneratorResponce"), null); } set { this.SetElement("LabelGeneratorResponce", value); } }
-            public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
-            public string UNCPathForReturnedFiles { get { return XTypedServices.ParseValue<string>(this.GetElement("UNCPathForReturnedFiles"), XsdTypes.String); } set { this.SetElement("UNCPathForReturnedFiles", value, XsdTypes.String); } }
-
-            public partial class LabelGeneratorRequestLocalType : XTypedElement
-            {
-            }
-
-            public partial class LabelGeneratorResponceLocalType : XTypedElement
-            {
-            }
-        }
-
         public partial class MDMgrLocalType : XTypedElement
         {
             public string DalteBexMDMgrRequest { get { return XTypedServices.ParseValue<string>(this.GetElement("DalteBexMDMgrRequest"), XsdTypes.String); } set { this.SetElement("DalteBexMDMgrRequest", value, XsdTypes.String); } }
@@ -6413,10 +6139,6 @@ namespace wbXMLRequest
             {
                 public int GetMDRClientInfo { get { return XTypedServices.ParseValue<int>(this.GetElement("GetMDRClientInfo"), XsdTypes.Int); } set { this.SetElement("GetMDRClientInfo", value, XsdTypes.Int); } }
                 public IList<long> Job { get { return new XSimpleList<long>(this, XsdTypes.Long, "Job"); } set { XSimpleList<long>.Initialize(this, XsdTypes.Long, value, "Job"); } }
-
-                public partial class JobLocalType : XTypedElement
-                {
-                }
             }
 
             public partial class GetStatusResponseLocalType : XTypedElement
@@ -6783,25 +6505,6 @@ namespace wbXMLRequest
             }
         }
 
-        public partial class PMODLocalType : XTypedElement
-        {
-            public PMODRequestLocalType PMODRequest { get { return XTypedServices.ToXTypedElement<PMODRequestLocalType>(this.GetElement("PMODRequest"), null); } set { this.SetElement("PMODRequest", value); } }
-            public PMODResponseLocalType PMODResponse { get { return XTypedServices.ToXTypedElement<PMODResponseLocalType>(this.GetElement("PMODResponse"), null); } set { this.SetElement("PMODResponse", value); } }
-
-            public partial class PMODRequestLocalType : XTypedElement
-            {
-                public LabelRequestType LabelRequest { get { return XTypedServices.ToXTypedElement<LabelRequestType>(this.GetElement("LabelRequest"), null); } set { this.SetElement("LabelRequest", value); } }
-                public PriceRequestType PriceRequest { get { return XTypedServices.ToXTypedElement<PriceRequestType>(this.GetElement("PriceRequest"), null); } set { this.SetElement("PriceRequest", value); } }
-            }
-
-            public partial class PMODResponseLocalType : XTypedElement
-            {
-                public LabelResponseType LabelResponse { get { return XTypedServices.ToXTypedElement<LabelResponseType>(this.GetElement("LabelResponse"), null); } set { this.SetElement("LabelResponse", value); } }
-                public string RateID { get { return XTypedServices.ParseValue<string>(this.GetElement("RateID"), XsdTypes.String); } set { this.SetElement("RateID", value, XsdTypes.String); } }
-                public string ShipmentID { get { return XTypedServices.ParseValue<string>(this.GetElement("ShipmentID"), XsdTypes.String); } set { this.SetElement("ShipmentID", value, XsdTypes.String); } }
-            }
-        }
-
         public partial class PPPManagerPlugInMonitorLocalType : XTypedElement
         {
             public PPPManagerPlugInMonitorResponseLocalType PPPManagerPlugInMonitorResponse { get { return XTypedServices.ToXTypedElement<PPPManagerPlugInMonitorResponseLocalType>(this.GetElement("PPPManagerPlugInMonitorResponse"), null); } set { this.SetElement("PPPManagerPlugInMonitorResponse", value); } }
@@ -6823,12 +6526,6 @@ namespace wbXMLRequest
             public APIPackageTrackingResponseType APIPackageTrackingResponse { get { return XTypedServices.ToXTypedElement<APIPackageTrackingResponseType>(this.GetElement("APIPackageTrackingResponse"), null); } set { this.SetElement("APIPackageTrackingResponse", value); } }
             public ApiErrorResponseLocalType ApiErrorResponse { get { return XTypedServices.ToXTypedElement<ApiErrorResponseLocalType>(this.GetElement("ApiErrorResponse"), null); } set { this.SetElement("ApiErrorResponse", value); } }
             public string ServiceRequested { get { return XTypedServices.ParseValue<string>(this.GetElement("ServiceRequested"), XsdTypes.String); } set { this.SetElement("ServiceRequested", value, XsdTypes.String); } }
-
-            public partial class APIPackageTrackingResponseLocalType : XTypedElement
-            {
-                public string Message { get { return XTypedServices.ParseValue<string>(this.GetElement("Message"), XsdTypes.String); } set { this.SetElement("Message", value, XsdTypes.String); } }
-                public string Status { get { return XTypedServices.ParseValue<string>(this.GetElement("Status"), XsdTypes.String); } set { this.SetElement("Status", value, XsdTypes.String); } }
-            }
 
             public partial class ApiErrorResponseLocalType : XTypedElement
             {
@@ -6920,15 +6617,6 @@ namespace wbXMLRequest
             public partial class RMGetRegistrationStringResponseLocalType : XTypedElement
             {
                 public RegistrationDetailsType RegistrationDetails { get { return XTypedServices.ToXTypedElement<RegistrationDetailsType>(this.GetElement("RegistrationDetails"), null); } set { this.SetElement("RegistrationDetails", value); } }
-
-                public partial class RegistrationDetailsLocalType : XTypedElement
-                {
-                    public string DateTimeAdded { get { return XTypedServices.ParseValue<string>(this.GetElement("DateTimeAdded"), XsdTypes.String); } set { this.SetElement("DateTimeAdded", value, XsdTypes.String); } }
-                    public string DateTimeUpdated { get { return XTypedServices.ParseValue<string>(this.GetElement("DateTimeUpdated"), XsdTypes.String); } set { this.SetElement("DateTimeUpdated", value, XsdTypes.String); } }
-                    public string MachineName { get { return XTypedServices.ParseValue<string>(this.GetElement("MachineName"), XsdTypes.String); } set { this.SetElement("MachineName", value, XsdTypes.String); } }
-                    public string Product { get { return XTypedServices.ParseValue<string>(this.GetElement("Product"), XsdTypes.String); } set { this.SetElement("Product", value, XsdTypes.String); } }
-                    public string RegistrationString { get { return XTypedServices.ParseValue<string>(this.GetElement("RegistrationString"), XsdTypes.String); } set { this.SetElement("RegistrationString", value, XsdTypes.String); } }
-                }
             }
 
             public partial class RMGetRegistrationStringsForProductRequestLocalType : XTypedElement
