@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using daltebex.Helpers.Misc;
 
 namespace daltebex.Shasta.Framework
 {

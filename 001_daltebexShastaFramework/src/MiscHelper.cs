@@ -7,6 +7,7 @@ using System.Data.EntityClient;
 using System.Data.SqlClient;
 using System.Linq;
 using RegExHelper = daltebex.Helpers.Misc.RegEx;
+using MiscSettings = daltebex.Helpers.Misc.MiscSettings;
 
 #endregion
 

@@ -10,6 +10,7 @@ using System.Xml.Linq;
 using Amazon.SimpleEmail;
 using Amazon.SimpleEmail.Model;
 using daltebex.Shasta.Framework;
+using daltebex.Helpers.Misc;
 using DynamoDBTable = daltebex.Shasta.Framework.DynamoDBTable;
 
 using MimeKit;

@@ -8,6 +8,7 @@ using Amazon.DynamoDBv2.DataModel;
 using Amazon.DynamoDBv2.DocumentModel;
 using Amazon.DynamoDBv2.Model;
 using daltebex.Shasta.Framework;
+using daltebex.Helpers.Misc;
 using ScrappyDB;
 
 namespace daltebex.Shasta.Providers

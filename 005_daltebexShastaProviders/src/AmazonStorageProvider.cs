@@ -27,6 +27,7 @@ using Amazon.SQS.Model;
 using Amazon.SQS.Util;
 
 using daltebex.Shasta.Framework;
+using daltebex.Helpers.Misc;
 using daltebex.Shasta.Providers.TorroLio;
 using EDocsEntry = daltebex.Shasta.Providers.TorroLio.EDocsEntry;
 using EDocsReceipt = daltebex.Shasta.Providers.TorroLio.EDocsReceipt;

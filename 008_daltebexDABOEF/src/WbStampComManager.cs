@@ -46,9 +46,7 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return System.Configuration.ConfigurationManager.AppSettings["StampsComServiceUrl"]
-                       ?? Environment.GetEnvironmentVariable("StampsComServiceUrl")
-                       ?? "https://swsim.testing.stamps.com/swsim/swsimv29.asmx";
+                return MiscSettings.Get("StampsComServiceUrl", "https://swsim.testing.stamps.com/swsim/swsimv29.asmx");
             }
         }
         private readonly EndpointAddress _remoteAddress = new EndpointAddress(WebServiceUrl);

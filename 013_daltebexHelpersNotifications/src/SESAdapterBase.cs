@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Linq;
 using NLog;
 using daltebex.Helpers.Misc;
@@ -17,14 +16,6 @@ namespace daltebex.Helpers.Notifications
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
         private static readonly char[] Delimiters = new[] { ',', ';', ' ' };
 
-        private static string GetSetting(string name, string defaultValue)
-        {
-            string value = ConfigurationManager.AppSettings[name];
-            if (string.IsNullOrEmpty(value))
-                value = Environment.GetEnvironmentVariable(name);
-            return string.IsNullOrEmpty(value) ? defaultValue : value;
-        }
-
         /// <summary>
         /// Sends one message to every address of sendTo (separated by commas, semicolons or
         /// spaces). Returns false, after logging the reason, when nothing could be sent.
@@ -37,14 +28,14 @@ namespace daltebex.Helpers.Notifications
                 {
                     Subject = subject,
                     Body = body,
-                    SendFrom = GetSetting("SESSendFrom", "do-not-reply@daltebex.example"),
+                    SendFrom = MiscSettings.Get("SESSendFrom", "do-not-reply@daltebex.example"),
                     SendFromName = source,
                     SendBySES = true,
-                    SmtpHost = GetSetting("SESSmtpHost", "email-smtp.us-east-1.amazonaws.com"),
-                    SmtpPort = int.Parse(GetSetting("SESSmtpPort", "587")),
-                    EnableSsl = bool.Parse(GetSetting("SESSmtpEnableSsl", "true")),
-                    SmtpUserName = GetSetting("SESSmtpUserName", string.Empty),
-                    SmtpPassword = GetSetting("SESSmtpPassword", string.Empty)
+                    SmtpHost = MiscSettings.Get("SESSmtpHost", "email-smtp.us-east-1.amazonaws.com"),
+                    SmtpPort = int.Parse(MiscSettings.Get("SESSmtpPort", "587")),
+                    EnableSsl = bool.Parse(MiscSettings.Get("SESSmtpEnableSsl", "true")),
+                    SmtpUserName = MiscSettings.Get("SESSmtpUserName", string.Empty),
+                    SmtpPassword = MiscSettings.Get("SESSmtpPassword", string.Empty)
                 };
                 sendData.Recipients.AddRange((sendTo ?? string.Empty).Split(Delimiters, StringSplitOptions.RemoveEmptyEntries));
                 EmailHelpers.SendEmail(sendData);

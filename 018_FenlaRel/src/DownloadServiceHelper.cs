@@ -10,6 +10,7 @@ using Amazon.S3.IO;
 using Amazon.S3.Model;
 using NLog;
 using System.Net.Http.Headers;
+using daltebex.Helpers.Misc;
 
 namespace FenlaRel
 {
@@ -22,7 +23,7 @@ namespace FenlaRel
         /// </summary>
         public static string S3Host
         {
-            get { return PluginSettings.Get("S3ServiceURL", "https://s3.amazonaws.com").TrimEnd('/') + "/"; }
+            get { return MiscSettings.Get("S3ServiceURL", "https://s3.amazonaws.com").TrimEnd('/') + "/"; }
         }
 
         /// <summary>

@@ -557,7 +557,7 @@ namespace FenlaRel
         private static AmazonS3Client CreateS3Client()
         {
             var config = new AmazonS3Config { ForcePathStyle = true };
-            string serviceUrl = PluginSettings.Get("S3ServiceURL", null);
+            string serviceUrl = MiscSettings.Get("S3ServiceURL", null);
             if (!string.IsNullOrEmpty(serviceUrl))
                 config.ServiceURL = serviceUrl;
             else

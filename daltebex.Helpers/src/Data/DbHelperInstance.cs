@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -162,11 +161,7 @@ namespace daltebex.Helpers.Data
         {
             try
             {
-                string fileName = ConfigurationManager.AppSettings[kWbDBXmlFileSetting];
-                if (string.IsNullOrEmpty(fileName))
-                    fileName = Environment.GetEnvironmentVariable(kWbDBXmlFileSetting);
-                if (string.IsNullOrEmpty(fileName))
-                    fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, kWbDBXmlFileName);
+                string fileName = MiscSettings.Get(kWbDBXmlFileSetting, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, kWbDBXmlFileName));
                 return Path.GetFullPath(fileName);
             }
             catch (Exception ex)

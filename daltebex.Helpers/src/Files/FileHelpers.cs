@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -200,7 +199,7 @@ namespace daltebex.Helpers.Files
         /// </summary>
         public static void zipFilesInFolderAndEncrypt(string folder, string mask, string zipFileFullName, int aesKeySize)
         {
-            string password = ConfigurationManager.AppSettings[kZipPasswordSetting] ?? Environment.GetEnvironmentVariable(kZipPasswordSetting);
+            string password = Misc.MiscSettings.Get(kZipPasswordSetting, null);
             if (string.IsNullOrEmpty(password))
                 throw new InvalidOperationException("No zip encryption password is configured (appSettings '" + kZipPasswordSetting + "').");
             CreateZip(folder, mask, zipFileFullName, password, aesKeySize);

@@ -1,9 +1,9 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Text;
 using Newtonsoft.Json.Linq;
+using daltebex.Helpers.Misc;
 
 namespace wbPBApi.Service
 {
@@ -14,11 +14,6 @@ namespace wbPBApi.Service
     /// </summary>
     public class ServiceController
     {
-        private static string Setting(string name)
-        {
-            return ConfigurationManager.AppSettings[name] ?? Environment.GetEnvironmentVariable(name);
-        }
-
         /// <summary>
         /// OAuth client-credentials grant: POST {endpoint}/oauth/token with the key and secret as HTTP
         /// Basic credentials. The token, its type and its lifetime in seconds go into PBResponse.
@@ -26,9 +21,9 @@ namespace wbPBApi.Service
         /// </summary>
         public static void OAuthTokenRequest(wbXMLRequest.wbNPS.PBApiLocalType pbService)
         {
-            var endPoint = Setting("PBApiEndPoint") ?? "https://api.pitneybowes.com";
-            var apiKey = Setting("PBApiKey");
-            var apiSecret = Setting("PBApiSecret");
+            var endPoint = MiscSettings.Get("PBApiEndPoint", "https://api.pitneybowes.com");
+            var apiKey = MiscSettings.Get("PBApiKey", null);
+            var apiSecret = MiscSettings.Get("PBApiSecret", null);
             if (string.IsNullOrEmpty(apiKey) || string.IsNullOrEmpty(apiSecret))
             {
                 throw new Exception("The PB API key and secret are not set.");

@@ -39,8 +39,8 @@ namespace daltebex.MailXml10
         private string _ProcessID = string.Empty;
         private string _ServiceName = string.Empty;
         private string _Request = string.Empty;
-        private string _Tem_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlTemServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlTemServiceEndPoint") ?? "https://mailxmltem.uspspostalone.com/Transportation/WebServices";
-        private string _Prod_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlProdServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlProdServiceEndPoint") ?? "https://p1webservices.uspspostalone.com/Transportation/WebServices";
+        private string _Tem_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlTemServiceEndPoint", "https://mailxmltem.uspspostalone.com/Transportation/WebServices");
+        private string _Prod_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlProdServiceEndPoint", "https://p1webservices.uspspostalone.com/Transportation/WebServices");
         
         public WebServiceHandler(bool testMode, string userID, string password,string serviceName, string request, string registrationID, string processID) 
         {

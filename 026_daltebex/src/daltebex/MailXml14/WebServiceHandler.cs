@@ -32,8 +32,8 @@ namespace daltebex.MailXml14 {
         private string _RegistrationID = string.Empty;
         private string _ProcessID = string.Empty;
 
-        private string _Tem_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlTemServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlTemServiceEndPoint") ?? "https://mailxmltem.uspspostalone.com/Transportation/WebServices";
-        private string _Prod_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlProdServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlProdServiceEndPoint") ?? "https://p1webservices.uspspostalone.com/Transportation/WebServices";
+        private string _Tem_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlTemServiceEndPoint", "https://mailxmltem.uspspostalone.com/Transportation/WebServices");
+        private string _Prod_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlProdServiceEndPoint", "https://p1webservices.uspspostalone.com/Transportation/WebServices");
 
         private EndpointAddress _EndpointAddress;
 

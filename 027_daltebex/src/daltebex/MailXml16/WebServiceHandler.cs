@@ -35,8 +35,8 @@ namespace daltebex.MailXml16
 		private TransportationPortClient _Service;
 		private long _ResponseQueryInterval;
 
-		private string _Tem_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlTemServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlTemServiceEndPoint") ?? "https://mailxmltem.uspspostalone.com/Transportation/WebServices";
-		private string _Prod_ServiceEndPoint = System.Configuration.ConfigurationManager.AppSettings["MailXmlProdServiceEndPoint"] ?? Environment.GetEnvironmentVariable("MailXmlProdServiceEndPoint") ?? "https://p1webservices.uspspostalone.com/Transportation/WebServices";
+		private string _Tem_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlTemServiceEndPoint", "https://mailxmltem.uspspostalone.com/Transportation/WebServices");
+		private string _Prod_ServiceEndPoint = daltebex.Helpers.Misc.MiscSettings.Get("MailXmlProdServiceEndPoint", "https://p1webservices.uspspostalone.com/Transportation/WebServices");
 
 		/// <summary>
 		/// Initialize runs inside the constructor, so blank credentials stop construction. The

@@ -7,6 +7,7 @@ using System.Net.Cache;
 using System.Xml.Linq;
 using daltebex.CommonX.Constants;
 using daltebex.CommonX.Structures;
+using daltebex.Helpers.Misc;
 
 namespace daltebex.DABOX.USPS
 {
@@ -96,7 +97,7 @@ namespace daltebex.DABOX.USPS
             string key = testMode ? Constant.USPS_ADDRESSVERIFICATIONAPI_WSCODEID + "Test" : Constant.USPS_ADDRESSVERIFICATIONAPI_WSCODEID;
             string endpoint = Environment.GetEnvironmentVariable(key);
             if (string.IsNullOrEmpty(endpoint))
-                endpoint = ConfigurationManager.AppSettings[key];
+                endpoint = MiscSettings.Get(key, null);
             if (string.IsNullOrEmpty(endpoint))
                 throw new ConfigurationErrorsException(string.Format("The setting {0} (USPS Web Tools address) is missing.", key));
             return endpoint;

@@ -23,7 +23,7 @@ namespace norleVo.Services
         private WebProxy _proxy;
         private wbNPS.wbPDXLocalType aPDXType;
 
-        private static readonly string apiProd = System.Environment.GetEnvironmentVariable("PDXApi") ?? System.Configuration.ConfigurationManager.AppSettings["PDXApi"] ?? "https://pdx.usps.com/api";
+        private static readonly string apiProd = MiscSettings.Get("PDXApi", "https://pdx.usps.com/api");
 
         private const string upManFileRequest = "{0}/manifests";
         private const string downloadManifestRequest = "{0}/manifests/{1}";

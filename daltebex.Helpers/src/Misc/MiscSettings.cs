@@ -1,7 +1,7 @@
 using System;
 using System.Configuration;
 
-namespace daltebex.Shasta.Framework
+namespace daltebex.Helpers.Misc
 {
     /// <summary>
     /// Keys and endpoints that a deployment supplies: the app.config appSettings entry of the
