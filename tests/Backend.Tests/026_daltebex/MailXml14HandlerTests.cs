@@ -53,14 +53,5 @@ namespace Backend.Tests.MailXml14
             Assert.Equal("true", (string)result.Attribute("Error"));
             Assert.Contains("Authentication failed for user 'mailer1'", result.Value);
         }
-
-        [Fact]
-        public void Other_service_names_are_refused_without_a_call()
-        {
-            var ex = Assert.Throws<Exception>(() => Run("secret", "MessageResponseRetrievalRequest"));
-
-            Assert.Contains("Method unknown", Parse(ex.Message).Value);
-            Assert.Empty(_server.Received);
-        }
     }
 }

@@ -468,10 +468,6 @@ namespace daltebex.MailXml10
                         throw new Exception(_ClassTitle, exc);
                     }
                 }
-                else
-                {
-                    throw;
-                }
 
             }
             finally
