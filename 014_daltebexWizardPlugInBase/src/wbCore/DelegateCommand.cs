@@ -32,10 +32,5 @@ namespace daltebex.wbCore
         {
             _execute((T)parameter);
         }
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 }

@@ -411,11 +411,6 @@ namespace daltebex.DABOX.MailDatCore
             _MsgLogger.LogMessageInfo(message, processStartTime);
         }
 
-        public void LogMessageWarning(string message)
-        {
-            LogMessageProcessWarning(message);
-        }
-
         /// <summary>
         /// Copies the messages the worker threads logged into this manager's logger; false when
         /// any worker did not finish error free.

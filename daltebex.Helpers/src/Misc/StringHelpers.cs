@@ -159,11 +159,6 @@ namespace daltebex.Helpers.Misc
             return fields.ToArray();
         }
 
-        public static string[] splitDelimitedText(string line, string delimiter, char quote)
-        {
-            return splitDelimitedText(line, string.IsNullOrEmpty(delimiter) ? ',' : delimiter[0], quote);
-        }
-
         #endregion Substrings
 
         #region Conversions
