@@ -2,8 +2,8 @@
 # Stand-in: SQL Server for the wbDB jobs (no SQL Server runs here). A TDS 7.4 endpoint on 127.0.0.1 that accepts
 # any sign-in (SQL or SSPI/NTLM) and runs the T-SQL it gets on SQLite: one SQLite file per database in the data
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
-# sqlglot can't turn (batches without semicolons, USE, transactions, CREATE/ALTER DATABASE, sys views, server
-# functions) are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
+# sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
+# sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import sqlglot
 from sqlglot import exp
@@ -101,8 +101,7 @@ def create_wbdb(path):
         keys = [k.get("Name") for k in et.findall("s:Key/s:PropertyRef", ns)]
         cols, idents = [], []
         for p in et.findall("s:Property", ns):
-            t = p.get("Type")
-            t = t.replace("(max)", "")
+            t = p.get("Type").replace("(max)", "")
             if t == "decimal" and p.get("Precision"):
                 t = "decimal(%s,%s)" % (p.get("Precision"), p.get("Scale") or 0)
             ident = p.get("StoreGeneratedPattern") == "Identity"
@@ -322,7 +321,7 @@ class Session:
     def __init__(self, database):
         self.con = sqlite3.connect(":memory:", detect_types=sqlite3.PARSE_DECLTYPES, isolation_level=None,
                                    check_same_thread=False, timeout=60)
-        self.attached = set()
+        self.attached = {}  # name -> inode of the attached file
         self.database = "master"
         self.nocount = self.fmtonly = False
         self.tran = 0
@@ -355,12 +354,9 @@ class Session:
     def object_id(self, name):
         if not name:
             return None
-        parts = [p.strip("[]\"") for p in name.split(".")]
-        db = parts[0] if len(parts) == 3 else self.database
-        if parts[-1].startswith("#"):
-            db = "temp"
+        db, table = self.split_name(name)
         self.attach(db)
-        row = self.con.execute('SELECT rowid FROM "%s".sqlite_master WHERE lower(name) = lower(?)' % db, (parts[-1],)).fetchone()
+        row = self.con.execute('SELECT rowid FROM "%s".sqlite_master WHERE lower(name) = lower(?)' % db, (table,)).fetchone()
         return row and row[0]
 
     def split_name(self, name):
@@ -395,12 +391,18 @@ class Session:
             self.con.execute("COMMIT")
 
     def attach(self, name):
-        if name.lower() in ("temp", "main") or name.lower() in self.attached:
+        """Attaches the database's file (again when it was dropped and created anew since)."""
+        if name.lower() in ("temp", "main"):
             return
-        if not os.path.exists(db_file(name)) and name.lower() != "master":
+        if not os.path.exists(db_file(name)):
             raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
+        ino = os.stat(db_file(name)).st_ino
+        if self.attached.get(name.lower()) == ino:
+            return
+        if name.lower() in self.attached:
+            self.con.execute('DETACH DATABASE "%s"' % name)
         self.con.execute("ATTACH DATABASE ? AS \"%s\"" % name, (db_file(name),))
-        self.attached.add(name.lower())
+        self.attached[name.lower()] = ino
 
     def use(self, name):
         name = name.strip("[]\"")
@@ -444,7 +446,7 @@ class Session:
         if m:
             name = m.group(1).strip("[]")
             if name.lower() in self.attached:
-                self.con.execute('DETACH DATABASE "%s"' % name); self.attached.discard(name.lower())
+                self.con.execute('DETACH DATABASE "%s"' % name); del self.attached[name.lower()]
             if not os.path.exists(db_file(name)):
                 raise SqlError("Cannot drop the database '%s', because it does not exist." % name, 3701)
             os.remove(db_file(name))
