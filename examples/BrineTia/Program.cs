@@ -1,46 +1,48 @@
 using System;
 using daltebex.brineTia;
+using daltebex.Helpers.Data;
 
 namespace BrineTia
 {
     /// <summary>
-    /// Calls 016's IMb container jobs on the wbDB of a SQL Server instance:
-    ///   BrineTia SERVER add-sibling BARCODE MAILERID
-    ///   BrineTia SERVER delete-sibling BARCODE
-    ///   BrineTia SERVER merge-replace DELETEDBARCODE SURVIVORBARCODE
-    ///   BrineTia SERVER reprint-tray PIECEBARCODE
+    /// Calls 016's IMb container jobs on the wbDB of the SQL Server instance that the wbDB.xml of the
+    /// "wbDBXmlFile" setting names, as norleVo's database jobs do:
+    ///   BrineTia add-sibling BARCODE MAILERID
+    ///   BrineTia delete-sibling BARCODE
+    ///   BrineTia merge-replace DELETEDBARCODE SURVIVORBARCODE
+    ///   BrineTia reprint-tray PIECEBARCODE
     /// </summary>
     public static class Program
     {
         public static int Main(string[] args)
         {
-            if (args.Length < 3)
+            if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: BrineTia SERVER add-sibling BARCODE MAILERID | delete-sibling BARCODE | merge-replace DELETED SURVIVOR | reprint-tray PIECEBARCODE");
+                Console.Error.WriteLine("usage: BrineTia add-sibling BARCODE MAILERID | delete-sibling BARCODE | merge-replace DELETED SURVIVOR | reprint-tray PIECEBARCODE");
                 return 2;
             }
-            using (var api = new APIwbDB(args[0]))
+            using (var api = new APIwbDB(new DbHelperInstance().GetWbDBServerInstanceName(null, dbHelper.InstanceTypes.NPS)))
             {
                 try
                 {
-                    switch (args[1])
+                    switch (args[0])
                     {
                         case "add-sibling":
-                            var sibling = api.AddSibling(args[2], args.Length > 3 ? args[3] : "");
+                            var sibling = api.AddSibling(args[1], args.Length > 2 ? args[2] : "");
                             Console.WriteLine("New sibling: " + sibling.IMB24Barcode + " (parent container " + sibling.SiblingParentContainerID + ")");
                             break;
                         case "delete-sibling":
-                            Console.WriteLine("Deleted: " + api.DeleteSibling(args[2]));
+                            Console.WriteLine("Deleted: " + api.DeleteSibling(args[1]));
                             break;
                         case "merge-replace":
-                            Console.WriteLine("Merged: " + api.MergeReplaceBarcode(args[2], args.Length > 3 ? args[3] : ""));
+                            Console.WriteLine("Merged: " + api.MergeReplaceBarcode(args[1], args.Length > 2 ? args[2] : ""));
                             break;
                         case "reprint-tray":
-                            foreach (var tray in api.ReprintTray(args[2]).ReprintTrays)
+                            foreach (var tray in api.ReprintTray(args[1]).ReprintTrays)
                                 Console.WriteLine(tray.IMB24Barcode + "  " + tray.LabelDestLine1 + " / " + tray.LabelContentLine1 + "  " + tray.AutoRoute);
                             break;
                         default:
-                            Console.Error.WriteLine("unknown job: " + args[1]);
+                            Console.Error.WriteLine("unknown job: " + args[0]);
                             return 2;
                     }
                     return 0;

@@ -66,8 +66,8 @@ class SqlError(Exception):
 
 
 # ---- databases ----
-def db_file(name):
-    return os.path.join(DATA, name + ".sqlite")
+def db_file(name):  # names are case-insensitive, as SQL Server's: [wbdb] is the file wbDB.sqlite
+    return os.path.join(DATA, next((n for n in db_names() if n.lower() == name.lower()), name) + ".sqlite")
 
 
 def db_names():
