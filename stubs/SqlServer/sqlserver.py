@@ -67,6 +67,7 @@ class SqlError(Exception):
 
 # ---- databases ----
 def db_file(name):
+    name = next((n for n in db_names() if n.lower() == name.lower()), name)  # names are case-insensitive (CI collation)
     return os.path.join(DATA, name + ".sqlite")
 
 
