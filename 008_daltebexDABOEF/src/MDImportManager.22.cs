@@ -143,12 +143,16 @@ namespace daltebex.DABOEF
                     switch (MainContext.TableAction)
                     {
                         case MDImportTableActions.CreateTableTemp:
+                        case MDImportTableActions.Create:
                             sqlCmd = MainContext.Table.SqlCreateTableTemp;
                             break;
                         case MDImportTableActions.CreateTableFinal:
+                        case MDImportTableActions.Alter:
                             sqlCmd = MainContext.Table.SqlCreateTableFinal;
                             break;
                         case MDImportTableActions.DropTableTemp:
+                        case MDImportTableActions.Drop:
+                        case MDImportTableActions.Delete:
                             sqlCmd = MainContext.Table.SqlDropTableTemp;
                             break;
                         case MDImportTableActions.DropTableFinal:
