@@ -51,14 +51,14 @@ namespace daltebex.DABOEF
         private bool _GenerateJDF;
 
         /// <summary>
-        /// Loads one table's flat file of the file set into its temp table (a missing file is an
+        /// Loads one table's flat file of the file set (unzipped into the work folder) into its temp table (a missing file is an
         /// error only for a required file). When the step imports straight into the final tables
         /// (ProcessImportMDDataToDBTables with importToFinalTables), the rows then go on to the
         /// final table.
         /// </summary>
         private void ProcessTableImportParallel(MailDatTableImportBase mdTable, List<MDWorkerThreadContextBase> threadContextsList, bool logEnabled)
         {
-            string textFilePath = Path.Combine(_mdInputFilesPath, MDFileSetName + "." + mdTable.TableNameType.ToString());
+            string textFilePath = Path.Combine(_mdWorkPathInputFlatFiles, MDFileSetName + "." + mdTable.TableNameType.ToString());
             ThreadContextWriteTable context = new ThreadContextWriteTable(mdTable.MsgLogger)
             {
                 MDFileSetName = MDFileSetName,
@@ -67,7 +67,7 @@ namespace daltebex.DABOEF
                 LineTerminators = LineTerminators,
                 LineTerminatorSize = _LineTerminatorSize,
                 LineTerminatorType = _LineTerminatorType,
-                MDInputFilesPath = _mdInputFilesPath,
+                MDInputFilesPath = _mdWorkPathInputFlatFiles,
                 Table = mdTable,
                 TableName = mdTable.TableNameTemp,
                 TextDataFileFullName = textFilePath,
