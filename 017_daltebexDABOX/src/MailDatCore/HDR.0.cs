@@ -36,6 +36,16 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
+        /// The final HDR table also holds the file set's line terminator type (not a record field),
+        /// which SetLineTerminatorInfoFinalTable writes and the version changes copy on.
+        /// </summary>
+        protected override void SetSqlCreateTableFinal()
+        {
+            base.SetSqlCreateTableFinal();
+            SqlCreateTableFinal = SqlCreateTableFinal.Replace(",CONSTRAINT [PK_HDR]", ",[LineTerminatorType] [int],CONSTRAINT [PK_HDR]");
+        }
+
+        /// <summary>
         /// Stores the file set's line terminator type in every row of the final HDR table.
         /// </summary>
         public static bool SetLineTerminatorInfoFinalTable(string dbConnectionStr, int lineTerminatorType)
