@@ -132,7 +132,11 @@ namespace daltebex.DABOX.MailDatCore
         public ExportProcessTypes ExportProcessType { get; set; }
         public string SoftwareName { get; set; }
         public string SoftwareVersion { get; set; }
-        public char[] FileLineTerminators { get; set; }
+        /// <summary>
+        /// Line terminators of the files written until the header's own are read (Run takes its
+        /// length; the NPS request gives none): CR LF.
+        /// </summary>
+        public char[] FileLineTerminators { get; set; } = { '\r', '\n' };
         public bool MoveOriginalWorkingFilesToOutputFilesFolder { get; set; }
         public bool ForceHeaderFileStatusValuesToOriginal { get; set; }
         public bool CreateNewHeaderCurrentRecord { get; set; }
