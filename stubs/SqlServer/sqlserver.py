@@ -332,6 +332,7 @@ class Session:
         self.con.create_function("DB_ID", 0, lambda: db_id(self.database))
         self.con.create_function("DB_ID", 1, db_id)
         self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
+        self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
         self.con.create_function("NOW_UTC", 0, lambda: datetime.datetime.utcnow().isoformat(" ", "milliseconds"))
@@ -403,6 +404,21 @@ class Session:
             self.con.execute('DETACH DATABASE "%s"' % name)
         self.con.execute("ATTACH DATABASE ? AS \"%s\"" % name, (db_file(name),))
         self.attached[name.lower()] = ino
+
+    def sysobjects(self, name):
+        """A temp view of the database's tables, views and triggers as sysobjects / sys.objects / sys.tables show them."""
+        view = "sysobjects_" + name.lower()
+        self.con.execute('CREATE TEMP VIEW IF NOT EXISTS "%s" AS SELECT rowid AS id, rowid AS object_id, name, '
+                         "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS xtype, "
+                         "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS type "
+                         'FROM "%s".sqlite_master' % (view, name))
+        return view
+
+    def objectproperty(self, id, prop):
+        """OBJECTPROPERTY(id, 'IsUserTable' / 'IsView' / 'IsTable') of an object of the current database."""
+        row = self.con.execute('SELECT type FROM "%s".sqlite_master WHERE rowid = ?' % self.database, (id,)).fetchone()
+        kind = {"isusertable": "table", "istable": "table", "isview": "view", "istrigger": "trigger"}.get(str(prop).lower())
+        return None if row is None else int(row[0] == kind)
 
     def use(self, name):
         name = name.strip("[]\"")
@@ -485,7 +501,12 @@ class Session:
             for t in tree.find_all(exp.Table):
                 db, cat = t.text("db"), t.text("catalog")
                 name = t.name
-                if db.lower() == "sys" or name.lower() == "sysdatabases":
+                if name.lower() == "sysobjects" or (db.lower() == "sys" and name.lower() in ("objects", "tables")):
+                    target = cat or self.database  # a database's objects: its own sqlite_master
+                    self.attach(target)
+                    t.set("this", exp.to_identifier(self.sysobjects(target), quoted=True))
+                    t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
+                elif db.lower() == "sys" or name.lower() == "sysdatabases":
                     uses_sys = True
                     t.set("this", exp.to_identifier("sys_" + name.lower()))
                     t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
