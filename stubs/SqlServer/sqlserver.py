@@ -250,6 +250,8 @@ def parse_batch(sql):
                     cases -= 1
                 elif x == "ELSE" and not cases:
                     break
+                elif x == "WITH" and j + 1 < n and ws[j + 1][2] > depth:
+                    pass  # WITH (TABLOCK) / WITH (NOLOCK): a table hint, no CTE
                 elif x in STMT_START and not continues(kind, prev, x, seen):
                     break
                 if x == "VALUES" and kind == "INSERT":
@@ -484,6 +486,9 @@ class Session:
                    lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
         s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
+        s = re.sub(r"(?i)\bWITH\s*\(\s*(NOLOCK|TABLOCKX?|ROWLOCK|UPDLOCK|HOLDLOCK|PAGLOCK|XLOCK|READUNCOMMITTED|READPAST)"
+                   r"(\s*,\s*\w+)*\s*\)", "", s)  # table hints
+        s = re.sub(r"(?is)^TRUNCATE\s+TABLE\s+", "DELETE FROM ", s)  # (the identity starts afresh: rowids of an empty table)
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
         if m:
             return self.create_table(m.group(1), m.group(2))
