@@ -335,6 +335,7 @@ class Session:
         self.con.create_function("DB_ID", 1, db_id)
         self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
         self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
+        self.con.create_function("ISNUMERIC", 1, lambda v: int(v is not None and re.fullmatch(r"\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*", str(v)) is not None))
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
         self.con.create_function("NOW_UTC", 0, lambda: datetime.datetime.utcnow().isoformat(" ", "milliseconds"))
@@ -530,6 +531,10 @@ class Session:
             for a in list(tree.find_all(exp.Anonymous)):
                 if a.name.upper() == "COUNT_BIG":
                     a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
+                elif a.name.upper() in ("RIGHT", "LEFT") and len(a.expressions) == 2:  # keywords in SQLite: SUBSTR
+                    x, k = a.expressions
+                    a.replace(exp.Anonymous(this="SUBSTR", expressions=[x, exp.Neg(this=k)] if a.name.upper() == "RIGHT"
+                                            else [x, exp.Literal.number(1), k]))
             into = tree.args.get("into") if isinstance(tree, exp.Select) else None
             if into:  # SELECT ... INTO t: the new table's column types are SQLite's (int, text, real, numeric)
                 tree.set("into", None)
