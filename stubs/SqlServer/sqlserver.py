@@ -141,6 +141,28 @@ def type_hint(e):
     return None
 
 
+STRING_FUNCTIONS = {"SUBSTR", "SUBSTRING", "LTRIM", "RTRIM", "REPLICATE", "SPACE", "UPPER", "LOWER", "REPLACE", "STR"}
+
+
+def is_string(e):
+    """Whether an expression is a string in T-SQL's eyes (so its + joins strings)."""
+    e = e.this if isinstance(e, exp.Paren) else e
+    if isinstance(e, exp.Literal):
+        return e.is_string
+    if isinstance(e, exp.Cast):
+        return e.to.this in (T.CHAR, T.NCHAR, T.VARCHAR, T.NVARCHAR, T.TEXT)
+    if isinstance(e, (exp.DPipe, exp.Substring, exp.Trim, exp.Upper, exp.Lower, exp.Concat)):
+        return True
+    return isinstance(e, exp.Anonymous) and e.name.upper() in STRING_FUNCTIONS
+
+
+def string_concat(tree):
+    """T-SQL's + of strings -> SQLite's || (innermost first, so a + b + c joins all three)."""
+    for a in reversed(list(tree.find_all(exp.Add))):
+        if is_string(a.this) or is_string(a.expression):
+            a.replace(exp.DPipe(this=a.this, expression=a.expression))
+
+
 def apply_hints(rows, hints):
     if not hints or not rows:
         return rows
@@ -525,6 +547,14 @@ class Session:
             if uses_sys:
                 self.refresh_sys()
             hints = [type_hint(e) for e in tree.expressions] if isinstance(tree, exp.Select) else None
+            string_concat(tree)
+            for c in list(tree.find_all(exp.Cast)):  # CAST AS CHAR(n): blank-padded (or cut) to n
+                if c.to.this in (T.CHAR, T.NCHAR) and c.to.expressions:
+                    n = c.to.expressions[0]
+                    c.replace(exp.Anonymous(this="SUBSTR", expressions=[exp.DPipe(
+                        this=exp.Cast(this=c.this, to=exp.DataType.build("text")),
+                        expression=exp.Anonymous(this="PRINTF", expressions=[exp.Literal.string("%*s"), n, exp.Literal.string("")])),
+                        exp.Literal.number(1), n]))
             for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
                 if c.to.this in TEXT_CASTS:
                     c.set("to", exp.DataType.build("text"))
@@ -770,7 +800,8 @@ def result_set(columns, rows, samples=None):
             rows = [tuple(vals[k] if j == i else r[j] for j in range(len(r))) for k, r in enumerate(rows)]
         ti, enc, null = column_type(vals if rows or not samples else [samples[i]])
         encs.append((enc, null))
-        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name or ""))
+        name = name if name and len(name) <= 128 else ""  # an expression without alias (SQLite names it by its text)
+        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name))
     for r in rows:
         out.append(b"\xd1")
         for (enc, null), x in zip(encs, r):
