@@ -125,6 +125,11 @@ HINT_TYPES = {T.BIGINT: BigInt, T.INT: Int, T.SMALLINT: SmallInt, T.TINYINT: Tin
               T.NCHAR: str, T.CHAR: str, T.TEXT: str}
 
 
+DECLARED_HINTS = {"bigint": BigInt, "int": Int, "integer": Int, "smallint": SmallInt, "tinyint": TinyInt, "bit": Bit,
+                  "datetime": datetime.datetime, "date": datetime.datetime, "decimal": decimal.Decimal,
+                  "numeric": decimal.Decimal, "money": decimal.Decimal, "float": float}
+
+
 def type_hint(e):
     """The SQL Server type of a select expression where T-SQL says it (CAST, COUNT, SUM of a CAST, ...)."""
     e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
@@ -420,6 +425,7 @@ class Session:
         """Attaches the database's file (again when it was dropped and created anew since)."""
         if name.lower() in ("temp", "main"):
             return
+        name = next((n for n in db_names() if n.lower() == name.lower()), name)  # database names ignore case
         if not os.path.exists(db_file(name)):
             raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
         ino = os.stat(db_file(name)).st_ino
@@ -546,7 +552,7 @@ class Session:
                     t.set("db", exp.to_identifier(target, quoted=True)); t.set("catalog", None)
             if uses_sys:
                 self.refresh_sys()
-            hints = [type_hint(e) for e in tree.expressions] if isinstance(tree, exp.Select) else None
+            hints = [type_hint(e) or self.column_hint(e, tree) for e in tree.expressions] if isinstance(tree, exp.Select) else None
             string_concat(tree)
             for c in list(tree.find_all(exp.Cast)):  # CAST AS CHAR(n): blank-padded (or cut) to n
                 if c.to.this in (T.CHAR, T.NCHAR) and c.to.expressions:
@@ -572,6 +578,35 @@ class Session:
                 continue
             out.append((tree.sql(dialect="sqlite"), hints))
         return out
+
+    def column_hint(self, e, select, depth=0):
+        """The type of a select expression that is (MAX, MIN, SUM of) a column: the column's declared type, found
+        through subqueries (SQLite's aggregates lose it; EF's SELECT ... FROM (SELECT MAX(...)) needs it)."""
+        e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
+        if isinstance(e, (exp.Max, exp.Min, exp.Sum, exp.Coalesce)):
+            return self.column_hint(e.this, select, depth)
+        if not isinstance(e, exp.Column) or not isinstance(select, exp.Select) or depth > 8:
+            return None
+        f = select.args.get("from")
+        sources = (f.expressions if f else []) + [j.this for j in select.args.get("joins") or []]
+        for src in sources:
+            if e.table and e.table.lower() != src.alias_or_name.lower():
+                continue
+            if isinstance(src, exp.Subquery):
+                inner = src.this
+                x = next((x for x in inner.expressions if x.alias_or_name.lower() == e.name.lower()), None) \
+                    if isinstance(inner, exp.Select) else None
+                if x is not None:
+                    return self.column_hint(x, inner, depth + 1)
+            elif isinstance(src, exp.Table) and src.text("db"):
+                try:
+                    cols = self.con.execute('PRAGMA "%s".table_info("%s")' % (src.text("db"), src.name)).fetchall()
+                except sqlite3.Error:
+                    continue
+                decl = next((c[2] for c in cols if c[1].lower() == e.name.lower()), None)
+                if decl is not None:
+                    return DECLARED_HINTS.get(re.sub(r"\W*(\w+).*", r"\1", decl.lower()))
+        return None
 
     @staticmethod
     def is_cte(tree, name):
