@@ -1,37 +1,57 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using daltebex.DABOEF;
-using daltebex.DABOX.MailDatCore;
+using System.Xml.Linq;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 namespace Backend.Tests.DABOEFTests
 {
     /// <summary>
-    /// Mail.dat import through MDImportManager.Run(MDImporterOptions). No SQL Server runs here:
-    /// the server named is a closed local port, so the import must end in its own
-    /// connection-error path (logged, false), not a crash.
+    /// Mail.dat import and export through norleVo's MDMgr (MDImportManager) against the SQL Server stand-in.
     /// </summary>
     public class MDImportManagerTests
     {
-        [Fact]
-        public void ImportWithoutSqlServerEndsInConnectionError()
+        static string MDMgr(string options)
         {
-            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(input);
-            try
-            {
-                var manager = new MDImportManager("wbDBModel", "wbDB", "127.0.0.1,1", string.Empty);
-                var options = new MDImporterOptions { InputFilesPath = input, MDSetCommonName = "TEST", KeepTempTables = true };
+            var reply = XElement.Parse(daltebex.QUABEVIK.Program.Dispatch("<wbNPS><MDMgr><DalteBexMDMgrRequest>" + options + "</DalteBexMDMgrRequest></MDMgr></wbNPS>"));
+            return (string)reply.Descendants("DalteBexMDMgrResponse").Single().Element("ProcessStatus");
+        }
 
-                Assert.False(manager.Run(options));
-                Assert.Contains(manager.MessagesErrorsOnly.Messages,
-                    m => m.ErrorDescription.Contains("Could not connect to database server '127.0.0.1,1'"));
-            }
-            finally
+        static byte[][] Files(string zip)
+        {
+            using (var file = new ZipFile(zip))
+                return file.Cast<ZipEntry>().OrderBy(e => Path.GetExtension(e.Name)).Select(e =>
+                {
+                    using (var data = new MemoryStream()) { file.GetInputStream(e).CopyTo(data); return data.ToArray(); }
+                }).ToArray();
+        }
+
+        // The sample job (034_daltebex/requests/MDImport) goes into a database of its own, indexed in wbDB's MDIndex;
+        // the export finds it there and writes the same flat files back.
+        [Fact]
+        public void MDMgrImportsAMailDatJobAndExportsItFromItsDatabase()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N")), output = Path.Combine(input, "out");
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/MDImport/job.ZIP");
+            Directory.CreateDirectory(output);
+            File.Copy(sample, Path.Combine(input, "job.ZIP"));
+            using (SqlServer.Use())
             {
-                Directory.Delete(input, true);
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                int index;
+                using (var connection = new SqlConnection("Data Source=" + SqlServer.Instance + ";Initial Catalog=wbDB;Integrated Security=True"))
+                {
+                    connection.Open();
+                    index = Convert.ToInt32(new SqlCommand("SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001'", connection).ExecuteScalar());
+                }
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ExporterOptions xmlns=\"MDMgrNamespace\"><MDTableIndexID>" + index +
+                    "</MDTableIndexID><JobIDOutputData>J0000001</JobIDOutputData><OutputFilesPath>" + output + "</OutputFilesPath></ExporterOptions>"));
             }
+            Assert.Equal(Files(sample), Files(Path.Combine(output, "J0000001.zip")));
+            Directory.Delete(input, true);
         }
     }
 }
