@@ -36,7 +36,11 @@ def _num(cls):
 
 def _datetime(b):
     try: return datetime.datetime.fromisoformat(b.decode().replace("T", " "))
-    except ValueError: return b.decode()
+    except ValueError: pass
+    for f in ("%m/%d/%Y", "%m/%d/%Y %I:%M:%S %p", "%m/%d/%Y %H:%M:%S"):  # a date literal as SQL Server (us_english) takes it
+        try: return datetime.datetime.strptime(b.decode(), f)
+        except ValueError: pass
+    return b.decode()
 
 
 def _decimal(b):
@@ -319,7 +323,8 @@ def update_from(sql):
         items.append(re.sub(r"(?i)\s+AS\s+", " ", item.strip()).split())
         if on.strip():
             conds.append("(%s)" % on.strip())
-    own = next((i for i in items if i[-1].strip("[]") == target.strip("[]")), None)
+    own = next((i for i in items if i[-1].strip("[]") == target.strip("[]")), None) \
+        or next((i for i in items if i[0].split(".")[-1].strip("[]") == target.split(".")[-1].strip("[]")), None)  # UPDATE t ... FROM t a
     if own is None:
         return sql
     items.remove(own)
@@ -362,6 +367,7 @@ class Session:
         self.con.create_function("DB_ID", 1, db_id)
         self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
         self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
+        self.con.create_function("XMLVALUE", 3, self.xml_value)
         self.con.create_function("ISNUMERIC", 1, lambda v: int(v is not None and re.fullmatch(r"\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*", str(v)) is not None))
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
@@ -690,7 +696,49 @@ class Session:
         rows = next(iter(self.statement("SELECT " + expression, params)))[1]
         return rows[0][0] if rows else None
 
+    def xml_nodes(self, stmt, params):
+        """@x.nodes('/a/b') T(c) -> a temp table T of the nodes (column c: each node's XML); T.c.value('p', 'type') -> XMLVALUE."""
+        import xml.etree.ElementTree as ET
+
+        def nodes(m):
+            root = ET.fromstring(params.get(m.group(1)) or "<none/>")
+            steps = [x for x in m.group(2).split("/") if x]
+            found = [root] if steps and steps[0] in (root.tag, "*") else []
+            found = [n for r in found for n in (r.findall("/".join(steps[1:])) if steps[1:] else [r])]
+            self.xml_tables = getattr(self, "xml_tables", 0) + 1
+            table = "#xmlnodes_%d" % self.xml_tables  # (a # name: the temp database's)
+            self.con.execute('CREATE TEMP TABLE "%s" ("%s" TEXT)' % (table, m.group(4)))
+            self.con.executemany('INSERT INTO temp."%s" VALUES (?)' % table, [(ET.tostring(n, encoding="unicode"),) for n in found])
+            return '[%s] AS %s' % (table, m.group(3))
+        stmt = re.sub(r"(?i)@(\w+)\.nodes\(\s*N?'([^']*)'\s*\)\s*(?:AS\s+)?(\w+)\s*\(\s*(\w+)\s*\)", nodes, stmt)
+        return re.sub(r"(?i)\b(\w+)\.(\w+)\.value\(\s*N?'([^']*)'\s*,\s*N?'([^']*)'\s*\)", r"XMLVALUE(\1.\2, '\3', '\4')", stmt)
+
+    @staticmethod
+    def xml_value(xml, path, kind):
+        """The value at path ('.', 'Status[1]', '(a/b)[1]', '@id') of one node's XML, as T-SQL's type."""
+        import xml.etree.ElementTree as ET
+        if xml is None:
+            return None
+        node = ET.fromstring(xml)
+        path = re.sub(r"\[1\]", "", path.strip()).strip("()")
+        if path.startswith("@") or "/@" in path:
+            head, _, attr = path.rpartition("@")
+            node = node.find(head.rstrip("/")) if head.rstrip("/") else node
+            text = None if node is None else node.get(attr)
+        else:
+            node = node if path in (".", "") else node.find(path)
+            text = None if node is None else "".join(node.itertext())
+        if text is None:
+            return None
+        if re.match(r"(?i)(big|small|tiny)?int|bit", kind):
+            return int(text)
+        if re.match(r"(?i)decimal|numeric|float|real|money", kind):
+            return float(text)
+        return text
+
     def statement(self, stmt, params):
+        if re.search(r"(?i)@\w+\.nodes\s*\(", stmt):
+            stmt = self.xml_nodes(stmt, params)
         m = re.match(r"(?is)DECLARE\s+(@.*)$", stmt)
         if m:  # DECLARE @a type [= value], ...
             for d in split_args(m.group(1)):
@@ -858,6 +906,11 @@ def read_type_info(buf, i):
         return (t, buf[i + 2]), i + 3
     if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):  # (n)varchar/(n)char (collation follows), varbinary/binary
         return (t, struct.unpack_from("<H", buf, i)[0]), i + (7 if t in (0xe7, 0xa7, 0xef, 0xaf) else 2)
+    if t == 0xf1:  # xml: schema present (then database, owning schema, collection names); the value is PLP UTF-16
+        if buf[i]:
+            i += 1; i += 1 + 2 * buf[i]; i += 1 + 2 * buf[i]; i += 2 + 2 * struct.unpack_from("<H", buf, i)[0]
+            return (t, 0xFFFF), i
+        return (t, 0xFFFF), i + 1
     raise SqlError("Type 0x%02x (text, ntext, image, xml, sql_variant, UDT) is not supported by the stand-in." % t)
 
 
@@ -869,7 +922,7 @@ def read_value(buf, i, info):
         return (bool(v) if t == 0x32 else v), i + n
     if t == 0x1f:
         return None, i
-    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):
+    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad, 0xf1):
         if arg == 0xFFFF:  # PLP: total length, chunks, terminator
             total = struct.unpack_from("<Q", buf, i)[0]; i += 8
             if total == 0xFFFFFFFFFFFFFFFF:
@@ -886,6 +939,7 @@ def read_value(buf, i, info):
                 return None, i
             d = buf[i:i + n]; i += n
         if t in (0xe7, 0xef): return d.decode("utf-16-le"), i
+        if t == 0xf1: return d.decode("utf-16-le").lstrip("\ufeff"), i
         if t in (0xa7, 0xaf): return d.decode("latin-1"), i
         return bytes(d), i
     n = buf[i]; i += 1; d = buf[i:i + n]; i += n
