@@ -5901,7 +5901,11 @@ namespace wbXMLRequest
                     public partial class ClaSysContainerTypeLocalType : XTypedElement
                     {
                         public string ClaSysID { get { return XTypedServices.ParseValue<string>(this.GetElement("ClaSysID"), XsdTypes.String); } set { this.SetElement("ClaSysID", value, XsdTypes.String); } }
-                        public string ContainerIDList { get { return XTypedServices.ParseValue<string>(this.GetElement("ContainerIDList"), XsdTypes.String); } set { this.SetElement("ContainerIDList", value, XsdTypes.String); } }
+                        public ContainerIDListLocalType ContainerIDList { get { return XTypedServices.ToXTypedElement<ContainerIDListLocalType>(this.GetElement("ContainerIDList"), null); } set { this.SetElement("ContainerIDList", value); } }
+
+                        public partial class ContainerIDListLocalType : XTypedElement
+                        {
+                        }
                     }
                 }
             }
