@@ -24,12 +24,21 @@ namespace Backend.Tests.NorleVoTests
             return file;
         }
 
+        // Each request takes the mailer's next sequence numbers after those the earlier request stored in wbDB's IMBM.
         [Fact]
-        public void AssignmentFileJobWithoutAServerEndsInTheConnectionError()
+        public void AssignmentFileJobNumbersOnFromTheStoredAssignments()
         {
-            var reply = XElement.Parse(Program.Dispatch("<wbNPS><IMBM><ServiceRequested>IMBM_ASSIGNMENT_FILE_M_REQUEST</ServiceRequested><IMBMAssignmentFileMRequest><SourceUNCPathFileName>"
-                + Csv(string.Format(Line, 7)).FullName + "</SourceUNCPathFileName></IMBMAssignmentFileMRequest></IMBM></wbNPS>"));
-            Assert.StartsWith("Connection to database could not be established.", (string)reply.Element("Exception"));
+            const string line = "\"654321\",\"IMTL\",\"2026-12-20\",\"1\",\"J1\",false,101,{0},\"0027065432101\",,\"\",0,0";
+            string target = Path.Combine(dir, "result.csv");
+            string request = "<wbNPS><IMBM><ServiceRequested>IMBM_ASSIGNMENT_FILE_REQUEST</ServiceRequested><IMBMAssignmentFileRequest><SourceUNCPathFileName>"
+                + Csv(string.Format(line, 1), string.Format(line, 2)).FullName + "</SourceUNCPathFileName><TargetUNCPathFileName>" + target
+                + "</TargetUNCPathFileName></IMBMAssignmentFileRequest></IMBM></wbNPS>";
+            using (SqlServer.Use())
+            {
+                Assert.Equal("true", (string)XElement.Parse(Program.Dispatch(request)).Descendants("Result").Single());
+                Assert.Equal("true", (string)XElement.Parse(Program.Dispatch(request)).Descendants("Result").Single());
+            }
+            Assert.Equal(new[] { "3", "4" }, File.ReadAllLines(target).Select(l => l.Split(',')[8]));
         }
 
         [Fact]
