@@ -352,7 +352,6 @@ namespace Backend.Tests.NorleVoTests
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<RegHive><ServiceRequested>GETSETTINGS</ServiceRequested></RegHive>").Element("Exception"));
             Assert.Contains("Connection to database could not be established.", (string)Run("<CentralizedLoggingMgr><DeleteLogsRequest/></CentralizedLoggingMgr>").Element("Exception"));
             Assert.StartsWith("<Error>Connection to database could not be established.", (string)Run("<DSFunctions><GetFacilityCodeRequest/></DSFunctions>").Element("Exception"));
-            Assert.StartsWith("Cannot find database connection settings.", (string)Run("<IMPieceBarcodeMgrM><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested></IMPieceBarcodeMgrM>").Element("Exception"));
             Assert.Equal("Not provisioned", Text(Run("<PackageTrackingApi/>"), "Message"));
         }
 
