@@ -134,6 +134,26 @@ DECLARED_HINTS = {"bigint": BigInt, "int": Int, "integer": Int, "smallint": Smal
                   "numeric": decimal.Decimal, "money": decimal.Decimal, "float": float}
 
 
+def datediff(unit, start, end):
+    """T-SQL's DATEDIFF: the unit boundaries crossed from start to end."""
+    a, b = (x if isinstance(x, datetime.datetime) or x is None else _datetime(str(x).encode()) for x in (start, end))
+    if not isinstance(a, datetime.datetime) or not isinstance(b, datetime.datetime):
+        return None
+    u = unit.lower().strip("'\"")
+    if u in ("year", "yy", "yyyy"):
+        return b.year - a.year
+    if u in ("month", "mm", "m"):
+        return (b.year - a.year) * 12 + b.month - a.month
+    if u in ("day", "dd", "d", "dayofyear", "dy", "y"):
+        return (b.date() - a.date()).days
+    if u in ("week", "wk", "ww"):
+        return ((b.date() - a.date()).days + (a.weekday() + 1) % 7) // 7
+    secs = {"hour": 3600, "hh": 3600, "minute": 60, "mi": 60, "n": 60, "second": 1, "ss": 1, "s": 1}.get(u)
+    if secs:
+        return int(b.replace(microsecond=0).timestamp() // secs - a.replace(microsecond=0).timestamp() // secs)
+    return int((b - a).total_seconds() * 1000)
+
+
 def type_hint(e):
     """The SQL Server type of a select expression where T-SQL says it (CAST, COUNT, SUM of a CAST, ...)."""
     e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
@@ -281,8 +301,8 @@ def parse_batch(sql):
                     cases -= 1
                 elif x == "ELSE" and not cases:
                     break
-                elif x == "WITH" and j + 1 < n and ws[j + 1][2] > depth:
-                    pass  # WITH (TABLOCK) / WITH (NOLOCK): a table hint, no CTE
+                elif x == "WITH" and (j + 1 < n and ws[j + 1][2] > depth or kind in ("ALTER", "SET")):
+                    pass  # WITH (TABLOCK) / WITH (NOLOCK): a table hint; ALTER DATABASE ... WITH ROLLBACK IMMEDIATE; no CTE
                 elif x in STMT_START and not continues(kind, prev, x, seen):
                     break
                 if x == "VALUES" and kind == "INSERT":
@@ -368,6 +388,7 @@ class Session:
         self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
         self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
         self.con.create_function("XMLVALUE", 3, self.xml_value)
+        self.con.create_function("DATEDIFF_TSQL", 3, datediff)
         self.con.create_function("ISNUMERIC", 1, lambda v: int(v is not None and re.fullmatch(r"\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*", str(v)) is not None))
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
@@ -570,6 +591,9 @@ class Session:
             for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
                 if c.to.this in TEXT_CASTS:
                     c.set("to", exp.DataType.build("text"))
+            for d in list(tree.find_all(exp.DateDiff)):  # DATEDIFF(unit, start, end): SQL Server's boundaries crossed
+                d.replace(exp.Anonymous(this="DATEDIFF_TSQL", expressions=[
+                    exp.Literal.string(str(d.args.get("unit") or "day")), d.expression, d.this]))
             for a in list(tree.find_all(exp.Anonymous)):
                 if a.name.upper() == "COUNT_BIG":
                     a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
