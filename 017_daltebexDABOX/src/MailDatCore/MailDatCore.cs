@@ -90,7 +90,11 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         protected string _DBName;
-        public string DBName { get { return _DBName; } set { _DBName = value; } }
+        /// <summary>
+        /// The job's database; while none is set (the piece barcode import clears it), the unique
+        /// DefaultDBName.
+        /// </summary>
+        public string DBName { get { return string.IsNullOrEmpty(_DBName) ? DefaultDBName : _DBName; } set { _DBName = value; } }
         public string DefaultDBName { get; set; }
 
         public string MDVersion { get; set; }
