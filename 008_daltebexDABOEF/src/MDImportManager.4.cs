@@ -217,8 +217,8 @@ namespace daltebex.DABOEF
                 var sqlstr = string.Empty;
                 var dbHelperInst = new DbHelperInstance(_mdDBConnectionString);
                 var tables = GetTablesForVersionInitialized(MDVersion, DBName);
-                var table = tables.Find(t => t.TableNameType == MDFiles.IMPB);
-                var table1 = tables.Find(t => t.TableNameType == MDFiles.IMRC);
+                var table = tables.Find(t => t.TableNameType == MDFiles.PBC);
+                var table1 = tables.Find(t => t.TableNameType == MDFiles.PDR);
                 if (mailingJobDate == DateTime.MinValue)
                     mailingJobDate = DateTime.Now.Date;
                 var numPBCs = 0;
