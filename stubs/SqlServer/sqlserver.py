@@ -112,6 +112,9 @@ def create_wbdb(path):
             if ident:
                 idents.append(p.get("Name"))
             cols.append('"%s" %s%s' % (p.get("Name"), t, "" if ident or p.get("Nullable") != "false" else " NOT NULL"))
+            if not ident and p.get("Nullable") == "false" and t in ("int", "bigint", "smallint", "tinyint", "bit") \
+                    and p.get("Name") not in keys:  # (the SSDL has no defaults; the jobs' INSERTs leave SiteID and such to 0)
+                cols[-1] += " DEFAULT 0"
         cols.append("PRIMARY KEY (%s)" % ", ".join('"%s"' % k for k in keys))
         con.execute('CREATE TABLE "%s" (%s)' % (name, ", ".join(cols)))
         for c in idents:
