@@ -392,6 +392,7 @@ class Session:
         self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
         self.con.create_function("XMLVALUE", 3, self.xml_value)
         self.con.create_function("DATEDIFF_TSQL", 3, datediff)
+        self.con.create_function("COL_LENGTH", 2, self.col_length)
         self.con.create_function("ISNUMERIC", 1, lambda v: int(v is not None and re.fullmatch(r"\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*", str(v)) is not None))
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
@@ -475,6 +476,22 @@ class Session:
                          'FROM "%s".sqlite_master' % (view, name))
         return view
 
+    def col_length(self, table, column):
+        """COL_LENGTH('t', 'c'): the column's length in bytes, NULL when the table has no such column."""
+        db, name = self.split_name(table)
+        try:
+            self.attach(db)
+            decl = next((c[2] for c in self.con.execute('PRAGMA "%s".table_info("%s")' % (db, name)).fetchall()
+                         if c[1].lower() == str(column).lower()), None)
+        except (SqlError, sqlite3.Error):
+            return None
+        if decl is None:
+            return None
+        n = re.search(r"\((\d+)", decl)
+        size = int(n.group(1)) if n else {"bigint": 8, "smallint": 2, "tinyint": 1, "bit": 1, "datetime": 8}.get(
+            re.sub(r"\W*(\w+).*", r"\1", decl.lower()), 4)
+        return size * 2 if re.match(r"\W*n(var)?char", decl, re.I) else size
+
     def objectproperty(self, id, prop):
         """OBJECTPROPERTY(id, 'IsUserTable' / 'IsView' / 'IsTable') of an object of the current database."""
         row = self.con.execute('SELECT type FROM "%s".sqlite_master WHERE rowid = ?' % self.database, (id,)).fetchone()
@@ -548,6 +565,11 @@ class Session:
         s = re.sub(r"(?i)\bWITH\s*\(\s*(NOLOCK|TABLOCKX?|ROWLOCK|UPDLOCK|HOLDLOCK|PAGLOCK|XLOCK|READUNCOMMITTED|READPAST)"
                    r"(\s*,\s*\w+)*\s*\)", "", s)  # table hints
         s = re.sub(r"(?is)^TRUNCATE\s+TABLE\s+", "DELETE FROM ", s)  # (the identity starts afresh: rowids of an empty table)
+        m = re.match(r"(?is)ALTER\s+TABLE\s+(\S+)\s+ADD\s+(?!CONSTRAINT\b)(.*)$", s)
+        if m:  # ALTER TABLE t ADD a type, b type: SQLite adds one column per statement
+            db, table = self.split_name(m.group(1))
+            self.attach(db)
+            return [('ALTER TABLE "%s"."%s" ADD COLUMN %s' % (db, table, c), None) for c in split_args(m.group(2))]
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
         if m:
             return self.create_table(m.group(1), m.group(2))
@@ -584,6 +606,10 @@ class Session:
                 self.refresh_sys()
             hints = [type_hint(e) or self.column_hint(e, tree) for e in tree.expressions] if isinstance(tree, exp.Select) else None
             string_concat(tree)
+            if isinstance(tree, exp.Update):  # SET t.column = ...: SQLite names the column alone
+                for e in tree.expressions:
+                    if isinstance(e, exp.EQ) and isinstance(e.this, exp.Column) and e.this.table:
+                        e.this.set("table", None)
             for c in list(tree.find_all(exp.Cast)):  # CAST AS CHAR(n): blank-padded (or cut) to n
                 if c.to.this in (T.CHAR, T.NCHAR) and c.to.expressions:
                     n = c.to.expressions[0]
