@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using daltebex.QUABEVIK;
@@ -15,7 +17,7 @@ namespace Backend.Tests.NorleVoTests
         public void PieceBarcodeDateIsSetOnTheStoredBarcodesOfTheContainer(string manager, int claSysID)
         {
             SqlServer.Execute("INSERT INTO dbo.IMPieceBarcode (USPSMailerID, SequenceNumber, ClaSysID, ContainerID, PieceBarcodeValue, ProcessStatus, SiteID) "
-                + "VALUES ('123456', 1, @id, 5, '00270123456000000001', 0, 0)", "@id", claSysID);
+                + "VALUES ('654321', 1, @id, 5, '00270654321000000001', 0, 0)", "@id", claSysID);
             using (SqlServer.Use())
             {
                 var reply = XElement.Parse(Program.Dispatch("<wbNPS><" + manager + "><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested><SetPieceBarcodeDateRequest>"
@@ -24,6 +26,27 @@ namespace Backend.Tests.NorleVoTests
                 Assert.Null(reply.Element("Exception"));
                 Assert.StartsWith("1 IMPieceBarcode items were successfully updated.", (string)reply.Descendants("ProcessStatusMsg").Single());
             }
+        }
+
+        // The piece barcodes of the sample Mail.dat job's PDR records go into wbDB under ClaSys job 91 and are found there by container.
+        [Fact]
+        public void PieceBarcodesImportedFromAMailDatJobAreFoundByTheirContainers()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "impb_" + Guid.NewGuid().ToString("N")), zip = Path.Combine(folder, "job.ZIP"), found = Path.Combine(folder, "found.csv");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/MDImport/job.ZIP"), zip);
+            using (SqlServer.Use())
+            {
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><IMPieceBarcodeMgr><ServiceRequested>IMPIECEBARCODESIMPORT</ServiceRequested><IMPieceBarcodesImportRequest>"
+                    + "<ClaSysID>91</ClaSysID><MailDatFileFullName>" + zip + "</MailDatFileFullName><MailingJobDate>2026-12-20</MailingJobDate></IMPieceBarcodesImportRequest></IMPieceBarcodeMgr></wbNPS>"));
+                Assert.Equal("true", (string)reply.Descendants("ProcessResult").Single());
+                reply = XElement.Parse(Program.Dispatch("<wbNPS><IMPieceBarcodeMgr><ServiceRequested>QUERY_BY_CLASYS_CONTAINER</ServiceRequested><QueryByClaSysContainerRequest>"
+                    + "<ClaSysContainerType><ClaSysID>91</ClaSysID><ContainerIDList><ContainerID>1</ContainerID><ContainerID>2</ContainerID></ContainerIDList></ClaSysContainerType>"
+                    + "<TargetUNCPathFileName>" + found + "</TargetUNCPathFileName></QueryByClaSysContainerRequest></IMPieceBarcodeMgr></wbNPS>"));
+                Assert.Equal("2 barcode records were found.", (string)reply.Descendants("ProcessStatusMsg").Single());
+            }
+            Assert.Equal(new[] { "0027012345600000000112345678901,91,1,P1,0,0", "0027012345600000000212345678901,91,2,P2,0,0" }, File.ReadAllLines(found));
+            Directory.Delete(folder, true);
         }
     }
 }
