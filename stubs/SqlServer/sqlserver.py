@@ -755,7 +755,7 @@ class Session:
 
         def nodes(m):
             root = ET.fromstring(params.get(m.group(1)) or "<none/>")
-            steps = [x for x in m.group(2).split("/") if x]
+            steps = [x for x in m.group(2).strip().strip("()").split("/") if x]
             found = [root] if steps and steps[0] in (root.tag, "*") else []
             found = [n for r in found for n in (r.findall("/".join(steps[1:])) if steps[1:] else [r])]
             self.xml_tables = getattr(self, "xml_tables", 0) + 1
