@@ -36,7 +36,11 @@ def _num(cls):
 
 def _datetime(b):
     try: return datetime.datetime.fromisoformat(b.decode().replace("T", " "))
-    except ValueError: return b.decode()
+    except ValueError: pass
+    for f in ("%m/%d/%Y", "%m/%d/%Y %I:%M:%S %p", "%m/%d/%Y %H:%M:%S"):  # a date literal as SQL Server (us_english) takes it
+        try: return datetime.datetime.strptime(b.decode(), f)
+        except ValueError: pass
+    return b.decode()
 
 
 def _decimal(b):
@@ -108,6 +112,9 @@ def create_wbdb(path):
             if ident:
                 idents.append(p.get("Name"))
             cols.append('"%s" %s%s' % (p.get("Name"), t, "" if ident or p.get("Nullable") != "false" else " NOT NULL"))
+            if not ident and p.get("Nullable") == "false" and t in ("int", "bigint", "smallint", "tinyint", "bit") \
+                    and p.get("Name") not in keys:  # (the SSDL has no defaults; the jobs' INSERTs leave SiteID and such to 0)
+                cols[-1] += " DEFAULT 0"
         cols.append("PRIMARY KEY (%s)" % ", ".join('"%s"' % k for k in keys))
         con.execute('CREATE TABLE "%s" (%s)' % (name, ", ".join(cols)))
         for c in idents:
@@ -125,6 +132,31 @@ HINT_TYPES = {T.BIGINT: BigInt, T.INT: Int, T.SMALLINT: SmallInt, T.TINYINT: Tin
               T.NCHAR: str, T.CHAR: str, T.TEXT: str}
 
 
+DECLARED_HINTS = {"bigint": BigInt, "int": Int, "integer": Int, "smallint": SmallInt, "tinyint": TinyInt, "bit": Bit,
+                  "datetime": datetime.datetime, "date": datetime.datetime, "decimal": decimal.Decimal,
+                  "numeric": decimal.Decimal, "money": decimal.Decimal, "float": float}
+
+
+def datediff(unit, start, end):
+    """T-SQL's DATEDIFF: the unit boundaries crossed from start to end."""
+    a, b = (x if isinstance(x, datetime.datetime) or x is None else _datetime(str(x).encode()) for x in (start, end))
+    if not isinstance(a, datetime.datetime) or not isinstance(b, datetime.datetime):
+        return None
+    u = unit.lower().strip("'\"")
+    if u in ("year", "yy", "yyyy"):
+        return b.year - a.year
+    if u in ("month", "mm", "m"):
+        return (b.year - a.year) * 12 + b.month - a.month
+    if u in ("day", "dd", "d", "dayofyear", "dy", "y"):
+        return (b.date() - a.date()).days
+    if u in ("week", "wk", "ww"):
+        return ((b.date() - a.date()).days + (a.weekday() + 1) % 7) // 7
+    secs = {"hour": 3600, "hh": 3600, "minute": 60, "mi": 60, "n": 60, "second": 1, "ss": 1, "s": 1}.get(u)
+    if secs:
+        return int(b.replace(microsecond=0).timestamp() // secs - a.replace(microsecond=0).timestamp() // secs)
+    return int((b - a).total_seconds() * 1000)
+
+
 def type_hint(e):
     """The SQL Server type of a select expression where T-SQL says it (CAST, COUNT, SUM of a CAST, ...)."""
     e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
@@ -139,6 +171,28 @@ def type_hint(e):
     if isinstance(e, exp.Case):
         return next((h for h in (type_hint(i.args.get("true")) for i in e.args.get("ifs", [])) if h), None)
     return None
+
+
+STRING_FUNCTIONS = {"SUBSTR", "SUBSTRING", "LTRIM", "RTRIM", "REPLICATE", "SPACE", "UPPER", "LOWER", "REPLACE", "STR"}
+
+
+def is_string(e):
+    """Whether an expression is a string in T-SQL's eyes (so its + joins strings)."""
+    e = e.this if isinstance(e, exp.Paren) else e
+    if isinstance(e, exp.Literal):
+        return e.is_string
+    if isinstance(e, exp.Cast):
+        return e.to.this in (T.CHAR, T.NCHAR, T.VARCHAR, T.NVARCHAR, T.TEXT)
+    if isinstance(e, (exp.DPipe, exp.Substring, exp.Trim, exp.Upper, exp.Lower, exp.Concat)):
+        return True
+    return isinstance(e, exp.Anonymous) and e.name.upper() in STRING_FUNCTIONS
+
+
+def string_concat(tree):
+    """T-SQL's + of strings -> SQLite's || (innermost first, so a + b + c joins all three)."""
+    for a in reversed(list(tree.find_all(exp.Add))):
+        if is_string(a.this) or is_string(a.expression):
+            a.replace(exp.DPipe(this=a.this, expression=a.expression))
 
 
 def apply_hints(rows, hints):
@@ -250,6 +304,8 @@ def parse_batch(sql):
                     cases -= 1
                 elif x == "ELSE" and not cases:
                     break
+                elif x == "WITH" and (j + 1 < n and ws[j + 1][2] > depth or kind in ("ALTER", "SET")):
+                    pass  # WITH (TABLOCK) / WITH (NOLOCK): a table hint; ALTER DATABASE ... WITH ROLLBACK IMMEDIATE; no CTE
                 elif x in STMT_START and not continues(kind, prev, x, seen):
                     break
                 if x == "VALUES" and kind == "INSERT":
@@ -290,7 +346,8 @@ def update_from(sql):
         items.append(re.sub(r"(?i)\s+AS\s+", " ", item.strip()).split())
         if on.strip():
             conds.append("(%s)" % on.strip())
-    own = next((i for i in items if i[-1].strip("[]") == target.strip("[]")), None)
+    own = next((i for i in items if i[-1].strip("[]") == target.strip("[]")), None) \
+        or next((i for i in items if i[0].split(".")[-1].strip("[]") == target.split(".")[-1].strip("[]")), None)  # UPDATE t ... FROM t a
     if own is None:
         return sql
     items.remove(own)
@@ -332,6 +389,11 @@ class Session:
         self.con.create_function("DB_ID", 0, lambda: db_id(self.database))
         self.con.create_function("DB_ID", 1, db_id)
         self.con.create_function("FULLTEXTSERVICEPROPERTY", 1, lambda name: 0)
+        self.con.create_function("OBJECTPROPERTY", 2, self.objectproperty)
+        self.con.create_function("XMLVALUE", 3, self.xml_value)
+        self.con.create_function("DATEDIFF_TSQL", 3, datediff)
+        self.con.create_function("COL_LENGTH", 2, self.col_length)
+        self.con.create_function("ISNUMERIC", 1, lambda v: int(v is not None and re.fullmatch(r"\s*[-+]?(\d+\.?\d*|\.\d+)([eE][-+]?\d+)?\s*", str(v)) is not None))
         self.con.create_function("NEWID", 0, lambda: str(uuid.uuid4()).upper())
         self.con.create_function("NOW_LOCAL", 0, lambda: datetime.datetime.now().isoformat(" ", "milliseconds"))
         self.con.create_function("NOW_UTC", 0, lambda: datetime.datetime.utcnow().isoformat(" ", "milliseconds"))
@@ -394,6 +456,7 @@ class Session:
         """Attaches the database's file (again when it was dropped and created anew since)."""
         if name.lower() in ("temp", "main"):
             return
+        name = next((n for n in db_names() if n.lower() == name.lower()), name)  # database names ignore case
         if not os.path.exists(db_file(name)):
             raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
         ino = os.stat(db_file(name)).st_ino
@@ -403,6 +466,37 @@ class Session:
             self.con.execute('DETACH DATABASE "%s"' % name)
         self.con.execute("ATTACH DATABASE ? AS \"%s\"" % name, (db_file(name),))
         self.attached[name.lower()] = ino
+
+    def sysobjects(self, name):
+        """A temp view of the database's tables, views and triggers as sysobjects / sys.objects / sys.tables show them."""
+        view = "sysobjects_" + name.lower()
+        self.con.execute('CREATE TEMP VIEW IF NOT EXISTS "%s" AS SELECT rowid AS id, rowid AS object_id, name, '
+                         "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS xtype, "
+                         "CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' WHEN 'trigger' THEN 'TR' ELSE 'K' END AS type "
+                         'FROM "%s".sqlite_master' % (view, name))
+        return view
+
+    def col_length(self, table, column):
+        """COL_LENGTH('t', 'c'): the column's length in bytes, NULL when the table has no such column."""
+        db, name = self.split_name(table)
+        try:
+            self.attach(db)
+            decl = next((c[2] for c in self.con.execute('PRAGMA "%s".table_info("%s")' % (db, name)).fetchall()
+                         if c[1].lower() == str(column).lower()), None)
+        except (SqlError, sqlite3.Error):
+            return None
+        if decl is None:
+            return None
+        n = re.search(r"\((\d+)", decl)
+        size = int(n.group(1)) if n else {"bigint": 8, "smallint": 2, "tinyint": 1, "bit": 1, "datetime": 8}.get(
+            re.sub(r"\W*(\w+).*", r"\1", decl.lower()), 4)
+        return size * 2 if re.match(r"\W*n(var)?char", decl, re.I) else size
+
+    def objectproperty(self, id, prop):
+        """OBJECTPROPERTY(id, 'IsUserTable' / 'IsView' / 'IsTable') of an object of the current database."""
+        row = self.con.execute('SELECT type FROM "%s".sqlite_master WHERE rowid = ?' % self.database, (id,)).fetchone()
+        kind = {"isusertable": "table", "istable": "table", "isview": "view", "istrigger": "trigger"}.get(str(prop).lower())
+        return None if row is None else int(row[0] == kind)
 
     def use(self, name):
         name = name.strip("[]\"")
@@ -468,6 +562,14 @@ class Session:
                    lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
         s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
+        s = re.sub(r"(?i)\bWITH\s*\(\s*(NOLOCK|TABLOCKX?|ROWLOCK|UPDLOCK|HOLDLOCK|PAGLOCK|XLOCK|READUNCOMMITTED|READPAST)"
+                   r"(\s*,\s*\w+)*\s*\)", "", s)  # table hints
+        s = re.sub(r"(?is)^TRUNCATE\s+TABLE\s+", "DELETE FROM ", s)  # (the identity starts afresh: rowids of an empty table)
+        m = re.match(r"(?is)ALTER\s+TABLE\s+(\S+)\s+ADD\s+(?!CONSTRAINT\b)(.*)$", s)
+        if m:  # ALTER TABLE t ADD a type, b type: SQLite adds one column per statement
+            db, table = self.split_name(m.group(1))
+            self.attach(db)
+            return [('ALTER TABLE "%s"."%s" ADD COLUMN %s' % (db, table, c), None) for c in split_args(m.group(2))]
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
         if m:
             return self.create_table(m.group(1), m.group(2))
@@ -485,7 +587,12 @@ class Session:
             for t in tree.find_all(exp.Table):
                 db, cat = t.text("db"), t.text("catalog")
                 name = t.name
-                if db.lower() == "sys" or name.lower() == "sysdatabases":
+                if name.lower() == "sysobjects" or (db.lower() == "sys" and name.lower() in ("objects", "tables")):
+                    target = cat or self.database  # a database's objects: its own sqlite_master
+                    self.attach(target)
+                    t.set("this", exp.to_identifier(self.sysobjects(target), quoted=True))
+                    t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
+                elif db.lower() == "sys" or name.lower() == "sysdatabases":
                     uses_sys = True
                     t.set("this", exp.to_identifier("sys_" + name.lower()))
                     t.set("db", exp.to_identifier("temp")); t.set("catalog", None)
@@ -497,18 +604,32 @@ class Session:
                     t.set("db", exp.to_identifier(target, quoted=True)); t.set("catalog", None)
             if uses_sys:
                 self.refresh_sys()
-            hints = [type_hint(e) for e in tree.expressions] if isinstance(tree, exp.Select) else None
-            if hints:
-                self.derived_hints(tree, hints)
+            hints = [type_hint(e) or self.column_hint(e, tree) for e in tree.expressions] if isinstance(tree, exp.Select) else None
+            string_concat(tree)
+            if isinstance(tree, exp.Update):  # SET t.column = ...: SQLite names the column alone
+                for e in tree.expressions:
+                    if isinstance(e, exp.EQ) and isinstance(e.this, exp.Column) and e.this.table:
+                        e.this.set("table", None)
+            for c in list(tree.find_all(exp.Cast)):  # CAST AS CHAR(n): blank-padded (or cut) to n
+                if c.to.this in (T.CHAR, T.NCHAR) and c.to.expressions:
+                    n = c.to.expressions[0]
+                    c.replace(exp.Anonymous(this="SUBSTR", expressions=[exp.DPipe(
+                        this=exp.Cast(this=c.this, to=exp.DataType.build("text")),
+                        expression=exp.Anonymous(this="PRINTF", expressions=[exp.Literal.string("%*s"), n, exp.Literal.string("")])),
+                        exp.Literal.number(1), n]))
             for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
                 if c.to.this in TEXT_CASTS:
                     c.set("to", exp.DataType.build("text"))
+            for d in list(tree.find_all(exp.DateDiff)):  # DATEDIFF(unit, start, end): SQL Server's boundaries crossed
+                d.replace(exp.Anonymous(this="DATEDIFF_TSQL", expressions=[
+                    exp.Literal.string(str(d.args.get("unit") or "day")), d.expression, d.this]))
             for a in list(tree.find_all(exp.Anonymous)):
                 if a.name.upper() == "COUNT_BIG":
                     a.replace(exp.Count(this=a.expressions[0] if a.expressions else exp.Star()))
-            for a in list(tree.find_all(exp.Anonymous)):  # LEFT(s, n): SQLite has only SUBSTR
-                if a.name.upper() == "LEFT" and len(a.expressions) == 2:
-                    a.replace(exp.Substring(this=a.expressions[0], start=exp.Literal.number(1), length=a.expressions[1]))
+                elif a.name.upper() in ("RIGHT", "LEFT") and len(a.expressions) == 2:  # keywords in SQLite: SUBSTR
+                    x, k = a.expressions
+                    a.replace(exp.Anonymous(this="SUBSTR", expressions=[x, exp.Neg(this=k)] if a.name.upper() == "RIGHT"
+                                            else [x, exp.Literal.number(1), k]))
             into = tree.args.get("into") if isinstance(tree, exp.Select) else None
             if into:  # SELECT ... INTO t: the new table's column types are SQLite's (int, text, real, numeric)
                 tree.set("into", None)
@@ -517,23 +638,34 @@ class Session:
             out.append((tree.sql(dialect="sqlite"), hints))
         return out
 
-    def derived_hints(self, tree, hints):
-        """EF4 reads MAX/MIN through a derived table ("GroupBy1"."A1" over MAX("Extent1"."col")): SQLite drops the
-        column's declared type on the aggregate, so the hint comes from the inner column (datetime stays datetime)."""
-        for i, e in enumerate(tree.expressions):
-            col = e.this if isinstance(e, exp.Alias) else e
-            if hints[i] is not None or not isinstance(col, exp.Column) or not col.table:
+    def column_hint(self, e, select, depth=0):
+        """The type of a select expression that is (MAX, MIN, SUM of) a column: the column's declared type, found
+        through subqueries (SQLite's aggregates lose it; EF's SELECT ... FROM (SELECT MAX(...)) needs it)."""
+        e = e.this if isinstance(e, (exp.Alias, exp.Paren)) else e
+        if isinstance(e, (exp.Max, exp.Min, exp.Sum, exp.Coalesce)):
+            return self.column_hint(e.this, select, depth)
+        if not isinstance(e, exp.Column) or not isinstance(select, exp.Select) or depth > 8:
+            return None
+        f = select.args.get("from")
+        sources = (f.expressions if f else []) + [j.this for j in select.args.get("joins") or []]
+        for src in sources:
+            if e.table and e.table.lower() != src.alias_or_name.lower():
                 continue
-            sub = next((q for q in tree.find_all(exp.Subquery) if q.alias == col.table), None)
-            inner = sub and next((x for x in sub.this.expressions if x.alias_or_name == col.name), None)
-            agg = inner.this if isinstance(inner, exp.Alias) else inner
-            if not isinstance(agg, (exp.Max, exp.Min)) or not isinstance(agg.this, exp.Column):
-                continue
-            t = next((t for t in sub.this.find_all(exp.Table) if t.alias_or_name == agg.this.table), None)
-            row = t and self.con.execute("SELECT type FROM pragma_table_info(?, ?) WHERE name = ?",
-                                         (t.name, t.text("db") or "main", agg.this.name)).fetchone()
-            if row and row[0].lower() in ("datetime", "date", "datetime2", "smalldatetime"):
-                hints[i] = datetime.datetime
+            if isinstance(src, exp.Subquery):
+                inner = src.this
+                x = next((x for x in inner.expressions if x.alias_or_name.lower() == e.name.lower()), None) \
+                    if isinstance(inner, exp.Select) else None
+                if x is not None:
+                    return self.column_hint(x, inner, depth + 1)
+            elif isinstance(src, exp.Table) and src.text("db"):
+                try:
+                    cols = self.con.execute('PRAGMA "%s".table_info("%s")' % (src.text("db"), src.name)).fetchall()
+                except sqlite3.Error:
+                    continue
+                decl = next((c[2] for c in cols if c[1].lower() == e.name.lower()), None)
+                if decl is not None:
+                    return DECLARED_HINTS.get(re.sub(r"\W*(\w+).*", r"\1", decl.lower()))
+        return None
 
     @staticmethod
     def is_cte(tree, name):
@@ -617,7 +749,49 @@ class Session:
         rows = next(iter(self.statement("SELECT " + expression, params)))[1]
         return rows[0][0] if rows else None
 
+    def xml_nodes(self, stmt, params):
+        """@x.nodes('/a/b') T(c) -> a temp table T of the nodes (column c: each node's XML); T.c.value('p', 'type') -> XMLVALUE."""
+        import xml.etree.ElementTree as ET
+
+        def nodes(m):
+            root = ET.fromstring(params.get(m.group(1)) or "<none/>")
+            steps = [x for x in m.group(2).strip().strip("()").split("/") if x]
+            found = [root] if steps and steps[0] in (root.tag, "*") else []
+            found = [n for r in found for n in (r.findall("/".join(steps[1:])) if steps[1:] else [r])]
+            self.xml_tables = getattr(self, "xml_tables", 0) + 1
+            table = "#xmlnodes_%d" % self.xml_tables  # (a # name: the temp database's)
+            self.con.execute('CREATE TEMP TABLE "%s" ("%s" TEXT)' % (table, m.group(4)))
+            self.con.executemany('INSERT INTO temp."%s" VALUES (?)' % table, [(ET.tostring(n, encoding="unicode"),) for n in found])
+            return '[%s] AS %s' % (table, m.group(3))
+        stmt = re.sub(r"(?i)@(\w+)\.nodes\(\s*N?'([^']*)'\s*\)\s*(?:AS\s+)?(\w+)\s*\(\s*(\w+)\s*\)", nodes, stmt)
+        return re.sub(r"(?i)\b(\w+)\.(\w+)\.value\(\s*N?'([^']*)'\s*,\s*N?'([^']*)'\s*\)", r"XMLVALUE(\1.\2, '\3', '\4')", stmt)
+
+    @staticmethod
+    def xml_value(xml, path, kind):
+        """The value at path ('.', 'Status[1]', '(a/b)[1]', '@id') of one node's XML, as T-SQL's type."""
+        import xml.etree.ElementTree as ET
+        if xml is None:
+            return None
+        node = ET.fromstring(xml)
+        path = re.sub(r"\[1\]", "", path.strip()).strip("()")
+        if path.startswith("@") or "/@" in path:
+            head, _, attr = path.rpartition("@")
+            node = node.find(head.rstrip("/")) if head.rstrip("/") else node
+            text = None if node is None else node.get(attr)
+        else:
+            node = node if path in (".", "") else node.find(path)
+            text = None if node is None else "".join(node.itertext())
+        if text is None:
+            return None
+        if re.match(r"(?i)(big|small|tiny)?int|bit", kind):
+            return int(text)
+        if re.match(r"(?i)decimal|numeric|float|real|money", kind):
+            return float(text)
+        return text
+
     def statement(self, stmt, params):
+        if re.search(r"(?i)@\w+\.nodes\s*\(", stmt):
+            stmt = self.xml_nodes(stmt, params)
         m = re.match(r"(?is)DECLARE\s+(@.*)$", stmt)
         if m:  # DECLARE @a type [= value], ...
             for d in split_args(m.group(1)):
@@ -762,7 +936,8 @@ def result_set(columns, rows, samples=None):
             rows = [tuple(vals[k] if j == i else r[j] for j in range(len(r))) for k, r in enumerate(rows)]
         ti, enc, null = column_type(vals if rows or not samples else [samples[i]])
         encs.append((enc, null))
-        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name or ""))
+        name = name if name and len(name) <= 128 else ""  # an expression without alias (SQLite names it by its text)
+        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name))
     for r in rows:
         out.append(b"\xd1")
         for (enc, null), x in zip(encs, r):
@@ -786,7 +961,12 @@ def read_type_info(buf, i):
         return (t, struct.unpack_from("<H", buf, i)[0]), i + (7 if t in (0xe7, 0xa7, 0xef, 0xaf) else 2)
     if t in (0x63, 0x23, 0x22):  # NTEXT/TEXT/IMAGE: 4-byte max length, collation of (n)text
         return (t, 0), i + 4 + (5 if t != 0x22 else 0)
-    raise SqlError("Type 0x%02x (xml, sql_variant, UDT) is not supported by the stand-in." % t)
+    if t == 0xf1:  # xml: schema present (then database, owning schema, collection names); the value is PLP UTF-16
+        if buf[i]:
+            i += 1; i += 1 + 2 * buf[i]; i += 1 + 2 * buf[i]; i += 2 + 2 * struct.unpack_from("<H", buf, i)[0]
+            return (t, 0xFFFF), i
+        return (t, 0xFFFF), i + 1
+    raise SqlError("Type 0x%02x (sql_variant, UDT) is not supported by the stand-in." % t)
 
 
 def read_value(buf, i, info):
@@ -797,7 +977,7 @@ def read_value(buf, i, info):
         return (bool(v) if t == 0x32 else v), i + n
     if t == 0x1f:
         return None, i
-    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad):
+    if t in (0xe7, 0xa7, 0xef, 0xaf, 0xa5, 0xad, 0xf1):
         if arg == 0xFFFF:  # PLP: total length, chunks, terminator
             total = struct.unpack_from("<Q", buf, i)[0]; i += 8
             if total == 0xFFFFFFFFFFFFFFFF:
@@ -814,6 +994,7 @@ def read_value(buf, i, info):
                 return None, i
             d = buf[i:i + n]; i += n
         if t in (0xe7, 0xef): return d.decode("utf-16-le"), i
+        if t == 0xf1: return d.decode("utf-16-le").lstrip("\ufeff"), i
         if t in (0xa7, 0xaf): return d.decode("latin-1"), i
         return bytes(d), i
     if t in (0x63, 0x23, 0x22):  # NTEXT TEXT IMAGE (EF4's nvarchar(max) parameters under Mono): 4-byte sizes

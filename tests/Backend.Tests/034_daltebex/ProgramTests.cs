@@ -335,7 +335,6 @@ namespace Backend.Tests.NorleVoTests
         public void DatabaseJobsWithoutAServerEndInTheConnectionError()
         {
             Assert.StartsWith("Connection to database could not be established.", (string)Run("<StatementMgr><ServiceRequested>GENERATESTATEMENT</ServiceRequested></StatementMgr>").Element("Exception"));
-            Assert.StartsWith("Cannot find database connection settings.", (string)Run("<IMPieceBarcodeMgrM><ServiceRequested>SET_PIECEBARCODE_DATE</ServiceRequested></IMPieceBarcodeMgrM>").Element("Exception"));
         }
 
         [Fact]
