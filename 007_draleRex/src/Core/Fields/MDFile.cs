@@ -238,8 +238,9 @@ namespace draleRex.Core.Fields
                 }
             }
             // If several .HDR files are present, only the first one returned by the file system is
-            // used.
-            string mdFile = Directory.GetFiles(targetFolder, "*.HDR").FirstOrDefault();
+            // used. The extension is matched without regard to case (a "*.HDR" pattern misses .hdr
+            // where file names keep their case).
+            string mdFile = Directory.GetFiles(targetFolder).FirstOrDefault(p => Path.GetExtension(p).ToLowerInvariant() == ".hdr");
             if (string.IsNullOrEmpty(mdFile))
                 throw new Exception($"[{"UnzipOriginalMailDatSet" }] No Mail.dat flat files exist to process in folder '{targetFolder}'.");
 
