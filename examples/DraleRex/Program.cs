@@ -5,7 +5,6 @@ using draleRex.Core;
 using draleRex.Core.Model;
 using draleRex.Core.Rules;
 using draleRex.Core.Shell;
-using draleRex.Core.Shell.Errors;
 using draleRex.Serialization;
 
 namespace DraleRex
