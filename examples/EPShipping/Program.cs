@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
+using daltebex.Helpers.Misc;
 using seltaNo.Helpers;
 using seltaNo.Service;
 using wbXMLRequest;
@@ -23,11 +23,6 @@ namespace EPShipping
         const string Usage = "usage: EPShipping verify ADDRESS... | rates FROM TO WEIGHT [oz|lb|g|kg] | buy SHIPMENT RATE | refund SHIPMENT | scanform SHIPMENT... | user\n" +
                              "       ADDRESS, FROM, TO: \"street,city,state,zip\"";
 
-        static string Setting(string name)
-        {
-            return ConfigurationManager.AppSettings[name] ?? Environment.GetEnvironmentVariable(name);
-        }
-
         static AddressTypeEP Address(string text)
         {
             var parts = text.Split(',').Select(p => p.Trim()).ToArray();
@@ -39,7 +34,7 @@ namespace EPShipping
         static T Reply<T>(T value) where T : class
         {
             if (value == null)
-                throw new Exception("No reply from https://" + Setting("EPEndPoint") + "/v2/ (is the stand-in running?)");
+                throw new Exception("No reply from https://" + MiscSettings.Get("EPEndPoint", null) + "/v2/ (is the stand-in running?)");
             return value;
         }
 
@@ -50,7 +45,7 @@ namespace EPShipping
                 Console.Error.WriteLine(Usage);
                 return 2;
             }
-            IRestService service = new RestService(Setting("EPEndPoint"), Setting("EPApiKey"));
+            IRestService service = new RestService(MiscSettings.Get("EPEndPoint", null), MiscSettings.Get("EPApiKey", null));
             try
             {
                 switch (args[0])
