@@ -166,6 +166,8 @@ def type_hint(e):
         return Int
     if isinstance(e, exp.Anonymous) and e.name.upper() == "COUNT_BIG":
         return BigInt
+    if isinstance(e, exp.Anonymous) and e.name.upper() == "LAST_INSERT_ROWID":  # scope_identity(), @@IDENTITY
+        return decimal.Decimal  # (SQL Server's numeric(38,0))
     if isinstance(e, (exp.Sum, exp.Max, exp.Min, exp.Coalesce, exp.Paren)):
         return type_hint(e.this)
     if isinstance(e, exp.Case):
@@ -681,7 +683,7 @@ class Session:
         idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+%s\s+IDENTITY\b" % coltype, body, re.I)]
         body = re.sub(r"(?i)\bIDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", "", body)
         body = re.sub(r"(?i)\b(NON)?CLUSTERED\b|\bWITH\s*\([^)]*\)|\bON\s+\[?PRIMARY\]?|\bTEXTIMAGE_ON\s+\[?PRIMARY\]?", "", body)
-        body = re.sub(r"(?i)\b(n?varchar|varbinary)\s*\(\s*max\s*\)", r"\1", body)
+        body = re.sub(r"(?i)\[?\b(n?varchar|varbinary)\b\]?\s*\(\s*max\s*\)", r"\1", body)  # (also [varchar](max))
         for c in idents:  # NOT NULL would refuse the row before the trigger gives the value
             body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+%s)\s+NOT\s+NULL" % (c, coltype), r"\1", body)
         sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, body)
