@@ -157,8 +157,7 @@ namespace GSSService
                                 new XElement("SystemStatus", new XElement("Available", "true"), new XElement("OpenSessions", _sessions.Count)))));
                     case "RefreshWebComponent":
                         // Refreshes the session whose token is given: true while it is open.
-                        return LoopbackResponse.Soap(200, new XElement(Gss + "RefreshWebComponentResponse",
-                            new XElement(Gss + "RefreshWebComponentResult", _sessions.ContainsKey(arg("Val") ?? "") ? "true" : "false")));
+                        return Reply(call, new object[] { _sessions.ContainsKey(arg("Val") ?? "") ? "true" : "false" });
                 }
                 if (!_sessions.TryGetValue(arg("AccessToken") ?? "", out account))
                     return Error(call, 2, "Unknown access token.");
