@@ -455,10 +455,7 @@ namespace GSSService
         private string S10(string service)
         {
             var digits = (++_serial + DateTime.Now.DayOfYear * 100000).ToString("D8", Invariant);
-            var sum = digits.Select((c, i) => (c - '0') * new[] { 8, 6, 4, 2, 3, 5, 9, 7 }[i]).Sum();
-            var check = 11 - sum % 11;
-            var prefix = service == "EMI" ? "EX" : service == "PMI" ? "CX" : service == "GXG" ? "GX" : "LX";
-            return prefix + digits + (check == 10 ? 0 : check == 11 ? 5 : check) + "US";
+            return UpuS10.Id(service == "EMI" ? "EX" : service == "PMI" ? "CX" : service == "GXG" ? "GX" : "LX", digits);
         }
 
         private static void AddEvent(Package p, string code, string description, string location, string postalCode, string detail)

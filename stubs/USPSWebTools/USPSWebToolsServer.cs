@@ -292,9 +292,7 @@ namespace USPSWebTools
             string barcode;
             lock (Issued)
             {
-                string serial = (Issued.Count + 1).ToString("D8");
-                int check = 11 - serial.Select((c, i) => (c - '0') * new[] { 8, 6, 4, 2, 3, 5, 9, 7 }[i]).Sum() % 11;
-                barcode = "LZ" + serial + (check == 10 ? 0 : check == 11 ? 5 : check) + "US";
+                barcode = LoopbackHttp.UpuS10.Id("LZ", (Issued.Count + 1).ToString("D8"));
                 Issued[barcode] = Tuple.Create(origin, DateTime.Now);
             }
             string label = string.Format("%PDF-1.4\n% label {0} to {1}, {2}, {3} oz\n%%EOF\n", barcode, toName, country, weight);
