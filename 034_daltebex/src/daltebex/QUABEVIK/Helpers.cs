@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Linq;
+using daltebex.CommonX.Structures;
 using Xml.Schema.Linq;
 using wbXMLRequest;
 
@@ -13,39 +14,24 @@ namespace daltebex.QUABEVIK
     {
         /// <summary>
         /// Proxy settings of one request, read from the optional ProxyCredentials child of the root
-        /// (children named as the members below). Without it the connection is direct.
+        /// (children named as the members of WebProxySettings). Without it the connection is direct.
         /// </summary>
-        public class ProxyCredentials
+        public class ProxyCredentials : WebProxySettings
         {
-            public bool ConnectViaProxy { get; private set; }
-            public string Host { get; private set; }
-            public string Port { get; private set; }
-            public string User { get; private set; }
-            public string Password { get; private set; }
-            public string ProxyType { get; private set; }
-            public bool DoNotCache { get; private set; }
-            public bool KeepAlive { get; private set; }
-            public bool Secure { get; private set; }
-
             public ProxyCredentials(wbNPS aRoot)
+                : this(aRoot.Untyped.Element("ProxyCredentials"))
             {
-                XElement proxy = aRoot.Untyped.Element("ProxyCredentials");
-                if (proxy == null)
-                    return;
-                ConnectViaProxy = ReadBool(proxy, "ConnectViaProxy");
-                Host = (string)proxy.Element("Host");
-                Port = (string)proxy.Element("Port");
-                User = (string)proxy.Element("User");
-                Password = (string)proxy.Element("Password");
-                ProxyType = (string)proxy.Element("ProxyType");
-                DoNotCache = ReadBool(proxy, "DoNotCache");
-                KeepAlive = ReadBool(proxy, "KeepAlive");
-                Secure = ReadBool(proxy, "Secure");
+            }
+
+            private ProxyCredentials(XElement proxy)
+                : base(ReadBool(proxy, "ConnectViaProxy"), (string)proxy?.Element("Host"), (string)proxy?.Element("Port"), (string)proxy?.Element("User"),
+                    (string)proxy?.Element("Password"), (string)proxy?.Element("ProxyType"), ReadBool(proxy, "DoNotCache"), ReadBool(proxy, "KeepAlive"), ReadBool(proxy, "Secure"))
+            {
             }
 
             private static bool ReadBool(XElement proxy, string name)
             {
-                string value = (string)proxy.Element(name);
+                string value = (string)proxy?.Element(name);
                 return value != null && (value.Trim() == "1" || value.Trim().Equals("true", StringComparison.OrdinalIgnoreCase));
             }
         }
