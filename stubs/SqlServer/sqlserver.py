@@ -675,9 +675,7 @@ class Session:
 
     def create_table(self, name, body):
         """CREATE TABLE keeps the T-SQL types (they give the column metadata); IDENTITY becomes a rowid trigger."""
-        parts = [p.strip("[]\"") for p in name.split(".")]
-        table = parts[-1]
-        db = "temp" if table.startswith("#") else (parts[0] if len(parts) == 3 else self.database)
+        db, table = self.split_name(name)
         self.attach(db)
         coltype = r"[\[\"]?\w+[\]\"]?(?:\s*\([^)]*\))?"
         idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+%s\s+IDENTITY\b" % coltype, body, re.I)]
