@@ -480,11 +480,8 @@ class Session:
 
     def col_length(self, table, column):
         """COL_LENGTH('t', 'c'): the column's length in bytes, NULL when the table has no such column."""
-        db, name = self.split_name(table)
         try:
-            self.attach(db)
-            decl = next((c[2] for c in self.con.execute('PRAGMA "%s".table_info("%s")' % (db, name)).fetchall()
-                         if c[1].lower() == str(column).lower()), None)
+            decl = next((c[2] for c in self.columns(table) if c[1].lower() == str(column).lower()), None)
         except (SqlError, sqlite3.Error):
             return None
         if decl is None:
