@@ -70,8 +70,12 @@ class SqlError(Exception):
 
 
 # ---- databases ----
-def db_file(name):  # names are case-insensitive, as SQL Server's: [wbdb] is the file wbDB.sqlite
-    return os.path.join(DATA, next((n for n in db_names() if n.lower() == name.lower()), name) + ".sqlite")
+def db_name(name):  # names are case-insensitive, as SQL Server's: [wbdb] is wbDB
+    return next((n for n in db_names() if n.lower() == name.lower()), name)
+
+
+def db_file(name):
+    return os.path.join(DATA, db_name(name) + ".sqlite")
 
 
 def db_names():
@@ -458,7 +462,7 @@ class Session:
         """Attaches the database's file (again when it was dropped and created anew since)."""
         if name.lower() in ("temp", "main"):
             return
-        name = next((n for n in db_names() if n.lower() == name.lower()), name)  # database names ignore case
+        name = db_name(name)
         if not os.path.exists(db_file(name)):
             raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
         ino = os.stat(db_file(name)).st_ino
@@ -500,7 +504,7 @@ class Session:
     def use(self, name):
         name = name.strip("[]\"")
         self.attach(name)
-        self.database = next((n for n in db_names() if n.lower() == name.lower()), name)
+        self.database = db_name(name)
 
     def refresh_sys(self):
         self.con.execute("DELETE FROM sys_databases")
