@@ -872,7 +872,7 @@ def plp(b):
 def column_type(values):
     """(type_info bytes, value encoder, NULL bytes) for a column from its values' types."""
     v = next((x for x in values if x is not None), None)
-    for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (Int, 4)):
+    for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (int, 4)):
         if isinstance(v, cls):
             if cls is not Bit and any(x is not None and not -2 ** (8 * size - 1) <= x < 2 ** (8 * size - 1) for x in values):
                 size = 8  # (an int column of SELECT ... INTO holding bigint values)
@@ -880,11 +880,6 @@ def column_type(values):
                 return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
             fmt = {1: "<B", 2: "<h", 4: "<i", 8: "<q"}[size]
             return bytes([0x26, size]), lambda x, f=fmt, n=size: bytes([n]) + struct.pack(f, x), b"\0"
-    if isinstance(v, bool):
-        return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
-    if isinstance(v, int):
-        big = any(x is not None and not -2**31 <= x < 2**31 for x in values)
-        return (b"\x26\x08", lambda x: b"\x08" + struct.pack("<q", x), b"\0") if big else (b"\x26\x04", lambda x: b"\x04" + struct.pack("<i", x), b"\0")
     if isinstance(v, Real):
         return b"\x6d\x04", lambda x: b"\x04" + struct.pack("<f", x), b"\0"
     if isinstance(v, float):
