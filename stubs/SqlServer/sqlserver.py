@@ -620,8 +620,7 @@ class Session:
                         this=exp.Cast(this=c.this, to=exp.DataType.build("text")),
                         expression=exp.Anonymous(this="PRINTF", expressions=[exp.Literal.string("%*s"), n, exp.Literal.string("")])),
                         exp.Literal.number(1), n]))
-            for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
-                if c.to.this in TEXT_CASTS:
+                elif c.to.this in TEXT_CASTS:  # SQLite's CAST AS DATETIME would make a number of it
                     c.set("to", exp.DataType.build("text"))
             for d in list(tree.find_all(exp.DateDiff)):  # DATEDIFF(unit, start, end): SQL Server's boundaries crossed
                 d.replace(exp.Anonymous(this="DATEDIFF_TSQL", expressions=[
