@@ -1229,9 +1229,8 @@ def main():
         conf[k.lstrip("-")] = v
     DATA = os.path.join(os.path.dirname(os.path.abspath(path)), conf["data"])
     os.makedirs(DATA, exist_ok=True)
-    for name in ("master",):
-        if not os.path.exists(db_file(name)):
-            sqlite3.connect(db_file(name)).close()
+    if not os.path.exists(db_file("master")):
+        sqlite3.connect(db_file("master")).close()
     if not os.path.exists(db_file("wbDB")):
         create_wbdb(db_file("wbDB") + ".new")
         os.replace(db_file("wbDB") + ".new", db_file("wbDB"))
