@@ -5,6 +5,7 @@
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
 # sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
+import xml.etree.ElementTree as ET
 import sqlglot
 from sqlglot import exp
 
@@ -96,7 +97,6 @@ def identity_trigger(qtable, table, column):
 
 def create_wbdb(path):
     """wbDB's tables from 008's SSDL (identity columns where it says StoreGeneratedPattern="Identity"), no rows."""
-    import xml.etree.ElementTree as ET
     ssdl = os.path.join(HERE, "..", "..", "008_daltebexDABOEF", "Model", "wbDBModel.ssdl")
     ns = {"s": "http://schemas.microsoft.com/ado/2009/02/edm/ssdl"}
     root = ET.parse(ssdl).getroot()
@@ -751,7 +751,6 @@ class Session:
 
     def xml_nodes(self, stmt, params):
         """@x.nodes('/a/b') T(c) -> a temp table T of the nodes (column c: each node's XML); T.c.value('p', 'type') -> XMLVALUE."""
-        import xml.etree.ElementTree as ET
 
         def nodes(m):
             root = ET.fromstring(params.get(m.group(1)) or "<none/>")
@@ -769,7 +768,6 @@ class Session:
     @staticmethod
     def xml_value(xml, path, kind):
         """The value at path ('.', 'Status[1]', '(a/b)[1]', '@id') of one node's XML, as T-SQL's type."""
-        import xml.etree.ElementTree as ET
         if xml is None:
             return None
         node = ET.fromstring(xml)
