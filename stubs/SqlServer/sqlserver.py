@@ -36,7 +36,7 @@ def _num(cls):
 
 
 def _datetime(b):
-    try: return datetime.datetime.fromisoformat(b.decode().replace("T", " "))
+    try: return datetime.datetime.fromisoformat(b.decode())
     except ValueError: pass
     for f in ("%m/%d/%Y", "%m/%d/%Y %I:%M:%S %p", "%m/%d/%Y %H:%M:%S"):  # a date literal as SQL Server (us_english) takes it
         try: return datetime.datetime.strptime(b.decode(), f)
