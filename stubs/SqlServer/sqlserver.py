@@ -5,6 +5,7 @@
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
 # sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
+import xml.etree.ElementTree as ET
 import sqlglot
 from sqlglot import exp
 
@@ -35,7 +36,7 @@ def _num(cls):
 
 
 def _datetime(b):
-    try: return datetime.datetime.fromisoformat(b.decode().replace("T", " "))
+    try: return datetime.datetime.fromisoformat(b.decode())
     except ValueError: pass
     for f in ("%m/%d/%Y", "%m/%d/%Y %I:%M:%S %p", "%m/%d/%Y %H:%M:%S"):  # a date literal as SQL Server (us_english) takes it
         try: return datetime.datetime.strptime(b.decode(), f)
@@ -70,8 +71,12 @@ class SqlError(Exception):
 
 
 # ---- databases ----
-def db_file(name):  # names are case-insensitive, as SQL Server's: [wbdb] is the file wbDB.sqlite
-    return os.path.join(DATA, next((n for n in db_names() if n.lower() == name.lower()), name) + ".sqlite")
+def db_name(name):  # names are case-insensitive, as SQL Server's: [wbdb] is wbDB
+    return next((n for n in db_names() if n.lower() == name.lower()), name)
+
+
+def db_file(name):
+    return os.path.join(DATA, db_name(name) + ".sqlite")
 
 
 def db_names():
@@ -92,7 +97,6 @@ def identity_trigger(qtable, table, column):
 
 def create_wbdb(path):
     """wbDB's tables from 008's SSDL (identity columns where it says StoreGeneratedPattern="Identity"), no rows."""
-    import xml.etree.ElementTree as ET
     ssdl = os.path.join(HERE, "..", "..", "008_daltebexDABOEF", "Model", "wbDBModel.ssdl")
     ns = {"s": "http://schemas.microsoft.com/ado/2009/02/edm/ssdl"}
     root = ET.parse(ssdl).getroot()
@@ -458,7 +462,7 @@ class Session:
         """Attaches the database's file (again when it was dropped and created anew since)."""
         if name.lower() in ("temp", "main"):
             return
-        name = next((n for n in db_names() if n.lower() == name.lower()), name)  # database names ignore case
+        name = db_name(name)
         if not os.path.exists(db_file(name)):
             raise SqlError("Database '%s' does not exist. Make sure that the name is entered correctly." % name, 911)
         ino = os.stat(db_file(name)).st_ino
@@ -480,11 +484,8 @@ class Session:
 
     def col_length(self, table, column):
         """COL_LENGTH('t', 'c'): the column's length in bytes, NULL when the table has no such column."""
-        db, name = self.split_name(table)
         try:
-            self.attach(db)
-            decl = next((c[2] for c in self.con.execute('PRAGMA "%s".table_info("%s")' % (db, name)).fetchall()
-                         if c[1].lower() == str(column).lower()), None)
+            decl = next((c[2] for c in self.columns(table) if c[1].lower() == str(column).lower()), None)
         except (SqlError, sqlite3.Error):
             return None
         if decl is None:
@@ -503,7 +504,7 @@ class Session:
     def use(self, name):
         name = name.strip("[]\"")
         self.attach(name)
-        self.database = next((n for n in db_names() if n.lower() == name.lower()), name)
+        self.database = db_name(name)
 
     def refresh_sys(self):
         self.con.execute("DELETE FROM sys_databases")
@@ -619,8 +620,7 @@ class Session:
                         this=exp.Cast(this=c.this, to=exp.DataType.build("text")),
                         expression=exp.Anonymous(this="PRINTF", expressions=[exp.Literal.string("%*s"), n, exp.Literal.string("")])),
                         exp.Literal.number(1), n]))
-            for c in list(tree.find_all(exp.Cast)):  # SQLite's CAST AS DATETIME would make a number of it
-                if c.to.this in TEXT_CASTS:
+                elif c.to.this in TEXT_CASTS:  # SQLite's CAST AS DATETIME would make a number of it
                     c.set("to", exp.DataType.build("text"))
             for d in list(tree.find_all(exp.DateDiff)):  # DATEDIFF(unit, start, end): SQL Server's boundaries crossed
                 d.replace(exp.Anonymous(this="DATEDIFF_TSQL", expressions=[
@@ -675,9 +675,7 @@ class Session:
 
     def create_table(self, name, body):
         """CREATE TABLE keeps the T-SQL types (they give the column metadata); IDENTITY becomes a rowid trigger."""
-        parts = [p.strip("[]\"") for p in name.split(".")]
-        table = parts[-1]
-        db = "temp" if table.startswith("#") else (parts[0] if len(parts) == 3 else self.database)
+        db, table = self.split_name(name)
         self.attach(db)
         coltype = r"[\[\"]?\w+[\]\"]?(?:\s*\([^)]*\))?"
         idents = [m.group(1) for m in re.finditer(r"[\[\"]?(\w+)[\]\"]?\s+%s\s+IDENTITY\b" % coltype, body, re.I)]
@@ -753,7 +751,6 @@ class Session:
 
     def xml_nodes(self, stmt, params):
         """@x.nodes('/a/b') T(c) -> a temp table T of the nodes (column c: each node's XML); T.c.value('p', 'type') -> XMLVALUE."""
-        import xml.etree.ElementTree as ET
 
         def nodes(m):
             root = ET.fromstring(params.get(m.group(1)) or "<none/>")
@@ -771,7 +768,6 @@ class Session:
     @staticmethod
     def xml_value(xml, path, kind):
         """The value at path ('.', 'Status[1]', '(a/b)[1]', '@id') of one node's XML, as T-SQL's type."""
-        import xml.etree.ElementTree as ET
         if xml is None:
             return None
         node = ET.fromstring(xml)
@@ -873,7 +869,7 @@ def plp(b):
 def column_type(values):
     """(type_info bytes, value encoder, NULL bytes) for a column from its values' types."""
     v = next((x for x in values if x is not None), None)
-    for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (Int, 4)):
+    for cls, size in ((Bit, 0), (TinyInt, 1), (SmallInt, 2), (BigInt, 8), (int, 4)):
         if isinstance(v, cls):
             if cls is not Bit and any(x is not None and not -2 ** (8 * size - 1) <= x < 2 ** (8 * size - 1) for x in values):
                 size = 8  # (an int column of SELECT ... INTO holding bigint values)
@@ -881,11 +877,6 @@ def column_type(values):
                 return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
             fmt = {1: "<B", 2: "<h", 4: "<i", 8: "<q"}[size]
             return bytes([0x26, size]), lambda x, f=fmt, n=size: bytes([n]) + struct.pack(f, x), b"\0"
-    if isinstance(v, bool):
-        return b"\x68\x01", lambda x: b"\x01" + bytes([1 if x else 0]), b"\0"
-    if isinstance(v, int):
-        big = any(x is not None and not -2**31 <= x < 2**31 for x in values)
-        return (b"\x26\x08", lambda x: b"\x08" + struct.pack("<q", x), b"\0") if big else (b"\x26\x04", lambda x: b"\x04" + struct.pack("<i", x), b"\0")
     if isinstance(v, Real):
         return b"\x6d\x04", lambda x: b"\x04" + struct.pack("<f", x), b"\0"
     if isinstance(v, float):
@@ -1236,9 +1227,8 @@ def main():
         conf[k.lstrip("-")] = v
     DATA = os.path.join(os.path.dirname(os.path.abspath(path)), conf["data"])
     os.makedirs(DATA, exist_ok=True)
-    for name in ("master",):
-        if not os.path.exists(db_file(name)):
-            sqlite3.connect(db_file(name)).close()
+    if not os.path.exists(db_file("master")):
+        sqlite3.connect(db_file("master")).close()
     if not os.path.exists(db_file("wbDB")):
         create_wbdb(db_file("wbDB") + ".new")
         os.replace(db_file("wbDB") + ".new", db_file("wbDB"))
