@@ -284,6 +284,7 @@ namespace FenlaRel
             if (!e.Cancel)
             {
                 ConfigDataCurrent.Id = _schedulerID;
+                ConfigDataCurrent.NotificationData = WizardSteps.OfType<NotificationControlPresenter>().First().NotificationData;
                 var section = SerializeConfiguration(ConfigDataCurrent);
                 _configurationsXmlDoc.Root.Elements("Configuration").Where(c => (string)c.Element("ScheduleId") == _schedulerID.ToString()).Remove();
                 _configurationsXmlDoc.Root.Add(section);

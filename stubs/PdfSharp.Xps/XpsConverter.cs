@@ -1,6 +1,7 @@
 // Stand-in for PdfSharp.Xps (the PDFsharp 1.x XPS add-on, not served by any registry): XpsConverter.Convert(xpsPath)
 // reads the XPS package (zip) without WPF and writes <name>.pdf next to it with PDFsharp 6.2.4: one PDF page per
-// FixedPage (same size), Glyphs text and Path lines (M/L/H/V/Z) placed through the Canvas transforms.
+// FixedPage (same size), Glyphs text and Paths (segments M/L/H/V/C/Q/A/Z, absolute or relative) placed through the
+// Canvas transforms, filled with a solid colour or an ImageBrush (the PNG/JPEG/BMP image part, clipped to the path).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,7 +46,7 @@ namespace PdfSharp.Xps
                     using (XGraphics gfx = XGraphics.FromPdfPage(page))
                     {
                         gfx.ScaleTransform(PointsPerXpsUnit);
-                        DrawChildren(gfx, fixedPage);
+                        DrawChildren(gfx, fixedPage, zip, pagePart);
                     }
                 }
                 if (pdf.PageCount == 0)
@@ -97,7 +98,7 @@ namespace PdfSharp.Xps
                 return XElement.Load(s);
         }
 
-        static void DrawChildren(XGraphics gfx, XElement parent)
+        static void DrawChildren(XGraphics gfx, XElement parent, ZipArchive zip, string pagePart)
         {
             foreach (XElement e in parent.Elements())
             {
@@ -106,22 +107,22 @@ namespace PdfSharp.Xps
                     case "Canvas":
                         XGraphicsState state = gfx.Save();
                         ApplyTransform(gfx, e);
-                        DrawChildren(gfx, e);
+                        DrawChildren(gfx, e, zip, pagePart);
                         gfx.Restore(state);
                         break;
                     case "Glyphs":
                         DrawGlyphs(gfx, e);
                         break;
                     case "Path":
-                        DrawPath(gfx, e);
+                        DrawPath(gfx, e, zip, pagePart);
                         break;
                 }
             }
         }
 
-        static void ApplyTransform(XGraphics gfx, XElement e)
+        static void ApplyTransform(XGraphics gfx, XElement e, string name = "RenderTransform")
         {
-            string m = (string)e.Attribute("RenderTransform");
+            string m = (string)e.Attribute(name);
             if (String.IsNullOrEmpty(m))
                 return;
             double[] v = Numbers(m);
@@ -148,15 +149,31 @@ namespace PdfSharp.Xps
             gfx.Restore(state);
         }
 
-        static void DrawPath(XGraphics gfx, XElement e)
+        static void DrawPath(XGraphics gfx, XElement e, ZipArchive zip, string pagePart)
         {
             string data = (string)e.Attribute("Data");
             string stroke = (string)e.Attribute("Stroke");
             string fill = (string)e.Attribute("Fill");
-            if (String.IsNullOrEmpty(data) || (stroke == null && fill == null))
+            XElement brush = e.Elements().Where(c => c.Name.LocalName == "Path.Fill").Elements().FirstOrDefault();
+            if (brush != null && brush.Name.LocalName == "SolidColorBrush")
+                fill = (string)brush.Attribute("Color");
+            if (String.IsNullOrEmpty(data) || (stroke == null && fill == null && brush == null))
                 return;
             XGraphicsState state = gfx.Save();
             ApplyTransform(gfx, e);
+            XGraphicsPath path = Geometry(data);
+            if (brush != null && brush.Name.LocalName == "ImageBrush")
+                DrawImageBrush(gfx, brush, path, zip, pagePart);
+            XPen pen = stroke == null ? null : new XPen(Color(stroke), Num(e, "StrokeThickness", 1));
+            if (fill != null && pen != null) gfx.DrawPath(pen, Brush(fill), path);
+            else if (fill != null) gfx.DrawPath(Brush(fill), path);
+            else if (pen != null) gfx.DrawPath(pen, path);
+            gfx.Restore(state);
+        }
+
+        /// <summary>Builds the path of the abbreviated geometry syntax; lower-case commands are relative to the current point.</summary>
+        static XGraphicsPath Geometry(string data)
+        {
             var path = new XGraphicsPath();
             XPoint current = new XPoint(), start = new XPoint();
             char cmd = 'M';
@@ -165,24 +182,55 @@ namespace PdfSharp.Xps
             {
                 if (Char.IsLetter(tokens[i][0]) && tokens[i].Length == 1)
                     cmd = tokens[i++][0];
-                if (cmd == 'Z' || cmd == 'z') { path.CloseFigure(); current = start; cmd = 'M'; continue; }
-                if (cmd == 'F') { i++; continue; }
-                if (cmd == 'H' || cmd == 'V')
-                {
-                    XPoint next = cmd == 'H' ? new XPoint(Parse(tokens[i++]), current.Y) : new XPoint(current.X, Parse(tokens[i++]));
-                    path.AddLine(current, next); current = next; continue;
-                }
-                if (i + 1 >= tokens.Count || (cmd != 'M' && cmd != 'L'))
+                char abs = Char.ToUpperInvariant(cmd);
+                int n = abs == 'Z' ? 0 : abs == 'F' || abs == 'H' || abs == 'V' ? 1 : abs == 'M' || abs == 'L' ? 2 : abs == 'Q' ? 4 : abs == 'C' ? 6 : abs == 'A' ? 7 : -1;
+                if (n < 0 || i + n > tokens.Count)
                     break;
-                XPoint p = new XPoint(Parse(tokens[i]), Parse(tokens[i + 1])); i += 2;
-                if (cmd == 'M') { path.StartFigure(); start = p; cmd = 'L'; }
-                else path.AddLine(current, p);
+                double[] v = tokens.Skip(i).Take(n).Select(Parse).ToArray();
+                i += n;
+                double dx = cmd == abs ? 0 : current.X, dy = cmd == abs ? 0 : current.Y;
+                XPoint p = n >= 2 ? new XPoint(v[n - 2] + dx, v[n - 1] + dy) : current;
+                switch (abs)
+                {
+                    case 'F': continue;
+                    case 'Z': path.CloseFigure(); p = start; cmd = 'M'; break;
+                    case 'M': path.StartFigure(); start = p; cmd = cmd == 'm' ? 'l' : 'L'; break;
+                    case 'L': path.AddLine(current, p); break;
+                    case 'H': p = new XPoint(v[0] + dx, current.Y); path.AddLine(current, p); break;
+                    case 'V': p = new XPoint(current.X, v[0] + dy); path.AddLine(current, p); break;
+                    case 'C': path.AddBezier(current, new XPoint(v[0] + dx, v[1] + dy), new XPoint(v[2] + dx, v[3] + dy), p); break;
+                    case 'Q':
+                        XPoint q = new XPoint(v[0] + dx, v[1] + dy);
+                        path.AddBezier(current, current + (q - current) * (2.0 / 3), p + (q - p) * (2.0 / 3), p);
+                        break;
+                    case 'A': path.AddArc(current, p, new XSize(v[0], v[1]), v[2], v[3] != 0, v[4] != 0 ? XSweepDirection.Clockwise : XSweepDirection.Counterclockwise); break;
+                }
                 current = p;
             }
-            XPen pen = stroke == null ? null : new XPen(Color(stroke), Num(e, "StrokeThickness", 1));
-            if (fill != null && pen != null) gfx.DrawPath(pen, Brush(fill), path);
-            else if (fill != null) gfx.DrawPath(Brush(fill), path);
-            else gfx.DrawPath(pen, path);
+            return path;
+        }
+
+        /// <summary>Draws the brush's image (Viewbox of the image, in 1/96 inch, onto Viewport) clipped to the path.</summary>
+        static void DrawImageBrush(XGraphics gfx, XElement brush, XGraphicsPath clip, ZipArchive zip, string pagePart)
+        {
+            string part = Resolve(pagePart, (string)brush.Attribute("ImageSource"));
+            ZipArchiveEntry entry = zip.GetEntry(part) ?? zip.Entries.FirstOrDefault(e => String.Equals(e.FullName, part, StringComparison.OrdinalIgnoreCase));
+            if (entry == null)
+                return;
+            var bytes = new MemoryStream();
+            using (Stream s = entry.Open())
+                s.CopyTo(bytes);
+            bytes.Position = 0;
+            XImage image = XImage.FromStream(bytes);
+            double width = image.PixelWidth * 96 / (image.HorizontalResolution > 0 ? image.HorizontalResolution : 96);
+            double height = image.PixelHeight * 96 / (image.VerticalResolution > 0 ? image.VerticalResolution : 96);
+            double[] box = Numbers((string)brush.Attribute("Viewbox") ?? String.Format(CultureInfo.InvariantCulture, "0,0,{0},{1}", width, height));
+            double[] port = Numbers((string)brush.Attribute("Viewport"));
+            double sx = port[2] / box[2], sy = port[3] / box[3];
+            XGraphicsState state = gfx.Save();
+            gfx.IntersectClip(clip);
+            ApplyTransform(gfx, brush, "Transform");
+            gfx.DrawImage(image, port[0] - box[0] * sx, port[1] - box[1] * sy, width * sx, height * sy);
             gfx.Restore(state);
         }
 

@@ -135,6 +135,7 @@ namespace daltebex.RPTX.Statements
                 new XAttribute("showText", "false"),
                 new XAttribute("rotateFlip", "RotateNoneFlipNone"),
                 new XAttribute("barcodetype", type),
+                type == "Code128" ? new XAttribute("code128", "B") : null,
                 new XElement("Text",
                     new XElement("Value", value),
                     new XElement("Font", new XAttribute("FontStyle", "Regular"), new XAttribute("Size", "10"), new XAttribute("FamilyName", "Microsoft Sans Serif"))),

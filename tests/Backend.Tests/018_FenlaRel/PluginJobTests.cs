@@ -1,11 +1,15 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Xml.Linq;
 using Amazon.Runtime;
 using Amazon.S3;
 using Amazon.S3.Model;
+using daltebex.WizardPlugInBase;
 using DSDataApi;
+using FenlaRel;
 using ICSharpCode.SharpZipLib.Zip;
 using LoopbackSmtp;
 using Xunit;
@@ -170,6 +174,30 @@ namespace Backend.Tests.FenlaRelTests
             var mail = env.Smtp.Messages.Last();
             Assert.Equal(new[] { "ops@mail.test" }, mail.To);
             Assert.Contains("Postal data update failed", mail.Data);
+        }
+
+        /// <summary>The plug-in with its notification page as FillSteps adds it, without the page's WPF view.</summary>
+        private class SetupWizard : DropShipDataClientPlugin
+        {
+            public void FinishWithSendTo(Guid schedule, string sendTo)
+            {
+                Configure(schedule);
+                var page = (NotificationControlPresenter)FormatterServices.GetUninitializedObject(typeof(NotificationControlPresenter));
+                page.NotificationData = ConfigDataCurrent.NotificationData;
+                WizardSteps.Add(page);
+                page.EmailData.SendTo = sendTo;
+                presenter_Finished(this, new CancelEventArgs(false));
+            }
+        }
+
+        [Fact]
+        public void SetupWizardSavesTheNotificationPageEdits()
+        {
+            var schedule = env.Schedule(null, "ops@mail.test");
+
+            new SetupWizard().FinishWithSendTo(schedule, "night@mail.test");
+
+            Assert.Equal("night@mail.test", (string)PluginJobEnvironment.Section(schedule).Element("NotificationData").Element("SendTo"));
         }
 
         [Fact]

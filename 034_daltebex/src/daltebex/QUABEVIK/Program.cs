@@ -90,6 +90,7 @@ namespace daltebex.QUABEVIK
 			{ "wbZoneChart", (r, t) => new ServicewbZoneChart().Run(r, t) },
 		};
 
+		[STAThread]
 		public static int Main(string[] args)
 		{
 			foreach (string request in args.Length > 0 ? args.Select(File.ReadAllText) : new[] { Console.In.ReadToEnd() })

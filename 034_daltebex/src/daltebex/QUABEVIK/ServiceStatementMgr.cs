@@ -1374,7 +1374,7 @@ namespace daltebex.QUABEVIK
         private string _previewWindowXaml = "<Window\r\n"
                                             + "        xmlns                 ='http://schemas.microsoft.com/netfx/2007/xaml/presentation'\r\n"
                                             + "        xmlns:x               ='http://schemas.microsoft.com/winfx/2006/xaml'\r\n"
-                                            + "\t\txmlns:local\t\t\t  ='clr-namespace:daltebex.NPS;assembly=norleVo'\r\n"
+                                            + "\t\txmlns:local\t\t\t  ='clr-namespace:daltebex.QUABEVIK;assembly=norleVo'\r\n"
                                             + "        Title                 ='@@TITLE'\r\n"
                                             + "        Height                ='200'\r\n"
                                             + "        Width                 ='300'\r\n"
