@@ -159,8 +159,6 @@ namespace daltebex.DABOEF
                             sqlCmd = MainContext.Table.SqlDropTableFinal;
                             break;
                     }
-                    // An action not matched above leaves sqlCmd empty, and that empty command is
-                    // still sent to the database.
                     dbh.SqlExecuteNonQuery(sqlCmd);
                 }
                 catch (Exception ex)

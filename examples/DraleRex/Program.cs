@@ -23,6 +23,9 @@ namespace DraleRex
     {
         const string Usage = "usage: DraleRexExample list FOLDER | copy SET FOLDER [NEWNAME] | move SET FOLDER [NEWNAME] | profiles | export FILE | import FILE | select SET...";
 
+        /// <summary>Why the import profiles could not be read (null when they were).</summary>
+        static string ProfilesError;
+
         static IFile Set(string path)
         {
             var file = DependencyResolver.Singleton.Get<IFile>(Path.GetExtension(path).ToLowerInvariant());
@@ -37,8 +40,6 @@ namespace DraleRex
             Func<Exception, string> line = e => e.Message.Split('\n')[0].Trim();
             return ex.GetType().Name + ": " + line(ex) + (ex.InnerException == null ? "" : " (" + line(ex.InnerException) + ")");
         }
-
-        static string ProfilesError;
 
         /// <summary>The import profiles; the jobs go on without them when they can't be read (a rule's profile is then missing).</summary>
         static IProfileManager Profiles()

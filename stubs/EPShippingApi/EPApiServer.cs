@@ -2,6 +2,8 @@
 // with rates, buy, refund, label in ZPL, scan_forms, users). Parameters come in the query string as the client
 // sends them (address[zip]=..., shipment[parcel][weight]=...); rates are computed from the parcel weight (oz)
 // and the zone between the two ZIP codes; objects are kept in memory; bad input gets a 4xx error body.
+// Requests are signed with the API key of an account it was given (HTTP Basic); users answers that account's
+// user, whose balance each label bought with the key takes the postage and fees from; another key gets 401.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +17,7 @@ namespace EPShippingApi
     {
         private readonly LoopbackHttpServer _server;
         private readonly Dictionary<string, JObject> _objects = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, JObject> _users = new Dictionary<string, JObject>();
         private int _next = 1;
 
         public EPApiServer(int port = 0)
@@ -25,6 +28,12 @@ namespace EPShippingApi
 
         /// <summary>"127.0.0.1:port" for the client's endPoint (it puts https:// before it).</summary>
         public string EndPoint => _server.HostAndPort;
+
+        /// <summary>An account: its API key and the user the key belongs to.</summary>
+        public void AddAccount(string apiKey, string userId, string name, string email, decimal balance)
+        {
+            lock (_objects) _users[apiKey] = new JObject { ["id"] = userId, ["object"] = "User", ["name"] = name, ["email"] = email, ["balance"] = balance };
+        }
 
         private string NewId(string prefix) { return prefix + "_" + (_next++).ToString("D8"); }
 
@@ -48,13 +57,17 @@ namespace EPShippingApi
         private LoopbackResponse Handle(LoopbackRequest request)
         {
             var auth = request.Header("Authorization") ?? "";
-            if (!auth.StartsWith("Basic ") || Encoding.ASCII.GetString(Convert.FromBase64String(auth.Substring(6))).Length == 0)
+            var key = auth.StartsWith("Basic ") ? Encoding.ASCII.GetString(Convert.FromBase64String(auth.Substring(6))).Split(':')[0] : "";
+            if (key.Length == 0)
                 return Error(401, "APIKEY.REQUIRED", "An API key is required");
             var p = Params(request);
             var segments = request.Path.Trim('/').Split('/');
             if (segments.Length < 2 || segments[0] != "v2") return null;
             lock (_objects)
             {
+                JObject user;
+                if (!_users.TryGetValue(key, out user))
+                    return Error(401, "APIKEY.INACTIVE", "This api key is no longer active. Please use a different api key or reactivate this key.");
                 JObject found = null;
                 if (segments.Length > 2 && !_objects.TryGetValue(segments[2], out found))
                     return Error(404, "NOT_FOUND", "The requested resource could not be found.");
@@ -63,7 +76,7 @@ namespace EPShippingApi
                     case "addresses:POST": return Created(Address(p, "address"));
                     case "addresses/id:GET": case "shipments/id:GET": case "scan_forms/id:GET": return LoopbackResponse.Json(200, found.ToString());
                     case "shipments:POST": return CreateShipment(p);
-                    case "shipments/buy:POST": return Buy(found, p);
+                    case "shipments/buy:POST": return Buy(found, p, user);
                     case "shipments/refund:POST":
                         if ((string)found["status"] != "purchased") return Error(422, "SHIPMENT.REFUND.UNAVAILABLE", "Only a purchased shipment can be refunded");
                         found["refund_status"] = "submitted";
@@ -74,8 +87,7 @@ namespace EPShippingApi
                         found["postage_label"]["label_zpl_url"] = "data:text/plain;base64," + Convert.ToBase64String(Encoding.ASCII.GetBytes("^XA^FD" + (string)found["tracking_code"] + "^FS^XZ"));
                         return LoopbackResponse.Json(200, found.ToString());
                     case "scan_forms:POST": return ScanForm(p);
-                    case "users:GET": return LoopbackResponse.Json(200, new JObject { ["id"] = "user_1", ["name"] = "Loopback", ["email"] = "loopback@127.0.0.1" }.ToString());
-                    case "carrier_accounts:GET": return LoopbackResponse.Json(200, new JArray(new JObject { ["id"] = "ca_usps", ["type"] = "UspsAccount", ["description"] = "USPS" }).ToString());
+                    case "users:GET": return LoopbackResponse.Json(200, user.ToString());
                 }
             }
             return null;
@@ -149,7 +161,7 @@ namespace EPShippingApi
             return Created(shipment);
         }
 
-        private LoopbackResponse Buy(JObject shipment, Dictionary<string, string> p)
+        private LoopbackResponse Buy(JObject shipment, Dictionary<string, string> p, JObject user)
         {
             if (shipment["postage_label"] != null) return Error(422, "SHIPMENT.POSTAGE.EXISTS", "The shipment already has a label");
             string rateId;
@@ -168,6 +180,7 @@ namespace EPShippingApi
                 ["id"] = NewId("pl"), ["label_date"] = DateTime.UtcNow.ToString("o"), ["label_resolution"] = 300, ["label_size"] = "4x6", ["label_file_type"] = "text/plain",
                 ["label_url"] = "data:text/plain;base64," + Convert.ToBase64String(Encoding.ASCII.GetBytes(labelText))
             };
+            user["balance"] = (decimal)user["balance"] - shipment["fees"].Sum(f => (decimal)f["amount"]);
             shipment["tracker"] = new JObject { ["id"] = NewId("trk"), ["tracking_code"] = tracking, ["status"] = "pre_transit", ["carrier"] = "USPS", ["shipment_id"] = shipment["id"] };
             return LoopbackResponse.Json(200, shipment.ToString());
         }

@@ -2,6 +2,7 @@
 // (labels create/get/void/update, price, usps_services, manifests, me). It answers from the request:
 // tracking numbers are numbered per server, postage is computed from weight, mail class and the zone
 // between the two ZIP codes, labels and manifests are kept in memory; bad input gets a 4xx error body.
+// The account's balance (me, and the user of each price and label) is 100.00 less its labels not voided.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -116,7 +117,7 @@ namespace IBShippingApi
                 ["fees_amount"] = feesAmount,
                 ["total_amount"] = Math.Round(postage + feesAmount, 2),
                 ["usps"] = new JObject { ["pricing"] = "COMMERCIAL", ["fees"] = fees, ["zone"] = zone },
-                ["user"] = new JObject { ["account_type"] = "BUSINESS", ["billing_type"] = "PREPAID", ["account_balance"] = 100.0 }
+                ["user"] = new JObject { ["account_type"] = "BUSINESS", ["billing_type"] = "PREPAID", ["account_balance"] = Balance() }
             };
         }
 
@@ -136,6 +137,7 @@ namespace IBShippingApi
             label["to_address"] = body["to_address"];
             label["base64_labels"] = new JArray(LabelImage(tracking, body));
             _labels[tracking] = label;
+            label["user"]["account_balance"] = Balance();
             return LoopbackResponse.Json(201, label.ToString());
         }
 
@@ -152,6 +154,7 @@ namespace IBShippingApi
             label["dimensions"] = body["dimensions"];
             label["dimensions_unit"] = body["dimensions_unit"];
             label["base64_labels"] = new JArray(LabelImage(tracking, label));
+            label["user"]["account_balance"] = Balance();
             return LoopbackResponse.Json(200, label.ToString());
         }
 
@@ -207,10 +210,15 @@ namespace IBShippingApi
             return LoopbackResponse.Json(201, new JObject { ["request_id"] = body["request_id"], ["usps"] = new JArray(manifest) }.ToString());
         }
 
+        /// <summary>The account's balance: 100.00 less the labels printed and not voided.</summary>
+        private double Balance()
+        {
+            return Math.Round(100.0 - _labels.Values.Where(l => (string)l["status"] != "VOIDED").Sum(l => (double)l["total_amount"]), 2);
+        }
+
         private LoopbackResponse Me(string user)
         {
             var printed = _labels.Values.Count(l => (string)l["status"] != "VOIDED");
-            var spent = _labels.Values.Where(l => (string)l["status"] != "VOIDED").Sum(l => (double)l["total_amount"]);
             return LoopbackResponse.Json(200, new JObject
             {
                 ["id"] = user,
@@ -222,7 +230,7 @@ namespace IBShippingApi
                 ["ups_count"] = 0,
                 ["fedex_count"] = 0,
                 ["account_statuses"] = new JObject { ["Active"] = true, ["PendingEmailVerification"] = false },
-                ["account_balance"] = new JObject { ["balance"] = Math.Round(100.0 - spent, 2), ["autofill"] = false },
+                ["account_balance"] = new JObject { ["balance"] = Balance(), ["autofill"] = false },
                 ["payment_methods"] = new JArray()
             }.ToString());
         }

@@ -5,7 +5,8 @@
 // request message's namespace: a TrackingID, then the outcome. While it runs it keeps per user what the requests create
 // and change: delivery appointments (create and shell create, update, cancel, cancel-create, all-appointment closeout),
 // their contents (create, update, cancel, partner assignment), containers (update) and MIDs (create/validate, each for
-// a CRID), and answers the queries from that. It numbers appointments (ConsigneeApptID) and contents
+// a CRID), and answers the queries from that; CustomerSupplierAgreementQuery answers from the agreements it was
+// given (CSAID, owner CRID, status, effective date), by the request's OwnerCRID and/or CSAID. It numbers appointments (ConsigneeApptID) and contents
 // (ConsigneeContentID) itself; a request may name them by those or by the shipper's own ShipperApptRequestID or
 // ShipperContentID given at creation. Accepts carry ReturnCode 000; a request missing what it needs gets the
 // operation's Reject (QueryError for queries) with ReturnCode 100, one naming an appointment, content, container,
@@ -40,6 +41,7 @@ namespace MailXmlService
 
         private readonly Dictionary<string, string> _accounts = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly Dictionary<string, Book> _books = new Dictionary<string, Book>(StringComparer.Ordinal);
+        private readonly List<XElement> _agreements = new List<XElement>();
         private readonly LoopbackHttpServer _server;
         private int _tracking, _appt, _content, _mid;
 
@@ -60,6 +62,14 @@ namespace MailXmlService
         public void AddAccount(string userId, string password)
         {
             _accounts[userId] = password;
+        }
+
+        /// <summary>A customer/supplier agreement the queries answer from (status ACT, PEN, INACT or INCOMP; date yyyy-MM-dd).</summary>
+        public void AddAgreement(string csaId, string ownerCrid, string status, string effectiveDate)
+        {
+            lock (_books)
+                _agreements.Add(new XElement("CSAInfo", new XAttribute("CSAID", csaId), new XAttribute("OwnerCRID", ownerCrid),
+                    new XAttribute("CSAStatus", status), new XAttribute("CSAEffectiveDate", effectiveDate)));
         }
 
         private LoopbackResponse Handle(LoopbackRequest request)
@@ -199,7 +209,10 @@ namespace MailXmlService
                     return key == null && apptId == null ? QueryError(ns, "100", "IMcb, ContainerBarcode, ContainerID or ConsigneeApptID is missing")
                         : Results(ns, b.Containers.Values.Where(c => key != null ? (string)c.Attribute("ContainerKey") == key : (string)c.Attribute("ConsigneeApptID") == apptId), "container " + (key ?? "of appointment " + apptId));
                 case "CustomerSupplierAgreementQuery":
-                    return Results(ns, Enumerable.Empty<XElement>(), "customer/supplier agreement");
+                    string owner = Field(m, "OwnerCRID"), csaId = Field(m, "CSAID");
+                    return owner == null && csaId == null ? QueryError(ns, "100", "OwnerCRID or CSAID is missing")
+                        : Results(ns, _agreements.Where(a => (owner == null || (string)a.Attribute("OwnerCRID") == owner) && (csaId == null || (string)a.Attribute("CSAID") == csaId)),
+                            "customer/supplier agreement" + (csaId == null ? "" : " " + csaId) + (owner == null ? "" : " of CRID " + owner));
                 case "MessageResponseRetrieval":
                     var requested = Field(m, "RequestTrackingID");
                     return requested == null ? QueryError(ns, "100", "RequestTrackingID is missing")

@@ -389,6 +389,8 @@ class Session:
         self.nocount = self.fmtonly = False
         self.tran = 0
         self.bulk = None  # (database, table) of the last INSERT BULK
+        self.xml_tables = 0  # #xmlnodes_n tables made by nodes() calls
+        self.tran_id = 0  # the transaction descriptor of the last BEGIN TRAN request
         self.con.create_function("SERVERPROPERTY", 1, self.serverproperty)
         self.con.create_function("DB_NAME", 0, lambda: self.database)
         self.con.create_function("DB_NAME", 1, lambda i: next((n for n in db_names() if db_id(n) == i), None))
@@ -415,9 +417,7 @@ class Session:
 
     @staticmethod
     def serverproperty(name):
-        return {"productversion": VERSION, "productlevel": LEVEL, "edition": EDITION, "engineedition": 4,
-                "servername": "127.0.0.1", "machinename": socket.gethostname(), "instancename": None,
-                "collation": "SQL_Latin1_General_CP1_CI_AS", "isintegratedsecurityonly": 0}.get(str(name).lower())
+        return {"productversion": VERSION, "productlevel": LEVEL, "edition": EDITION, "engineedition": 4}.get(str(name).lower())
 
     def object_id(self, name):
         if not name:
@@ -557,7 +557,6 @@ class Session:
         s = re.sub(r"(?i)\bscope_identity\s*\(\s*\)|@@IDENTITY", "last_insert_rowid()", s)
         s = re.sub(r"(?i)@@ROWCOUNT", "changes()", s)
         s = re.sub(r"(?i)@@VERSION", "'Microsoft SQL Server %s (%s) - %s'" % (VERSION, LEVEL, EDITION), s)
-        s = re.sub(r"(?i)@@SPID", "1", s)
         s = re.sub(r"(?i)@@TRANCOUNT", str(self.tran), s)
         s = re.sub(r"([\w\]])\.\.([\w\[])", r"\1.dbo.\2", s)  # db..table
         s = update_from(s)
@@ -757,7 +756,7 @@ class Session:
             steps = [x for x in m.group(2).strip().strip("()").split("/") if x]
             found = [root] if steps and steps[0] in (root.tag, "*") else []
             found = [n for r in found for n in (r.findall("/".join(steps[1:])) if steps[1:] else [r])]
-            self.xml_tables = getattr(self, "xml_tables", 0) + 1
+            self.xml_tables += 1
             table = "#xmlnodes_%d" % self.xml_tables  # (a # name: the temp database's)
             self.con.execute('CREATE TEMP TABLE "%s" ("%s" TEXT)' % (table, m.group(4)))
             self.con.executemany('INSERT INTO temp."%s" VALUES (?)' % table, [(ET.tostring(n, encoding="unicode"),) for n in found])
@@ -789,7 +788,13 @@ class Session:
 
     def statement(self, stmt, params):
         if re.search(r"(?i)@\w+\.nodes\s*\(", stmt):
-            stmt = self.xml_nodes(stmt, params)
+            first = self.xml_tables
+            try:
+                yield from self.statement(self.xml_nodes(stmt, params), params)
+            finally:
+                for n in range(first + 1, self.xml_tables + 1):
+                    self.con.execute('DROP TABLE IF EXISTS temp."#xmlnodes_%d"' % n)
+            return
         m = re.match(r"(?is)DECLARE\s+(@.*)$", stmt)
         if m:  # DECLARE @a type [= value], ...
             for d in split_args(m.group(1)):
@@ -1197,9 +1202,9 @@ class Client(threading.Thread):
         s = self.session
         try:
             if req == 5:
-                s.begin(); s.tran_id = getattr(s, "tran_id", 0) + 1
+                s.begin(); s.tran_id += 1
                 return envchange(8, bytes([8]) + struct.pack("<Q", s.tran_id), b"\x00") + done(0)
-            old = bytes([8]) + struct.pack("<Q", getattr(s, "tran_id", 0))
+            old = bytes([8]) + struct.pack("<Q", s.tran_id)
             if req == 7:
                 s.commit(); return envchange(9, b"\x00", old) + done(0)
             if req == 8:

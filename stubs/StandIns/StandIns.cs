@@ -105,10 +105,15 @@ namespace StandIns
             show("IB", "https://" + ib.EndPoint + "/v1/");
 
             var ep = new EPShippingApi.EPApiServer(Port("EP"));
+            foreach (var a in Fields("EP", "account", 5))
+                ep.AddAccount(a[0], a[1], a[4], a[3], decimal.Parse(a[2], CultureInfo.InvariantCulture));
             running.Add(ep);
             show("EP", "https://" + ep.EndPoint + "/v2/");
 
-            var wbi = new WbiApi.WbiApiServer(Value("WbiApi", "access_id"), Value("WbiApi", "api_key"), Port("WbiApi"));
+            var wbiAccounts = Fields("WbiApi", "account", 2).ToList();
+            if (wbiAccounts.Count == 0) throw new InvalidOperationException("[WbiApi] account is missing in the settings file");
+            var wbi = new WbiApi.WbiApiServer(wbiAccounts[0][0], wbiAccounts[0][1], Port("WbiApi"));
+            foreach (var a in wbiAccounts.Skip(1)) wbi.AddAccount(a[0], a[1]);
             foreach (var o in Fields("WbiApi", "mailowner", 5))
                 wbi.MailOwners.Add(new JObject
                 {
@@ -137,6 +142,7 @@ namespace StandIns
 
             var mailXml = new MailXmlService.MailXmlServer(Port("MailXml"));
             foreach (var a in Fields("MailXml", "account", 2)) mailXml.AddAccount(a[0], a[1]);
+            foreach (var a in Fields("MailXml", "agreement", 4)) mailXml.AddAgreement(a[0], a[1], a[2], a[3]);
             running.Add(mailXml);
             show("MailXml", mailXml.Url("/Transportation/WebServices") + ", " + mailXml.Url("/Identification/WebServices"));
 

@@ -1,8 +1,9 @@
 // Stand-in for the USPS Web Tools HTTP API (ShippingAPI.dll / ShippingAPITest.dll), which cannot be reached
 // from here. A loopback HttpListener that takes GET or POST "API=<name>&XML=<request>" and answers every
 // request from its own content: addresses are normalised, city/state and ZIP come from a small ZIP-prefix
-// table, zones and postage are worked out from the ZIP prefixes and the weight, pickups get numbers derived
-// from the request. International labels and customs forms get a new barcode each (S10 form, with its check
+// table, zones and postage are worked out from the ZIP prefixes and the weight. A scheduled carrier pickup gets
+// a confirmation number and is kept while the stand-in runs: inquiry answers it, change replaces the fields the
+// request gives, cancel removes it; an unknown confirmation number gets a Web Tools error. International labels and customs forms get a new barcode each (S10 form, with its check
 // digit) and are kept, with their origin ZIP (FromZip5) and issue time, while the stand-in runs; tracking
 // answers a kept barcode with its acceptance at that ZIP and time, any other ID with the Web Tools "could not
 // locate" error. Requests without USERID, unknown APIs and unknown ZIPs get a Web Tools <Error> reply.
@@ -24,6 +25,10 @@ namespace USPSWebTools
 
         /// <summary>Barcode of each label issued -> its origin ZIP and issue time.</summary>
         private static readonly Dictionary<string, Tuple<string, DateTime>> Issued = new Dictionary<string, Tuple<string, DateTime>>();
+
+        /// <summary>Confirmation number of each pickup scheduled -> the pickup (the schedule reply, changes applied).</summary>
+        private static readonly Dictionary<string, XElement> Pickups = new Dictionary<string, XElement>();
+        private static int pickupsScheduled;
 
         /// <summary>ZIP prefix (3 digits) -> city and state, for the lookups.</summary>
         private static readonly Dictionary<string, string[]> Places = new Dictionary<string, string[]>
@@ -261,7 +266,6 @@ namespace USPSWebTools
         private static XElement Pickup(string api, string responseName, XElement request)
         {
             var reply = new XElement(responseName, request.Elements().Where(e => e.Name.LocalName != "Package"));
-            string key = string.Concat(request.Elements().Select(e => e.Value));
             if (api == "CarrierPickupAvailability" || api == "CarrierPickupSchedule")
             {
                 if (Upper(request, "ZIP5").Length != 5)
@@ -271,13 +275,39 @@ namespace USPSWebTools
                     day = day.AddDays(1);
                 reply.Add(new XElement("DayOfWeek", day.DayOfWeek.ToString()), new XElement("Date", day.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture)));
                 if (api == "CarrierPickupSchedule")
-                    reply.Add(new XElement("ConfirmationNumber", "WTC" + (Math.Abs(key.GetHashCode()) % 100000000).ToString("D8")));
+                    lock (Pickups)
+                    {
+                        string scheduled = "WTC" + (++pickupsScheduled).ToString("D8");
+                        reply.Add(new XElement("ConfirmationNumber", scheduled));
+                        Pickups[scheduled] = new XElement(reply);
+                    }
+                return reply;
             }
-            else if (Upper(request, "ConfirmationNumber").Length == 0)
+            string number = Upper(request, "ConfirmationNumber");
+            if (number.Length == 0)
                 return Error("-2147219408", "Confirmation Number is required.");
-            if (api == "CarrierPickupCancel")
-                reply.Add(new XElement("Status", "Your pickup request was cancelled."));
-            return reply;
+            lock (Pickups)
+            {
+                XElement pickup;
+                if (!Pickups.TryGetValue(number, out pickup))
+                    return Error("-2147219409", "Confirmation Number " + number + " was not found.");
+                if (api == "CarrierPickupCancel")
+                {
+                    Pickups.Remove(number);
+                    reply.Add(new XElement("Status", "Your pickup request was cancelled."));
+                    return reply;
+                }
+                if (api == "CarrierPickupChange")
+                    foreach (var field in reply.Elements())
+                    {
+                        var old = pickup.Element(field.Name);
+                        if (old != null)
+                            old.ReplaceWith(new XElement(field));
+                        else
+                            pickup.Add(new XElement(field));
+                    }
+                return new XElement(responseName, pickup.Elements());
+            }
         }
 
         private static XElement Label(string responseName, XElement request)

@@ -5,8 +5,9 @@
 // answered from the mail owners it holds (MailOwners, APIMailOwnerInfo JSON shape), and package tracking
 // (Api/EntShipper/AddTracking|UpdateTracking, api/EntShipper/GetTracking/{company}/{trackingNum}) kept in memory.
 // It checks the signed Authorization header ("WBI id:signature" with x-wbi-date, or "RALNELOR id:signature"
-// with x-ralnelor-date: HMAC-SHA1 over "DalteBex", date, host, path, scheme) against the key it was given,
-// validates the CRID/MID/NPA value and keeps the synced mail owners in memory.
+// with x-ralnelor-date: HMAC-SHA1 over "DalteBex", date, host, path, scheme) against the key of the access id
+// among the accounts it was given; the one-owner syncs (GetMailOwnerByCRID|ByMID|ByNPA) validate the value, find
+// the mail owner it holds with that CRID, MID or NPA (404 when none) and keep the synced mail owners in memory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,14 +24,18 @@ namespace WbiApi
     public sealed class WbiApiServer : IDisposable
     {
         private readonly LoopbackHttpServer _server;
-        private readonly string _accessId;
-        private readonly string _apiKey;
+        private readonly Dictionary<string, string> _apiKeys = new Dictionary<string, string>();
 
         public WbiApiServer(string accessId, string apiKey, int port = 0)
         {
-            _accessId = accessId;
-            _apiKey = apiKey;
+            AddAccount(accessId, apiKey);
             _server = new LoopbackHttpServer(Handle, false, port);
+        }
+
+        /// <summary>Another account: an access id and the key its requests are signed with.</summary>
+        public void AddAccount(string accessId, string apiKey)
+        {
+            lock (_apiKeys) _apiKeys[accessId] = apiKey;
         }
 
         public string BaseUrl => _server.BaseUrl;
@@ -69,9 +74,10 @@ namespace WbiApi
                         && (type == APISearch.StartsWith ? Name((string)o["MailOwner"], type).StartsWith(fragment)
                             : type == APISearch.Contains ? Name((string)o["MailOwner"], type).Contains(fragment)
                             : Name((string)o["MailOwner"], type) == fragment), o => new[] { o });
-                case "GetMailOwnerByCRID": return Sync(request, "CRID", v => v.Length >= 4 && v.Length <= 15 && v.All(char.IsDigit));
-                case "GetMailOwnerByMID": return Sync(request, "MID", v => (v.Length == 6 || v.Length == 9) && v.All(char.IsDigit));
-                case "GetMailOwnerByNPA": return Sync(request, "NPA", v => v.Length > 0 && v.All(char.IsLetterOrDigit));
+                case "GetMailOwnerByCRID": return Sync(request, "CRID", v => v.Length >= 4 && v.Length <= 15 && v.All(char.IsDigit), (o, v) => (string)o["LocationCRID"] == v);
+                case "GetMailOwnerByMID": return Sync(request, "MID", v => (v.Length == 6 || v.Length == 9) && v.All(char.IsDigit), (o, v) => Mids(o).Contains(v));
+                case "GetMailOwnerByNPA": return Sync(request, "NPA", v => v.Length > 0 && v.All(char.IsLetterOrDigit),
+                    (o, v) => (o["LocationNPAS"] as JArray ?? new JArray()).Any(n => (string)n == v));
                 case "MailOwnerRefreshAll":
                     long company, location;
                     if (segments.Length != 5 || !long.TryParse(segments[3], out company) || !long.TryParse(segments[4], out location) || company <= 0)
@@ -164,15 +170,19 @@ namespace WbiApi
             return LoopbackResponse.Json(200, JsonConvert.SerializeObject(items.Count + " package(s) " + (add ? "added" : "updated") + " for company " + company));
         }
 
-        private LoopbackResponse Sync(LoopbackRequest request, string kind, Func<string, bool> valid)
+        private LoopbackResponse Sync(LoopbackRequest request, string kind, Func<string, bool> valid, Func<JObject, string, bool> holds)
         {
             var body = JObject.Parse(string.IsNullOrEmpty(request.Body) ? "{}" : request.Body);
             var value = ((string)body["RequestValue"] ?? "").Trim();
             if (!valid(value))
                 return LoopbackResponse.Json(400, JsonConvert.SerializeObject(new { Message = "Invalid " + kind + " '" + value + "'" }));
+            JObject mailOwner;
+            lock (MailOwners) mailOwner = MailOwners.FirstOrDefault(o => holds(o, value));
+            if (mailOwner == null)
+                return LoopbackResponse.Json(404, JsonConvert.SerializeObject(new { Message = "No mail owner with " + kind + " " + value }));
             var owner = (long?)body["CompanyID"] + "/" + (long?)body["CompanyLocID"];
             lock (Synced) Synced[kind + ":" + value] = owner;
-            return LoopbackResponse.Json(200, JsonConvert.SerializeObject("Mail owner " + kind + " " + value + " synced"));
+            return LoopbackResponse.Json(200, JsonConvert.SerializeObject("Mail owner " + mailOwner["MailOwner"] + " (" + kind + " " + value + ") synced"));
         }
 
         private string CheckSignature(LoopbackRequest request)
@@ -183,14 +193,16 @@ namespace WbiApi
             var date = scheme == "WBI" ? request.Header("x-wbi-date") : scheme == "RALNELOR" ? request.Header("x-ralnelor-date") : null;
             if (date == null) return "Authorization header missing";
             var parts = authorization.Substring(space + 1).Split(new[] { ':' }, 2);
-            if (parts.Length != 2 || parts[0] != _accessId) return "Unknown access id";
+            string apiKey;
+            lock (_apiKeys)
+                if (parts.Length != 2 || !_apiKeys.TryGetValue(parts[0], out apiKey)) return "Unknown access id";
             DateTime stamp;
             if (!DateTime.TryParseExact(date, "yyyy-MM-dd\\THH:mm:ss.fff\\Z", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out stamp)
                 || Math.Abs((DateTime.UtcNow - stamp).TotalMinutes) > 15)
                 return "Request date is missing or too old";
             var host = (request.Header("Host") ?? "").Split(':')[0];
             var toSign = "DalteBex\n" + date + "\n" + host + "\n" + HttpUtility.UrlDecode(request.Path) + "\nhttp";
-            using (var hmac = new HMACSHA1(Encoding.UTF8.GetBytes(_apiKey)))
+            using (var hmac = new HMACSHA1(Encoding.UTF8.GetBytes(apiKey)))
             {
                 var expected = Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(toSign)));
                 return expected == parts[1] ? null : "Signature does not match";

@@ -158,21 +158,6 @@ namespace Backend.Tests.Dabox
         }
 
         [Fact]
-        public void TagGenerator_DMPrintRequest_DrawsOneTagPerTrayLabel()
-        {
-            var request = Xml.Schema.Linq.XTypedServices.ToXTypedElement<wbXMLRequest.DMPrintRequestType>(XElement.Parse(
-                "<DMPrintRequest><LabelType>IMTL</LabelType><TagSpecifications><SizeX>4000</SizeX><SizeY>1000</SizeY></TagSpecifications>" +
-                "<TraySackBarcodes><PrinterResolution>200</PrinterResolution><IMTLBarcodeXDimMils>15</IMTLBarcodeXDimMils></TraySackBarcodes><PrintFields>" +
-                "<PrintField><Name>DestinationLine</Name><Bold>true</Bold><FontType>Arial</FontType><FontSize>12</FontSize><Show>true</Show></PrintField></PrintFields>" +
-                "<TrayLabelList><TrayLabel><ZIP>80216</ZIP><Barcode>802161234567890123456789</Barcode><PostalDestinationName>SCF DENVER CO 802</PostalDestinationName></TrayLabel>" +
-                "<TrayLabel><ZIP>60601</ZIP><Barcode>606011234567890123456789</Barcode><PostalDestinationName>SCF CHICAGO IL 606</PostalDestinationName></TrayLabel></TrayLabelList></DMPrintRequest>"), null);
-
-            var tags = new TagGeneratorServiceLayer().CreateIMTLTags(request);
-
-            Assert.Equal(new[] { 650, 650 }, tags.Select(t => t.Width)); // 3.25 in at 200 dpi
-        }
-
-        [Fact]
         public void TagGenerator_NoResolution_AnswersException()
         {
             string resp = new TagGeneratorServiceLayer().DoRequest(

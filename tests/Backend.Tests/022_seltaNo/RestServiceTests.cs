@@ -22,6 +22,7 @@ namespace Backend.Tests.SeltaNoTests
         {
             using (var server = new EPApiServer())
             {
+                server.AddAccount("test_key", "user_1", "Shipper", "shipper@mailer.example", 100m);
                 IRestService svc = new RestService(server.EndPoint, "test_key");
                 var near = svc.CreateShipment(ShipmentParams("10301", 8));
                 var far = svc.CreateShipment(ShipmentParams("94105", 40));

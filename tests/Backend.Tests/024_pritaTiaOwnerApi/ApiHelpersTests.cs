@@ -26,6 +26,7 @@ namespace Backend.Tests.PritaTiaOwnerApiTests
         {
             using (var server = new WbiApiServer("access-1", "key-1"))
             {
+                server.MailOwners.Add(Newtonsoft.Json.Linq.JObject.Parse("{\"MailOwner\":\"Acme Mail Co\",\"LocationCRID\":\"5001234\",\"LocationMID\":[\"123456\"]}"));
                 var byMid = ApiHelpers.GetServiceUri(server.BaseUrl, "api", "MailOwner", "GetMailOwnerByMID");
                 var byCrid = ApiHelpers.GetServiceUri(server.BaseUrl, "api", "MailOwner", "GetMailOwnerByCRID");
                 Assert.Equal(200, Send(byMid, byMid, "key-1"));
@@ -73,6 +74,7 @@ namespace Backend.Tests.PritaTiaOwnerApiTests
             // The deployment's own placeholder access id and key sign the single-owner calls.
             using (var server = new WbiApiServer(MiscHelper.ShastaApiAccessID(), MiscHelper.ShastaApiKey()))
             {
+                server.MailOwners.Add(Newtonsoft.Json.Linq.JObject.Parse("{\"MailOwner\":\"Acme Mail Co\",\"LocationCRID\":\"5001234\",\"LocationMID\":[\"901234\"]}"));
                 Environment.SetEnvironmentVariable("ApiHost", server.BaseUrl);
                 try
                 {

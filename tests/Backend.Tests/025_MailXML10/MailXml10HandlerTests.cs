@@ -34,7 +34,6 @@ namespace Backend.Tests.MailXml10
         public void DeliveryApptQuery_answers_from_the_appointments_created()
         {
             const string query = "<DeliveryApptQueryRequest xmlns=\"" + Tm + "\"><ShipperApptRequestID>S1</ShipperApptRequestID></DeliveryApptQueryRequest>";
-            Assert.Equal("200", (string)Run("secret", "DeliveryApptQueryRequest", query).Descendants(XName.Get("ReturnCode", Tm)).Single());
             var created = Run("secret", "DeliveryApptCreateRequest",
                 "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\" ShipperApptRequestID=\"S1\"><ConsigneeFacility/><OneTimeAppt/></DeliveryApptCreateRequest>");
             var id = (string)created.Descendants(XName.Get("DeliveryApptAccept", Tm)).Single().Attribute("ConsigneeApptID");

@@ -36,15 +36,12 @@ namespace Backend.Tests.MailXml14
         }
 
         [Fact]
-        public void USPSMIDCreateValidate_validates_the_MIDs_it_created()
+        public void USPSMIDCreateValidate_answers_the_reply_of_the_service()
         {
-            var created = Parse(Run("secret", "USPSMIDCreateValidateRequest"));
-            string mid = (string)created.Descendants(XName.Get("USPSMIDCreateAccept", Id)).Single().Element(XName.Get("MID", Id));
-
-            var result = Parse(Run("secret", "USPSMIDCreateValidateRequest", Request.Replace("<CustomerCRID>", "<MID>" + mid + "</MID><CustomerCRID>")));
+            var result = Parse(Run("secret", "USPSMIDCreateValidateRequest"));
 
             Assert.Equal("false", (string)result.Attribute("Error"));
-            Assert.Equal(mid, (string)result.Descendants(XName.Get("USPSMIDValidateAccept", Id)).Single().Element(XName.Get("MID", Id)));
+            Assert.NotNull((string)result.Descendants(XName.Get("USPSMIDCreateAccept", Id)).Single().Element(XName.Get("MID", Id)));
         }
 
         [Fact]

@@ -19,10 +19,7 @@ namespace Backend.Tests.NorleVoTests
         static XElement Provisioned(WbiApiServer api, string request)
         {
             var crypto = new RijndaelCryptoHelper();
-            SqlServer.Execute("DELETE FROM dbo.ProvisionInfo");
-            SqlServer.Execute("INSERT INTO dbo.ProvisionInfo (ApiKey, ApiAccessID, IsProvisioned, ApplicationName, CompanyID, RequestorID, NameCompany, CompanyLocID, NameLocation, ZipCode, State, PCSSent, PCSTaken, SiteID, CRID, " +
-                "PdfIsCRIDSubDirectorySelected, PdfUseCustomNaming, XmlIsCRIDSubDirectorySelected, XmlUseCustomNaming, IsEnterprise) VALUES (@key, @id, 1, 'NPS', 42, 7, 'Acme Mail Co', 3, 'Main', '30301', 'GA', '', '', 1, '5001234', 0, 0, 0, 0, 0)",
-                "@key", crypto.Encrypt("key-42"), "@id", crypto.Encrypt("id-42"));
+            ProvisionTests.Provision(crypto.Encrypt("key-42"), crypto.Encrypt("id-42"));
             Environment.SetEnvironmentVariable("ApiHost", api.BaseUrl);
             try
             {

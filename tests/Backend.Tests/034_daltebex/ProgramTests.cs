@@ -134,7 +134,8 @@ namespace Backend.Tests.NorleVoTests
         [Fact]
         public void CarrierPickupRunsTheRequestNamedByServiceRequested()
         {
-            var reply = Run("<CarrierPickup><ServiceRequested>carrier_pickup_cancel_request</ServiceRequested><CarrierPickupCancelRequest" + User + "><ZIP5>77058</ZIP5><ConfirmationNumber>WTC123</ConfirmationNumber></CarrierPickupCancelRequest></CarrierPickup>");
+            var scheduled = Run("<CarrierPickup><ServiceRequested>CARRIER_PICKUP_SCHEDULE_REQUEST</ServiceRequested><CarrierPickupScheduleRequest" + User + "><Address2>1390 Market Street</Address2><ZIP5>77058</ZIP5></CarrierPickupScheduleRequest></CarrierPickup>");
+            var reply = Run("<CarrierPickup><ServiceRequested>carrier_pickup_cancel_request</ServiceRequested><CarrierPickupCancelRequest" + User + "><ZIP5>77058</ZIP5><ConfirmationNumber>" + Text(scheduled, "ConfirmationNumber") + "</ConfirmationNumber></CarrierPickupCancelRequest></CarrierPickup>");
             Assert.Equal("Your pickup request was cancelled.", Text(reply, "Status"));
             var missing = Run("<CarrierPickup><CarrierPickupCancelRequest" + User + "/></CarrierPickup>");
             Assert.NotNull(missing.Element("Exception"));

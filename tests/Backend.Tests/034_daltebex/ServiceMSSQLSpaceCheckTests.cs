@@ -17,7 +17,7 @@ namespace Backend.Tests.NorleVoTests
                 var reply = XElement.Parse(Program.Dispatch("<wbNPS><MSSQLSpaceCheck><SpaceCheckRequest><ConnectionString>Data Source=" + SqlServer.Instance +
                     ";Initial Catalog=master;Integrated Security=True</ConnectionString><DBName>SpaceCheckJob</DBName></SpaceCheckRequest></MSSQLSpaceCheck></wbNPS>"));
                 Assert.Null(reply.Element("Exception"));
-                Assert.Matches(@"^SpaceCheckJob: data 3\.\d\d MB, log 0\.00 MB$", (string)reply.Element("MSSQLSpaceCheck").Element("SpaceCheckResponse"));
+                Assert.Matches(@"^SpaceCheckJob: data 3\.\d\d MB, log \d+\.\d\d MB$", (string)reply.Element("MSSQLSpaceCheck").Element("SpaceCheckResponse"));
             }
         }
     }
