@@ -114,7 +114,7 @@ namespace MailDatFlatFile
                         groups = new List<string>();
                         foreach (var mcrRec in mcrRecords)
                         {
-                            foreach (var mpuRec in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.MailPieceUnitID == mcrRec.SegmentID))
+                            foreach (var mpuRec in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.MailPieceUnitID == mcrRec.MailPieceUnitID))
                             {
                                 var csm = FKValues[_InputStream].CSM[mpuRec.ContainerID];
                                 if (csm.SiblingFlag == "Y")

@@ -242,7 +242,7 @@ namespace MailDatFlatFile
                         foreach (var mcr in lookupKeysList)
                         {
                             // MCR is always mixed to stay with the contianing pallet
-                            foreach (var allitems in FKValues[_InputStream].CQT.Values.Where(c => c.ContainerID == mcr.MailPieceUnitID))
+                            foreach (var allitems in FKValues[_InputStream].CQT.Values.Where(c => c.MailPieceUnitID == mcr.MailPieceUnitID))
                             {
                                 // add all items on this line into this group
                                 var csm = FKValues[_InputStream].CSM[allitems.ContainerID];

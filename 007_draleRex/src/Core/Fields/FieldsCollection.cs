@@ -72,7 +72,7 @@ namespace draleRex.Core.Fields {
             } else {
                 // A null field list means every file is read.
                 files.Add(MDFiles.Opr);
-                files.Add(MDFiles.Hdr);
+                files.Add(MDFiles.HDR);
                 files.Add(MDFiles.Bma);
                 files.Add(MDFiles.Csm);
                 files.Add(MDFiles.Tmp);
@@ -96,7 +96,7 @@ namespace draleRex.Core.Fields {
                 }
 
                 #region HDR
-                if (files.Contains(MDFiles.Hdr)) {
+                if (files.Contains(MDFiles.HDR)) {
                     // The HDR query takes every column and FillFromRecord is given all known HDR
                     // fields, not only the requested ones, because the version read here must
                     // exist before the other files are queried.
@@ -104,7 +104,7 @@ namespace draleRex.Core.Fields {
                     if (!string.IsNullOrEmpty(hdrSql)) {
                         using (var cmd = new SqlCommand(hdrSql, connection))
                         using (var reader = cmd.ExecuteReader()) {
-                            FillFromRecord(reader, MiscHelper.AvailableFields.Where(p => p.MDFile == MDFiles.Hdr));
+                            FillFromRecord(reader, MiscHelper.AvailableFields.Where(p => p.MDFile == MDFiles.HDR));
                         }
                     }
                 }

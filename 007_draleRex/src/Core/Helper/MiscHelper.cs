@@ -41,7 +41,7 @@ namespace draleRex.Core.Helper
                 // the Versions array of every field here, or the new version will have no editable
                 // fields.
                 Name = "HDR-1101",
-                MDFile = MDFiles.MRMMailHeader,
+                MDFile = MDFiles.HDR,
                 DbName = "IDEAllianceVersion",
                 EditorType = FieldEditorType.Selectable,
                 IsRequired = true,
@@ -58,7 +58,7 @@ namespace draleRex.Core.Helper
             new FieldInfo
             {
                 Name = "HDR-1102",
-                MDFile = MDFiles.MRMMailHeader,
+                MDFile = MDFiles.HDR,
                 DbName = "JobNumber",
                 EditorType = FieldEditorType.Text,
                 Versions = new[] { "13-1", "14-1", "14-2", "15-1", "17-1", "17-2", "18-1", "19-1", "21-1", "22-1",
@@ -69,7 +69,7 @@ namespace draleRex.Core.Helper
             {
 
                 Name = "HDR-1152",
-                MDFile = MDFiles.MRMMailHeader,
+                MDFile = MDFiles.HDR,
                 DbName = "UserOption",
                 EditorType = FieldEditorType.Text,
                 Description = "HDR-1152 - User option.",
@@ -79,7 +79,7 @@ namespace draleRex.Core.Helper
             new FieldInfo
             {
                 Name = "HDR-1154",
-                MDFile = MDFiles.MRMMailHeader,
+                MDFile = MDFiles.HDR,
                 DbName = "MDPresentationCategory",
                 EditorType = FieldEditorType.Selectable,
                 Versions = new[] { "13-1", "14-1", "14-2", "15-1", "17-1", "17-2", "18-1", "19-1", "21-1", "22-1",
@@ -126,7 +126,7 @@ namespace draleRex.Core.Helper
              new FieldInfo
             {
                 Name = "HDR-1182",
-                MDFile = MDFiles.MRMMailHeader,
+                MDFile = MDFiles.HDR,
                 DbName = "InformationExchange",
                 EditorType = FieldEditorType.Text,
                 Versions = new[] { "13-1", "14-1", "14-2", "15-1", "17-1", "17-2", "18-1", "19-1", "21-1", "22-1",
