@@ -31,7 +31,8 @@ namespace Backend.Tests.MailDatFlatFile
         // A 19-1 set of one job with two segments; each segment has one MPU, container (in its own
         // container group; the first enters at origin, the second at a DNDC), quantity, package
         // and piece. The first quantity is at an automation rate (or rate1), the second is not.
-        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E")
+        // With components, each segment's piece unit carries one component (CPT, and its MCR row).
+        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false)
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
@@ -44,6 +45,11 @@ namespace Backend.Tests.MailDatFlatFile
                 Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5", "1008", s == "1" ? rate1 : "C");
                 Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
                 Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
+                if (components)
+                {
+                    Row(set, MDFiles.CPT, "1001", jobId, "1004", "0000000" + s, "1101", "COMPONENT " + s);
+                    Row(set, MDFiles.MCR, "1001", jobId, "1002", "000" + s, "1003", "0000" + s, "1004", "0000000" + s);
+                }
             }
             var path = set.Save();
             set.Dispose();
@@ -131,10 +137,7 @@ namespace Backend.Tests.MailDatFlatFile
                 Directory.CreateDirectory(Path.Combine(root, folder));
             using (Backend.Tests.SqlServer.Use())
             {
-                Assert.Equal("MDMgr processing completed successfully.", MDMgr(new XElement(ns + "SplitterOptions",
-                    new XElement(ns + "MDSetPath", Path.Combine(root, "in")), new XElement(ns + "MDSetCommonName", "job"),
-                    new XElement(ns + "MDImportPath", Path.Combine(root, "split")), new XElement(ns + "MDSplitOutputPath", Path.Combine(root, "work")),
-                    new XElement(ns + "SplitProcessToRun", (int)SplitProcesses.ContainerGroup), new XElement(ns + "ValidateInputFiles", "true"))));
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr(SplitterOptions(SplitProcesses.ContainerGroup)));
                 Assert.Equal(2, Directory.GetFiles(Path.Combine(root, "split"), "*.zip").Length);
                 Assert.Equal("MDMgr processing completed successfully.", MDMgr(new XElement(ns + "MergerOptions",
                     new XElement(ns + "InputFilesPath", Path.Combine(root, "split")), new XElement(ns + "OutputFilesPath", Path.Combine(root, "merged")),
@@ -154,6 +157,33 @@ namespace Backend.Tests.MailDatFlatFile
                     Assert.Equal(quantities, Rows(all, file).Select(r => r["1034"]));
                 Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
             }
+        }
+
+        // MDMgr's split by container group and by pallet writes to each set the CPT row of the
+        // component its MCR row names (the second container is a pallet: groups G1/G2, Balance/P).
+        [Theory]
+        [InlineData(SplitProcesses.ContainerGroup)]
+        [InlineData(SplitProcesses.PalletContainer)]
+        public void MDMgrSplitWritesEachSetsComponents(SplitProcesses process)
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P", components: true);
+            Directory.CreateDirectory(Path.Combine(root, "split"));
+            using (Backend.Tests.SqlServer.Use())
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr(SplitterOptions(process)));
+            var outputs = Directory.GetFiles(Path.Combine(root, "split"), "*.zip");
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Equal(Rows(part, MDFiles.MCR).Single()["1004"], Rows(part, MDFiles.CPT).Single()["1004"]);
+        }
+
+        XElement SplitterOptions(SplitProcesses process)
+        {
+            XNamespace ns = "MDMgrNamespace";
+            return new XElement(ns + "SplitterOptions",
+                new XElement(ns + "MDSetPath", Path.Combine(root, "in")), new XElement(ns + "MDSetCommonName", "job"),
+                new XElement(ns + "MDImportPath", Path.Combine(root, "split")), new XElement(ns + "MDSplitOutputPath", Path.Combine(root, "work")),
+                new XElement(ns + "SplitProcessToRun", (int)process), new XElement(ns + "ValidateInputFiles", "true"));
         }
 
         static string MDMgr(XElement options)
