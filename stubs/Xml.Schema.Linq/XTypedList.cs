@@ -146,7 +146,7 @@ namespace Xml.Schema.Linq
         }
     }
 
-    /// <summary>List of simple-typed child elements (one value per element).</summary>
+    /// <summary>List of simple-typed child elements (one value per element; a null item is an empty element).</summary>
     public class XSimpleList<T> : XListBase<T>
     {
         private readonly XmlSchemaDatatype datatype;
@@ -171,7 +171,7 @@ namespace Xml.Schema.Linq
 
         protected override XElement ToElement(T item)
         {
-            return new XElement(name, XTypedServices.ToXmlString(item, datatype));
+            return new XElement(name, item == null ? null : XTypedServices.ToXmlString(item, datatype));
         }
     }
 }
