@@ -24,6 +24,11 @@ class TinyInt(int): pass
 class Bit(int): pass
 class Real(float): pass
 class Time(str): pass
+class RowVersion(bytes): pass  # timestamp (rowversion): SQL Server's BINARY(8) with user type 80
+
+
+class Identity:  # an identity column's sample value in the metadata of an empty result (SQL Server flags the column)
+    def __init__(self, value): self.value = value
 
 
 def _num(cls):
@@ -53,7 +58,8 @@ CONVERTERS = {"int": _num(Int), "integer": _num(Int), "bigint": _num(BigInt), "s
               "tinyint": _num(TinyInt), "bit": _num(Bit), "float": lambda b: float(b), "real": lambda b: Real(b),
               "datetime": _datetime, "datetime2": _datetime, "smalldatetime": _datetime, "date": _datetime,
               "decimal": _decimal, "numeric": _decimal, "money": _decimal, "time": lambda b: Time(b.decode()),
-              "uniqueidentifier": lambda b: uuid.UUID(b.decode()) if len(b) == 36 else b.decode()}
+              "uniqueidentifier": lambda b: uuid.UUID(b.decode()) if len(b) == 36 else b.decode(),
+              "timestamp": RowVersion}
 # (no converters for text: Python's sqlite3 hands a converter's empty value on as NULL)
 for _n, _c in CONVERTERS.items():
     sqlite3.register_converter(_n, _c)
@@ -95,6 +101,22 @@ def identity_trigger(qtable, table, column):
             'UPDATE "%s" SET "%s" = NEW.rowid WHERE rowid = NEW.rowid; END' % (qtable, table, table, column, table, column))
 
 
+def rowversion_triggers(qtable, table, column):
+    """A timestamp (rowversion) column: a new value with every insert and update of the row, whatever the statement wrote."""
+    return ['CREATE TRIGGER %s."rowversion_insert_%s" AFTER INSERT ON "%s" BEGIN '
+            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (qtable, table, table, table, column),
+            'CREATE TRIGGER %s."rowversion_update_%s" AFTER UPDATE ON "%s" WHEN NEW."%s" IS OLD."%s" BEGIN '
+            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (qtable, table, table, column, column, table, column)]
+
+
+TEXT_COLUMN = re.compile(r"(?i)^(\s*(?:\[[^\]]+\]\s*|\"[^\"]+\"\s*|\w+\s+)\[?(?:n?(?:var)?char|n?text)\]?(?:\s*\(\s*\w+\s*\))?)(?=\s|$)")
+
+
+def rtrim_collation(coldef):
+    """A text column's definition with SQLite's RTRIM collation: its =, <> and IN ignore trailing blanks, as SQL Server's."""
+    return TEXT_COLUMN.sub(r"\1 COLLATE RTRIM", coldef, 1)
+
+
 def create_wbdb(path):
     """wbDB's tables from 008's SSDL (identity columns where it says StoreGeneratedPattern="Identity"), no rows."""
     ssdl = os.path.join(HERE, "..", "..", "008_daltebexDABOEF", "Model", "wbDBModel.ssdl")
@@ -107,7 +129,7 @@ def create_wbdb(path):
     for et in root.findall("s:EntityType", ns):
         name = et.get("Name")
         keys = [k.get("Name") for k in et.findall("s:Key/s:PropertyRef", ns)]
-        cols, idents = [], []
+        cols, idents, versions = [], [], []
         for p in et.findall("s:Property", ns):
             t = p.get("Type").replace("(max)", "")
             if t == "decimal" and p.get("Precision"):
@@ -115,7 +137,9 @@ def create_wbdb(path):
             ident = p.get("StoreGeneratedPattern") == "Identity"
             if ident:
                 idents.append(p.get("Name"))
-            cols.append('"%s" %s%s' % (p.get("Name"), t, "" if ident or p.get("Nullable") != "false" else " NOT NULL"))
+            if t == "timestamp":
+                versions.append(p.get("Name"))
+            cols.append(rtrim_collation('"%s" %s%s' % (p.get("Name"), t, "" if ident or p.get("Nullable") != "false" else " NOT NULL")))
             if not ident and p.get("Nullable") == "false" and t in ("int", "bigint", "smallint", "tinyint", "bit") \
                     and p.get("Name") not in keys:  # (the SSDL has no defaults; the jobs' INSERTs leave SiteID and such to 0)
                 cols[-1] += " DEFAULT 0"
@@ -123,12 +147,16 @@ def create_wbdb(path):
         con.execute('CREATE TABLE "%s" (%s)' % (name, ", ".join(cols)))
         for c in idents:
             con.execute(identity_trigger("main", name, c))
+        for c in versions:
+            for trigger in rowversion_triggers("main", name, c):
+                con.execute(trigger)
     con.commit()
     con.close()
 
 
 # ---- T-SQL -> SQLite ----
 T = exp.DataType.Type
+BACKTICKS = {"identifier_start": "`", "identifier_end": "`"}  # a "name" SQLite does not know would be taken as a string
 TEXT_CASTS = {T.DATETIME, T.DATE, T.UNIQUEIDENTIFIER, T.NVARCHAR, T.VARCHAR, T.NCHAR, T.CHAR, T.TEXT}
 HINT_TYPES = {T.BIGINT: BigInt, T.INT: Int, T.SMALLINT: SmallInt, T.TINYINT: TinyInt, T.BOOLEAN: Bit,
               T.FLOAT: float, T.DOUBLE: float, T.DECIMAL: decimal.Decimal, T.MONEY: decimal.Decimal,
@@ -443,6 +471,13 @@ class Session:
             raise SqlError("Invalid object name '%s'." % name, 208)
         return [(c[0], c[1], c[2] or "") for c in cols]
 
+    def identity_column(self, name):
+        """The identity column of a table (the one its identity trigger fills), None when it has none."""
+        db, table = self.split_name(name)
+        row = self.con.execute('SELECT sql FROM "%s".sqlite_master WHERE type = \'trigger\' AND lower(name) = lower(?)' % db,
+                               ("identity_" + table,)).fetchone()
+        return row and re.search(r'WHEN NEW\."([^"]+)" IS NULL', row[0]).group(1)
+
     def bulk_insert(self, names, rows):
         db, table = self.bulk
         sql = 'INSERT INTO "%s"."%s" (%s) VALUES (%s)' % (db, table, ", ".join('"%s"' % n for n in names), ", ".join("?" * len(names)))
@@ -572,7 +607,7 @@ class Session:
         if m:  # ALTER TABLE t ADD a type, b type: SQLite adds one column per statement
             db, table = self.split_name(m.group(1))
             self.attach(db)
-            return [('ALTER TABLE "%s"."%s" ADD COLUMN %s' % (db, table, c), None) for c in split_args(m.group(2))]
+            return [('ALTER TABLE "%s"."%s" ADD COLUMN %s' % (db, table, rtrim_collation(c)), None) for c in split_args(m.group(2))]
         m = re.match(r"(?is)CREATE\s+TABLE\s+(\S+)\s*\((.*)\)\s*(ON\s+\[?PRIMARY\]?\s*)*$", s)
         if m:
             return self.create_table(m.group(1), m.group(2))
@@ -609,6 +644,9 @@ class Session:
                 self.refresh_sys()
             hints = [type_hint(e) or self.column_hint(e, tree) for e in tree.expressions] if isinstance(tree, exp.Select) else None
             string_concat(tree)
+            for c in list(tree.find_all(exp.EQ, exp.NEQ, exp.In)):  # trailing blanks don't count in = <> IN (a column has RTRIM)
+                if not isinstance(c.this, (exp.Column, exp.Collate)) and not (isinstance(c, (exp.EQ, exp.NEQ)) and isinstance(c.expression, exp.Column)):
+                    c.set("this", exp.Collate(this=exp.Paren(this=c.this), expression=exp.Var(this="RTRIM")))
             if isinstance(tree, exp.Update):  # SET t.column = ...: SQLite names the column alone
                 for e in tree.expressions:
                     if isinstance(e, exp.EQ) and isinstance(e.this, exp.Column) and e.this.table:
@@ -635,9 +673,9 @@ class Session:
             into = tree.args.get("into") if isinstance(tree, exp.Select) else None
             if into:  # SELECT ... INTO t: the new table's column types are SQLite's (int, text, real, numeric)
                 tree.set("into", None)
-                out.append(("CREATE TABLE %s AS %s" % (into.this.sql(dialect="sqlite"), tree.sql(dialect="sqlite")), None))
+                out.append(("CREATE TABLE %s AS %s" % (into.this.sql(dialect="sqlite"), tree.sql(dialect="sqlite", **BACKTICKS)), None))
                 continue
-            out.append((tree.sql(dialect="sqlite"), hints))
+            out.append((tree.sql(dialect="sqlite", **BACKTICKS), hints))
         return out
 
     def column_hint(self, e, select, depth=0):
@@ -684,7 +722,7 @@ class Session:
         body = re.sub(r"(?i)\[?\b(n?varchar|varbinary)\b\]?\s*\(\s*max\s*\)", r"\1", body)  # (also [varchar](max))
         for c in idents:  # NOT NULL would refuse the row before the trigger gives the value
             body = re.sub(r"(?i)([\[\"]?%s[\]\"]?\s+%s)\s+NOT\s+NULL" % (c, coltype), r"\1", body)
-        sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, body)
+        sql = 'CREATE TABLE "%s"."%s" (%s)' % (db, table, ", ".join(rtrim_collation(c) for c in split_args(body)))
         return [(sql, None)] + [(identity_trigger('"%s"' % db, table, c), None) for c in idents]
 
     def procedure(self, proc, args, params):
@@ -804,8 +842,8 @@ class Session:
             return
         m = re.match(r"(?is)SELECT\s+\*\s+FROM\s+([\w\[\]\.#]+)$", stmt)
         if m and self.fmtonly:  # SqlBulkCopy asks for the destination's columns
-            cols = self.columns(m.group(1))
-            yield [c[1] for c in cols], [], 0, [decl_sample(c[2]) for c in cols]
+            cols, ident = self.columns(m.group(1)), self.identity_column(m.group(1))
+            yield [c[1] for c in cols], [], 0, [Identity(decl_sample(c[2])) if c[1] == ident else decl_sample(c[2]) for c in cols]
             return
         m = re.match(r"(?is)INSERT\s+BULK\s+([\w\[\]\.#]+)", stmt)
         if m:  # the rows follow in a bulk load message
@@ -823,6 +861,9 @@ class Session:
                 cur = self.con.execute(one, {k: v for k, v in (params or {}).items() if k in names})
                 rows = cur.fetchall() if cur.description else None
             except sqlite3.Error as ex:
+                m = re.match(r"no such column: (?:.*\.)?(.+)$", str(ex))
+                if m:
+                    raise SqlError("Invalid column name '%s'." % m.group(1), 207)
                 raise SqlError("%s (SQL: %s)" % (ex, one[:300]))
             if cur.description:
                 yield [d[0] for d in cur.description], apply_hints(rows, hints), len(rows), None
@@ -895,6 +936,8 @@ def column_type(values):
         return bytes([0x6a, 17, 38, scale]), enc, b"\0"
     if isinstance(v, uuid.UUID):
         return b"\x24\x10", lambda x: b"\x10" + x.bytes_le, b"\0"
+    if isinstance(v, RowVersion):
+        return b"\xad\x08\x00", lambda x: us_varbyte(bytes(x)), b"\xff\xff"
     # (n)varchar(max) / varbinary(max) (PLP) only for long values, else nvarchar(4000) / varbinary(8000)
     if isinstance(v, (bytes, bytearray, memoryview)):
         if any(x is not None and len(x) > 8000 for x in values):
@@ -912,7 +955,7 @@ def decl_sample(decl):
     samples = {"int": Int(0), "integer": Int(0), "bigint": BigInt(0), "smallint": SmallInt(0), "tinyint": TinyInt(0),
                "bit": Bit(0), "float": 0.0, "real": Real(0), "datetime": datetime.datetime(1900, 1, 1),
                "smalldatetime": datetime.datetime(1900, 1, 1), "date": datetime.datetime(1900, 1, 1),
-               "uniqueidentifier": uuid.UUID(int=0), "varbinary": b"", "binary": b"", "image": b""}
+               "uniqueidentifier": uuid.UUID(int=0), "varbinary": b"", "binary": b"", "image": b"", "timestamp": RowVersion(8)}
     if base in ("decimal", "numeric", "money"):
         return decimal.Decimal(0).scaleb(-int(scale or (4 if base == "money" else 0)))
     if base in samples:
@@ -927,10 +970,11 @@ def result_set(columns, rows, samples=None):
         if any(isinstance(x, (str, Time)) for x in vals) and not all(isinstance(x, (str, type(None))) for x in vals):
             vals = [None if x is None else str(x) for x in vals]
             rows = [tuple(vals[k] if j == i else r[j] for j in range(len(r))) for k, r in enumerate(rows)]
-        ti, enc, null = column_type(vals if rows or not samples else [samples[i]])
+        ident = not rows and samples and isinstance(samples[i], Identity)
+        ti, enc, null = column_type(vals if rows or not samples else [samples[i].value if ident else samples[i]])
         encs.append((enc, null))
         name = name if name and len(name) <= 128 else ""  # an expression without alias (SQLite names it by its text)
-        out.append(struct.pack("<IH", 0, 0x0001) + ti + b_varchar(name))
+        out.append(struct.pack("<IH", 80 if ti[0] == 0xAD else 0, 0x0011 if ident else 0x0001) + ti + b_varchar(name))  # (80: timestamp)
     for r in rows:
         out.append(b"\xd1")
         for (enc, null), x in zip(encs, r):

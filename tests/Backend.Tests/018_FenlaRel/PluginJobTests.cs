@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -142,18 +143,27 @@ namespace Backend.Tests.FenlaRelTests
             Assert.Equal(new[] { "LLSTATE.24.2.0.TXT" }, manifest.Element("Files").Elements().Select(f => (string)f.Element("Name")));
         }
 
+        // Each table's rows are bulk-copied by position; the copy leaves out the rowversion Concurrency (and the identity key).
         [Fact]
-        public void PostalDataDownloadEndsInTheImportErrorWithoutSqlServer()
+        public void PostalDataUpdateImportsTheRowsIntoWbDB()
         {
-            env.Api.Publish("NetDropShipDownload", new PublishedDataSet { Version = "024.01.00", S3File = env.PutZip("ds-tsv.zip", "DSMstrFl.24.1.0.tsv") });
-            env.Api.Publish("NetLabelListDownload", new PublishedDataSet { Version = "024.01.00", S3File = env.PutZip("ll-tsv.zip", "LLState.24.1.0.tsv") });
+            string ds = Path.Combine(env.Root, "DSMSTRFL.24.1.0.tsv"), ll = Path.Combine(env.Root, "LLST.24.1.0.tsv");
+            File.WriteAllText(ds, "PRIMARYKEY\tFACTYPE\tSITECODE\tPALLETCODE\tMAILCLASS\tMAILSHAPE\tPZIP4\tVERSION\n7\tNDC\t100001\tA\tStandard Mail\tFlats\t070999998\t024010\n");
+            File.WriteAllText(ll, "STATECODE\tSTATENAME\tVERSION\nNJ\tNEW JERSEY\t024010\n");
+            env.Api.Publish("NetDropShipDownload", new PublishedDataSet { Version = "024.01.00", S3File = env.PutZip("ds-rows.zip", ds) });
+            env.Api.Publish("NetLabelListDownload", new PublishedDataSet { Version = "024.01.00", S3File = env.PutZip("ll-rows.zip", ll) });
             var schedule = env.Schedule();
 
-            Assert.Equal(1, Run("PostalDataUpdaterPlugin", schedule));
-
-            var status = Status(Path.Combine(env.Root, schedule.ToString("N"), "TSV", "DropShip", "DropShipProcessStatusV3.xml"));
-            Assert.Equal("Failed", (string)status.Element("DataImporter").Element("Status"));
-            Assert.Equal("000.00.00", (string)status.Element("OnSchedule").Element("DataVersion"));
+            using (SqlServer.Use())
+            {
+                Assert.Equal(0, Run("PostalDataUpdaterPlugin", schedule));
+                using (var connection = new SqlConnection("Data Source=" + SqlServer.Instance + ";Initial Catalog=wbDB;Integrated Security=True"))
+                {
+                    connection.Open();
+                    Assert.Equal("NDC 100001 070999998", new SqlCommand("SELECT FacilityType + ' ' + Site + ' ' + PhysicalZipPlus4 FROM DSMstrFl WHERE DSVersion = '024.01'", connection).ExecuteScalar());
+                    Assert.Equal("NEW JERSEY", new SqlCommand("SELECT NameState FROM LLState WHERE StateID = 'NJ' AND LLVersion = '024.01'", connection).ExecuteScalar());
+                }
+            }
         }
 
         [Fact]

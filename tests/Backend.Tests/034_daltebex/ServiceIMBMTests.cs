@@ -41,6 +41,41 @@ namespace Backend.Tests.NorleVoTests
             Assert.Equal(new[] { "3", "4" }, File.ReadAllLines(target).Select(l => l.Split(',')[8]));
         }
 
+        XElement AssignmentFileM(string mailerID, string target)
+        {
+            string line = "\"" + mailerID + "\",\"IMTL\",\"2026-12-20\",\"1\",\"J2\",false,202,{0},\"00270" + mailerID + "01\",,\"\",0,0";
+            string request = "<wbNPS><IMBM><ServiceRequested>IMBM_ASSIGNMENT_FILE_M_REQUEST</ServiceRequested><IMBMAssignmentFileMRequest><SourceUNCPathFileName>"
+                + Csv(string.Format(line, 1), string.Format(line, 2)).FullName + "</SourceUNCPathFileName><TargetUNCPathFileName>" + target
+                + "</TargetUNCPathFileName><LogFilePath>" + dir + "</LogFilePath></IMBMAssignmentFileMRequest></IMBM></wbNPS>";
+            using (SqlServer.Use())
+                return XElement.Parse(Program.Dispatch(request)).Descendants("IMBMAssignmentFileMResponse").Single();
+        }
+
+        // The M file job locks the mailer's group in wbDB's IMBMAssistant, bulk-copies the numbered records into IMBM and writes them out.
+        [Fact]
+        public void AssignmentFileMJobNumbersTheRecordsAndWritesTheResult()
+        {
+            string target = Path.Combine(dir, "result.csv");
+            var response = AssignmentFileM("765432", target);
+
+            Assert.Null(response.Element("Exceptions"));
+            Assert.Equal("2", (string)response.Element("InsertedCount"));
+            Assert.Equal(new[] { "1", "2" }, File.ReadAllLines(target).Select(l => l.Split(',')[8]));
+        }
+
+        // A group that another process holds (its IMBMAssistant row younger than 30 minutes) is deferred, not numbered.
+        [Fact]
+        public void AssignmentFileMJobDefersAGroupLockedByAnotherProcess()
+        {
+            SqlServer.Execute("INSERT INTO IMBMAssistant (USPSMailerID, IMBType, DateTimeAdded, MachineName, VersionIPS, VersionExe, RequestName, RowsCount, SiteID)"
+                + " VALUES ('876543', 1, @now, 'OTHER', '', '', 'IMBM_ASSIGNMENT_FILE_M_REQUEST', 5, 0)", "@now", DateTime.UtcNow);
+            var response = AssignmentFileM("876543", Path.Combine(dir, "result.csv"));
+
+            Assert.Equal("0", (string)response.Element("InsertedCount"));
+            Assert.Equal("true", (string)response.Element("IsSomethingDeferred"));
+            Assert.Equal("2", (string)response.Element("DeferredCount"));
+        }
+
         [Fact]
         public void ReaderGroupsByMailerAndTypeAndLeavesOutBadLines()
         {
