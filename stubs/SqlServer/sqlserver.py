@@ -3,7 +3,8 @@
 # any sign-in (SQL or SSPI/NTLM) and runs the T-SQL it gets on SQLite: one SQLite file per database in the data
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
-# sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
+# sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here; strings
+# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import xml.etree.ElementTree as ET
 import sqlglot
