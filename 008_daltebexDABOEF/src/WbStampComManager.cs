@@ -369,7 +369,7 @@ namespace daltebex.DABOEF
             }
             catch (Exception ex)
             {
-                _errors.Add(string.Format("Error occurs during call to Stamp.com Method [CancelIndicium]: {0}", ex.Message));
+                _errors.Add(string.Format("Error occurs during call to Stamp.com Method [GetURL]: {0}", ex.Message));
             }
 
             NLogger.Debug("{0}[{1}] method finished without exception {2}", Environment.NewLine,
@@ -407,7 +407,7 @@ namespace daltebex.DABOEF
             }
             catch (Exception ex)
             {
-                _errors.Add(string.Format("Error occurs during call to Stamp.com Method [CancelIndicium]: {0}", ex.Message));
+                _errors.Add(string.Format("Error occurs during call to Stamp.com Method [GetRates]: {0}", ex.Message));
             }
 
             NLogger.Debug("{0}[{1}] method finished without exception {2}", Environment.NewLine,
@@ -516,7 +516,7 @@ namespace daltebex.DABOEF
             }
             catch (Exception ex)
             {
-                _errors.Add(string.Format("Exception occurs during call to Stamp.com Method [CancelIndicium]: {0}", ex.Message));
+                _errors.Add(string.Format("Exception occurs during call to Stamp.com Method [CreateIndicium]: {0}", ex.Message));
                 throw;
             }
 
