@@ -89,7 +89,7 @@ namespace Backend.Tests.DABOEFTests
 
                 Assert.False(manager.CallStampServise(Request("GetRates", Rate, "guess")));
 
-                Assert.Contains(manager.Errors, e => e.Contains("Invalid username or password"));
+                Assert.Contains(manager.Errors, e => e.Contains("Method [GetRates]: Invalid username or password"));
                 Assert.Contains(manager.Errors, e => e.Contains("Authorization Failed"));
                 Assert.Empty(manager.Response.Element("ResponseData").Elements());
             }
