@@ -1,7 +1,8 @@
 // Stand-in: loopback (TLS) server for the "/v2/" shipping web API that 022 seltaNo calls (addresses, shipments
 // with rates, buy, refund, label in ZPL, scan_forms, users). Parameters come in the query string as the client
 // sends them (address[zip]=..., shipment[parcel][weight]=...); rates are computed from the parcel weight (oz)
-// and the zone between the two ZIP codes; objects are kept in memory; bad input gets a 4xx error body.
+// and the zone between the two ZIP codes; objects are kept in memory, each seen only with the key that created it
+// (another account's id answers 404); bad input gets a 4xx error body.
 // Requests are signed with the API key of an account it was given (HTTP Basic); users answers that account's
 // user, whose balance each label bought with the key takes the postage and fees from; another key gets 401.
 using System;
@@ -18,6 +19,8 @@ namespace EPShippingApi
         private readonly LoopbackHttpServer _server;
         private readonly Dictionary<string, JObject> _objects = new Dictionary<string, JObject>();
         private readonly Dictionary<string, JObject> _users = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, string> _owners = new Dictionary<string, string>();
+        private string _key;
         private int _next = 1;
 
         public EPApiServer(int port = 0)
@@ -69,7 +72,8 @@ namespace EPShippingApi
                 if (!_users.TryGetValue(key, out user))
                     return Error(401, "APIKEY.INACTIVE", "This api key is no longer active. Please use a different api key or reactivate this key.");
                 JObject found = null;
-                if (segments.Length > 2 && !_objects.TryGetValue(segments[2], out found))
+                _key = key;
+                if (segments.Length > 2 && !TryGetOwn(segments[2], out found))
                     return Error(404, "NOT_FOUND", "The requested resource could not be found.");
                 switch (segments[1] + (segments.Length > 3 ? "/" + segments[3] : segments.Length > 2 ? "/id" : "") + ":" + request.Method)
                 {
@@ -95,6 +99,10 @@ namespace EPShippingApi
 
         private LoopbackResponse Created(JObject value) { return LoopbackResponse.Json(201, value.ToString()); }
 
+        private void Keep(JObject value) { _objects[(string)value["id"]] = value; _owners[(string)value["id"]] = _key; }
+
+        private bool TryGetOwn(string id, out JObject value) { string owner; return _objects.TryGetValue(id, out value) && _owners.TryGetValue(id, out owner) && owner == _key; }
+
         private JObject Address(Dictionary<string, string> p, string prefix)
         {
             Func<string, string> get = name => { string v; return p.TryGetValue(prefix + "[" + name + "]", out v) ? v : null; };
@@ -106,7 +114,7 @@ namespace EPShippingApi
             foreach (var field in new[] { "name", "company", "street1", "street2", "city", "state", "zip", "country", "phone", "email" })
                 if (get(field) != null) address[field] = field == "street1" || field == "city" ? get(field).ToUpperInvariant() : get(field);
             address["verifications"] = new JObject { ["delivery"] = new JObject { ["success"] = errors.Count == 0, ["errors"] = errors } };
-            _objects[(string)address["id"]] = address;
+            Keep(address);
             return address;
         }
 
@@ -157,7 +165,7 @@ namespace EPShippingApi
                 ["parcel"] = new JObject { ["id"] = NewId("prcl"), ["weight"] = ounces, ["predefined_package"] = p.ContainsKey("shipment[parcel][predefined_package]") ? p["shipment[parcel][predefined_package]"] : null },
                 ["rates"] = rates, ["messages"] = messages, ["fees"] = new JArray()
             };
-            _objects[id] = shipment;
+            Keep(shipment);
             return Created(shipment);
         }
 
@@ -189,7 +197,7 @@ namespace EPShippingApi
         {
             var ids = p.Where(kv => kv.Key.StartsWith("shipments[") && kv.Key.EndsWith("[id]")).Select(kv => kv.Value).ToList();
             if (ids.Count == 0) return Error(422, "SCAN_FORM.SHIPMENTS.MISSING", "No shipments given");
-            var shipments = ids.Select(i => { JObject s; _objects.TryGetValue(i, out s); return s; }).ToList();
+            var shipments = ids.Select(i => { JObject s; TryGetOwn(i, out s); return s; }).ToList();
             if (shipments.Any(s => s == null || (string)s["status"] != "purchased"))
                 return Error(422, "SCAN_FORM.SHIPMENT.INVALID", "Every shipment must be purchased");
             var form = new JObject
@@ -199,7 +207,7 @@ namespace EPShippingApi
                 ["form_url"] = "data:text/plain;base64," + Convert.ToBase64String(Encoding.ASCII.GetBytes("SCAN FORM\n" + string.Join("\n", shipments.Select(s => (string)s["tracking_code"]))))
             };
             foreach (var s in shipments) s["scan_form"] = form;
-            _objects[(string)form["id"]] = form;
+            Keep(form);
             return Created(form);
         }
 
