@@ -2342,7 +2342,7 @@ namespace wbXMLRequest
     public partial class MDSMJobID : XTypedElement
     {
         public string FileName { get { return XTypedServices.ParseValue<string>(this.GetElement("FileName"), XsdTypes.String); } set { this.SetElement("FileName", value, XsdTypes.String); } }
-        public DateTime JobDate { get { return XTypedServices.ParseValue<DateTime>(this.GetElement("JobDate"), XsdTypes.DateTime); } set { this.SetElement("JobDate", value, XsdTypes.DateTime); } }
+        public DateTime? JobDate { get { return XTypedServices.ParseValue<DateTime?>(this.GetElement("JobDate"), XsdTypes.DateTime); } set { this.SetElement("JobDate", value, XsdTypes.DateTime); } }
         public string JobID { get { return XTypedServices.ParseValue<string>(this.GetElement("JobID"), XsdTypes.String); } set { this.SetElement("JobID", value, XsdTypes.String); } }
         public int Site { get { return XTypedServices.ParseValue<int>(this.GetElement("Site"), XsdTypes.Int); } set { this.SetElement("Site", value, XsdTypes.Int); } }
     }

@@ -371,8 +371,6 @@ namespace daltebex.UtilX.Barcode
             //drawing barcode
             CreateBarcode(x, y);
 
-            // The rotation runs on the 24-bit image, before the copy to one bit per pixel.
-            image.RotateFlip(rotateFlip);
             Bitmap tmpImage;
             try
             {
@@ -393,7 +391,9 @@ namespace daltebex.UtilX.Barcode
                 g.Dispose();
             }
 
+            // The rotation runs on the black-and-white copy: Mono's GDI+ breaks rotating a bitmap that had a Graphics.
             // The returned bitmap is also kept in image.
+            tmpImage.RotateFlip(rotateFlip);
             image = tmpImage;
             return image;
         }

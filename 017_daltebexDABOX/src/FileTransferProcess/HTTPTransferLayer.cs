@@ -92,7 +92,7 @@ namespace daltebex.DABOX.FileTransferProcess
             request.Referer = referer;
 
             Guid boundary = Guid.NewGuid();
-            request.ContentType = "multipart/form-data; " + boundary.ToString();
+            request.ContentType = "multipart/form-data; boundary=" + boundary.ToString();
             request.UserAgent = "Mozilla/4.0 (compatible; MSIE.5.5; Windows.NT.5.0 T312461)";
             request.Headers.Add("Accept-Language", "en-us");
 
@@ -109,7 +109,7 @@ namespace daltebex.DABOX.FileTransferProcess
 
             byte[] preambleBytes = System.Text.Encoding.UTF8.GetBytes(preamble.ToString());
 
-            byte[] postBytes = System.Text.Encoding.ASCII.GetBytes($"{Environment.NewLine}--{boundary}{Environment.NewLine}");
+            byte[] postBytes = System.Text.Encoding.ASCII.GetBytes($"{Environment.NewLine}--{boundary}--{Environment.NewLine}");
 
             request.ContentLength = preambleBytes.Length + new FileInfo(localFilePath).Length + postBytes.Length;
 

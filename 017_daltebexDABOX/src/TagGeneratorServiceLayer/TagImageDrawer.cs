@@ -85,7 +85,8 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
         {
             tags = item.ItemTags;
             tagItem = item;
-            image = new Bitmap(width, height, PixelFormat.Format24bppRgb);
+            // 32 bpp ARGB: Mono's GDI+ breaks rotating other formats once a Graphics drew on them.
+            image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
             image.SetResolution(dpi, dpi);
 
             graph = Graphics.FromImage(image);

@@ -31,6 +31,32 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void FileTransferProcess_UploadsAMultipartFormOverHttp()
+        {
+            string received = null;
+            using (var server = new LoopbackHttpServer(r =>
+            {
+                // A multipart reader (System.Net.Http.Formatting) takes the boundary from the header and needs the closing delimiter;
+                // it reads CRLF lines only, and Mono ends the form's lines with Environment.NewLine ("\n").
+                var content = new System.Net.Http.StringContent(r.Body.Replace("\n", "\r\n"));
+                content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(r.Header("Content-Type"));
+                var part = System.Net.Http.HttpContentMultipartExtensions.ReadAsMultipartAsync(content).Result.Contents.Single();
+                received = part.Headers.ContentDisposition.Name.Trim('"') + "/" + part.Headers.ContentDisposition.FileName.Trim('"') + ":" + part.ReadAsStringAsync().Result;
+                return new LoopbackResponse { ContentType = "text/plain", Body = "stored" };
+            }, false))
+            {
+                Directory.CreateDirectory(_dir);
+                File.WriteAllText(Path.Combine(_dir, "u.dat"), "upload body");
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><FileTransferProcess>" +
+                    "<TransferRequest transferDirection='Upload'><ServerName>http://" + server.HostAndPort + "/in</ServerName><FormParameterName>file</FormParameterName>" +
+                    "<LocalPath>" + _dir + "</LocalPath><Files><File><FileName>u.dat</FileName></File></Files></TransferRequest></FileTransferProcess></wbNPS>"));
+
+                Assert.Equal("AllSuccessful", (string)reply.Element("FileTransferProcess").Element("TransferResponse").Attribute("status"));
+                Assert.Equal("file/u.dat:upload body", received);
+            }
+        }
+
+        [Fact]
         public void FileTransferProcess_WithProgressWindowRunsOnTheWorker()
         {
             // The progress form is WinForms: the program runs in its own process, under xvfb-run when there is no X display.

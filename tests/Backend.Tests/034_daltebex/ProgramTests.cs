@@ -178,6 +178,15 @@ namespace Backend.Tests.NorleVoTests
         }
 
         [Fact]
+        public void BarcodeIsRotatedAsAsked()
+        {
+            string folder = TempFolder("rotated");
+            var reply = Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\" rotateFlip=\"Rotate90FlipNone\"><Text><Value>NPS42</Value></Text></BarcodeRequest></Barcodes>");
+            using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, Text(reply, "Image"))))
+                Assert.True(image.Height > image.Width);
+        }
+
+        [Fact]
         public void BarcodeBatchDrawsTheCsvRowsAndRewritesTheCsv()
         {
             string folder = TempFolder("batch"), csv = Path.Combine(folder, "rows.csv");
@@ -260,6 +269,17 @@ namespace Backend.Tests.NorleVoTests
             var files = reply.Descendants("GenImageFileName").Select(e => e.Value).ToList();
             Assert.Equal(2, files.Count);
             Assert.All(files, f => Assert.True(File.Exists(Path.Combine(folder, f))));
+        }
+
+        [Fact]
+        public void TagIsRotatedAsAsked()
+        {
+            string folder = TempFolder("rotatedtags");
+            string field = "<PrintField><Name>{0}</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>10</FontSize><Show>true</Show></PrintField>";
+            var reply = Run("<TagGenerator><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><TagGeneratorRequest><GenType>NON_IM_TRAY</GenType><ImageInfo><GenImageType>Png</GenImageType><Rotate90>true</Rotate90><IMCLPrinterResolutionDPI>203</IMCLPrinterResolutionDPI></ImageInfo><PrintFields>"
+                + string.Format(field, "DestinationLine") + string.Format(field, "OriginMailerLine") + "</PrintFields><Data><Item><NON_IM_TRAY><TwoOfFive_Barcode>60601234</TwoOfFive_Barcode><DestinationLine>SCF CHICAGO</DestinationLine><OriginMailerLine>ACME NY</OriginMailerLine></NON_IM_TRAY></Item></Data></TagGeneratorRequest></TagGenerator>");
+            using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, reply.Descendants("GenImageFileName").Single().Value)))
+                Assert.Equal(new System.Drawing.Size(406, 710), image.Size);
         }
 
         const string CsaRow = "12345,2345678,1012026,Active,08:00,11:30,Monday,1,77,PUB1,Full,{0},L1,FC,LT,P1,SCF,6,07:30,1,SCF,{0},N";
