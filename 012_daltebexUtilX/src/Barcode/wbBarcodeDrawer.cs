@@ -404,8 +404,8 @@ namespace daltebex.UtilX.Barcode
         public Bitmap NullImage()
         {
             // The error image has a fixed 200 by 50 pixel size, whatever the unit and dimension.
-            // It is returned in 24 bpp without the black-and-white step.
-            image = new Bitmap(200, 50, PixelFormat.Format24bppRgb);
+            // It is returned in 32 bpp ARGB (Mono's GDI+ rotates no other format once drawn on) without the black-and-white step.
+            image = new Bitmap(200, 50, PixelFormat.Format32bppArgb);
             image.SetResolution(resolution.Width, resolution.Height);
             g = Graphics.FromImage(image);
 

@@ -185,6 +185,7 @@ namespace Backend.Tests.NorleVoTests
             var reply = Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\" rotateFlip=\"Rotate90FlipNone\"><Text><Value>NPS42</Value></Text></BarcodeRequest></Barcodes>");
             using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, Text(reply, "Image"))))
                 Assert.True(image.Height > image.Width);
+            Assert.Equal("false", Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\" rotateFlip=\"Rotate90FlipNone\"><Text><Value>nps!~</Value></Text></BarcodeRequest></Barcodes>").Descendants("BarcodeResponse").Single().Attribute("valid").Value);
         }
 
         [Fact]
