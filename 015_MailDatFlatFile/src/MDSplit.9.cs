@@ -217,8 +217,8 @@ namespace MailDatFlatFile
                 }
 
                 // CPT rows are routed by the groups of the containers reached through their MCR
-                // links. The result is cached per ComponentID, and CCR, PAR and RMR reuse it
-                // later.
+                // links and of those containers' pallets, as MPU and MCR rows are. The result is
+                // cached per ComponentID, and CCR, PAR and RMR reuse it later.
                 for (int i = 0; _InputStream.CPT != null && i < _InputStream.CPT.RowsCount; i++)
                 {
                     _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -246,7 +246,7 @@ namespace MailDatFlatFile
                             {
                                 // add all items on this line into this group
                                 var csm = FKValues[_InputStream].CSM[allitems.ContainerID];
-                                foreach (var grp in csmGroups.Where(grp => grp.Value.Any(itm => itm.ContainerID == csm.ContainerID)).Select(grp => grp.Key))
+                                foreach (var grp in csmGroups.Where(grp => grp.Value.Any(itm => itm.ContainerID == csm.ContainerID || itm.ContainerID == csm.ParentContainerID)).Select(grp => grp.Key))
                                 {
                                     if (!outputFileGroups.Contains(grp)) outputFileGroups.Add(grp);
                                 }
