@@ -5,15 +5,15 @@
 // request message's namespace: a TrackingID, then the outcome. While it runs it keeps per user what the requests create
 // and change: delivery appointments (create and shell create, update, cancel, cancel-create, all-appointment closeout),
 // their contents (create, update, cancel, partner assignment), containers (update) and MIDs (create/validate, each for
-// a CRID), and answers the queries from that; CustomerSupplierAgreementQuery answers from the agreements it was
-// given (CSAID, owner CRID, status, effective date), by the request's OwnerCRID and/or CSAID. It numbers appointments (ConsigneeApptID) and contents
-// (ConsigneeContentID) itself; a request may name them by those or by the shipper's own ShipperApptRequestID or
-// ShipperContentID given at creation. Accepts carry ReturnCode 000; a request missing what it needs gets the
-// operation's Reject (QueryError for queries) with ReturnCode 100, one naming an appointment, content, container,
-// MID or tracking ID the user does not hold 200, a change of a cancelled or closed-out appointment 300 (MID rejects
-// give the code in an errorWarning, as the Identification types do). MessageResponseRetrieval returns the reply kept
-// under its RequestTrackingID, bare in the body. Unknown users, a wrong password, a body without a request message or
-// a message of the wrong operation get a SOAP fault whose detail says why. Replies use the literal "soapenv" prefix,
+// a CRID), and answers the queries from that; CustomerSupplierAgreementQuery answers from the agreements it was given
+// (CSAID, owner CRID, status, effective date), by the request's OwnerCRID and/or CSAID. It numbers appointments
+// (ConsigneeApptID) and contents (ConsigneeContentID) itself; a request may name them by those or by the shipper's own
+// ShipperApptRequestID or ShipperContentID given at creation. Accepts carry ReturnCode 000; a request missing what it
+// needs gets the operation's Reject (QueryError for queries) with ReturnCode 100, one naming an appointment, content,
+// container, MID or tracking ID the user does not hold 200, a change of a cancelled or closed-out appointment 300 (MID
+// rejects give the code in an errorWarning, as the Identification types do). MessageResponseRetrieval returns the reply
+// kept under its RequestTrackingID, bare in the body. Unknown users, a wrong password, a body without a request message
+// or a message of the wrong operation get a SOAP fault whose detail says why. Replies use the literal "soapenv" prefix,
 // as the clients look for it.
 using System;
 using System.Collections.Generic;

@@ -3,10 +3,11 @@
 // request from its own content: addresses are normalised, city/state and ZIP come from a small ZIP-prefix
 // table, zones and postage are worked out from the ZIP prefixes and the weight. A scheduled carrier pickup gets
 // a confirmation number and is kept while the stand-in runs: inquiry answers it, change replaces the fields the
-// request gives, cancel removes it; an unknown confirmation number gets a Web Tools error. International labels and customs forms get a new barcode each (S10 form, with its check
-// digit) and are kept, with their origin ZIP (FromZip5) and issue time, while the stand-in runs; tracking
-// answers a kept barcode with its acceptance at that ZIP and time, any other ID with the Web Tools "could not
-// locate" error. Requests without USERID, unknown APIs and unknown ZIPs get a Web Tools <Error> reply.
+// request gives, cancel removes it; an unknown confirmation number gets a Web Tools error. International labels
+// and customs forms get a new barcode each (S10 form, with its check digit) and are kept, with their origin ZIP
+// (FromZip5) and issue time, while the stand-in runs; tracking answers a kept barcode with its acceptance at
+// that ZIP and time, any other ID with the Web Tools "could not locate" error. Requests without USERID, unknown
+// APIs and unknown ZIPs get a Web Tools <Error> reply.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
