@@ -110,10 +110,9 @@ namespace StandIns
             running.Add(ep);
             show("EP", "https://" + ep.EndPoint + "/v2/");
 
-            var wbiAccounts = Fields("WbiApi", "account", 2).ToList();
-            if (wbiAccounts.Count == 0) throw new InvalidOperationException("[WbiApi] account is missing in the settings file");
-            var wbi = new WbiApi.WbiApiServer(wbiAccounts[0][0], wbiAccounts[0][1], Port("WbiApi"));
-            foreach (var a in wbiAccounts.Skip(1)) wbi.AddAccount(a[0], a[1]);
+            Value("WbiApi", "account"); // throws when the settings give no account
+            var wbi = new WbiApi.WbiApiServer(Port("WbiApi"));
+            foreach (var a in Fields("WbiApi", "account", 2)) wbi.AddAccount(a[0], a[1]);
             foreach (var o in Fields("WbiApi", "mailowner", 5))
                 wbi.MailOwners.Add(new JObject
                 {

@@ -26,13 +26,18 @@ namespace WbiApi
         private readonly LoopbackHttpServer _server;
         private readonly Dictionary<string, string> _apiKeys = new Dictionary<string, string>();
 
-        public WbiApiServer(string accessId, string apiKey, int port = 0)
+        public WbiApiServer(string accessId, string apiKey, int port = 0) : this(port)
         {
             AddAccount(accessId, apiKey);
+        }
+
+        /// <summary>A server without accounts; AddAccount gives them.</summary>
+        public WbiApiServer(int port)
+        {
             _server = new LoopbackHttpServer(Handle, false, port);
         }
 
-        /// <summary>Another account: an access id and the key its requests are signed with.</summary>
+        /// <summary>An account: an access id and the key its requests are signed with.</summary>
         public void AddAccount(string accessId, string apiKey)
         {
             lock (_apiKeys) _apiKeys[accessId] = apiKey;
