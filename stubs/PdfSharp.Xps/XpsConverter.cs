@@ -89,9 +89,14 @@ namespace PdfSharp.Xps
             return String.Join("/", parts);
         }
 
+        static ZipArchiveEntry Entry(ZipArchive zip, string part)
+        {
+            return zip.GetEntry(part) ?? zip.Entries.FirstOrDefault(e => String.Equals(e.FullName, part, StringComparison.OrdinalIgnoreCase));
+        }
+
         static XElement Load(ZipArchive zip, string part)
         {
-            ZipArchiveEntry entry = zip.GetEntry(part) ?? zip.Entries.FirstOrDefault(e => String.Equals(e.FullName, part, StringComparison.OrdinalIgnoreCase));
+            ZipArchiveEntry entry = Entry(zip, part);
             if (entry == null)
                 return null;
             using (Stream s = entry.Open())
@@ -213,8 +218,7 @@ namespace PdfSharp.Xps
         /// <summary>Draws the brush's image (Viewbox of the image, in 1/96 inch, onto Viewport) clipped to the path.</summary>
         static void DrawImageBrush(XGraphics gfx, XElement brush, XGraphicsPath clip, ZipArchive zip, string pagePart)
         {
-            string part = Resolve(pagePart, (string)brush.Attribute("ImageSource"));
-            ZipArchiveEntry entry = zip.GetEntry(part) ?? zip.Entries.FirstOrDefault(e => String.Equals(e.FullName, part, StringComparison.OrdinalIgnoreCase));
+            ZipArchiveEntry entry = Entry(zip, Resolve(pagePart, (string)brush.Attribute("ImageSource")));
             if (entry == null)
                 return;
             var bytes = new MemoryStream();
