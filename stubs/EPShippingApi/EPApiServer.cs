@@ -1,10 +1,10 @@
 // Stand-in: loopback (TLS) server for the "/v2/" shipping web API that 022 seltaNo calls (addresses, shipments
 // with rates, buy, refund, label in ZPL, scan_forms, users). Parameters come in the query string as the client
 // sends them (address[zip]=..., shipment[parcel][weight]=...); rates are computed from the parcel weight (oz)
-// and the zone between the two ZIP codes; objects are kept in memory, each seen only with the key that created it
-// (another account's id answers 404); bad input gets a 4xx error body.
-// Requests are signed with the API key of an account it was given (HTTP Basic); users answers that account's
-// user, whose balance each label bought with the key takes the postage and fees from; another key gets 401.
+// and the zone between the two ZIP codes; objects are kept in memory, each seen only with the key that created
+// it (another account's id answers 404); bad input gets a 4xx error body. Requests are signed with the API key
+// of an account it was given (HTTP Basic); users answers that account's user, whose balance each label bought
+// with the key takes the postage and fees from; another key gets 401.
 using System;
 using System.Collections.Generic;
 using System.Linq;
