@@ -4,7 +4,8 @@
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
 # sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here; strings
-# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
+# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf
+# beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import xml.etree.ElementTree as ET
 import sqlglot
