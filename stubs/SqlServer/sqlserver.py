@@ -700,8 +700,8 @@ class Session:
                     return self.column_hint(x, inner, depth + 1)
             elif isinstance(src, exp.Table) and src.text("db"):
                 try:
-                    cols = self.con.execute('PRAGMA "%s".table_info("%s")' % (src.text("db"), src.name)).fetchall()
-                except sqlite3.Error:
+                    cols = self.columns("%s.dbo.%s" % (src.text("db"), src.name))
+                except (SqlError, sqlite3.Error):
                     continue
                 decl = next((c[2] for c in cols if c[1].lower() == e.name.lower()), None)
                 if decl is not None:
