@@ -395,7 +395,7 @@ def update_from(sql):
 
 
 def split_args(text):
-    """The comma-separated arguments of an EXEC (outside strings and parentheses)."""
+    """The comma-separated parts (outside strings and parentheses) of an EXEC's arguments, a DECLARE, a column list."""
     args, depth, quote, cur = [], 0, False, ""
     for c in text:
         if c == "'":
