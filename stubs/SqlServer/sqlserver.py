@@ -4,7 +4,8 @@
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
 # sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here; strings
-# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf beside this file (or named as first argument), --port / --data.
+# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf
+# beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import xml.etree.ElementTree as ET
 import sqlglot
@@ -394,7 +395,7 @@ def update_from(sql):
 
 
 def split_args(text):
-    """The comma-separated arguments of an EXEC (outside strings and parentheses)."""
+    """The comma-separated parts (outside strings and parentheses) of an EXEC's arguments, a DECLARE, a column list."""
     args, depth, quote, cur = [], 0, False, ""
     for c in text:
         if c == "'":
@@ -699,8 +700,8 @@ class Session:
                     return self.column_hint(x, inner, depth + 1)
             elif isinstance(src, exp.Table) and src.text("db"):
                 try:
-                    cols = self.con.execute('PRAGMA "%s".table_info("%s")' % (src.text("db"), src.name)).fetchall()
-                except sqlite3.Error:
+                    cols = self.columns("%s.dbo.%s" % (src.text("db"), src.name))
+                except (SqlError, sqlite3.Error):
                     continue
                 decl = next((c[2] for c in cols if c[1].lower() == e.name.lower()), None)
                 if decl is not None:
