@@ -828,13 +828,14 @@ class Session:
 
     def statement(self, stmt, params):
         if re.search(r"(?i)@\w+\.nodes\s*\(", stmt):
-            first = self.xml_tables
-            try:
-                yield from self.statement(self.xml_nodes(stmt, params), params)
-            finally:
-                for n in range(first + 1, self.xml_tables + 1):
-                    self.con.execute('DROP TABLE IF EXISTS temp."#xmlnodes_%d"' % n)
-            return
+            first, stmt = self.xml_tables, self.xml_nodes(stmt, params)
+            if self.xml_tables > first:  # (a nodes() call it could not turn goes on to SQLite, which refuses it)
+                try:
+                    yield from self.statement(stmt, params)
+                finally:
+                    for n in range(first + 1, self.xml_tables + 1):
+                        self.con.execute('DROP TABLE IF EXISTS temp."#xmlnodes_%d"' % n)
+                return
         m = re.match(r"(?is)DECLARE\s+(@.*)$", stmt)
         if m:  # DECLARE @a type [= value], ...
             for d in split_args(m.group(1)):
