@@ -46,6 +46,17 @@ namespace Backend.Tests
         /// <summary>Runs sql on the given database of the stand-in.</summary>
         public static int ExecuteIn(string database, string sql, params object[] nameValues)
         {
+            return Run(database, sql, nameValues, command => command.ExecuteNonQuery());
+        }
+
+        /// <summary>Runs the query sql on the stand-in's wbDB; returns the first column of its first row.</summary>
+        public static object Scalar(string sql)
+        {
+            return Run("wbDB", sql, new object[0], command => command.ExecuteScalar());
+        }
+
+        static T Run<T>(string database, string sql, object[] nameValues, Func<SqlCommand, T> run)
+        {
             using (Use())
             using (var connection = new SqlConnection("Data Source=" + Instance + ";Initial Catalog=" + database + ";Integrated Security=True"))
             using (var command = new SqlCommand(sql, connection))
@@ -53,7 +64,7 @@ namespace Backend.Tests
                 for (int i = 0; i + 1 < nameValues.Length; i += 2)
                     command.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
                 connection.Open();
-                return command.ExecuteNonQuery();
+                return run(command);
             }
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -41,12 +40,7 @@ namespace Backend.Tests.DABOEFTests
             {
                 Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
                     "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
-                int index;
-                using (var connection = new SqlConnection("Data Source=" + SqlServer.Instance + ";Initial Catalog=wbDB;Integrated Security=True"))
-                {
-                    connection.Open();
-                    index = Convert.ToInt32(new SqlCommand("SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001'", connection).ExecuteScalar());
-                }
+                int index = Convert.ToInt32(SqlServer.Scalar("SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001'"));
                 Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ExporterOptions xmlns=\"MDMgrNamespace\"><MDTableIndexID>" + index +
                     "</MDTableIndexID><JobIDOutputData>J0000001</JobIDOutputData><OutputFilesPath>" + output + "</OutputFilesPath></ExporterOptions>"));
             }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -161,12 +160,8 @@ namespace Backend.Tests.FenlaRelTests
             using (SqlServer.Use())
             {
                 Assert.Equal(0, Run("PostalDataUpdaterPlugin", schedule));
-                using (var connection = new SqlConnection("Data Source=" + SqlServer.Instance + ";Initial Catalog=wbDB;Integrated Security=True"))
-                {
-                    connection.Open();
-                    Assert.Equal("NDC 100001 070999998", new SqlCommand("SELECT FacilityType + ' ' + Site + ' ' + PhysicalZipPlus4 FROM DSMstrFl WHERE DSVersion = '024.01'", connection).ExecuteScalar());
-                    Assert.Equal("NEW JERSEY", new SqlCommand("SELECT NameState FROM LLState WHERE StateID = 'NJ' AND LLVersion = '024.01'", connection).ExecuteScalar());
-                }
+                Assert.Equal("NDC 100001 070999998", SqlServer.Scalar("SELECT FacilityType + ' ' + Site + ' ' + PhysicalZipPlus4 FROM DSMstrFl WHERE DSVersion = '024.01'"));
+                Assert.Equal("NEW JERSEY", SqlServer.Scalar("SELECT NameState FROM LLState WHERE StateID = 'NJ' AND LLVersion = '024.01'"));
             }
         }
 
