@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -54,8 +53,7 @@ namespace Backend.Tests.NorleVoTests
                 "<RecipientName>Jean Roy</RecipientName><RecipientCountry>Canada</RecipientCountry><Weight>1.2</Weight></Package></Manifest></LoadAndProcessPackageData>");
             var uspsId = (string)loaded.Descendants("USPSPackageID").Single();
 
-            var folder = Path.Combine(Path.GetTempPath(), "nps-gss-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            var folder = ProgramTests.TempFolder("gss");
             var label = Run("GetImageLabelsForPackage", "<GetImageLabelsForPackage><PackageID>ORD-7</PackageID><MailingAgentID>MA1</MailingAgentID><FileFormat>pdf</FileFormat><FilePath>" +
                 folder + "</FilePath></GetImageLabelsForPackage>");
             var pdf = File.ReadAllText(Path.Combine(folder, (string)label.Descendants("Files").Single()));

@@ -32,8 +32,7 @@ namespace Backend.Tests.NorleVoTests
         [Fact]
         public void PieceBarcodesImportedFromAMailDatJobAreFoundByTheirContainers()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "impb_" + Guid.NewGuid().ToString("N")), zip = Path.Combine(folder, "job.ZIP"), found = Path.Combine(folder, "found.csv");
-            Directory.CreateDirectory(folder);
+            string folder = ProgramTests.TempFolder("impb"), zip = Path.Combine(folder, "job.ZIP"), found = Path.Combine(folder, "found.csv");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/MDImport/job.ZIP"), zip);
             using (SqlServer.Use())
             {

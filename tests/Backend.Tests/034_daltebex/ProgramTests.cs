@@ -240,7 +240,7 @@ namespace Backend.Tests.NorleVoTests
             return bytes.ToArray();
         }
 
-        static string TempFolder(string name)
+        internal static string TempFolder(string name)
         {
             string folder = Path.Combine(Path.GetTempPath(), "nps-" + name + "-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
