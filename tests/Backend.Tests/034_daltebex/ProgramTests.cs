@@ -169,12 +169,13 @@ namespace Backend.Tests.NorleVoTests
             finally { Environment.SetEnvironmentVariable("USPSWebToolsAPI", production); }
         }
 
+        const string Code39 = "<Barcodes><UNCPathForReturnedFiles>{0}</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\"{1}><Text><Value>{2}</Value></Text></BarcodeRequest></Barcodes>";
+
         [Fact]
         public void BarcodesAreDrawnIntoTheReturnFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "nps-barcodes-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            var reply = Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\"><Text><Value>NPS42</Value></Text></BarcodeRequest></Barcodes>");
+            string folder = TempFolder("barcodes");
+            var reply = Run(string.Format(Code39, folder, "", "NPS42"));
             Assert.True(File.Exists(Path.Combine(folder, Text(reply, "Image"))));
         }
 
@@ -182,10 +183,10 @@ namespace Backend.Tests.NorleVoTests
         public void BarcodeIsRotatedAsAsked()
         {
             string folder = TempFolder("rotated");
-            var reply = Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\" rotateFlip=\"Rotate90FlipNone\"><Text><Value>NPS42</Value></Text></BarcodeRequest></Barcodes>");
+            var reply = Run(string.Format(Code39, folder, " rotateFlip=\"Rotate90FlipNone\"", "NPS42"));
             using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, Text(reply, "Image"))))
                 Assert.True(image.Height > image.Width);
-            Assert.Equal("false", Run("<Barcodes><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><barcodeImageType>Png</barcodeImageType><BarcodeRequest barcodetype=\"Code39\" rotateFlip=\"Rotate90FlipNone\"><Text><Value>nps!~</Value></Text></BarcodeRequest></Barcodes>").Descendants("BarcodeResponse").Single().Attribute("valid").Value);
+            Assert.Equal("false", Run(string.Format(Code39, folder, " rotateFlip=\"Rotate90FlipNone\"", "nps!~")).Descendants("BarcodeResponse").Single().Attribute("valid").Value);
         }
 
         [Fact]
@@ -260,14 +261,15 @@ namespace Backend.Tests.NorleVoTests
             Assert.Equal("9999", Text(wrongType, "ErrorCode"));
         }
 
+        const string TagField = "<PrintField><Name>{0}</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>10</FontSize><Show>true</Show></PrintField>";
+        const string TrayItem = "<Item><NON_IM_TRAY><TwoOfFive_Barcode>{0}</TwoOfFive_Barcode><DestinationLine>{1}</DestinationLine><OriginMailerLine>ACME NY</OriginMailerLine></NON_IM_TRAY></Item>";
+
         [Fact]
         public void TrayTagsAreDrawnPerItem()
         {
             string folder = TempFolder("tags");
-            string field = "<PrintField><Name>{0}</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>10</FontSize><Show>true</Show></PrintField>";
-            string item = "<Item><NON_IM_TRAY><TwoOfFive_Barcode>{0}</TwoOfFive_Barcode><DestinationLine>{1}</DestinationLine><OriginMailerLine>ACME NY</OriginMailerLine></NON_IM_TRAY></Item>";
             var reply = Run("<TagGenerator><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><TagGeneratorRequest><GenType>NON_IM_TRAY</GenType><ImageInfo><GenImageType>Png</GenImageType><IMCLPrinterResolutionDPI>203</IMCLPrinterResolutionDPI></ImageInfo><PrintFields>"
-                + string.Format(field, "DestinationLine") + string.Format(field, "OriginMailerLine") + "</PrintFields><Data>" + string.Format(item, "60601234", "SCF CHICAGO") + string.Format(item, "75201234", "ADC DALLAS") + "</Data></TagGeneratorRequest></TagGenerator>");
+                + string.Format(TagField, "DestinationLine") + string.Format(TagField, "OriginMailerLine") + "</PrintFields><Data>" + string.Format(TrayItem, "60601234", "SCF CHICAGO") + string.Format(TrayItem, "75201234", "ADC DALLAS") + "</Data></TagGeneratorRequest></TagGenerator>");
             var files = reply.Descendants("GenImageFileName").Select(e => e.Value).ToList();
             Assert.Equal(2, files.Count);
             Assert.All(files, f => Assert.True(File.Exists(Path.Combine(folder, f))));
@@ -277,9 +279,8 @@ namespace Backend.Tests.NorleVoTests
         public void TagIsRotatedAsAsked()
         {
             string folder = TempFolder("rotatedtags");
-            string field = "<PrintField><Name>{0}</Name><Bold>false</Bold><FontType>Arial</FontType><FontSize>10</FontSize><Show>true</Show></PrintField>";
             var reply = Run("<TagGenerator><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><TagGeneratorRequest><GenType>NON_IM_TRAY</GenType><ImageInfo><GenImageType>Png</GenImageType><Rotate90>true</Rotate90><IMCLPrinterResolutionDPI>203</IMCLPrinterResolutionDPI></ImageInfo><PrintFields>"
-                + string.Format(field, "DestinationLine") + string.Format(field, "OriginMailerLine") + "</PrintFields><Data><Item><NON_IM_TRAY><TwoOfFive_Barcode>60601234</TwoOfFive_Barcode><DestinationLine>SCF CHICAGO</DestinationLine><OriginMailerLine>ACME NY</OriginMailerLine></NON_IM_TRAY></Item></Data></TagGeneratorRequest></TagGenerator>");
+                + string.Format(TagField, "DestinationLine") + string.Format(TagField, "OriginMailerLine") + "</PrintFields><Data>" + string.Format(TrayItem, "60601234", "SCF CHICAGO") + "</Data></TagGeneratorRequest></TagGenerator>");
             using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, reply.Descendants("GenImageFileName").Single().Value)))
                 Assert.Equal(new System.Drawing.Size(406, 710), image.Size);
         }
