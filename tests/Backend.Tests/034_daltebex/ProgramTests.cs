@@ -88,8 +88,7 @@ namespace Backend.Tests.NorleVoTests
         [Fact]
         public void IntlLabelImagesAreSavedInTheReturnFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "nps-labels-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = TempFolder("labels");
             foreach (var kind in new[] { "ExpressMailIntl", "FirstClassMailIntl" })
             {
                 var reply = Run("<" + kind + "><UNCPathForReturnedFiles>" + folder + "</UNCPathForReturnedFiles><" + kind + "Request" + User + "><FromZip5>20260</FromZip5><ToName>Jean Roy</ToName><ToCountry>Canada</ToCountry><ImageType>PDF</ImageType></" + kind + "Request></" + kind + ">");
@@ -211,8 +210,7 @@ namespace Backend.Tests.NorleVoTests
         [Fact]
         public void DBaseTableIsExportedAsCsvSkippingDeletedRecords()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "nps-dbf-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
+            string folder = TempFolder("dbf");
             string dbf = Path.Combine(folder, "zips.dbf");
             File.WriteAllBytes(dbf, Dbf(new[] { " 10001NEW YORK", "*99999GONE    ", " 60601CHICAGO " }));
             var reply = Run("<DBaseReader><DBaseReaderRequest><InputDBFilePath>" + dbf + "</InputDBFilePath><OutputFolder>" + folder + "</OutputFolder><OutputType>CSV</OutputType></DBaseReaderRequest></DBaseReader>");
