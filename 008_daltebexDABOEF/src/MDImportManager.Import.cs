@@ -51,10 +51,10 @@ namespace daltebex.DABOEF
         private bool _GenerateJDF;
 
         /// <summary>
-        /// Loads one table's flat file of the file set (unzipped into the work folder) into its temp table (a missing file is an
-        /// error only for a required file). When the step imports straight into the final tables
-        /// (ProcessImportMDDataToDBTables with importToFinalTables), the rows then go on to the
-        /// final table.
+        /// Loads one table's flat file of the file set (unzipped into the work folder) into its temp
+        /// table (a missing file is an error only for a required file). When the step imports
+        /// straight into the final tables (ProcessImportMDDataToDBTables with importToFinalTables),
+        /// the rows then go on to the final table.
         /// </summary>
         private void ProcessTableImportParallel(MailDatTableImportBase mdTable, List<MDWorkerThreadContextBase> threadContextsList, bool logEnabled)
         {
