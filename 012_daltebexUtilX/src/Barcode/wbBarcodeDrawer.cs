@@ -391,7 +391,7 @@ namespace daltebex.UtilX.Barcode
                 g.Dispose();
             }
 
-            // The rotation runs on the black-and-white copy: Mono's GDI+ breaks rotating a bitmap that had a Graphics.
+            // The rotation runs on the black-and-white copy: Mono's GDI+ breaks rotating the 24 bpp drawing (only 32 bpp ARGB survives a Graphics).
             // The returned bitmap is also kept in image.
             tmpImage.RotateFlip(rotateFlip);
             image = tmpImage;
