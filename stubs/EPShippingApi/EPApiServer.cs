@@ -20,7 +20,6 @@ namespace EPShippingApi
         private readonly Dictionary<string, JObject> _objects = new Dictionary<string, JObject>();
         private readonly Dictionary<string, JObject> _users = new Dictionary<string, JObject>();
         private readonly Dictionary<string, string> _owners = new Dictionary<string, string>();
-        private string _key;
         private int _next = 1;
 
         public EPApiServer(int port = 0)
@@ -72,14 +71,13 @@ namespace EPShippingApi
                 if (!_users.TryGetValue(key, out user))
                     return Error(401, "APIKEY.INACTIVE", "This api key is no longer active. Please use a different api key or reactivate this key.");
                 JObject found = null;
-                _key = key;
-                if (segments.Length > 2 && !TryGetOwn(segments[2], out found))
+                if (segments.Length > 2 && !TryGetOwn(segments[2], key, out found))
                     return Error(404, "NOT_FOUND", "The requested resource could not be found.");
                 switch (segments[1] + (segments.Length > 3 ? "/" + segments[3] : segments.Length > 2 ? "/id" : "") + ":" + request.Method)
                 {
-                    case "addresses:POST": return Created(Address(p, "address"));
+                    case "addresses:POST": return Created(Address(p, "address", key));
                     case "addresses/id:GET": case "shipments/id:GET": case "scan_forms/id:GET": return LoopbackResponse.Json(200, found.ToString());
-                    case "shipments:POST": return CreateShipment(p);
+                    case "shipments:POST": return CreateShipment(p, key);
                     case "shipments/buy:POST": return Buy(found, p, user);
                     case "shipments/refund:POST":
                         if ((string)found["status"] != "purchased") return Error(422, "SHIPMENT.REFUND.UNAVAILABLE", "Only a purchased shipment can be refunded");
@@ -90,7 +88,7 @@ namespace EPShippingApi
                         if (found["postage_label"] == null) return Error(422, "SHIPMENT.POSTAGE.MISSING", "The shipment has no label yet");
                         found["postage_label"]["label_zpl_url"] = "data:text/plain;base64," + Convert.ToBase64String(Encoding.ASCII.GetBytes("^XA^FD" + (string)found["tracking_code"] + "^FS^XZ"));
                         return LoopbackResponse.Json(200, found.ToString());
-                    case "scan_forms:POST": return ScanForm(p);
+                    case "scan_forms:POST": return ScanForm(p, key);
                     case "users:GET": return LoopbackResponse.Json(200, user.ToString());
                 }
             }
@@ -99,11 +97,11 @@ namespace EPShippingApi
 
         private LoopbackResponse Created(JObject value) { return LoopbackResponse.Json(201, value.ToString()); }
 
-        private void Keep(JObject value) { _objects[(string)value["id"]] = value; _owners[(string)value["id"]] = _key; }
+        private void Keep(JObject value, string key) { _objects[(string)value["id"]] = value; _owners[(string)value["id"]] = key; }
 
-        private bool TryGetOwn(string id, out JObject value) { string owner; return _objects.TryGetValue(id, out value) && _owners.TryGetValue(id, out owner) && owner == _key; }
+        private bool TryGetOwn(string id, string key, out JObject value) { string owner; value = _owners.TryGetValue(id, out owner) && owner == key ? _objects[id] : null; return value != null; }
 
-        private JObject Address(Dictionary<string, string> p, string prefix)
+        private JObject Address(Dictionary<string, string> p, string prefix, string key)
         {
             Func<string, string> get = name => { string v; return p.TryGetValue(prefix + "[" + name + "]", out v) ? v : null; };
             var zip = get("zip") ?? "";
@@ -114,7 +112,7 @@ namespace EPShippingApi
             foreach (var field in new[] { "name", "company", "street1", "street2", "city", "state", "zip", "country", "phone", "email" })
                 if (get(field) != null) address[field] = field == "street1" || field == "city" ? get(field).ToUpperInvariant() : get(field);
             address["verifications"] = new JObject { ["delivery"] = new JObject { ["success"] = errors.Count == 0, ["errors"] = errors } };
-            Keep(address);
+            Keep(address, key);
             return address;
         }
 
@@ -125,14 +123,14 @@ namespace EPShippingApi
             return Math.Min(8, 1 + Math.Abs(a - b) / 100);
         }
 
-        private LoopbackResponse CreateShipment(Dictionary<string, string> p)
+        private LoopbackResponse CreateShipment(Dictionary<string, string> p, string key)
         {
             string weightText;
             double ounces;
             if (!p.TryGetValue("shipment[parcel][weight]", out weightText) || !double.TryParse(weightText, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ounces) || ounces <= 0)
                 return Error(422, "PARCEL.WEIGHT.INVALID", "Parcel weight must be greater than 0");
-            var from = Address(p, "shipment[from_address]");
-            var to = Address(p, "shipment[to_address]");
+            var from = Address(p, "shipment[from_address]", key);
+            var to = Address(p, "shipment[to_address]", key);
             var zone = Zone((string)from["zip"], (string)to["zip"]);
             if (zone == 0) return Error(422, "ADDRESS.ZIP.INVALID", "From and to ZIP codes are required");
             var id = NewId("shp");
@@ -165,7 +163,7 @@ namespace EPShippingApi
                 ["parcel"] = new JObject { ["id"] = NewId("prcl"), ["weight"] = ounces, ["predefined_package"] = p.ContainsKey("shipment[parcel][predefined_package]") ? p["shipment[parcel][predefined_package]"] : null },
                 ["rates"] = rates, ["messages"] = messages, ["fees"] = new JArray()
             };
-            Keep(shipment);
+            Keep(shipment, key);
             return Created(shipment);
         }
 
@@ -193,11 +191,11 @@ namespace EPShippingApi
             return LoopbackResponse.Json(200, shipment.ToString());
         }
 
-        private LoopbackResponse ScanForm(Dictionary<string, string> p)
+        private LoopbackResponse ScanForm(Dictionary<string, string> p, string key)
         {
             var ids = p.Where(kv => kv.Key.StartsWith("shipments[") && kv.Key.EndsWith("[id]")).Select(kv => kv.Value).ToList();
             if (ids.Count == 0) return Error(422, "SCAN_FORM.SHIPMENTS.MISSING", "No shipments given");
-            var shipments = ids.Select(i => { JObject s; TryGetOwn(i, out s); return s; }).ToList();
+            var shipments = ids.Select(i => { JObject s; return TryGetOwn(i, key, out s) ? s : null; }).ToList();
             if (shipments.Any(s => s == null || (string)s["status"] != "purchased"))
                 return Error(422, "SCAN_FORM.SHIPMENT.INVALID", "Every shipment must be purchased");
             var form = new JObject
@@ -207,7 +205,7 @@ namespace EPShippingApi
                 ["form_url"] = "data:text/plain;base64," + Convert.ToBase64String(Encoding.ASCII.GetBytes("SCAN FORM\n" + string.Join("\n", shipments.Select(s => (string)s["tracking_code"]))))
             };
             foreach (var s in shipments) s["scan_form"] = form;
-            Keep(form);
+            Keep(form, key);
             return Created(form);
         }
 

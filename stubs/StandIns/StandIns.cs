@@ -110,15 +110,14 @@ namespace StandIns
             running.Add(ep);
             show("EP", "https://" + ep.EndPoint + "/v2/");
 
-            Value("WbiApi", "account"); // throws when the settings give no account
             var wbi = new WbiApi.WbiApiServer(Port("WbiApi"));
             foreach (var a in Fields("WbiApi", "account", 2)) wbi.AddAccount(a[0], a[1]);
-            foreach (var o in Fields("WbiApi", "mailowner", 5))
+            foreach (var o in Fields("WbiApi", "mailowner", 6))
                 wbi.MailOwners.Add(new JObject
                 {
-                    ["MailOwner"] = o[4], ["MailOwnerZipCode"] = o[2], ["LocationZipCode"] = o[2], ["LocationCRID"] = o[0],
-                    ["CRIDIsActive"] = bool.Parse(o[3]), ["LocationMID"] = new JArray(o[1] == "-" ? new string[0] : o[1].Split(',')),
-                    ["LocationNPAS"] = new JArray(), ["LocationPermits"] = new JArray()
+                    ["MailOwner"] = o[5], ["MailOwnerZipCode"] = o[3], ["LocationZipCode"] = o[3], ["LocationCRID"] = o[0],
+                    ["CRIDIsActive"] = bool.Parse(o[4]), ["LocationMID"] = new JArray(o[1] == "-" ? new string[0] : o[1].Split(',')),
+                    ["LocationNPAS"] = new JArray(o[2] == "-" ? new string[0] : o[2].Split(',')), ["LocationPermits"] = new JArray()
                 });
             running.Add(wbi);
             show("WbiApi", wbi.BaseUrl + "/api/...");

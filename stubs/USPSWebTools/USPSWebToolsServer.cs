@@ -29,7 +29,7 @@ namespace USPSWebTools
 
         /// <summary>Confirmation number of each pickup scheduled -> the pickup (the schedule reply, changes applied).</summary>
         private static readonly Dictionary<string, XElement> Pickups = new Dictionary<string, XElement>();
-        private static int pickupsScheduled;
+        private static int PickupsScheduled;
 
         /// <summary>ZIP prefix (3 digits) -> city and state, for the lookups.</summary>
         private static readonly Dictionary<string, string[]> Places = new Dictionary<string, string[]>
@@ -278,7 +278,7 @@ namespace USPSWebTools
                 if (api == "CarrierPickupSchedule")
                     lock (Pickups)
                     {
-                        string scheduled = "WTC" + (++pickupsScheduled).ToString("D8");
+                        string scheduled = "WTC" + (++PickupsScheduled).ToString("D8");
                         reply.Add(new XElement("ConfirmationNumber", scheduled));
                         Pickups[scheduled] = new XElement(reply);
                     }

@@ -26,7 +26,7 @@ namespace WbiApi
         private readonly LoopbackHttpServer _server;
         private readonly Dictionary<string, string> _apiKeys = new Dictionary<string, string>();
 
-        public WbiApiServer(string accessId, string apiKey, int port = 0) : this(port)
+        public WbiApiServer(string accessId, string apiKey) : this(0)
         {
             AddAccount(accessId, apiKey);
         }
