@@ -103,12 +103,12 @@ def identity_trigger(qtable, table, column):
             'UPDATE "%s" SET "%s" = NEW.rowid WHERE rowid = NEW.rowid; END' % (qtable, table, table, column, table, column))
 
 
-def rowversion_triggers(qtable, table, column):
+def rowversion_triggers(table, column):
     """A timestamp (rowversion) column: a new value with every insert and update of the row, whatever the statement wrote."""
-    return ['CREATE TRIGGER %s."rowversion_insert_%s" AFTER INSERT ON "%s" BEGIN '
-            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (qtable, table, table, table, column),
-            'CREATE TRIGGER %s."rowversion_update_%s" AFTER UPDATE ON "%s" WHEN NEW."%s" IS OLD."%s" BEGIN '
-            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (qtable, table, table, column, column, table, column)]
+    return ['CREATE TRIGGER main."rowversion_insert_%s" AFTER INSERT ON "%s" BEGIN '
+            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (table, table, table, column),
+            'CREATE TRIGGER main."rowversion_update_%s" AFTER UPDATE ON "%s" WHEN NEW."%s" IS OLD."%s" BEGIN '
+            'UPDATE "%s" SET "%s" = randomblob(8) WHERE rowid = NEW.rowid; END' % (table, table, column, column, table, column)]
 
 
 TEXT_COLUMN = re.compile(r"(?i)^(\s*(?:\[[^\]]+\]\s*|\"[^\"]+\"\s*|\w+\s+)\[?(?:n?(?:var)?char|n?text)\]?(?:\s*\(\s*\w+\s*\))?)(?=\s|$)")
@@ -150,7 +150,7 @@ def create_wbdb(path):
         for c in idents:
             con.execute(identity_trigger("main", name, c))
         for c in versions:
-            for trigger in rowversion_triggers("main", name, c):
+            for trigger in rowversion_triggers(name, c):
                 con.execute(trigger)
     con.commit()
     con.close()
@@ -599,6 +599,11 @@ class Session:
         s = update_from(s)
         s = re.sub(r"(?is)^DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?([\w\[\]\.\"]+)\s*(WHERE\s+.*)?$",
                    lambda m: "DELETE FROM %s WHERE rowid IN (SELECT TOP %s rowid FROM %s %s)" % (m.group(2), m.group(1), m.group(2), m.group(3) or ""), s)
+        m = re.match(r"(?is)DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?([\w\[\]\"]+)\s+(FROM\s+.*)$", s)
+        if m:  # DELETE TOP (n) a FROM t a JOIN ...: at most n rows of t that the FROM finds
+            own = re.search(r"(?i)(?:FROM|JOIN|,)\s+([\w\[\]\.\"]+)\s+(?:AS\s+)?%s(?![\w.])" % re.escape(m.group(2)), m.group(3))
+            s = "DELETE FROM %s WHERE rowid IN (SELECT DISTINCT TOP %s %s.rowid %s)" % (
+                own.group(1) if own else m.group(2), m.group(1), m.group(2), m.group(3))
         s = re.sub(r"(?i)\b(GETDATE|SYSDATETIME)\s*\(\s*\)|\bCURRENT_TIMESTAMP\b", "NOW_LOCAL()", s)
         s = re.sub(r"(?i)\b(GETUTCDATE|SYSUTCDATETIME)\s*\(\s*\)", "NOW_UTC()", s)
         s = re.sub(r"(?i)\bWITH\s*\(\s*(NOLOCK|TABLOCKX?|ROWLOCK|UPDLOCK|HOLDLOCK|PAGLOCK|XLOCK|READUNCOMMITTED|READPAST)"

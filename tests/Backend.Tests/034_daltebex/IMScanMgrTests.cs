@@ -28,7 +28,8 @@ namespace Backend.Tests.NorleVoTests
             }
         }
 
-        // The piece barcodes of the sample Mail.dat job's PDR records go into wbDB under ClaSys job 91 and are found there by container.
+        // The piece barcodes of the sample Mail.dat job's PDR records go into wbDB under ClaSys job 91 and are found there by container;
+        // the same job imported again (under ClaSys job 92) leaves each barcode once.
         [Fact]
         public void PieceBarcodesImportedFromAMailDatJobAreFoundByTheirContainers()
         {
@@ -43,7 +44,11 @@ namespace Backend.Tests.NorleVoTests
                     + "<ClaSysContainerType><ClaSysID>91</ClaSysID><ContainerIDList><ContainerID>1</ContainerID><ContainerID>2</ContainerID></ContainerIDList></ClaSysContainerType>"
                     + "<TargetUNCPathFileName>" + found + "</TargetUNCPathFileName></QueryByClaSysContainerRequest></IMPieceBarcodeMgr></wbNPS>"));
                 Assert.Equal("2 barcode records were found.", (string)reply.Descendants("ProcessStatusMsg").Single());
+                reply = XElement.Parse(Program.Dispatch("<wbNPS><IMPieceBarcodeMgr><ServiceRequested>IMPIECEBARCODESIMPORT</ServiceRequested><IMPieceBarcodesImportRequest>"
+                    + "<ClaSysID>92</ClaSysID><MailDatFileFullName>" + zip + "</MailDatFileFullName><MailingJobDate>2026-12-20</MailingJobDate></IMPieceBarcodesImportRequest></IMPieceBarcodeMgr></wbNPS>"));
+                Assert.Equal("true", (string)reply.Descendants("ProcessResult").Single());
             }
+            Assert.Equal(2, Convert.ToInt32(SqlServer.Scalar("SELECT COUNT(*) FROM dbo.IMPieceBarcode WHERE PieceBarcodeValue LIKE '00270123456%'")));
             Assert.Equal(new[] { "0027012345600000000112345678901,91,1,P1,0,0", "0027012345600000000212345678901,91,2,P2,0,0" }, File.ReadAllLines(found));
             Directory.Delete(folder, true);
         }
