@@ -391,7 +391,8 @@ namespace daltebex.UtilX.Barcode
                 g.Dispose();
             }
 
-            // The rotation runs on the black-and-white copy: Mono's GDI+ breaks rotating the 24 bpp drawing (only 32 bpp ARGB survives a Graphics).
+            // The rotation runs on the black-and-white copy: Mono's GDI+ breaks rotating the 24 bpp
+            // drawing (only 32 bpp ARGB survives a Graphics).
             // The returned bitmap is also kept in image.
             tmpImage.RotateFlip(rotateFlip);
             image = tmpImage;
@@ -404,7 +405,8 @@ namespace daltebex.UtilX.Barcode
         public Bitmap NullImage()
         {
             // The error image has a fixed 200 by 50 pixel size, whatever the unit and dimension.
-            // It is returned in 32 bpp ARGB (Mono's GDI+ rotates no other format once drawn on) without the black-and-white step.
+            // It is returned in 32 bpp ARGB (Mono's GDI+ rotates no other format once drawn on)
+            // without the black-and-white step.
             image = new Bitmap(200, 50, PixelFormat.Format32bppArgb);
             image.SetResolution(resolution.Width, resolution.Height);
             g = Graphics.FromImage(image);

@@ -105,6 +105,9 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
             else
                 DrawMailerArea(y);
 
+            // Released now: left to Mono's finalizer it can outlive its image and abort at exit.
+            graph.Dispose();
+
             if (rotate90)
                 image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
