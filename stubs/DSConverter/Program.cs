@@ -88,14 +88,17 @@ namespace DSConverter
 
         /// <summary>
         /// The DropShipDataStatusXmlRootPath of the schedule whose DropShipDataRootPath\DropShip is the
-        /// working folder, from the scheduler's DropShipDataConfig.xml.
+        /// working folder, from the scheduler's DropShipDataConfig.xml; of several such schedules (the
+        /// default working folder), the one whose folder holds the status file the plug-in handed over.
         /// </summary>
         static string DataFolderOf(string workingFolder)
         {
             string configFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "DalteBex", "Scheduler", "DropShipDataConfig.xml");
-            var configuration = XDocument.Load(configFile).Root.Elements("Configuration")
-                .FirstOrDefault(c => !string.IsNullOrEmpty((string)c.Element("DropShipDataRootPath"))
-                                     && string.Equals(Path.GetFullPath(Path.Combine((string)c.Element("DropShipDataRootPath"), "DropShip")).TrimEnd(Path.DirectorySeparatorChar), workingFolder.TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase));
+            var configurations = XDocument.Load(configFile).Root.Elements("Configuration")
+                .Where(c => !string.IsNullOrEmpty((string)c.Element("DropShipDataRootPath"))
+                            && string.Equals(Path.GetFullPath(Path.Combine((string)c.Element("DropShipDataRootPath"), "DropShip")).TrimEnd(Path.DirectorySeparatorChar), workingFolder.TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
+                .ToList();
+            var configuration = configurations.FirstOrDefault(c => File.Exists(Path.Combine((string)c.Element("DropShipDataStatusXmlRootPath") ?? "", StatusFileName))) ?? configurations.FirstOrDefault();
             if (configuration == null)
                 throw new InvalidOperationException("No schedule in " + configFile + " has its drop-ship data in " + workingFolder + ".");
             return (string)configuration.Element("DropShipDataStatusXmlRootPath");
