@@ -650,6 +650,11 @@ class Session:
                 self.refresh_sys()
             hints = [type_hint(e) or self.column_hint(e, tree) for e in tree.expressions] if isinstance(tree, exp.Select) else None
             string_concat(tree)
+            for c in list(tree.find_all(exp.EQ, exp.NEQ, exp.GT, exp.GTE, exp.LT, exp.LTE)):  # datetime column vs 'YYYY-MM-DD': midnight
+                x = c.expression
+                if isinstance(x, exp.Literal) and x.is_string and re.fullmatch(r"\d{4}-\d\d-\d\d", x.this) \
+                        and self.column_hint(c.this, c.find_ancestor(exp.Select)) is datetime.datetime:
+                    c.set("expression", exp.Literal.string(x.this + " 00:00:00"))
             for c in list(tree.find_all(exp.EQ, exp.NEQ, exp.In)):  # trailing blanks don't count in = <> IN (a column has RTRIM)
                 if not isinstance(c.this, (exp.Column, exp.Collate)) and not (isinstance(c, (exp.EQ, exp.NEQ)) and isinstance(c.expression, exp.Column)):
                     c.set("this", exp.Collate(this=exp.Paren(this=c.this), expression=exp.Var(this="RTRIM")))
