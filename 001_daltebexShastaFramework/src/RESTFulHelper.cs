@@ -3,18 +3,18 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Reflection;
 using System.Text;
-using System.Threading.Tasks;
 
 namespace daltebex.Shasta.Framework
 {
     /// <summary>
     /// Typed JSON/XML calls over HttpClient for the company API, on top of the string-based
     /// daltebex.Helpers.ServiceHelpers.RESTFulHelper (GetServiceURI and the Send* calls come from there).
-    /// A reply with a failing status throws HttpRequestException when ensureSuccess is set;
+    /// A reply with a failing status throws WebException when ensureSuccess is set;
     /// otherwise the body is read as it is.
     /// </summary>
     public class RESTFulHelper : daltebex.Helpers.ServiceHelpers.RESTFulHelper
@@ -83,34 +83,57 @@ namespace daltebex.Shasta.Framework
             return description != null ? description.Description : "application/json";
         }
 
+        /// <summary>
+        /// Sends over HttpWebRequest, so that a failing status throws the WebException (ProtocolError,
+        /// with the HttpWebResponse and its status code) that callers such as 008's APICallsManager read.
+        /// </summary>
         private static string Send(HttpMethod method, Uri uri, HttpContent content, Dictionary<string, string> headers, bool ensureSuccess, Framework.ContentType contentType, int timeoutSeconds)
         {
-            using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(timeoutSeconds) })
-            using (var request = new HttpRequestMessage(method, uri))
+            var request = (HttpWebRequest)WebRequest.Create(uri);
+            request.Method = method.Method;
+            request.Timeout = timeoutSeconds * 1000;
+            request.Accept = MimeType(contentType);
+            if (headers != null)
             {
-                request.Headers.Accept.Add(new MediaTypeWithQualityHeaderValue(MimeType(contentType)));
-                if (headers != null)
+                foreach (var header in headers)
                 {
-                    foreach (var header in headers)
+                    // Content headers (Content-type) go on the body; the rest on the request.
+                    if (!header.Key.StartsWith("Content-", StringComparison.OrdinalIgnoreCase))
+                        request.Headers[header.Key] = header.Value;
+                    else if (content != null)
                     {
-                        // Content headers (Content-type) go on the body; the rest on the request.
-                        if (!request.Headers.TryAddWithoutValidation(header.Key, header.Value) && content != null)
-                        {
-                            content.Headers.Remove(header.Key);
-                            content.Headers.TryAddWithoutValidation(header.Key, header.Value);
-                        }
+                        content.Headers.Remove(header.Key);
+                        content.Headers.TryAddWithoutValidation(header.Key, header.Value);
                     }
                 }
-                request.Content = content;
-
-                using (var response = Task.Run(() => client.SendAsync(request)).GetAwaiter().GetResult())
-                {
-                    var body = response.Content == null ? string.Empty : response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                    if (ensureSuccess && !response.IsSuccessStatusCode)
-                        throw new HttpRequestException(string.Format("{0} {1} returned {2} {3}: {4}", method, uri, (int)response.StatusCode, response.ReasonPhrase, body));
-                    return body;
-                }
             }
+            if (content != null)
+            {
+                var bytes = content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
+                request.ContentType = content.Headers.ContentType == null ? null : content.Headers.ContentType.ToString();
+                using (var stream = request.GetRequestStream())
+                    stream.Write(bytes, 0, bytes.Length);
+            }
+
+            try
+            {
+                using (var response = request.GetResponse())
+                    return ReadBody(response);
+            }
+            catch (WebException ex) when (ex.Status == WebExceptionStatus.ProtocolError && ex.Response is HttpWebResponse)
+            {
+                var response = (HttpWebResponse)ex.Response;
+                var body = ReadBody(response);
+                if (ensureSuccess)
+                    throw new WebException(string.Format("{0} {1} returned {2} {3}: {4}", method, uri, (int)response.StatusCode, response.StatusDescription, body), null, ex.Status, response);
+                return body;
+            }
+        }
+
+        private static string ReadBody(WebResponse response)
+        {
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd();
         }
 
         private static HttpContent Write<TBody>(TBody body, Framework.ContentType contentType)

@@ -63,6 +63,8 @@ namespace Backend.Tests.NorleVoTests
                 Assert.Equal("1 package(s) added for company 42", (string)added.Descendants("APIPackageTrackingResponse").Elements("Message").Single());
                 var events = Provisioned(api, "<GetPackageTrackingApi><APIGetPackageTrackingRequest><TrackingNum>9400100000000000000017</TrackingNum></APIGetPackageTrackingRequest></GetPackageTrackingApi>");
                 Assert.Equal("Label created: USPS Priority to 20770", (string)events.Descendants("APIPackageTrackItem").Elements("EventSummary").Single());
+                var unknown = Provisioned(api, "<GetPackageTrackingApi><APIGetPackageTrackingRequest><TrackingNum>9400100000000000000099</TrackingNum></APIGetPackageTrackingRequest></GetPackageTrackingApi>");
+                Assert.Equal("404", (string)unknown.Descendants("ApiErrorResponse").Elements("Code").Single());
             }
         }
     }
