@@ -216,9 +216,9 @@ namespace MailDatFlatFile
                     }
                 }
 
-                // CPT rows are routed by the groups of the containers reached through their MCR
-                // links and of those containers' pallets, as MPU and MCR rows are. The result is
-                // cached per ComponentID, and CCR, PAR and RMR reuse it later.
+                // CPT rows go to the groups their MCR rows go to, those mpu_to_group holds for each
+                // MCR row's piece unit and segment (its containers, their siblings and pallets). The
+                // result is cached per ComponentID, and CCR, PAR and RMR reuse it later.
                 for (int i = 0; _InputStream.CPT != null && i < _InputStream.CPT.RowsCount; i++)
                 {
                     _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -241,15 +241,10 @@ namespace MailDatFlatFile
 
                         foreach (var mcr in lookupKeysList)
                         {
-                            // MCR is always mixed to stay with the contianing pallet
-                            foreach (var allitems in FKValues[_InputStream].CQT.Values.Where(c => c.MailPieceUnitID == mcr.MailPieceUnitID))
+                            // A piece unit without a CQT row gives no group here; its MCR row fails further down
+                            foreach (var grp in mpu_to_group[new MpuPK(mcr.MailPieceUnitID, mcr.SegmentID)] ?? new List<string>())
                             {
-                                // add all items on this line into this group
-                                var csm = FKValues[_InputStream].CSM[allitems.ContainerID];
-                                foreach (var grp in csmGroups.Where(grp => grp.Value.Any(itm => itm.ContainerID == csm.ContainerID || itm.ContainerID == csm.ParentContainerID)).Select(grp => grp.Key))
-                                {
-                                    if (!outputFileGroups.Contains(grp)) outputFileGroups.Add(grp);
-                                }
+                                if (!outputFileGroups.Contains(grp)) outputFileGroups.Add(grp);
                             }
                         }
 

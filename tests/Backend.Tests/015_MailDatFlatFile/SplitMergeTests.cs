@@ -32,8 +32,9 @@ namespace Backend.Tests.MailDatFlatFile
         // container group; the first enters at origin, the second at a DNDC), quantity, package
         // and piece. The first quantity is at an automation rate (or rate1), the second is not.
         // With components, each segment's piece unit carries one component (CPT, and its MCR row).
-        // With a pallet, the second container is on pallet 000003 (group G2), which has no quantity of its own.
-        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false)
+        // With a pallet, the second container is on pallet 000003 (group G2), which has no quantity of its own;
+        // with a sibling, the first container is a sibling of that pallet, put in the first segment.
+        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false, bool sibling = false)
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
@@ -42,7 +43,7 @@ namespace Backend.Tests.MailDatFlatFile
             {
                 Row(set, MDFiles.SEG, "1001", jobId, "1002", "000" + s, "1102", "3", "1103", "LT", "1146", "F");
                 Row(set, MDFiles.MPU, "1001", jobId, "1002", "000" + s, "1003", "0000" + s, "1111", "3", "1112", "R", "1113", "LT");
-                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", s == "1" ? "S" : type2, "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5", "1109", s == "2" && pallet ? "000003" : "");
+                Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", s == "1" ? "S" : type2, "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5", "1109", s == "2" && pallet ? "000003" : "", "1132", s == "1" && sibling ? "Y" : "", "1133", s == "1" && sibling ? "000003" : "");
                 Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5", "1008", s == "1" ? rate1 : "C");
                 Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
                 Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
@@ -53,7 +54,7 @@ namespace Backend.Tests.MailDatFlatFile
                 }
             }
             if (pallet)
-                Row(set, MDFiles.CSM, "1001", jobId, "1002", "0002", "1005", "P", "1006", "000003", "1102", "G2", "1104", "A", "1106", "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
+                Row(set, MDFiles.CSM, "1001", jobId, "1002", sibling ? "0001" : "0002", "1005", "P", "1006", "000003", "1102", "G2", "1104", "A", "1106", "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5");
             var path = set.Save();
             set.Dispose();
             return path;
@@ -164,14 +165,16 @@ namespace Backend.Tests.MailDatFlatFile
 
         // MDMgr's split by container group and by pallet writes to each set the CPT rows of the
         // components its MCR rows name (the second container is a pallet: groups G1/G2, Balance/P;
-        // or a tray on a pallet: the pallet's set P gets the tray's piece unit and component too).
+        // or a tray on a pallet: the pallet's set P gets the tray's piece unit and component too, and
+        // those of the first container when that is a sibling of the pallet).
         [Theory]
-        [InlineData(SplitProcesses.ContainerGroup, false)]
-        [InlineData(SplitProcesses.PalletContainer, false)]
-        [InlineData(SplitProcesses.PalletContainer, true)]
-        public void MDMgrSplitWritesEachSetsComponents(SplitProcesses process, bool pallet)
+        [InlineData(SplitProcesses.ContainerGroup, false, false)]
+        [InlineData(SplitProcesses.PalletContainer, false, false)]
+        [InlineData(SplitProcesses.PalletContainer, true, false)]
+        [InlineData(SplitProcesses.PalletContainer, true, true)]
+        public void MDMgrSplitWritesEachSetsComponents(SplitProcesses process, bool pallet, bool sibling)
         {
-            MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: pallet ? "T" : "P", components: true, pallet: pallet);
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: pallet ? "T" : "P", components: true, pallet: pallet, sibling: sibling);
             Directory.CreateDirectory(Path.Combine(root, "split"));
             using (Backend.Tests.SqlServer.Use())
                 Assert.Equal("MDMgr processing completed successfully.", MDMgr(SplitterOptions(process)));
@@ -182,7 +185,7 @@ namespace Backend.Tests.MailDatFlatFile
                     Assert.Equal(Rows(part, MDFiles.MCR).Select(r => r["1004"]), Rows(part, MDFiles.CPT).Select(r => r["1004"]));
             if (pallet)
                 using (var part = new MDFileStream().Initialize(outputs.Single(o => Path.GetFileName(o).StartsWith("P")), Path.Combine(root, "check")))
-                    Assert.Equal("00000002", Rows(part, MDFiles.CPT).Single()["1004"]);
+                    Assert.Equal(sibling ? new[] { "00000001", "00000002" } : new[] { "00000002" }, Rows(part, MDFiles.CPT).Select(r => r["1004"]));
         }
 
         XElement SplitterOptions(SplitProcesses process)
