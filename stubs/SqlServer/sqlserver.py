@@ -4,7 +4,7 @@
 # folder, attached under its name. T-SQL is turned into SQLite's by sqlglot (Debian's python3-sqlglot); the forms
 # sqlglot can't turn (batches without semicolons, IF/BEGIN...END, variables, USE, transactions, CREATE/ALTER DATABASE,
 # sys views, server functions, UPDATE...FROM...JOIN, DELETE TOP, SELECT INTO) and bulk copy are handled here; strings
-# compare as SQL Server's in = <> IN (trailing blanks ignored), an unknown column is an error. Settings: sqlserver.conf
+# compare as SQL Server's in = <> IN (trailing blanks and case ignored), an unknown column is an error. Settings: sqlserver.conf
 # beside this file (or named as first argument), --port / --data.
 import datetime, decimal, os, re, socket, sqlite3, struct, sys, threading, uuid
 import xml.etree.ElementTree as ET
@@ -115,8 +115,14 @@ TEXT_COLUMN = re.compile(r"(?i)^(\s*(?:\[[^\]]+\]\s*|\"[^\"]+\"\s*|\w+\s+)\[?(?:
 
 
 def rtrim_collation(coldef):
-    """A text column's definition with SQLite's RTRIM collation: its =, <> and IN ignore trailing blanks, as SQL Server's."""
+    """A text column's definition with the RTRIM collation (ci_as): its =, <> and IN ignore trailing blanks and case, as SQL Server's."""
     return TEXT_COLUMN.sub(r"\1 COLLATE RTRIM", coldef, 1)
+
+
+def ci_as(a, b):
+    """Replaces SQLite's RTRIM collation on each connection: as SQL_Latin1_General_CP1_CI_AS, ignores trailing blanks and case."""
+    a, b = a.rstrip(" ").lower(), b.rstrip(" ").lower()
+    return (a > b) - (a < b)
 
 
 def create_wbdb(path):
@@ -127,6 +133,7 @@ def create_wbdb(path):
     if os.path.exists(path):
         os.remove(path)
     con = sqlite3.connect(path, isolation_level=None)
+    con.create_collation("RTRIM", ci_as)
     con.execute("BEGIN")
     for et in root.findall("s:EntityType", ns):
         name = et.get("Name")
@@ -421,6 +428,7 @@ class Session:
         self.bulk = None  # (database, table) of the last INSERT BULK
         self.xml_tables = 0  # #xmlnodes_n tables made by nodes() calls
         self.tran_id = 0  # the transaction descriptor of the last BEGIN TRAN request
+        self.con.create_collation("RTRIM", ci_as)
         self.con.create_function("SERVERPROPERTY", 1, self.serverproperty)
         self.con.create_function("DB_NAME", 0, lambda: self.database)
         self.con.create_function("DB_NAME", 1, lambda i: next((n for n in db_names() if db_id(n) == i), None))
@@ -655,7 +663,7 @@ class Session:
                 if isinstance(x, exp.Literal) and x.is_string and re.fullmatch(r"\d{4}-\d\d-\d\d", x.this) \
                         and self.column_hint(c.this, c.find_ancestor(exp.Select)) is datetime.datetime:
                     c.set("expression", exp.Literal.string(x.this + " 00:00:00"))
-            for c in list(tree.find_all(exp.EQ, exp.NEQ, exp.In)):  # trailing blanks don't count in = <> IN (a column has RTRIM)
+            for c in list(tree.find_all(exp.EQ, exp.NEQ, exp.In)):  # trailing blanks and case don't count in = <> IN (a column has RTRIM)
                 if not isinstance(c.this, (exp.Column, exp.Collate)) and not (isinstance(c, (exp.EQ, exp.NEQ)) and isinstance(c.expression, exp.Column)):
                     c.set("this", exp.Collate(this=exp.Paren(this=c.this), expression=exp.Var(this="RTRIM")))
             if isinstance(tree, exp.Update):  # SET t.column = ...: SQLite names the column alone
