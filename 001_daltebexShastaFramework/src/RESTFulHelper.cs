@@ -12,7 +12,7 @@ using System.Text;
 namespace daltebex.Shasta.Framework
 {
     /// <summary>
-    /// Typed JSON/XML calls over HttpClient for the company API, on top of the string-based
+    /// Typed JSON/XML calls over HttpWebRequest for the company API, on top of the string-based
     /// daltebex.Helpers.ServiceHelpers.RESTFulHelper (GetServiceURI and the Send* calls come from there).
     /// A reply with a failing status throws WebException when ensureSuccess is set;
     /// otherwise the body is read as it is.

@@ -241,7 +241,8 @@ namespace MailDatFlatFile
 
                         foreach (var mcr in lookupKeysList)
                         {
-                            // A piece unit without a CQT row gives no group here; its MCR row fails further down
+                            // A piece unit without a CQT row gives no group here; its MCR row fails
+                            // further down.
                             foreach (var grp in mpu_to_group[new MpuPK(mcr.MailPieceUnitID, mcr.SegmentID)] ?? new List<string>())
                             {
                                 if (!outputFileGroups.Contains(grp)) outputFileGroups.Add(grp);
