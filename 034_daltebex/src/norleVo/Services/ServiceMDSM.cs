@@ -635,6 +635,9 @@ namespace norleVo.Services {
                 USPSSite = (byte)site,
                 HDRDateOfMailing = DateTime.Now.Date,
                 IsHDROriginalRelease = (byte)input.IsOriginalRelease,
+                // Required columns; their CSM/SEG values are not read in this step.
+                PSMailingDateCSM1184 = string.Empty,
+                FullServiceIndicatorSEG1146 = string.Empty,
                 StatusMessage = "Exporting Mail.dat from DAT-MAIL",
                 StatusDateTimeUTC = DateTime.UtcNow
             };
