@@ -355,20 +355,20 @@ namespace daltebex.Shasta.Framework
 
             if (ByErrors != null)
             {
-                // Each error is written as three fields, with the tag joined to the error text by
-                // a comma ("B,x"), while the parser above expects the tag as its own field.
-                serializedByErrors = string.Join("\t", ByErrors.Select(p => string.Format("B,{0}\t{1}\t{2}", p.ByForError, p.ByForErrorDetail, p.ByForErrorOrder)));
+                // Each error is written as four fields: the tag as its own field, then error,
+                // detail and order, as the parser above expects.
+                serializedByErrors = string.Join("\t", ByErrors.Select(p => string.Format("B\t{0}\t{1}\t{2}", p.ByForError, p.ByForErrorDetail, p.ByForErrorOrder)));
             }
 
             if (ForErrors != null)
             {
-                serializedForErrors = string.Join("\t", ForErrors.Select(p => string.Format("F,{0}\t{1}\t{2}", p.ByForError, p.ByForErrorDetail, p.ByForErrorOrder)));
+                serializedForErrors = string.Join("\t", ForErrors.Select(p => string.Format("F\t{0}\t{1}\t{2}", p.ByForError, p.ByForErrorDetail, p.ByForErrorOrder)));
             }
 
-            // Empty error lists still add trailing empty fields, so an error-free row ends with
-            // two tabs and gives the parser extra empty fields.
-            return string.Join("\t",
-                                base.ToString(),
+            // The base row already ends in a tab, so CPTCreateMailOwner lands at index 15 as the
+            // parser reads it. Empty error lists are left out, so an error-free row ends with one
+            // tab and gives the parser a single empty field, which it skips.
+            return base.ToString() + string.Join("\t",
                                 CPTCreateMailOwner,
                                 MPACreateMailOwner,
                                 MPACreatePreparer,
@@ -384,8 +384,7 @@ namespace daltebex.Shasta.Framework
                                 BYPrimaryID,
                                 FORValidationType,
                                 BYValidationType,
-                                serializedByErrors,
-                                serializedForErrors);
+                                string.Join("\t", new[] { serializedByErrors, serializedForErrors }.Where(s => s.Length > 0)));
         }
     }
 
@@ -402,14 +401,14 @@ namespace daltebex.Shasta.Framework
         private List<APIMailOwnerNPAErrorResult> Errors { get; set; }
 
         /// <summary>
-        /// Errors come in groups of three after the four base fields; an incomplete last group
-        /// throws, and an empty field left by an empty list fails Int32.Parse.
+        /// Errors come in groups of three after the four base fields; an incomplete last group,
+        /// such as the empty field left by an empty list, is skipped.
         /// </summary>
         public APIMailOwnerNPAHdrDataResponse(String serialized) : base(serialized)
         {
             Errors = new List<APIMailOwnerNPAErrorResult>();
             string[] fields = serialized.Split('\t');
-            for (int i = 4; i<fields.Length; i=i+3 )
+            for (int i = 4; i + 2 < fields.Length; i=i+3 )
             {
                 Errors.Add(new APIMailOwnerNPAErrorResult()
                 {
@@ -479,7 +478,7 @@ namespace daltebex.Shasta.Framework
             HdrCreateEDocSender = Boolean.Parse(fields[6]);
             HdrNoDataFound = Boolean.Parse(fields[7]);
 
-            for (int i = 8; i < fields.Length; i = i + 3)
+            for (int i = 8; i + 2 < fields.Length; i = i + 3)
             {
                 Errors.Add(new APIMailOwnerNPAErrorResult()
                 {
@@ -509,8 +508,8 @@ namespace daltebex.Shasta.Framework
     }
 
     /// <summary>
-    /// Same layout as the V3 HDR response but built on the V5 HDR row; it still reads sender fields
-    /// from index 4, so it depends on the V5 base also having four fields.
+    /// Same layout as the V3 HDR response but built on the V5 HDR row, whose six fields put the
+    /// sender fields at index 6.
     /// </summary>
     public class APIMailOwnerNPAHdrDataV5Response : APIMailOwnerNPARequestHdrV5Data
     {
@@ -545,12 +544,12 @@ namespace daltebex.Shasta.Framework
         {
             Errors = new List<APIMailOwnerNPAErrorResult>();
             string[] fields = serialized.Split('\t');
-            HdrEDocSender = fields[4];
-            HdrEDocSenderCSZ = fields[5];
-            HdrCreateEDocSender = Boolean.Parse(fields[6]);
-            HdrNoDataFound = Boolean.Parse(fields[7]);
+            HdrEDocSender = fields[6];
+            HdrEDocSenderCSZ = fields[7];
+            HdrCreateEDocSender = Boolean.Parse(fields[8]);
+            HdrNoDataFound = Boolean.Parse(fields[9]);
 
-            for (int i = 8; i < fields.Length; i = i + 3)
+            for (int i = 10; i + 2 < fields.Length; i = i + 3)
             {
                 Errors.Add(new APIMailOwnerNPAErrorResult()
                 {
@@ -682,7 +681,7 @@ namespace daltebex.Shasta.Framework
             ImbCreateMid = Boolean.Parse(fields[3]);
             NoDataFound = Boolean.Parse(fields[4]);
 
-            for (int i = 5; i < fields.Length; i = i + 3)
+            for (int i = 5; i + 2 < fields.Length; i = i + 3)
             {
                 Errors.Add(new APIMailOwnerNPAErrorResult()
                 {
@@ -724,8 +723,8 @@ namespace daltebex.Shasta.Framework
         }
 
         /// <summary>
-        /// Errors start at field 2 in groups of three; an empty trailing field, as written for an
-        /// empty list, throws from Int32.Parse.
+        /// Errors start at field 2 in groups of three; an incomplete last group, such as the empty
+        /// trailing field written for an empty list, is skipped.
         /// </summary>
         public APIMailOwnerNpaResponseImbStidData(String serialized) : this()
         {
@@ -735,7 +734,7 @@ namespace daltebex.Shasta.Framework
             Stid = fields[0];
             Description = fields[1];
 
-            for (int i = 2; i < fields.Length; i = i + 3)
+            for (int i = 2; i + 2 < fields.Length; i = i + 3)
             {
                 Errors.Add(new APIMailOwnerNPAErrorResult()
                 {
