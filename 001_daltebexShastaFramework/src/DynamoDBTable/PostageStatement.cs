@@ -38,11 +38,11 @@ namespace daltebex.Shasta.Framework.DynamoDBTable
 
         /// <summary>
         /// One attribute serves two indexes: it is the range key of the local index "Created" and
-        /// of the global index "DateTimeCreated", paired with the MailOwnerID hash key.
+        /// of the global index "MailOwnerID", paired with the MailOwnerID hash key.
         /// </summary>
         [DynamoDBProperty("DateTimeCreated"),
         DynamoDBLocalSecondaryIndexRangeKey("Created"),
-        DynamoDBGlobalSecondaryIndexRangeKey("DateTimeCreated")]
+        DynamoDBGlobalSecondaryIndexRangeKey("MailOwnerID")]
         public DateTime DateTimeCreated { get; set; }
 
         [DynamoDBProperty("CompanyLocID"),
