@@ -43,7 +43,7 @@ namespace daltebex.Shasta.Framework
             if(HttpContext.Current == null)
             {
                 // Usually called from WPF at this point.
-                return new Uri(String.Format(resourceUrl, MiscHelper.CABlobRootUrl()), UriKind.RelativeOrAbsolute);
+                return new Uri(String.IsNullOrWhiteSpace(resourceUrl) ? MiscHelper.CABlobRootUrl() : String.Format(resourceUrl, MiscHelper.CABlobRootUrl()), UriKind.RelativeOrAbsolute);
             }
 
             else
@@ -127,7 +127,7 @@ namespace daltebex.Shasta.Framework
             if (HttpContext.Current == null)
             {
                 // Usually called from WPF at this point.
-				return new Uri(String.Format(resourceUrl, MiscHelper.BlobRootUrl()), UriKind.RelativeOrAbsolute);
+				return new Uri(String.IsNullOrWhiteSpace(resourceUrl) ? MiscHelper.BlobRootUrl() : String.Format(resourceUrl, MiscHelper.BlobRootUrl()), UriKind.RelativeOrAbsolute);
             }
             else
             {
