@@ -116,7 +116,7 @@ namespace daltebex.Shasta.Framework
 
         public static string CAWebUrl(string path = "")
         {
-            return currentEnvironment.CAWebUrl("");
+            return currentEnvironment.CAWebUrl(path);
         }
 
    
@@ -1632,7 +1632,7 @@ namespace daltebex.Shasta.Framework
         #region USPS
         public static string PostalWebUrl(string path = "")
         {
-            return currentEnvironment.PostalWebUrl("");
+            return currentEnvironment.PostalWebUrl(path);
         }
         #endregion USPS
 
