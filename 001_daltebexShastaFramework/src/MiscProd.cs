@@ -517,7 +517,7 @@ namespace daltebex.Shasta.Framework
         public string CAAppWebUrl(string appName, params string[] pathSegments)
         {
             string url = string.Empty;
-            url = "https://" + appName + ".addrservicedev.example";
+            url = "https://" + appName + ".addrservice.example";
             foreach (string part in pathSegments)
             {
                 url = url + "/" + part;
