@@ -214,7 +214,7 @@ namespace daltebex.Shasta.Providers
                 if (emailData.Subject.Length > 60)
                 {
                     fromMatch = System.Text.RegularExpressions.Regex.Match(messageBody.Data, "<img.+/>", System.Text.RegularExpressions.RegexOptions.Multiline);
-                    fromHost = System.Text.RegularExpressions.Regex.Split(messageBody.Data, "<img.+/>", System.Text.RegularExpressions.RegexOptions.Multiline);
+                    fromHost = new System.Text.RegularExpressions.Regex("<img.+/>", System.Text.RegularExpressions.RegexOptions.Multiline).Split(messageBody.Data, 2);
                     if (fromHost == null || fromHost.Length < 2)
                     {
                         fromMatch = System.Text.RegularExpressions.Regex.Match(messageBody.Data, "<body>", System.Text.RegularExpressions.RegexOptions.Multiline);
