@@ -284,7 +284,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -354,7 +357,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -430,7 +436,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -510,7 +519,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -580,7 +592,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -622,7 +637,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -664,7 +682,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -736,7 +757,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
@@ -779,7 +803,10 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                _dc.Close();
+                if (_dc.State == CommunicationState.Faulted)
+                    _dc.Abort();
+                else
+                    _dc.Close();
             }
 
             if (_returnCode)
