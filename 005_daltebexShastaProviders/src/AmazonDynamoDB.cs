@@ -113,10 +113,16 @@ namespace daltebex.Shasta.Providers
             // the client it created itself.
             using (_dynamoDBClient = new AmazonDynamoDBClient(_amazonAccessKeyID, _amazonAccessKeyIDSecret, _awsDynamoDBConfig))
             {
-                // Only the first page returned by ListTables is read. With more tables than one
-                // page holds, a table that does exist can be reported as missing, and creating it
-                // then fails.
-                List<string> tables = _dynamoDBClient.ListTables().TableNames;
+                // Every page returned by ListTables is read, so tables beyond the first page are
+                // found as well.
+                List<string> tables = new List<string>();
+                string lastTable = null;
+                do
+                {
+                    ListTablesResponse page = _dynamoDBClient.ListTables(new ListTablesRequest { ExclusiveStartTableName = lastTable });
+                    tables.AddRange(page.TableNames);
+                    lastTable = page.LastEvaluatedTableName;
+                } while (!string.IsNullOrEmpty(lastTable));
                 found = tables.Contains(name);
             }
             return found;
@@ -562,9 +568,9 @@ namespace daltebex.Shasta.Providers
                 {
                     if (condition.PropertyType == DyDBValueType.Number)
                     {
-                        // Only Int32 and Int64 values are kept for numeric conditions. Other
-                        // numeric types, such as a double or decimal, are dropped without notice,
-                        // which can leave a condition with fewer values than its operator needs.
+                        // Only Int32, Int64, Double and Decimal values are kept for numeric
+                        // conditions. Other numeric types are dropped without notice, which can
+                        // leave a condition with fewer values than its operator needs.
                         switch (value.GetType().Name)
                         {
                             case "Int32":
@@ -572,6 +578,12 @@ namespace daltebex.Shasta.Providers
                                 break;
                             case "Int64":
                                 scanValues.Add((long)value);
+                                break;
+                            case "Double":
+                                scanValues.Add((double)value);
+                                break;
+                            case "Decimal":
+                                scanValues.Add((decimal)value);
                                 break;
                             default:
                                 break;
@@ -1187,20 +1199,27 @@ namespace daltebex.Shasta.Providers
             // S is only the starting value; every branch of the switch below assigns the type.
             ScalarAttributeType type = ScalarAttributeType.S;
 
-            // The match uses the short type name, lowercased. Nullable<int> has the name
-            // "nullable`1" and falls to B, as do enums, Guid and any type not listed. "bool" and
-            // "float" never match, because Boolean and Single report those names. So bool and
-            // float properties map to B as well.
-            switch (property.PropertyType.Name.ToLower())
+            // The match uses the short type name, lowercased. Nullable types are matched by their
+            // underlying type, and enums by their underlying integral type. Any other type not
+            // listed falls to B.
+            Type propertyType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (propertyType.IsEnum)
+            {
+                propertyType = Enum.GetUnderlyingType(propertyType);
+            }
+            switch (propertyType.Name.ToLower())
             {
                 case "char":
                 case "string":
+                case "guid":
                 // DateTime keys are declared as strings, consistent with the data model storing
                 // dates as text.
                 case "datetime":
                     type = ScalarAttributeType.S;
                     break;
                 case "bool":
+                case "boolean":
+                case "single":
                 case "decimal":
                 case "double":
                 case "uint16":
