@@ -290,9 +290,8 @@ namespace daltebex.Shasta.Providers
             var properties = entity.GetType().GetProperties();
             foreach (PropertyInfo pi in properties)
             {
-                // Null properties are defaulted before they are read, because the ToString call in
-                // the final else branch would throw on null. SetDefaultValue only fills strings,
-                // so other null reference types still reach that call.
+                // Null properties are defaulted before they are read. SetDefaultValue only fills
+                // strings, so other null values reach the final else branch and are stored empty.
                 if (pi.GetValue(entity, null) == null)
                 {
                     SetDefaultValue(pi, entity); // we don't want null values for any properties
@@ -361,7 +360,7 @@ namespace daltebex.Shasta.Providers
                 }
                 else
                 {
-                    attrValue = pi.GetValue(entity, null).ToString();
+                    attrValue = Convert.ToString(pi.GetValue(entity, null));
                 }
                 // The value is cut to 1024 characters, which matches the SimpleDB attribute value
                 // size limit. Longer text is silently truncated, not rejected.
@@ -380,9 +379,8 @@ namespace daltebex.Shasta.Providers
 
         /// <summary>
         /// Overwrites every public property of an existing item, with Replace set on each
-        /// attribute. Only plain DateTime gets UTC formatting here. A DateTime? property falls
-        /// through to ToString and is stored in the current culture's format, and a null one
-        /// throws.
+        /// attribute. DateTime and DateTime? get UTC formatting here, as in AddEntity, and a null
+        /// DateTime? is stored as empty.
         /// </summary>
         public void UpdateEntity(IStorageEntity entity)
         {
@@ -403,12 +401,12 @@ namespace daltebex.Shasta.Providers
                 {
                     SetDefaultValue(pi, entity); // we don't want null values for any properties
                 }
-                // The type is matched by name, so Nullable<DateTime>, whose type name is
-                // "Nullable`1", is not handled by this branch.
-                if (pi.PropertyType.Name == "DateTime")
+                // Both DateTime and Nullable<DateTime> are handled by this branch.
+                if (pi.PropertyType.Name == "DateTime" || pi.PropertyType == typeof(Nullable<DateTime>))
                 {
                     attrValue = string.Empty;
-                    dt = (DateTime)pi.GetValue(entity, null);
+                    object dtValue = pi.GetValue(entity, null);
+                    dt = dtValue == null ? DateTime.MinValue : (DateTime)dtValue;
                     if (dt != DateTime.MinValue)
                     {
                         switch (dt.Kind)
@@ -429,10 +427,10 @@ namespace daltebex.Shasta.Providers
                 }
                 else
                 {
-                    attrValue = pi.GetValue(entity, null).ToString();
+                    attrValue = Convert.ToString(pi.GetValue(entity, null));
                 }
-                // Unlike AddEntity, the value is not truncated at 1024 characters, so longer
-                // values go to the service as they are.
+                // As in AddEntity, the value is cut to 1024 characters.
+                if (attrValue.Length > 1024) attrValue = attrValue.Substring(0, 1024);
                 attrs.Add(new ReplaceableAttribute { Name = pi.Name, Value = attrValue, Replace = true });
             }
 
@@ -1116,7 +1114,15 @@ namespace daltebex.Shasta.Providers
                     request.Prefix = path;
                 }
                 request.BucketName = containerName;
-                response = _amazonS3Client.ListObjects(request);
+                var allObjects = new List<S3Object>();
+                do
+                {
+                    response = _amazonS3Client.ListObjects(request);
+                    allObjects.AddRange(response.S3Objects);
+                    request.Marker = !string.IsNullOrEmpty(response.NextMarker) ? response.NextMarker
+                        : (response.S3Objects.Count > 0 ? response.S3Objects[response.S3Objects.Count - 1].Key : null);
+                } while (response.IsTruncated == true && !string.IsNullOrEmpty(request.Marker));
+                response.S3Objects = allObjects;
             }
             if (response != null)
             {
