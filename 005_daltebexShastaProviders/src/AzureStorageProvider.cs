@@ -709,6 +709,7 @@ namespace daltebex.Shasta.Providers
             // last-modified values read next come from that reference, and the caller owns the
             // stream opened below and must dispose it.
             blob = BlobClient.GetBlockBlobReference(ub.ToString());
+            blob.FetchAttributes();
             retval.ContentType = blob.Properties.ContentType;
             retval.ContentLength = blob.Properties.Length;
             retval.LastModified = blob.Properties.LastModifiedUtc;
