@@ -200,7 +200,8 @@ namespace daltebex.Shasta.Providers {
 					connOptions.Protocol = Protocol.Ftp;
 					break;
 				case FTPProtocol.FTP_ES:
-					connOptions.Protocol = Protocol.Webdav;
+					connOptions.Protocol = Protocol.Ftp;
+					connOptions.FtpSecure = FtpSecure.Explicit;
 					break;
 			}
 			connOptions.HostName = options.HostName;

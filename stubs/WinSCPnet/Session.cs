@@ -13,6 +13,7 @@ using Renci.SshNet.Sftp;
 namespace WinSCP
 {
     public enum Protocol { Sftp, Scp, Ftp, Webdav, S3 }
+    public enum FtpSecure { None, Implicit, Explicit }
     public enum OverwriteMode { Overwrite, Resume, Append }
     public enum TransferMode { Binary, Ascii, Automatic }
     public enum TransferResumeSupportState { Default, On, Off, Smart }
@@ -20,6 +21,7 @@ namespace WinSCP
     public class SessionOptions
     {
         public Protocol Protocol { get; set; }
+        public FtpSecure FtpSecure { get; set; }
         public string HostName { get; set; }
         public int PortNumber { get; set; }
         public string UserName { get; set; }
