@@ -146,8 +146,10 @@ namespace daltebex.Shasta.Providers {
         // we get data, use test owner to change and set to storage, then get again to check cached vs changed
             private static void WriteToTestOutput(string name, IStorageEntity entity)
             {
-                // CalledMethodList must already exist here. Only AddToCalled creates it, so an
-                // UpdateEntity made before any other recorded call reaches a null list.
+                // Created here as well when no other recorded call has made the list yet.
+                if (CalledMethodList == null)
+                    CalledMethodList = new List<string>();
+
                 var type = entity.GetType();
                 var sb = new StringBuilder(string.Format("{0}-{1}|", name,
                     CalledMethodList.Count(s => s.StartsWith(name))));
