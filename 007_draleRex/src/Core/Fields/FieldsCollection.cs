@@ -69,6 +69,10 @@ namespace draleRex.Core.Fields {
                     if ((fieldInfo != null) && !files.Contains(fieldInfo.MDFile))
                         files.Add(fieldInfo.MDFile);
                 }
+
+                // The version read from HDR selects the columns of every other file.
+                if (files.Count > 0 && !files.Contains(MDFiles.HDR))
+                    files.Add(MDFiles.HDR);
             } else {
                 // A null field list means every file is read.
                 files.Add(MDFiles.Opr);
@@ -83,10 +87,9 @@ namespace draleRex.Core.Fields {
             if (!mdFile.IsLoaded)
                 mdFile.Load(files);
 
-            // Runs after the file list is built, so a null field list reaches this point: with
-            // null fields this enumeration throws, and every per-file query below depends on
-            // infos.
-            var infos = fields.Select(p => MiscHelper.AvailableFields.FirstOrDefault(f => f.Name == p))
+            // Runs after the file list is built; a null field list takes every known field, and
+            // every per-file query below depends on infos.
+            var infos = (fields ?? MiscHelper.AvailableFields.Select(f => f.Name)).Select(p => MiscHelper.AvailableFields.FirstOrDefault(f => f.Name == p))
                 .Where(p => p != null);
             using (var connection = SqlConnectionsModule.GetConnectionToCustomDB(mdFile.TempDBName)) {
                 try {
@@ -276,7 +279,7 @@ namespace draleRex.Core.Fields {
                                 if (fields == null)
                                     parameterFileds1 = FUNC_FIELDS.Select(p => p.Key);
                                 foreach (var field in parameterFileds1.Where(p => FUNC_FIELDS.ContainsKey(p)))
-                                    _Data.Add(field, (double)reader.GetDecimal(columns["_" + field.Replace(" ", "")]));
+                                    _Data.Add(field, reader.IsDBNull(columns["_" + field.Replace(" ", "")]) ? (object)null : (double)reader.GetDecimal(columns["_" + field.Replace(" ", "")]));
                             }
                         }
                     }
