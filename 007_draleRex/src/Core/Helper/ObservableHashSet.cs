@@ -223,9 +223,10 @@ namespace draleRex.Core.Helper
         /// <param name="item"></param>
         void ICollection<T>.Add(T item)
         {
-            _HashSet.Add(item);
-
-            OnCollectionChanged(NotifyCollectionChangedAction.Add, item);
+            if (_HashSet.Add(item))
+            {
+                OnCollectionChanged(NotifyCollectionChangedAction.Add, item);
+            }
         }
 
         /// <summary>
@@ -282,7 +283,7 @@ namespace draleRex.Core.Helper
             var ItemIsExist = false;
             foreach (var _item in _HashSet)
             {
-                if (_item.Equals(item))
+                if (_HashSet.Comparer.Equals(_item, item))
                 {
                     ItemIsExist = true;
                     break;
@@ -343,9 +344,9 @@ namespace draleRex.Core.Helper
                 // one, or index.Value throws.
                 if (action != NotifyCollectionChangedAction.Remove)
                 {
-                    // A Reset cannot carry an item, so a null item selects the constructor that
+                    // A Reset cannot carry an item, so a Reset selects the constructor that
                     // takes only the action.
-                    handler(this, item != null ? new NotifyCollectionChangedEventArgs(action, item) : new NotifyCollectionChangedEventArgs(action));
+                    handler(this, action != NotifyCollectionChangedAction.Reset ? new NotifyCollectionChangedEventArgs(action, item) : new NotifyCollectionChangedEventArgs(action));
                 }
                 else
                 {
