@@ -230,7 +230,7 @@ UPDATE [dbo].[AWAMFMStat] SET [RulesCount] = @COUNT, [DateTimeUpdated] = GETDATE
                 // Today's row is still collecting counts, so only earlier days are sent. The day
                 // boundary comes from GETDATE on the server, compared here with local
                 // DateTime.Today.
-                if (statRow.StatDate.ToLocalTime().Date != DateTime.Today)
+                if (statRow.StatDate.Date != DateTime.Today)
                 {
                     // The offset is a random 900 to 1799 seconds. A row is skipped only when its
                     // SendingDate lies at least that far ahead of UtcNow. An unset SendingDate
