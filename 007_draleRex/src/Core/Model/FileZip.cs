@@ -43,9 +43,9 @@ namespace draleRex.Core.Model
 		{
 			this.logger.Debug($"[{nameof(CopyTo)}] begin move zipped file {this.Path} to {pathToFolder}");
 			var newPath = System.IO.Path.Combine(pathToFolder, newName);
-			// File.Move throws when the target exists, so any file already there is deleted first,
-			// whatever the overwrite flag says.
-			if (File.Exists(newPath))
+			// File.Move throws when the target exists, so any file already there is deleted first
+			// when the overwrite flag allows it.
+			if (overwrite && File.Exists(newPath))
 			{
 				File.Delete(newPath);
 			}
