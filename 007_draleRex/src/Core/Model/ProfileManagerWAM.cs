@@ -429,11 +429,16 @@ namespace draleRex.Core.Model
         }
 
         /// <summary>
-        /// Clears the subscribers and the collection but leaves the timer running, so a later tick
-        /// would call Reinitialize with a null _Profiles.
+        /// Stops and releases the timer, then clears the subscribers and the collection.
         /// </summary>
         public void Dispose()
         {
+            if (updateTimer != null)
+            {
+                updateTimer.Elapsed -= updateTimer_Elapsed;
+                updateTimer.Stop();
+                updateTimer.Dispose();
+            }
             AddedProfile = null;
             RemovedProfile = null;
             ChangedProfile = null;
