@@ -304,7 +304,7 @@ namespace draleRex.Core.Operands
                     switch (fldInf.EditorType)
                     {
                         case FieldEditorType.Format:
-                            if (fldInf.AllowedValues != null && fldInf.AllowedValues.Length > 0 && !Regex.IsMatch(Value, fldInf.AllowedValues[0].Value))
+                            if (fldInf.AllowedValues != null && fldInf.AllowedValues.Length > 0 && (Value == null || !Regex.IsMatch(Value, fldInf.AllowedValues[0].Value)))
                             {
                                 Errors.ErrorMessages.Add("Value cannot be empty");
                             }
