@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using draleRex.Core.Operands;
 
@@ -114,10 +115,10 @@ namespace draleRex.Core.Rules
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        protected void OnPropertyChanged(string propertyName = null)
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
         {
-            // With no name given, the name comes from the calling method: "set_PosX" becomes
-            // "PosX". Call it without an argument only from directly inside a property setter;
+            // With no name given, the compiler supplies the calling member's name, e.g. "PosX".
+            // Call it without an argument only from directly inside a property setter;
             // from anywhere else, pass the name explicitly.
             if (propertyName == null)
                 propertyName = new StackTrace().GetFrame(1).GetMethod().Name.Replace("set_", "");
