@@ -462,6 +462,7 @@ namespace draleRex.Core.Rules
                             // A missing reject folder is created here. The rule is reported
                             // invalid only if creation throws.
                             Directory.CreateDirectory(RejectUNC);
+                            State = RuleState.Ok;
                         }
                         catch (Exception e)
                         {
@@ -561,6 +562,7 @@ namespace draleRex.Core.Rules
                     }
                     catch (Exception e)
                     {
+                        isValid = false;
                         Errors.Add(new ErrorInfo(this));
                         Errors.Last().ErrorMessages.Add(e.Message);
                     }
