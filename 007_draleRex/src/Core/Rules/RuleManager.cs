@@ -520,10 +520,11 @@ select scope_identity() as Id";
               new SqlParameter("@Priority", rule.Priority),
             }
           };
-          // A rule without a profile is saved with ProfileId -1, the same value Load gives to a
-          // null column. Otherwise the profile's ProfileId string is sent.
+          // A rule without a profile is saved with its stored ProfileId, so it can be relinked after
+          // reload; a rule that never had one (ProfileId 0) is saved with -1, the value Load gives to
+          // a null column. Otherwise the profile's ProfileId string is sent.
           saveRule.Parameters.Add(new SqlParameter("@ProfileId",
-            (rule.Profile == null ? (object)(-1) : rule.Profile.ProfileId) ?? DBNull.Value));
+            (rule.Profile == null ? (object)(rule.ProfileId != 0 ? rule.ProfileId : -1L) : rule.Profile.ProfileId) ?? DBNull.Value));
           saveRule.Parameters.Add(new SqlParameter("@ProfileType", rule.ProfileType.ToString()));
           // A null RejectUNC is stored as an empty string, so it reloads as "" rather than null.
           saveRule.Parameters.Add(new SqlParameter("@RejectUNC", rule.RejectUNC ?? String.Empty));
