@@ -212,6 +212,7 @@ namespace draleRex.Core.Shell
             // validated here, only filtered by IsInvalid.
             foreach (ShellInstance item in _ShellInstances)
             {
+                item.Rule.PropertyChanged -= rule_PropertyChanged;
                 item.Dispose();
             }
             _ShellInstances.Clear();
@@ -221,6 +222,11 @@ namespace draleRex.Core.Shell
                     .Where(p => p.IsInvalid == false)
                     .OrderByDescending(p => p.Priority)
                     );
+
+            foreach (Rule rule in ShellInstances.Select(p => p.Rule))
+            {
+                rule.PropertyChanged += rule_PropertyChanged;
+            }
         }
 
         /// <summary>
