@@ -70,8 +70,12 @@ namespace draleRex.Core.Shell
         public TResult Execute<TResult>(FieldsCollection fields)
         {
             object result = this.Execute(fields, new object[0]);
-            // A null result throws a NullReferenceException here rather than an
-            // InvalidCastException.
+            // A null result is returned as null when TResult can hold it.
+            if (result == null && default(TResult) == null)
+            {
+                return default(TResult);
+            }
+
             if (typeof(TResult).IsAssignableFrom(result.GetType()))
             {
                 return (TResult)result;
@@ -83,6 +87,11 @@ namespace draleRex.Core.Shell
         public TResult Execute<TResult>(FieldsCollection fields, params object[] pars)
         {
             object result = this.Execute(fields, pars);
+            if (result == null && default(TResult) == null)
+            {
+                return default(TResult);
+            }
+
             if (typeof(TResult).IsAssignableFrom(result.GetType()))
             {
                 return (TResult)result;
