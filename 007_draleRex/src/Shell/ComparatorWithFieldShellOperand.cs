@@ -31,9 +31,8 @@ namespace draleRex.Shell
                 // Linear scan so a null field value can still match; when nothing matches, the
                 // default pair with a null key comes back.
                 var cacheKey = cache[Operand.DbOperand.OperandType].FirstOrDefault(p => (p.Key.Key == val1 || (p.Key.Key != null && p.Key.Key.Equals(val1))) && (p.Key.Value == val2 || (p.Key.Value != null && p.Key.Value.Equals(val2))));
-                // Dictionary.ContainsKey throws on a null key, so a miss or a cached null field
-                // value reaches this call with null.
-                if (cache[Operand.DbOperand.OperandType].ContainsKey(cacheKey.Key))
+                // A miss yields the default pair, so the requested pair itself is checked here.
+                if (cache[Operand.DbOperand.OperandType].ContainsKey(new KeyValuePair<string, string>(val1, val2)))
                 {
                     result = cacheKey.Value;
                     // Debug info is only filled on a cache hit here; on a miss Calculate runs
