@@ -314,8 +314,9 @@ namespace daltebex.DABOEF
                         //Lock the group (insert record)
                         try
                         {
+                            var dateTimeAddedUtc = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
                             var insertAssistantSql = $@"INSERT INTO [wbdb].[dbo].[IMBMAssistant] ([USPSMailerID],[IMBType],[DateTimeAdded],[MachineName],[VersionIPS],[VersionExe],[RequestName],[RowsCount],[SiteID]) 
-VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {0}, {0})";
+VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{dateTimeAddedUtc}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {0}, {0})";
                             SqlExecuteNonQuery(insertAssistantSql);
                             imbSet.IsAdded = true;
                             LogMessage($@"Locked Group MID: {imbSet.MailerID}, IMB Type: {imbSet.IType}", LogLevel.Debug);
@@ -440,7 +441,8 @@ VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.
                         applicationStatusHeader = $@"INSERT INTO [IMBMAssistant]";
                         try
                         {
-                            var insertAssistantSql = $@"INSERT INTO [wbdb].[dbo].[IMBMAssistant] ([USPSMailerID],[IMBType],[DateTimeAdded],[MachineName],[VersionIPS],[VersionExe],[RequestName],[RowsCount],[SiteID]) VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {imbSet.Records.Count}, {0})";
+                            var dateTimeAddedUtc = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+                            var insertAssistantSql = $@"INSERT INTO [wbdb].[dbo].[IMBMAssistant] ([USPSMailerID],[IMBType],[DateTimeAdded],[MachineName],[VersionIPS],[VersionExe],[RequestName],[RowsCount],[SiteID]) VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{dateTimeAddedUtc}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {imbSet.Records.Count}, {0})";
                             SqlExecuteNonQuery(insertAssistantSql);
                             applicationStatusHeader = $@"Inserting IMBM records";
                             try
@@ -477,7 +479,7 @@ VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.
                                     }
                                 }
 
-                                CanNotInsertRecordsList = records.Where(imbRecord => imbRecord.SequenceNumber == 0).ToList();
+                                CanNotInsertRecordsList.AddRange(records.Where(imbRecord => imbRecord.SequenceNumber == 0));
                                 if (CanNotInsertRecordsList.Any())
                                 {
                                     imbSet.Records.RemoveAll(r => r.SequenceNumber == 0);
@@ -658,7 +660,8 @@ VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.
                         applicationStatusHeader = $@"Locking via Assistant table";
                         try
                         {
-                            var insertAssistantSql = $@"INSERT INTO [wbdb].[dbo].[IMBMAssistant] ([USPSMailerID],[IMBType],[DateTimeAdded],[MachineName],[VersionIPS],[VersionExe],[RequestName],[RowsCount],[SiteID]) VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{DateTime.UtcNow}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {imbSet.Records.Count}, {0})";
+                            var dateTimeAddedUtc = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+                            var insertAssistantSql = $@"INSERT INTO [wbdb].[dbo].[IMBMAssistant] ([USPSMailerID],[IMBType],[DateTimeAdded],[MachineName],[VersionIPS],[VersionExe],[RequestName],[RowsCount],[SiteID]) VALUES ('{imbSet.MailerID}', {imbSet.IType}, '{dateTimeAddedUtc}', '{Environment.MachineName}', '{SqlEscape(entryFileVersion)}', '{SqlEscape(executeFileVersion)}', '{SqlEscape(serviceRequested)}', {imbSet.Records.Count}, {0})";
                             SqlExecuteNonQuery(insertAssistantSql);
                             try
                             {
@@ -774,6 +777,8 @@ WHERE P.SequenceNumber = snList.SN)";
                                 catch (Exception ex)
                                 {
                                     LogExceptionToResponce($@"Error occurs for USPSMailerID: {imbSet.MailerID}, IMBType: {imbSet.IType}. Error: {ex.Message}", LogLevel.Error, ex, applicationStatusHeader);
+                                    FailedInserting.AddRange(UpdateRecords);
+                                    throw;
                                 }
 
                                 applicationStatusHeader = $@"Updating IMBM records";
@@ -789,6 +794,7 @@ WHERE P.SequenceNumber = snList.SN)";
                                     catch (Exception ex)
                                     {
                                         LogExceptionToResponce($@"Error occurs during the {applicationStatusHeader}.", LogLevel.Error, ex, applicationStatusHeader);
+                                        FailedInserting.AddRange(UpdateRecords);
                                         inserting = true;
                                     }
                                 }
@@ -2811,6 +2817,7 @@ FROM wbdb.dbo.IMBM AS IMP
                         catch (Exception ex)
                         {
                             LogMessage("Error occurs", LogLevel.Error, ex);
+                            success = false;
                         }
 
                         break;
@@ -3148,6 +3155,11 @@ FROM wbdb.dbo.IMBM AS IMP
                     {
                         success = CreateEntitySequenceNumber();
                     }
+                }
+                else
+                {
+                    LogMessage($@"Failed ValidateSequenceNumberCore:  SequenceNumber={_CurrentSequenceNumber} USPSMailerID={_USPSMailerID} IMBType={_IMBType}", LogLevel.Error);
+                    success = false;
                 }
             }
             catch (ArgumentException ex)
@@ -3659,8 +3671,7 @@ FROM wbdb.dbo.IMBM AS IMP
             catch (System.Data.UpdateException ex)
             {
                 LogMessage(logMessageGeneric, LogLevel.Error, ex);
-                success = true;
-                _Context.Detach(aIMBM);
+                success = false;
 
             }
             catch (Exception ex)
@@ -3789,6 +3800,7 @@ FROM wbdb.dbo.IMBM AS IMP
         private void BuildIMB24Barcode(string sequenceNumber)
         {
             long IMBTypeCheck = 0;
+            _IMB24Barcode = string.Empty;
 
             try
             {
@@ -3959,7 +3971,11 @@ FROM wbdb.dbo.IMBM AS IMP
             }
             else
             {
-                sequenceNumberDefaultTarget = Convert.ToInt64(sequenceNumberStrippedStr);
+                if (!long.TryParse(sequenceNumberStrippedStr, out sequenceNumberDefaultTarget))
+                {
+                    LogMessage($@"For Client Sequence Number: could not read a sequence number from barcode '{imb24Barcode}'", LogLevel.Error);
+                    sequenceNumberDefaultTarget = 0;
+                }
             }
             return sequenceNumberDefaultTarget;
         }
@@ -4068,7 +4084,6 @@ FROM wbdb.dbo.IMBM AS IMP
                     try
                     {
                         _Context.SaveChanges(System.Data.Objects.SaveOptions.AcceptAllChangesAfterSave);
-                        success = true;
                     }
                     catch (InvalidOperationException ex)
                     {
@@ -4326,7 +4341,6 @@ FROM wbdb.dbo.IMBM AS IMP
                     try
                     {
                         _Context.SaveChanges(System.Data.Objects.SaveOptions.AcceptAllChangesAfterSave);
-                        success = true;
                     }
                     catch (InvalidOperationException ex)
                     {
