@@ -94,8 +94,11 @@ namespace daltebex.DABOEF
                 delegateWriteNLog($"Local Copy File Path: {localFileCopyName}", LogLevel.Info);
 
                 // The rest of the import reads the moved copy in the processed folder. If the move
-                // leaves no file there, CreateBarcodeListXml throws and this method returns false.
-                MoveFile(sourceFilePath, localFileCopyName, delegateWriteNLog);
+                // fails, this method returns false without reading any copy.
+                if (!MoveFile(sourceFilePath, localFileCopyName, delegateWriteNLog))
+                {
+                    return false;
+                }
 
                 localStartTime = DateTime.Now;
 
