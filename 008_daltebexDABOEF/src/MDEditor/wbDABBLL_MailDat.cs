@@ -190,6 +190,7 @@ namespace daltebex.DABOEF.MDEditor
 
             try
             {
+                _WorkerProcessingCanceled = false;
                 _MailDatEditableFileTypesMap = editableFileTypesMap;
 
                 // A table is placed in exactly one of these two lists, depending on whether its
@@ -221,6 +222,7 @@ namespace daltebex.DABOEF.MDEditor
 
             try
             {
+                _WorkerProcessingCanceled = false;
                 _MailDatGlobalChangesInfo = MailDatGlobalChangesInfo;
 
                 Thread workerThreadLoadData = new Thread(this.ExportMailDatDataToFlatFiles);
