@@ -576,10 +576,10 @@ namespace daltebex.DABOEF
                     }
                     else
                     {
-                        // Without ranges, the only group is "Balance": the query below gives every
-                        // parentless non-pallet container the 'Balance' parent, while pallets keep
-                        // their own parent value.
-                        palletContainerIdDisplayIdPairs.AddRange(resultSetSplitOutPalletIds);
+                        // Without ranges, each pallet is its own group beside "Balance": the query
+                        // below gives every parentless non-pallet container the 'Balance' parent,
+                        // while pallets keep their own parent value.
+                        resultSetSplitOutPalletIds.AddRange(palletContainerIdDisplayIdPairs);
 
                         commandDB.CommandText = "select ContainerID,ParentContainerID= Case When ParentContainerID = '' Then Case When ContainerType not in "
                             + MDSqlQueries.GetSqlPalletContainerTypesAll() 
