@@ -131,9 +131,8 @@ namespace daltebex.DABOEF
                 {
                     threadContextsList.Clear();
                     Parallel.ForEach(mdTablesList, mdTable => ProcessImportMDDataToTempTablesParallel(mdTable, threadContextsList, _MDImportLogEnabled));
-                    // The return value is ignored here, so errors logged by these workers do not
-                    // change the result; only an exception does.
-                    LogWorkerThreadMessages(threadContextsList);
+                    // Errors logged by these workers, like an exception, make the result false.
+                    tempRetVal &= LogWorkerThreadMessages(threadContextsList);
                 }
                 catch (Exception ex)
                 {
@@ -600,9 +599,10 @@ namespace daltebex.DABOEF
                     if (!_mdMergeOptions.UseSingleMergeDatabase)
                         tempRetVal = CreateMailDatDBWithTables(DBNameMerge, MDVersion);
 
-                    // This assignment overwrites the result of the merge database creation, so
-                    // only the import database's creation decides whether the import continues.
-                    tempRetVal = CreateMailDatDBWithTables(DBName, MDVersion);
+                    // The import database is created only if the merge database creation
+                    // succeeded, so a failure of either stops the import.
+                    if (tempRetVal)
+                        tempRetVal = CreateMailDatDBWithTables(DBName, MDVersion);
                 }
 
                 if (tempRetVal)
