@@ -430,7 +430,7 @@ namespace daltebex.DABOEF
                 _CurrentSplits = 0;
 
                 // Cancellation is checked before each split only. A file already being written is
-                // completed before the loop exits, and ret keeps the last split's result.
+                // completed before the loop exits, and ret keeps the combined result of the splits written.
                 foreach (string splitID in _Context.SplitData.SplitList)
                 {
                     if (_Context.WorkerProcessingCanceled())
@@ -526,12 +526,12 @@ namespace daltebex.DABOEF
                         BuildOutputFileName(splitID, string.Empty);
                         _CurrentSplits++;
 
-                        ret = WriteSingleFile(sqlToExecute);
+                        ret = WriteSingleFile(sqlToExecute) && (_CurrentSplits == 1 || ret);
                         // Each split's row count is recorded under its split ID after the write.
                         // WriteSingleFile is expected to set _SplitRowsWritten for this file.
                         SetSplitTotalRecordCount(splitID, _SplitRowsWritten);
-                        // ret is overwritten on each split, so the method reports only the result
-                        // of the last file written, not whether every file succeeded.
+                        // ret stays false once any split file fails, so the method reports whether
+                        // every file written succeeded.
                         _PctRead = Math.Round((decimal)(_CurrentSplits * 100) / (decimal)_TotalSplits, 0);
                     }
 
@@ -654,7 +654,7 @@ namespace daltebex.DABOEF
                         BuildOutputFileName(splitID, string.Empty);
                         _CurrentSplits++;
 
-                        ret = WriteSingleFile(sqlToExecute);
+                        ret = WriteSingleFile(sqlToExecute) && (_CurrentSplits == 1 || ret);
                         SetSplitTotalRecordCount(splitID, _SplitRowsWritten);
                         _PctRead = Math.Round((decimal)(_CurrentSplits * 100) / (decimal)_TotalSplits, 0);
                     }
@@ -786,7 +786,7 @@ namespace daltebex.DABOEF
                         BuildOutputFileName(entryPointFacilityTypeTrunc, string.Empty);
                         _CurrentSplits++;
 
-                        ret = WriteSingleFile(sqlToExecute);
+                        ret = WriteSingleFile(sqlToExecute) && (_CurrentSplits == 1 || ret);
                         SetSplitTotalRecordCount(splitID, _SplitRowsWritten);
                         _PctRead = Math.Round((decimal)(_CurrentSplits * 100) / (decimal)_TotalSplits, 0);
                     }
