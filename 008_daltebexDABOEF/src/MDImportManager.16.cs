@@ -91,7 +91,7 @@ namespace daltebex.DABOEF
                                 // The HDR table runs no query: its single file is written here and
                                 // sqlQuery is cleared so the shared write step below is skipped
                                 // for this split.
-                                _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                                _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                                 sqlQuery = string.Empty;
                             }
@@ -153,7 +153,7 @@ namespace daltebex.DABOEF
                         // The row count is stored under the raw split entry, pipe included, and
                         // not under idBoth.
                         SetSplitTotalRecordCount(id, _SplitRowsWritten);
-                        _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                        _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                     }
 
@@ -249,7 +249,7 @@ namespace daltebex.DABOEF
                             // The HDR file for a pallet is keyed by the full pipe-joined container
                             // text, while the file name uses the shorter display form.
                             ret = WriteFlatFileToDiskHDR(thisContainerIdFullText);
-                            _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                            _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                             sqlQuery = string.Empty;
 
@@ -298,7 +298,7 @@ namespace daltebex.DABOEF
                         // The record count is keyed by the full container text, which matches the
                         // key passed to the HDR writer.
                         SetSplitTotalRecordCount(thisContainerIdFullText, _SplitRowsWritten);
-                        _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                        _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                     }
 
@@ -369,7 +369,7 @@ namespace daltebex.DABOEF
                             BuildOutputFileName(idBoth);
                             _CurrentSplits++;
                             ret = WriteFlatFileToDiskHDR(id);
-                            _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                            _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                             sqlQuery = string.Empty;
 
@@ -419,7 +419,7 @@ namespace daltebex.DABOEF
                         _CurrentSplits++;
                         ret = WriteSingleFile(sqlQuery);
                         SetSplitTotalRecordCount(id, _SplitRowsWritten);
-                        _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                        _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                     }
 
@@ -506,7 +506,7 @@ namespace daltebex.DABOEF
                             BuildOutputFileName(id+"_"+_Context.MDFileSetName, ap);
                             _CurrentSplits++;
                             ret = WriteFlatFileToDiskHDR(id);
-                            _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                            _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
 
                             sqlQuery = string.Empty;
 
@@ -593,7 +593,7 @@ namespace daltebex.DABOEF
                         // Counts are stored per handling type, so each of Auto and the other entry
                         // gets a single total for this table.
                         SetSplitTotalRecordCount(id, _SplitRowsWritten);
-                        _PctRead = Math.Round(((_TotalSplits * 100) / (decimal)_CurrentSplits), 0);
+                        _PctRead = Math.Round(((_CurrentSplits * 100) / (decimal)_TotalSplits), 0);
                     }
 
                     if (_Context.Table.TableNameType == Enumerations.MDFiles.CSM)
