@@ -423,12 +423,12 @@ namespace daltebex.DABOEF
                             // Piece detail tables reach CSM through PBC or PDR, depending on the
                             // piece detail file type.
                             sql = GetSqlSelectJoinPieceDetailCqtDBIDCsmContainerID("")
-                                            + " WHERE " + containerSubQry;
+                                            + " WHERE 1=1 " + containerSubQry;
                             break;
                         case MDFiles.RMR_PieceDetail:
                         case MDFiles.RMR_BatchDetail:
                             sql = GetSqlSelectJoinRmrPieceDetailCqtDBIDCsmContainerID("")
-                                           + " WHERE " + containerSubQry;
+                                           + " WHERE 1=1 " + containerSubQry;
                             break;
                     }
 
@@ -764,7 +764,7 @@ namespace daltebex.DABOEF
 
                     foreach (MDSplitterOptions.CustomNamingConvention cn in _Context.SplitData.CustomNamingConventions)
                     {
-                        realFileName += cn.PrefixText.Trim();
+                        realFileName = cn.PrefixText.Trim();
 
                         if (cn.InsertPos > 0)
                         {
@@ -785,7 +785,7 @@ namespace daltebex.DABOEF
                         {
                             if (cn.EndPos > 0 && cn.EndPos < splitName.Trim().Length)
                             {
-                                realFileName += splitName.Substring(cn.StartPos, cn.EndPos);
+                                realFileName += splitName.Substring(cn.StartPos, cn.EndPos - cn.StartPos + 1);
                             }
                         }
 
@@ -965,7 +965,7 @@ namespace daltebex.DABOEF
                                             }
                                             else
                                             {
-                                                custJobName = val.PadRight(pos, blank);
+                                                custJobName = val.PadRight(jcnt, blank);
                                             }
                                             break;
                                     }
