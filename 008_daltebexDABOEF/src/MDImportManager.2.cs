@@ -212,7 +212,7 @@ INTO {3}
 FROM PBC as P LEFT JOIN CQT ON CQT.CQTDBID=P.CQTDBID
 {4}
 WHERE LEN(RTrim(P.Barcode)) > 15",
-use_pdr ? ",RTrim(PDR.PieceID) as PDRPieceID" : ",'' as PDRPieceID",  mailingJobDate.ToShortDateString(), claSysID, IMPieceBarcodeTableNameWorking,
+use_pdr ? ",RTrim(PDR.PieceID) as PDRPieceID" : ",'' as PDRPieceID",  mailingJobDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), claSysID, IMPieceBarcodeTableNameWorking,
 use_pdr ? "LEFT JOIN PDR ON P.Barcode=PDR.State4Barcode" : "");
                     }
                     else
@@ -369,7 +369,7 @@ INTO {3} FROM PDR AS P left join CQT ON CQT.CQTDBID=P.CQTDBID
 {4}
 WHERE LEN(RTrim(P.State4Barcode)) > 15
 ",
-                        use_pbc ? ", ISNULL(PBC.PBCUniqueID, 0) as PBCPieceID" : ", 0 as PBCPieceID", mailingJobDate.ToShortDateString(), claSysID, IMPieceBarcodeTableNameWorking, 
+                        use_pbc ? ", ISNULL(PBC.PBCUniqueID, 0) as PBCPieceID" : ", 0 as PBCPieceID", mailingJobDate.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture), claSysID, IMPieceBarcodeTableNameWorking, 
                         use_pbc ? " LEFT JOIN PBC on P.State4Barcode=PBC.Barcode" : ""
 );
                     }
