@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -129,10 +130,9 @@ namespace daltebex.DABOEF
                         var usePDR = numPDRs > 0;
                         sqlstr = "Select distinct P.PBCUniqueID as PBCPieceID";
                         sqlstr += usePDR ? ",RTrim(PDR.PieceID) as PDRPieceID" : ",'' as PDRPieceID";
-                        // The job date is embedded as a culture-formatted short date and cast by
-                        // the server. The result therefore depends on the client culture matching
-                        // the server's date format.
-                        sqlstr += ",RTrim(P.Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToShortDateString()
+                        // The job date is embedded as a yyyyMMdd literal and cast by the server,
+                        // which reads that form the same way under any date format setting.
+                        sqlstr += ",RTrim(P.Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
                                   + "' as date ) as PieceBarcodeDate,GetDate() as DateTimeAdded," + claSysID +
                                   " as ClaSysID,P.ContainerNo as ContainerID"
                                   + Environment.NewLine
@@ -156,7 +156,7 @@ namespace daltebex.DABOEF
                         var usePBC = numPBCs > 0;
                         sqlstr = "Select distinct RTrim(P.PieceID) as PDRPieceID";
                         sqlstr += usePBC ? ",ISNULL(PBC.PBCUniqueID, 0) as PBCPieceID" : ",0 as PBCPieceID";
-                        sqlstr += ",RTrim(P.State4Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToShortDateString()
+                        sqlstr += ",RTrim(P.State4Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
                                   + "' as date ) as PieceBarcodeDate,GetDate() as DateTimeAdded," + claSysID
                                   + " as ClaSysID,P.ContainerNo as ContainerID"
                                   + Environment.NewLine
@@ -250,7 +250,7 @@ namespace daltebex.DABOEF
                             sqlstr += ",RTrim(PDR.PieceID) as PDRPieceID";
                         else
                             sqlstr += ",'' as PDRPieceID";
-                        sqlstr += ",RTrim(P.Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToShortDateString()
+                        sqlstr += ",RTrim(P.Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
                                   + "' as date ) as PieceBarcodeDate,GetDate() as DateTimeAdded," + claSysID +
                                   " as ClaSysID,Cast( ContainerID as int ) as ContainerID"
                                   + Environment.NewLine
@@ -279,7 +279,7 @@ namespace daltebex.DABOEF
                             sqlstr += ",ISNULL(PBC.PBCUniqueID, 0) as PBCPieceID";
                         else
                             sqlstr += ",0 as PBCPieceID";
-                        sqlstr += ",RTrim(P.State4Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToShortDateString()
+                        sqlstr += ",RTrim(P.State4Barcode) as PieceBarcodeValue,Cast( '" + mailingJobDate.ToString("yyyyMMdd", CultureInfo.InvariantCulture)
                                   + "' as date ) as PieceBarcodeDate,GetDate() as DateTimeAdded," + claSysID
                                   + " as ClaSysID,Cast( ContainerID as int ) as ContainerID"
                                   + Environment.NewLine
