@@ -166,10 +166,10 @@ namespace daltebex.DABOEF
             try
             {
                 //process links between tables and to DB (changes)
-                VersionConversionPreProcess(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
+                success = VersionConversionPreProcess(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
 
                 //make changes to data (copy from source to target data)
-                success = CopyDataToDifferentMailDatVersion(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
+                success = success && CopyDataToDifferentMailDatVersion(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
                 if (success)
                 {
                     // MDVersion is set to the target before post-processing, so
@@ -178,7 +178,7 @@ namespace daltebex.DABOEF
                     base.MDVersion = mdVersionTarget;
 
                     //process links between tables and to DB (restore)
-                    VersionConversionPostProcess(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
+                    success = VersionConversionPostProcess(mdVersionSource, mdVersionTarget, dbName, dbConnectionStr);
 
                     base.LogMessageInfo("Converted " + base.MDVersionOriginal + " format to " + base.MDVersion +
                         " format. " + TimeHelpers.DurationInSeconds(DateTime.Now - startTime), true);
