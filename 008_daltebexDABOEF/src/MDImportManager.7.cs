@@ -686,14 +686,14 @@ namespace daltebex.DABOEF
         // only through _dataPassedComplianceValidation.
         ValidateDataComplianceTempTables(_MDComplianceLevel, options.ValidateParentChildPieceCounts);
       }
-      // This block is guarded by cancellation only, not by runStatus. Density calculation and
-      // auto-correct save can run after an earlier failure.
+      // This block is guarded by cancellation only, not by runStatus. Density calculation can run
+      // after an earlier failure.
       if (_mdValidatorOptions != null && !_WorkerProcessingCanceled)
       {
         if (_mdValidatorOptions.IsCalledFromShasta)
           CalcDensity();
 
-        if (_mdValidatorOptions.SaveAutoCorrectedFile)
+        if (runStatus && _mdValidatorOptions.SaveAutoCorrectedFile)
         {
           runStatus = ProcessBulkInsertToFinalTables();
           if (runStatus && !_WorkerProcessingCanceled)
