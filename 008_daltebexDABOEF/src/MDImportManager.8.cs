@@ -121,11 +121,23 @@ namespace daltebex.DABOEF
 
                     while (dr.Read())
                     {
-                        ListDensityContainerType.Add(new DensityContainerType()
+                        string sContainerType = Convert.ToString(dr["ContainerType"]);
+                        int iTypeIndex = ListDensityContainerType.FindIndex(x => x.ContainerType == sContainerType);
+
+                        if (iTypeIndex >= 0)
                         {
-                            ContainerType = Convert.ToString(dr["ContainerType"]),
-                            Count = Convert.ToInt32(dr["Count"])
-                        });
+                            DensityContainerType existingType = ListDensityContainerType[iTypeIndex];
+                            existingType.Count += Convert.ToInt32(dr["Count"]);
+                            ListDensityContainerType[iTypeIndex] = existingType;
+                        }
+                        else
+                        {
+                            ListDensityContainerType.Add(new DensityContainerType()
+                            {
+                                ContainerType = sContainerType,
+                                Count = Convert.ToInt32(dr["Count"])
+                            });
+                        }
                     }
                 }
 
@@ -161,11 +173,10 @@ namespace daltebex.DABOEF
                     decimal ContainerVolume;
                     int ContainerCopies;
 
-                    // ListDensityContainerType can hold the same type twice, once from the
-                    // numeric-weight query and once from the non-numeric one; each entry adds its
-                    // own count of tares and fixed volumes, but the per-type sums over the piece
-                    // rows run for both, so mail weight, copies and piece volume of that type are
-                    // counted twice.
+                    // ListDensityContainerType holds each type once; counts from the non-numeric
+                    // query are added to the entry from the numeric-weight query, so tares and
+                    // fixed volumes cover all containers and the per-type sums over the piece
+                    // rows run once.
                     switch (ct.ContainerType.Trim().ToLower())
                     {
 
