@@ -47,8 +47,8 @@ namespace daltebex.DABOEF
                     while (reader.Read())
                     {
                         // This DB version is not in the 9.1 DB - Note-There is no Queues are done fields.
-                        AssignDBFieldValidDateTime(mdIndex.DateMailEst, (string) reader["DateContainerShip"]);
-                        AssignDBFieldValidDateTime(mdIndex.DateInHomeDelivery, (string) reader["DateScheduledInHome"]);
+                        mdIndex.DateMailEst = GetValidDateTimeOrNull((string) reader["DateContainerShip"]);
+                        mdIndex.DateInHomeDelivery = GetValidDateTimeOrNull((string) reader["DateScheduledInHome"]);
                         // Convert.ToInt16 throws for values outside -32768..32767. Here that fails
                         // the whole entry, because it is inside the outer catch.
                         mdIndex.DeliveryWindow = Convert.ToInt16(ConvertStringToInt32((string) reader["AdditionalInHomeRange"]));
@@ -87,9 +87,9 @@ namespace daltebex.DABOEF
                     dbCmd.CommandText = "SELECT Top 1 SUM(NumberOfPieces) FROM CSM";
                     mdIndex.PieceCountTotal = (int) GetSingleTableFieldValue(dbCmd);
                     dbCmd.CommandText = "SELECT Top 1 MIN(DateContainerShip) FROM CSM";
-                    AssignDBFieldValidDateTime(mdIndex.DateShipFirst, (string) GetSingleTableFieldValue(dbCmd));
+                    mdIndex.DateShipFirst = GetValidDateTimeOrNull((string) GetSingleTableFieldValue(dbCmd));
                     dbCmd.CommandText = "SELECT Top 1 MAX(DateContainerShip) FROM CSM";
-                    AssignDBFieldValidDateTime(mdIndex.DateShipLast, (string) GetSingleTableFieldValue(dbCmd));
+                    mdIndex.DateShipLast = GetValidDateTimeOrNull((string) GetSingleTableFieldValue(dbCmd));
                     dbCmd.CommandText = "SELECT Top 1 MIN(MailPieceUnitWeight) FROM MPU";
                     mdIndex.LowPieceWeight = ConvertStringToDouble((string) GetSingleTableFieldValue(dbCmd));
                     dbCmd.CommandText = "SELECT Top 1 MAX(MailPieceUnitWeight) FROM MPU";
@@ -199,7 +199,7 @@ namespace daltebex.DABOEF
                         // written to the console and skipped instead of failing the entry.
                         try
                         {
-                            AssignDBFieldValidDateTime(mdIndex.DateMailEst, (string) reader["ContainerShipDate"]);
+                            mdIndex.DateMailEst = GetValidDateTimeOrNull((string) reader["ContainerShipDate"]);
                         }
                         catch (Exception ex)
                         {
@@ -208,7 +208,7 @@ namespace daltebex.DABOEF
                         }
                         try
                         {
-                            AssignDBFieldValidDateTime(mdIndex.DateInHomeDelivery, (string) reader["ScheduledInHomeDate"]);
+                            mdIndex.DateInHomeDelivery = GetValidDateTimeOrNull((string) reader["ScheduledInHomeDate"]);
                         }
                         catch (Exception ex)
                         {
@@ -262,7 +262,7 @@ namespace daltebex.DABOEF
                         // The first and last ship dates have their own catches, so a failure here
                         // does not stop the weight queries that follow.
                         dbCmd.CommandText = "SELECT Top 1 MIN(ContainerShipDate) FROM CSM";
-                        AssignDBFieldValidDateTime(mdIndex.DateShipFirst, (string) GetSingleTableFieldValue(dbCmd));
+                        mdIndex.DateShipFirst = GetValidDateTimeOrNull((string) GetSingleTableFieldValue(dbCmd));
                     }
                     catch (Exception ex)
                     {
@@ -272,7 +272,7 @@ namespace daltebex.DABOEF
                     try
                     {
                         dbCmd.CommandText = "SELECT Top 1 MAX(ContainerShipDate) FROM CSM";
-                        AssignDBFieldValidDateTime(mdIndex.DateShipLast, (string) GetSingleTableFieldValue(dbCmd));
+                        mdIndex.DateShipLast = GetValidDateTimeOrNull((string) GetSingleTableFieldValue(dbCmd));
                     }
                     catch (Exception ex)
                     {
@@ -378,16 +378,17 @@ namespace daltebex.DABOEF
             return success;
         }
 
-        private void AssignDBFieldValidDateTime(DateTime? dbField, string dateTimeIn)
+        private DateTime? GetValidDateTimeOrNull(string dateTimeIn)
         {
             DateTime returnDate;
-            // A failed parse, including a null or empty string, leaves returnDate at
-            // DateTime.MinValue. It is then handled the same as an explicit minimum date.
-            DateTime.TryParse(dateTimeIn, out returnDate);
+            // Mail.dat dates are YYYYMMDD; other text is parsed as before. A failed parse,
+            // including a null or empty string, leaves returnDate at DateTime.MinValue. It is
+            // then handled the same as an explicit minimum date.
+            if (!DateTime.TryParseExact(dateTimeIn, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out returnDate))
+                DateTime.TryParse(dateTimeIn, out returnDate);
             if (returnDate == DateTime.MinValue || returnDate == DateTime.MaxValue)
-                dbField = null;
-            else
-                dbField = returnDate;
+                return null;
+            return returnDate;
         }
 
         private int ConvertStringToInt32(string numericIn)
@@ -610,7 +611,7 @@ namespace daltebex.DABOEF
                 SplitProcessToRun == SplitProcesses.AutoAlwaysProduced)
             {
                 if (!string.IsNullOrEmpty(_mdWorkPathOutputFlatFilesNonAuto))
-                    success = ZipEachMailDatFlatFileSetInFolder(_mdWorkPathOutputFlatFilesNonAuto);
+                    success = ZipEachMailDatFlatFileSetInFolder(_mdWorkPathOutputFlatFilesNonAuto) && success;
             }
             LogMessageInfo("Zipped Mail.dat file sets. " + TimeHelpers.DurationInSecondsNowMsg(methodDateTime), true);
             LogMessageInfo(_CurrentStep + " " + TimeHelpers.FinishedNowMsg(success), methodDateTime);
