@@ -705,6 +705,7 @@ namespace daltebex.DABOEF
             bool GetForeignValidationFieldData(List<MailDatForeignKeys> foreignValuesList, MDPrimaryKeyValueMinMax rowNums)
             {
                 bool split = true;
+                int splitMax = rowNums.valueMax;
                 MailDatForeignKeys queryData = null;
                 foreignValuesList.Clear();
                 _mdForeignValidationDataMap.TryGetValue(rowNums, out queryData);
@@ -726,6 +727,7 @@ namespace daltebex.DABOEF
                         if ((query.Key.valueMin < rowNums.valueMin) || (query.Key.valueMax > rowNums.valueMax))
                         {
                             queryData = query.Value;
+                            splitMax = Math.Min(rowNums.valueMax, query.Key.valueMax);
                             split = true;
                         }
                         else // the entire interval fits within the range we are asking for
@@ -745,14 +747,24 @@ namespace daltebex.DABOEF
                 }
                 if (split)
                 {
-                    // The copy is stored under the exact requested range. A later call with the
-                    // same range then finds it through the exact-key lookup and does not split
-                    // again.
-                    MailDatForeignKeys copy = new MailDatForeignKeys(queryData);
-                    MDPrimaryKeyValueMinMax newKey = new MDPrimaryKeyValueMinMax(rowNums);
-                    _mdForeignValidationDataMap[newKey] = copy;
+                    // The copy is stored under the requested rows that lie inside the interval,
+                    // and a later call with the same range finds it again. Rows past the
+                    // interval's end are looked up again on their own.
+                    MailDatForeignKeys copy;
+                    MDPrimaryKeyValueMinMax newKey = new MDPrimaryKeyValueMinMax(rowNums.valueMin, splitMax);
+                    if (!_mdForeignValidationDataMap.TryGetValue(newKey, out copy))
+                    {
+                        copy = new MailDatForeignKeys(queryData);
+                        _mdForeignValidationDataMap[newKey] = copy;
+                    }
                     //insert new entries
                     foreignValuesList.Add(copy);
+                    if (splitMax < rowNums.valueMax)
+                    {
+                        List<MailDatForeignKeys> rest = new List<MailDatForeignKeys>();
+                        GetForeignValidationFieldData(rest, new MDPrimaryKeyValueMinMax(splitMax + 1, rowNums.valueMax));
+                        foreignValuesList.AddRange(rest);
+                    }
                 }
                 return split;
             }
