@@ -199,7 +199,9 @@ namespace daltebex.DABOEF
                     if (validateSuccess)
                     {
                         // Update duplicated records
-                        response.UpdatedCount = UpdateDuplicateIMBRecords();
+                        var updatedCount = UpdateDuplicateIMBRecords();
+                        validateSuccess = updatedCount >= 0;
+                        response.UpdatedCount = Math.Max(updatedCount, 0);
                         response.IsAnythingUpdated = response.UpdatedCount > 0;
                     }
                 }
@@ -207,7 +209,9 @@ namespace daltebex.DABOEF
                 if (validateSuccess)
                 {
                     // Copy new to final table
-                    response.InsertedCount = InsertIMBToFinalTable();
+                    var insertedCount = InsertIMBToFinalTable();
+                    validateSuccess = insertedCount >= 0;
+                    response.InsertedCount = Math.Max(insertedCount, 0);
                     response.IsAnythingInserted = response.InsertedCount > 0;
                 }
 
@@ -386,6 +390,7 @@ namespace daltebex.DABOEF
             {
                 var errorMsg = $"Errors occurred while updating duplicate IM mailpiece data in final table. {ex.GetExceptionMessage()}";
                 LogMessageProcessError(errorMsg, "UpdateDuplicateIMBRecords");
+                updated = -1;
             }
 
             return updated;
@@ -397,9 +402,7 @@ namespace daltebex.DABOEF
             try
             {
                 // Only working rows that were not matched by the update (Updated = 0) are copied,
-                // with ProcessStatus fixed at 1. If the update step failed and marked nothing,
-                // every working row is inserted, including ones that already exist in the final
-                // table.
+                // with ProcessStatus fixed at 1. If the update step fails, this step does not run.
                 var sql = $"INSERT INTO {IMPieceBarcodeTableNameFinal} with (TabLock) \r\n(PBCPieceID, PDRPieceID, PieceBarcodeValue, PieceBarcodeDate, ClaSysID, \r\nContainerID, USPSMailerID, SequenceNumber, ProcessStatus, ConstructCode, BarCodeLength, BarCodeType)\r\nSELECT PBCPieceID, PDRPieceID, PieceBarcodeValue, PieceBarcodeDate, ClaSysID,\r\nContainerID, USPSMailerID, SequenceNumber, 1, ConstructCode, BarCodeLength, BarCodeType \r\nFROM {IMPieceBarcodeTableNameWorking} WHERE Updated = 0";
 
                 inserted = this.SqlExecuteNonQuery(sql);
@@ -412,6 +415,7 @@ namespace daltebex.DABOEF
             {
                 var errorMsg = $"Errors occurred while copying new IM mailpiece data to final table. {ex.GetExceptionMessage()}";
                 LogMessageProcessError(errorMsg, "InsertIMBToFinalTable");
+                inserted = -1;
             }
 
             return inserted;
