@@ -226,6 +226,12 @@ namespace daltebex.DABOEF.MDSM
                 unzippedFilesList = Compression.UnCompress(localWorkingFile.FullName, workingDirectoryWithUnzippedFiles.FullName);
 
                 headerFile = workingDirectoryWithUnzippedFiles.GetFiles("*.HDR").FirstOrDefault();
+                if (headerFile == null)
+                {
+                    logger.Error(string.Format("There is no header file in Mail.dat file {0}", mailDatFileName));
+                    CleanUp();
+                    return false;
+                }
 
                 // An optional ".edm" companion file with the same base name carries an entry
                 // prepared upstream. It is moved next to the zip so it can be read after loading
@@ -245,8 +251,24 @@ namespace daltebex.DABOEF.MDSM
                 }
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                logger.ErrorException(string.Format("Can not move and unzip Mail.dat file {0} locally", initialZipFile.FullName), ex);
+                try
+                {
+                    if (localWorkingFile != null && File.Exists(localWorkingFile.FullName) && !File.Exists(initialZipFile.FullName))
+                    {
+                        File.Move(localWorkingFile.FullName, initialZipFile.FullName);
+                    }
+                    if (localReleaseDir != null && Directory.Exists(localReleaseDir.FullName))
+                    {
+                        localReleaseDir.Delete(true);
+                    }
+                }
+                catch (Exception restoreEx)
+                {
+                    logger.ErrorException(string.Format("Can not restore Mail.dat file {0}", initialZipFile.FullName), restoreEx);
+                }
                 return false;
             }
         }
@@ -849,7 +871,7 @@ SELECT TOP 1 [ClassDefPreparation], [PrinProcessCategory]
         private void FillMailingDateTime()
         {
             string result = string.Empty;
-            var format = "yyyyMMddhh:mm";
+            var format = "yyyyMMddHH:mm";
             DateTime r;
 
             try
@@ -870,7 +892,7 @@ SELECT TOP 1 [PostageStatementMailingDate], [PostageStatementMailingTime]
                     reader.Read();
 
                     // Date and time are concatenated: "20240105" with "10:30" gives
-                    // "2024010510:30", parsed with "yyyyMMddhh:mm". An empty time leaves 8
+                    // "2024010510:30", parsed with "yyyyMMddHH:mm". An empty time leaves 8
                     // characters, parsed as date only. Any other shape leaves PostStmtDate unset.
                     result = string.Format("{0}{1}", reader.GetString(0).Trim(), reader.GetString(1).Trim());
 
