@@ -70,8 +70,11 @@ namespace daltebex.DABOEF.MDSM
          base.Accepted = receipt.JobAcceptance;
          base.DateTimeSent = DateTime.UtcNow;
          base.PSGenerated = receipt.PSGenerated;
-         // Throws if the receipt has no ReceiptDateTimeUTC.
-         base.ReceiptDateTimeUTC = receipt.ReceiptDateTimeUTC.Value;
+         // Throws if the receipt has no ReceiptDateTimeUTC, unless the job failed or has the wrong file type.
+         if (receipt.ReceiptDateTimeUTC.HasValue || (status != (int)ReceiptStatus.FAILED && status != (int)ReceiptStatus.WRONG_JOB_FILE_TYPE))
+         {
+            base.ReceiptDateTimeUTC = receipt.ReceiptDateTimeUTC.Value;
+         }
          base.StatementStatus = receipt.StatementStatus;
          base.TotalPieces = receipt.TotalPieces;
          base.TotalPostage = receipt.TotalPostage;
