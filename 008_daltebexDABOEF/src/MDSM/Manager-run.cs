@@ -483,7 +483,7 @@ namespace daltebex.DABOEF.MDSM
                             {
                                 // The staged file matches when its name without the extension
                                 // equals MDFileNameZip. For example, "JOB1.zip" becomes "JOB1".
-                                DirectoryInfo zipDir = stagingFolders.Where(r => r.Name.Replace(r.Extension, "") == job.MDFileNameZip).FirstOrDefault();
+                                DirectoryInfo zipDir = stagingFolders.Where(r => (String.IsNullOrEmpty(r.Extension) ? r.Name : r.Name.Replace(r.Extension, "")) == job.MDFileNameZip).FirstOrDefault();
                                 if (zipDir != null)
                                 {
                                     // Job was found in Staging so move it:
