@@ -473,12 +473,13 @@ namespace daltebex.DABOEF.MDSM
                  */
                 if (configOptions.IsEDocsInfoValid)
                 {
-                    // These three threads are started but not awaited here. Their contexts go into
-                    // contextsList, so the log step below collects whatever they hold at that
-                    // moment.
+                    // These three threads are awaited here before their logs are read. Their
+                    // contexts go into contextsList, so the log step below collects what they hold.
+                    int eDocsFirstContext = contextsList.Count;
                     CreateEDocsEntryCreatorThread(configOptions, contextsList, _dbHelperInst, wbdbConnectionString);
                     CreateEDocsStatementDeliveryThread(configOptions, contextsList);
                     CreateEDocsReceiptFINResendThread(configOptions, contextsList);
+                    WaitHandle.WaitAll(contextsList.Skip(eDocsFirstContext).Select(c => (WaitHandle)c.Finished).ToArray());
                 }
 
                 // Output each thread's stats
