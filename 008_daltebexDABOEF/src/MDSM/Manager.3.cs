@@ -137,7 +137,12 @@ namespace daltebex.DABOEF.MDSM
 						success = false;
 						_delErrorCount++;
 						// Each failure raises the count, which reduces the next run's batch sizes.
-						File.WriteAllText(_errCountFile, _delErrorCount.ToString());
+						try
+						{
+							File.WriteAllText(_errCountFile, _delErrorCount.ToString());
+						}
+						catch (Exception)
+						{ }
 					}
 
 					_Context.Log.Add(processDescr + " " + TimeHelpers.FinishedNowMsg(success) + ". "
@@ -199,7 +204,7 @@ namespace daltebex.DABOEF.MDSM
 					stg.MDSMStageID != 0)
 					.ToList();
 
-				List<string> directoryItems = System.IO.Directory.GetFiles(_Context.Config.UNCJobRepository).ToList();
+				List<string> directoryItems = System.IO.Directory.GetFiles(_Context.Config.UNCJobRepository).Select(Path.GetFileName).ToList();
 				foreach (MDSMStage stg in staleStages)
 				{
 					bool stageIsEligibleForDelete = true;
