@@ -86,9 +86,9 @@ namespace daltebex.DABOEF.MDSM
                 {
                     foreach (var csrRecipient in message.CsrRecipients)
                     {
-                        // The folder name is "<last> <first> <RequestorID>", taken without
-                        // filtering out characters that are not allowed in paths.
-                        DownloadCopyPaths.Add(Path.Combine(statementDelivery.Path, $"{csrRecipient.NameLast} {csrRecipient.NameFirst} {csrRecipient.RequestorID}"));
+                        // The folder name is "<last> <first> <RequestorID>", made safe for use
+                        // as a single folder name.
+                        DownloadCopyPaths.Add(Path.Combine(statementDelivery.Path, RegExHelper.SafeFilePath($"{csrRecipient.NameLast} {csrRecipient.NameFirst} {csrRecipient.RequestorID}", false, "-")));
                     }
                 }
             }
