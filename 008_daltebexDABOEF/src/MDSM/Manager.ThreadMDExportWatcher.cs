@@ -130,15 +130,15 @@ namespace daltebex.DABOEF.MDSM
             }
 
             /// <summary>
-            /// Any stage other than PreStage maps to FinalStageIn. The timestamp uses local time
-            /// even though the field name says UTC.
+            /// Any stage other than PreStage maps to FinalStageIn. The timestamp uses UTC, as the
+            /// field name says.
             /// </summary>
             private MDSMStatus FillMDSMStatus(MDSMJob mDSMJob, StageType type)
             {
                 return new MDSMStatus
                 {
                     MDSMJob = mDSMJob,
-                    StatusDateTimeUTC = DateTime.Now,
+                    StatusDateTimeUTC = DateTime.UtcNow,
                     Processed = 0,
                     Status = type == StageType.PreStage ? (int) MDJobStatus.PreJobStage : (int) MDJobStatus.FinalStageIn
                 };
