@@ -186,7 +186,7 @@ namespace daltebex.DABOEF.MDSM
 										{
 											// The job is saved only after the release has been
 											// moved.
-											MoveRelease(currentRelease, CanSkipPreStage(currentRelease) ? StageType.PreStage : StageType.PostStage);
+											MoveRelease(currentRelease, CanSkipPreStage(currentRelease) ? StageType.PostStage : StageType.PreStage);
 											_Context.SaveChanges();
 										}
 										else if (currentRelease.FilesInUseByOtherProcess == false)
