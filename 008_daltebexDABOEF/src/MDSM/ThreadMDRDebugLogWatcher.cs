@@ -245,9 +245,9 @@ namespace daltebex.DABOEF.MDSM
                                         else
                                         {
                                             _context.ErrorsWarningsCollection.Add(new MDSMProcessError("ThreadMDRDebugLogWatcher.ParseDebugLog", $"Such job: FileName {jobID} does not exist in the data base. Debug log line {_mcs.LastReadPositionDL}", MDSMProcessErrorLevels.warning));
-                                            // This continue skips lineInd++, so later
-                                            // logLines[lineInd + 1] reads can point to the wrong
-                                            // line.
+                                            // This continue skips the lineInd++ at the end of the
+                                            // loop body, so lineInd is advanced here.
+                                            lineInd++;
                                             continue;
                                         }
                                     }
@@ -275,6 +275,13 @@ namespace daltebex.DABOEF.MDSM
                                         }
                                         else if (l.Contains("cannot create Job from"))
                                         {
+                                            // A marker on the last line read is read again next
+                                            // cycle, when its reason line is available.
+                                            if (lineInd + 1 >= logLines.Count)
+                                            {
+                                                _mcs.LastReadPositionDL--;
+                                                break;
+                                            }
                                             // job Rejected (Client Validation). 
                                             // 11/8/2016 12:43:54 PM ERROR  - cannot create Job from Mail.dat
                                             // 11/8/2016 12:43:54 PM ERROR  - IPCQual conv: 1, IPCQual sort: 1, IPCQual Inf: 0, TotalPgsUsedForPrint: 25, SortedPages: 1268 - - Job Validation failed processing Exception: java.io.IOException: error COZG9009: The mailfile is not for this USPS site.
@@ -284,9 +291,7 @@ namespace daltebex.DABOEF.MDSM
                                                 job.Removed = true;
 
                                             // The reason for the rejection is on the following
-                                            // line. If the marker is the last line read, this
-                                            // index throws and the line is reported as
-                                            // unparseable.
+                                            // line.
                                             var errorString = logLines[lineInd + 1];
                                             dLog.MsgText += errorString;
                                             //remove stage info
@@ -302,6 +307,13 @@ namespace daltebex.DABOEF.MDSM
                                         }
                                         else if (l.Contains("Job Validation failed staging"))
                                         {
+                                            // A marker on the last line read is read again next
+                                            // cycle, when its reason line is available.
+                                            if (lineInd + 1 >= logLines.Count)
+                                            {
+                                                _mcs.LastReadPositionDL--;
+                                                break;
+                                            }
                                             // job Rejected (MDR Validation)
                                             // 11/11/2016 10:39:34 AM ERROR  - cannot create Job from GC3_117748267_deduped.dat
                                             // 11/11/2016 10:39:34 AM ERROR  - com.mdr.app.BatchJobRunner@43d030e9Validation complete result: Validation failed staging: p_fond_num(13) invalid key:041000021682611004 at edu.emory.mathcs.backport.java.util.concurrent.FutureTask$Sync.innerGet(FutureTask.java:334) at edu.emory.mathcs.backport.java.util.concurrent.FutureTask.get(FutureTask.java:120) at com.mdr.app.BatchJobRunner.processLineInDat(BatchJobRunner.java:4432) at com.mdr.app.BatchJobRunner.processFile(BatchJobRunner.java:2522) at com.mdr.app.BatchJobRunner.mainProc(BatchJobRunner.java:520) at com.mdr.app.BatchJobRunner$4.run(BatchJobRunner.java:4682)
@@ -331,11 +343,12 @@ namespace daltebex.DABOEF.MDSM
                             }
                         }
                         // lineInd must match the index of l in logLines for the lookahead above.
-                        // It is not advanced when an exception is caught.
+                        // It is also advanced when an exception is caught.
                         lineInd++;
                     }
                     catch (Exception ex)
                     {
+                        lineInd++;
                         _context.ErrorsWarningsCollection.Add(new MDSMProcessError("ThreadMDRDebugLogWatcher.ParseDebugLog", $"Can't parse debug log at line {_mcs.LastReadPositionDL}. Exception: {StringHelpers.GetExceptionMessage(ex)}", MDSMProcessErrorLevels.warning, ex));
                     }
                 } // l cycle
@@ -563,7 +576,7 @@ namespace daltebex.DABOEF.MDSM
                 var res = new MDSMStatus()
                 {
                     MDSMJob = job,
-                    StatusDateTimeUTC = DateTime.Now,
+                    StatusDateTimeUTC = DateTime.UtcNow,
                     Processed = (byte)0,
                     Status = (int)StatusConstants.DeniedJobsRejected
                 };
