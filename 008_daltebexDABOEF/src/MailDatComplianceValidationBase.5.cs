@@ -199,7 +199,8 @@ namespace daltebex.DABOEF
 							FieldErrorMsg = ".MPU - Rate Type field must be B,D,F,L,P,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is 4 = Package Services";
 							ValLogMessage(MDImportErrorLevels.Error, MDImportErrorNumbers.Number8, FieldErrorMsg);
 						}
-						else if(!StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O," +
+						else if(!StringHelpers.ContainedInSet("A,B,C,D,1,2,3,4,5",_FieldCompValData.RefFld2) &&
+						        !StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O," +
 						                                      "W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0",FieldDataText))
 						{
 							FieldErrorMsg = ".MPU - Rate Type field must be A,B,C,D,E,E1,E2,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is " +
