@@ -78,8 +78,8 @@ namespace daltebex.DABOEF
 
 							break;
 						}
-					// Rules 4178 and 4204 are checked only inside the failed P/V test. A valid P
-					// or V never reaches them, even when RefFld4 is O or I.
+					// Rule 4178 is checked only inside the failed P/V test. Rule 4204 is checked
+					// for every value, so a P is logged when RefFld4 is O or I.
 					case "CSM-1005":
 						{
 							if (!@"P,V".ContainedInSet(FieldDataText))
@@ -97,13 +97,14 @@ namespace daltebex.DABOEF
 									ValLogMessage(MDImportErrorLevels.Fail, MDImportErrorNumbers.MissingElement, msg);
 								}
 
-								if (FieldDataText != "V" && "O,I".ContainedInSet(_FieldCompValData.RefFld4))
-								{
-									msg =
-										$"The value provided for The .csm Container Type field was {FieldDataText}; it must contain V = Sack (Virtual) when the .csm Included In Other Documentation field is populated with O = Origin or I = Internal co-palletization indicator from the Origin Job - Original Container, and the .seg Class Defining Preparation field is populated with 6 = Std/Periodicals co-mailings. (4204)"
-										;
-									ValLogMessage(MDImportErrorLevels.Fail, MDImportErrorNumbers.MissingElement, msg);
-								}
+							}
+
+							if (FieldDataText != "V" && "O,I".ContainedInSet(_FieldCompValData.RefFld4))
+							{
+								var msg =
+									$"The value provided for The .csm Container Type field was {FieldDataText}; it must contain V = Sack (Virtual) when the .csm Included In Other Documentation field is populated with O = Origin or I = Internal co-palletization indicator from the Origin Job - Original Container, and the .seg Class Defining Preparation field is populated with 6 = Std/Periodicals co-mailings. (4204)"
+									;
+								ValLogMessage(MDImportErrorLevels.Fail, MDImportErrorNumbers.MissingElement, msg);
 							}
 
 							break;
