@@ -550,8 +550,8 @@ namespace daltebex.DABOEF
                 // the 8-digit text and are replaced below by the parsed numbers.
                 if (_FieldComplianceDataType == MDImportFieldTypes.DateRev)
                 {
-                    month = 2;
-                    day = 0;
+                    month = 0;
+                    day = 2;
                     year = 4;
                 }
                 else
