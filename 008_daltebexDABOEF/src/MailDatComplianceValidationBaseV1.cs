@@ -371,12 +371,12 @@ namespace daltebex.DABOEF
                         if (_validationPassNum == 2)
                         {
                             _validationNumPasses = 3;
-                            // This set has spaces and the word "or" in it. Whether an entry such
+                            // This set has spaces in it. Whether an entry such
                             // as "M" matches depends on how ContainedInSet splits and trims the
                             // list.
                             if (_FieldCompValData.RefFld2 == "1" &&
                                 !StringHelpers.ContainedInSet(
-                                    "R, M, Z, I, T, E, E1, E2, E7, E8, E9, J, O, K, E4, E5, E6, T1, T2, T3, T4, or T5",
+                                    "R, M, Z, I, T, E, E1, E2, E7, E8, E9, J, O, K, E4, E5, E6, T1, T2, T3, T4, T5",
                                     FieldDataText))
                             {
                                 FieldErrorMsg =
