@@ -184,8 +184,8 @@ namespace daltebex.DABOEF
                     else if (MDComplianceLevel == (int)MDImportComplianceLevels.MD4DDU)
                     {
                         // This is an else-if chain keyed on RefFld2, so at most one message is
-                        // logged. A class that matches no branch, including A to D, is checked
-                        // against the combined list.
+                        // logged. Only a class other than 1 to 5 and A to D is checked against
+                        // the combined list.
                         if (_validationPassNum == 2)
                         {
                             // Pass 3 is requested only from pass 2 at MD4DDU. Other levels stop
@@ -216,7 +216,7 @@ namespace daltebex.DABOEF
                                 FieldErrorMsg = ".CPT - Rate Type field must be B,D,F,M,L,P,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .CPT - Class field is 4 = Package Services";
                                 ValLogMessage(MDImportErrorLevels.Error, MDImportErrorNumbers.CustomCheck, FieldErrorMsg);
                             }
-                            else if (!StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y,Z", FieldDataText))
+                            else if (!StringHelpers.ContainedInSet("A,B,C,D,1,2,3,4,5", _FieldCompValData.RefFld2) && !StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y,Z", FieldDataText))
                             {
                                 FieldErrorMsg = ".CPT - Rate Type field must be A,B,C,D,E,E1,E2,E5,E6,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y or Z when the .CPT - Class field is " + _FieldCompValData.RefFld2;
                                 ValLogMessage(MDImportErrorLevels.Error, MDImportErrorNumbers.CustomCheck, FieldErrorMsg);
@@ -272,7 +272,7 @@ namespace daltebex.DABOEF
                             FieldErrorMsg = ".MPU - Rate Type field must be B,D,F,L,P,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is 4 = Package Services";
                             ValLogMessage(MDImportErrorLevels.Error, MDImportErrorNumbers.CustomCheck, FieldErrorMsg);
                         }
-                        else if (!StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", FieldDataText))
+                        else if (!StringHelpers.ContainedInSet("A,B,C,D,1,2,3,4,5", _FieldCompValData.RefFld2) && !StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", FieldDataText))
                         {
                             FieldErrorMsg = ".MPU - Rate Type field must be A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is " + _FieldCompValData.RefFld2;
                             ValLogMessage(MDImportErrorLevels.Error, MDImportErrorNumbers.CustomCheck, FieldErrorMsg);
