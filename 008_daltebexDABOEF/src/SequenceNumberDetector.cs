@@ -13,7 +13,7 @@ namespace daltebex.DABOEF
     {
         private readonly static Logger logger = LogManager.GetCurrentClassLogger();
         /// <summary>
-        /// Created on first read, so a reused detector keeps ranges found by earlier calls.
+        /// Created on first read, and renewed at the start of each call.
         /// </summary>
         private List<Range> _Ranges
         {
@@ -38,8 +38,8 @@ namespace daltebex.DABOEF
         private long _rangeLength { get; set; }
         private string _connectionString { get; set; }
         /// <summary>
-        /// How many records of the set cannot get a number. It is set only when clearing expired
-        /// rows falls short, and is never reset.
+        /// How many records of the set cannot get a number. It is reset at the start of each call
+        /// and set when clearing expired rows falls short.
         /// </summary>
         public long ProhibitiveCount { get; set; }
         public IEnumerable<long> DetectSequenceNumbers(IMBSet set, string connectionString)
@@ -52,6 +52,8 @@ namespace daltebex.DABOEF
             _maxRangeValue = set.MaxRangeValue;
             _rangeLength = set.RangeLength;
             _connectionString = connectionString;
+            _Ranges = new List<Range>();
+            ProhibitiveCount = 0;
             Range range = new Range() { first = _minRangeValue, last = _maxRangeValue, capacity = _listCount };
 
             _gapsCount = GapsCount();
@@ -148,17 +150,16 @@ namespace daltebex.DABOEF
 	SELECT TOP {0} *
 		FROM [wbdb].[dbo].[IMBM] 
 		WHERE 
-	[USPSMailerID]=@MailerID AND IMBType = {1} AND [SequenceNumber] >= {2} AND [SequenceNumber] <= {3} AND [DateOfMailing] < '{4}'
+	[USPSMailerID]=@MailerID AND IMBType = {1} AND [SequenceNumber] >= {2} AND [SequenceNumber] <= {3} AND [DateOfMailing] < @ExpiredDate
 		ORDER BY [DateOfMailing]
 	)
 	DELETE FROM CTE"
                 , _reservedCount
                 , _IMBType
                 , _minRangeValue
-                , _maxRangeValue
-                , expiredIMBDate.Date);
+                , _maxRangeValue);
 
-            return SqlExecuteNonQuery(deleteTopSql);
+            return SqlExecuteNonQuery(deleteTopSql, expiredIMBDate.Date);
         }
 
         /// <summary>
@@ -332,7 +333,7 @@ namespace daltebex.DABOEF
             }
         }
 
-        private int SqlExecuteNonQuery(string sql)
+        private int SqlExecuteNonQuery(string sql, DateTime expiredDate)
         {
             int	recOrigCount;
             try
@@ -344,6 +345,7 @@ namespace daltebex.DABOEF
                         command.CommandText = sql;
                         command.Connection = sqlConnection;
                         command.Parameters.AddWithValue("@MailerID", (object)_MailerID ?? DBNull.Value);
+                        command.Parameters.AddWithValue("@ExpiredDate", expiredDate);
                         command.CommandTimeout = 180;
                         sqlConnection.Open();
                         recOrigCount = command.ExecuteNonQuery();
