@@ -416,9 +416,9 @@ namespace daltebex.DABOEF.TMS
                                 }
                                 break;
                             case 2:     // Time
-                                // The time is appended with no separator. Parsing depends on the
-                                // time field bringing its own leading separator or format.
-                                strScanDateTime += fields[i];
+                                // The time is appended after a space so the date and time parse
+                                // as one value.
+                                strScanDateTime += " " + fields[i];
                                 DateTime dateTime;
                                 if (DateTime.TryParse(strScanDateTime, out dateTime))
                                 {
