@@ -44,9 +44,9 @@ namespace daltebex.DABOEF.TMS
                     string line;
                     while ((line = sourceFileReader.ReadLine()) != null)
                     {
-                        // Lines that start with ITB are the file's header and are skipped. Every
-                        // other line must split into exactly 32 fields.
-                        if (line.Substring(0,3).ToUpper() != "ITB")  // Lines starting with ITB are the header of the file
+                        // Lines that start with ITB are the file's header and are skipped, as are
+                        // blank lines. Every other line must split into exactly 32 fields.
+                        if (line.Trim().Length > 0 && !line.ToUpper().StartsWith("ITB", StringComparison.Ordinal))  // Lines starting with ITB are the header of the file
                         {
                             // Fields are split on commas, and commas inside double quotes stay
                             // part of the field. The quotes themselves are removed further down.
