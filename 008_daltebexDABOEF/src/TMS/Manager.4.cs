@@ -62,7 +62,7 @@ namespace daltebex.DABOEF.TMS
             var table = _dbTableSchemasList.Find(t => t.TableName == tableName.ToUpper() && t.ColumnName == columnName.ToUpper());
             if (table != null)
             {
-                if (dataStringIn.Length > table.MaxLength)
+                if (dataStringIn != null && dataStringIn.Length > table.MaxLength)
                 {
                     LogMessageWarning("Truncating data for table '" + tableName + "', field '" + columnName + "'.");
                     dataStringOut = dataStringIn.Substring(0, table.MaxLength);
