@@ -4,6 +4,7 @@ namespace daltebex.DABOEF.TMS
     using System.Linq;
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using daltebex.Helpers.Data;
     using daltebex.Helpers.Misc;
 
@@ -605,8 +606,8 @@ namespace daltebex.DABOEF.TMS
                                 string commandText = string.Format(
                                     "DELETE FROM TMSH WHERE {0} [DateOfMailing] >= '{1}' AND [DateOfMailing] <= '{2}' {3}",
                                     (request.TMSSourceID == null) ? "" : string.Format("TMSSourceID={0} AND ", tmsSourceID),
-                                    dateOfMailingFrom,
-                                    dateOfMailingTo,
+                                    dateOfMailingFrom.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture),
+                                    dateOfMailingTo.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture),
                                     (string.IsNullOrEmpty(processStatus)) ? "" : " AND [ProcessStatus] = " + processStatus
                                 );
 
