@@ -64,7 +64,7 @@ namespace daltebex.DABOEF.TSApi
                     UseTransform = false,
                     SendFrom = @"do-not-reply@daltebex.example",
                     SendFromName = @"Example Software Co",
-                    Subject = @"DalteBex-WWID: " + ticket.Ticket.RegCode?.Substring(0, 6) +
+                    Subject = @"DalteBex-WWID: " + ticket.Ticket.RegCode?.Substring(0, Math.Min(6, ticket.Ticket.RegCode.Length)) +
                               @" Client: " + ticket.Ticket.FirstName?.Trim() + @" " + ticket.Ticket.LastName?.Trim(),
                     RequestSource = ticket.Ticket.ProductName ?? ""
                 };
