@@ -466,7 +466,7 @@ namespace daltebex.DABOEF
             string sqlCreateDB =
                 string.Format(
                     @"USE [master];
-				IF  EXISTS (SELECT name FROM sys.databases WHERE name = N' {0} ')
+				IF  EXISTS (SELECT name FROM sys.databases WHERE name = N'{0}')
 				BEGIN 
 				DROP DATABASE [{0}]
 				END;
@@ -1521,7 +1521,7 @@ SELECT 	BundleQualification, BundleZip, ContainerID, SackLevel, SackZip, Contain
 		PresortCityStatePublicationDate, PresortZoneChartMatrixPublicationDate, OriginZIP, LastUsedLabelingListEffectiveDate,
 		ZoneChartMatrixPublicationDate,MLabelBarcodeChar10,MailerPermitPaymentCity,MailerPermitPaymentState
   FROM [{0}].[dbo].[{1}]
-  WHERE (BundleQualification > 2 OR BundleQualification < 7) 
+  WHERE (BundleQualification > 2 AND BundleQualification < 7) 
   AND BundleQualification <> SackLevel
   )
   UPDATE A 
@@ -1658,7 +1658,7 @@ WITH TEMP AS
 INSERT INTO [{0}].[dbo].[{1}]
 SELECT JobID
       ,SegmentID
-      ,'F'
+      ,'{3}'
       ,RIGHT('000000'+RTRIM(@container_id + RowNum), 6)
       ,'','','','','','','','','',''
       ,'','','','','','','','','',''
