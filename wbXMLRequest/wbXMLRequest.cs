@@ -2906,6 +2906,7 @@ namespace wbXMLRequest
         public string DPB { get { return XTypedServices.ParseValue<string>(this.GetElement("DPB"), XsdTypes.String); } set { this.SetElement("DPB", value, XsdTypes.String); } }
         public string Department { get { return XTypedServices.ParseValue<string>(this.GetElement("Department"), XsdTypes.String); } set { this.SetElement("Department", value, XsdTypes.String); } }
         public string Extension { get { return XTypedServices.ParseValue<string>(this.GetElement("Extension"), XsdTypes.String); } set { this.SetElement("Extension", value, XsdTypes.String); } }
+        public string FirstName { get { return XTypedServices.ParseValue<string>(this.GetElement("FirstName"), XsdTypes.String); } set { this.SetElement("FirstName", value, XsdTypes.String); } }
         public string FullName { get { return XTypedServices.ParseValue<string>(this.GetElement("FullName"), XsdTypes.String); } set { this.SetElement("FullName", value, XsdTypes.String); } }
         public string LastName { get { return XTypedServices.ParseValue<string>(this.GetElement("LastName"), XsdTypes.String); } set { this.SetElement("LastName", value, XsdTypes.String); } }
         public string MiddleName { get { return XTypedServices.ParseValue<string>(this.GetElement("MiddleName"), XsdTypes.String); } set { this.SetElement("MiddleName", value, XsdTypes.String); } }

@@ -196,6 +196,11 @@ namespace daltebex.DABOEF
 
                         methodResult = CallStampDotComServise(credentials);
                     }
+                    else
+                    {
+                        _errors.Add("Incorrect Method Name.");
+                        methodResult = false;
+                    }
                 }
                 else
                 {
@@ -489,6 +494,7 @@ namespace daltebex.DABOEF
                 var imageBytes = response.ImageData[0];
                 var ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
                 ms.Write(imageBytes, 0, imageBytes.Length);
+                ms.Position = 0;
                 var image = Image.FromStream(ms, true);
 
                 var lit = LocalImageType == ImageType.Gif || LocalImageType == ImageType.Jpg || LocalImageType == ImageType.Png
@@ -499,7 +505,7 @@ namespace daltebex.DABOEF
 
                 ImagePath = string.IsNullOrEmpty(ImagePath)
                                   ? string.Format(@"{0}_{1:yyyy-MM-dd_hh_mm_ss}.{2}",
-                                                  _logPath.Remove(_logPath.LastIndexOf('.')), DateTime.Now, lit)
+                                                  _logPath.LastIndexOf('.') >= 0 ? _logPath.Remove(_logPath.LastIndexOf('.')) : _logPath, DateTime.Now, lit)
                                   : ImagePath.Replace(string.Format(".{0}", LocalImageType), string.Format(".{0}", lit));
 
                 image.Save(ImagePath);
@@ -796,7 +802,7 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
             {
                 FullName = addressXml.FullName,
                 NamePrefix = addressXml.NamePrefix,
-                FirstName = addressXml.FullName,
+                FirstName = addressXml.FirstName,
                 MiddleName = addressXml.MiddleName,
                 LastName = addressXml.LastName,
                 NameSuffix = addressXml.NameSuffix,
@@ -1195,7 +1201,8 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
         private static DateTime ConvertDateTime(DateTime? dateTime)
         {
             var result = new DateTime();
-            DateTime.TryParse(dateTime.ToString(), CultureInfo.CreateSpecificCulture("en-US"), DateTimeStyles.AssumeLocal,
+            var culture = CultureInfo.CreateSpecificCulture("en-US");
+            DateTime.TryParse(dateTime.HasValue ? dateTime.Value.ToString(culture) : string.Empty, culture, DateTimeStyles.AssumeLocal,
                               out result);
 
             return result;
@@ -1231,7 +1238,8 @@ MethodBase.GetCurrentMethod().Name, DateTime.UtcNow);
                 if (xmlCredentials.IsDaltebex.HasValue)
                 {
                     UseDaltebexCredentials = xmlCredentials.IsDaltebex.Value;
-                    return;
+                    if (UseDaltebexCredentials)
+                        return;
                 }
 
                 if (!string.IsNullOrEmpty(xmlCredentials.Authenticator))
