@@ -222,7 +222,13 @@ namespace daltebex.DABOEF
                                        && wl.Barcode1 == currentRow.Barcode1
                                        && wl.Barcode2 == currentRow.Barcode2
                                        && wl.Barcode3 == currentRow.Barcode3)
-                                   .FirstOrDefault() == null)
+                                   .FirstOrDefault() == null
+                            && !welleviaLogList.Any(
+                                    wl => wl.ClaSysID == currentRow.ClaSysID
+                                       && wl.Action == currentRow.Action
+                                       && wl.Barcode1 == currentRow.Barcode1
+                                       && wl.Barcode2 == currentRow.Barcode2
+                                       && wl.Barcode3 == currentRow.Barcode3))
                         {
                             // Add to DB
                             //
@@ -875,7 +881,7 @@ namespace daltebex.DABOEF
 
                 // This runs inside the try, so if the refresh fails the records go to
                 // NotUpdatedRecords even though the update statement has already run.
-                _context.Refresh(RefreshMode.ClientWins, _context.WelleviaLogs);
+                _context.Refresh(RefreshMode.StoreWins, _context.WelleviaLogs);
 
                 Logs.AddRange(recordsForUpdating);                
             }
