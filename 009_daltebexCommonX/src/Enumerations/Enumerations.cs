@@ -133,7 +133,7 @@ namespace daltebex.CommonX.Enumerations
 		/// <summary>Requests an Assembly Version of a File type.</summary>
 		GetAssemblyVersion = 1,
 		/// <summary>Requests an Assembly Version of a DLL type.</summary>
-		GetFullAssemblyData = 1,
+		GetFullAssemblyData = 3,
 		/// <summary>
 		/// Names the callers in other parts use. Each has its own value, so ToString() gives
 		/// back the caller's own spelling and no existing name changes.
