@@ -201,7 +201,7 @@ namespace daltebex.CommonX.UnhandledExceptionHandler
             // 
             // btnDetails
             // 
-            this.btnDetails.DialogResult = System.Windows.Forms.DialogResult.Yes;
+            this.btnDetails.DialogResult = System.Windows.Forms.DialogResult.None;
             resources.ApplyResources(this.btnDetails, "btnDetails");
             this.btnDetails.Name = "btnDetails";
             this.btnDetails.UseVisualStyleBackColor = true;
