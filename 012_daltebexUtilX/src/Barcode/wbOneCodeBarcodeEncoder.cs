@@ -70,9 +70,9 @@ namespace daltebex.UtilX.Barcode
 
                 for (int k = 0; k < 12; k++)
                 {
-                    // Carries are pushed into the next byte. A value of exactly 256 is not carried
-                    // here, so it is truncated by the byte cast below.
-                    if (data[k] > 256)
+                    // Carries are pushed into the next byte, so each byte stays below 256 for the
+                    // byte cast below.
+                    if (data[k] >= 256)
                     {
                         long d = data[k] % 256;
                         long q = data[k] / 256;
