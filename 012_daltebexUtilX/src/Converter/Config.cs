@@ -99,7 +99,7 @@ namespace daltebex.UtilX.Converter {
         /// </summary>
         public static Config Create() {
             if (Config.config == null) {
-                config = new Config();
+                Config newConfig = new Config();
 				// temp ロケーションの設定
 				try {
 					string[] envVariables = new string[] { "temp", "tmp" };
@@ -109,16 +109,17 @@ namespace daltebex.UtilX.Converter {
 					// checked under each, and the "tmp" path is the one kept.
 					for(int i = 0;i < envVariables.Length; i++) {
 						if (Environment.GetEnvironmentVariable(envVariables[i]) != null) {
-							config.BaseDirectory = Environment.GetEnvironmentVariable(envVariables[i]) + dirName;
+							newConfig.BaseDirectory = Environment.GetEnvironmentVariable(envVariables[i]) + dirName;
 							tempExists = true;
 						}
 					}
 					// Falls back to the system temp path only when neither variable is set.
-					if (!tempExists) config.BaseDirectory = Path.GetTempPath() + dirName;
+					if (!tempExists) newConfig.BaseDirectory = Path.GetTempPath() + dirName;
 				} catch (Exception ex) {
                     throw new ConfigException(Resources.ErrorInitializingBaseFolder + "\n" + ex.Message, ex);
                 }
-                SetDirectoryStructure(config);
+                SetDirectoryStructure(newConfig);
+                Config.config = newConfig;
             }
             
             return Config.config;
@@ -129,14 +130,15 @@ namespace daltebex.UtilX.Converter {
         /// </summary>
         public static Config Create(string baseFolder) {
             if (Config.config == null) {
-                config = new Config();
+                Config newConfig = new Config();
 				// baseFolder の設定
 				try {
-					config.BaseDirectory = baseFolder;
+					newConfig.BaseDirectory = baseFolder;
 				} catch (Exception ex) {
                     throw new ConfigException(Resources.ErrorInitializingBaseFolder + "\n" + ex.Message, ex);
                 }
-                SetDirectoryStructure(config);
+                SetDirectoryStructure(newConfig);
+                Config.config = newConfig;
             }
             
             return Config.config;
