@@ -185,8 +185,8 @@ namespace daltebex.UtilX.Converter
 		/// <summary>
 		/// Work directory name and work directory
 		/// </summary>
-		protected static string workDirectoryName = DirectoryNotSet;
-		protected static string workDirectory = DirectoryNotSet;
+		protected string workDirectoryName = DirectoryNotSet;
+		protected string workDirectory = DirectoryNotSet;
 
 		#endregion
 	}
