@@ -35,8 +35,8 @@ namespace daltebex.UtilX.Converter
         private int _OutputCommandBufferIndex = 0;
         private List<SqlParameter> _OutputParameters = new List<SqlParameter>();
         /// <summary>
-        /// SQL Server accepts at most 2100 parameters in one command, so a batch is flushed before
-        /// a record would take it past this limit.
+        /// SQL Server rejects a command with 2100 or more parameters, so a batch is flushed before
+        /// a record would bring it to this limit.
         /// </summary>
         private const int _MaxCommandParameters = 2100;
 
@@ -186,9 +186,10 @@ namespace daltebex.UtilX.Converter
             this.SourceConvertOptions = options;
             try
             {
-                // Existence is checked only in the dbo schema. Single quotes are doubled because
-                // the name sits inside a string literal.
-                SqlCommand selectCommand = new SqlCommand("SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[" + tableName.Replace("'", "''") + "]') AND type in (N'U')", connection);
+                // Existence is checked in the dbo schema, or in tempdb for temporary tables. Single
+                // quotes are doubled because the name sits inside a string literal.
+                bool isTemp = tableName[0] == '#';
+                SqlCommand selectCommand = new SqlCommand("SELECT * FROM " + (isTemp ? "tempdb." : "") + "sys.objects WHERE object_id = OBJECT_ID(N'" + (isTemp ? "tempdb.dbo" : "[dbo]") + ".[" + tableName.Replace("'", "''") + "]') AND type in (N'U')", connection);
                 // ExecuteScalar returns null when no row matches, so any result means the table
                 // exists.
                 bool exists = selectCommand.ExecuteScalar() != null ;
@@ -234,10 +235,10 @@ namespace daltebex.UtilX.Converter
         public override void WriteRecord(string[] values)
         {
             // Flush when the batch holds its row limit, or when this record's parameters would
-            // pass 2100. With 10 columns the 100-row limit comes first (1000 parameters). With 30
-            // columns a batch holds 70 rows, because 70 × 30 = 2100.
+            // reach 2100. With 10 columns the 100-row limit comes first (1000 parameters). With 30
+            // columns a batch holds 69 rows, because 70 × 30 = 2100.
             if (_OutputCommandBufferIndex == _OutputCommandBufferSize
-                || _OutputParameters.Count + values.Length > _MaxCommandParameters)
+                || _OutputParameters.Count + values.Length >= _MaxCommandParameters)
             {
                 FlushRecords();
             }
@@ -285,7 +286,7 @@ namespace daltebex.UtilX.Converter
                 try
                 {
                     // All buffered inserts go in one round trip inside one named transaction.
-                    SqlCommand insertCommand = new SqlCommand("BEGIN TRANSACTION InsertRecords;" + this._OutputCommandBuffer.ToString() + "COMMIT TRANSACTION InsertRecords;", connection);
+                    SqlCommand insertCommand = new SqlCommand("SET XACT_ABORT ON;BEGIN TRANSACTION InsertRecords;" + this._OutputCommandBuffer.ToString() + "COMMIT TRANSACTION InsertRecords;", connection);
                     insertCommand.Parameters.AddRange(_OutputParameters.ToArray());
                     // The command text is kept so the error message can include the batch that
                     // failed.
