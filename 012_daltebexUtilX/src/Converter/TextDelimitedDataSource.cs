@@ -196,7 +196,10 @@ namespace daltebex.UtilX.Converter
 			}
 			else
 			{
-				return SplitRecord(record, (char) delimiter, (char) quote);
+				string[] values = SplitRecord(record, (char) delimiter, (char) quote);
+				if (values.Length == 0)
+					return record.Split((char) delimiter);
+				return values;
 			}
 		}
 
