@@ -62,7 +62,7 @@ namespace daltebex.UtilX.Converter
 					Progress.TotalValue = doc.DocumentElement.ChildNodes.Count;
 		
 					// get the child nodes
-					if (doc.DocumentElement.ChildNodes[0].ChildNodes != null)
+					if (doc.DocumentElement.ChildNodes.Count > 0 && doc.DocumentElement.ChildNodes[0].ChildNodes != null)
 					{
 			
 						string[] columns = new string[doc.DocumentElement.ChildNodes[0].ChildNodes.Count];
@@ -72,7 +72,7 @@ namespace daltebex.UtilX.Converter
 						}
 
 						// The iterator is created only in this branch. If the document has no
-						// root, ReadRecord has no enumerator to use.
+						// root or no rows, ReadRecord has no enumerator and returns no rows.
 						SourceConvertOptions.ColumnSet.SetColumnNames(columns);
 						iterator = GetXmlNodeEnumerable(doc.DocumentElement.ChildNodes).GetEnumerator();
 					}
@@ -97,7 +97,7 @@ namespace daltebex.UtilX.Converter
 		/// <returns></returns>
 		public override string[] ReadRecord()
 		{
-			if (!iterator.MoveNext())
+			if (iterator == null || !iterator.MoveNext())
 				return null;
 
 			int columnCount = SourceConvertOptions.ColumnSet.Columns.Length;
