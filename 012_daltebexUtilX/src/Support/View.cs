@@ -41,9 +41,9 @@ namespace daltebex.UtilX.Support
         #region Support Methods
         private Bitmap GetImage(Control control)
         {
-            // Bounds is in the parent's coordinates but RectangleToScreen maps from the control's
-            // own client area, so the captured area is offset by the control's location.
-            return base.GetArea(control.RectangleToScreen(control.Bounds));
+            // Bounds is in the parent's coordinates, so it is mapped to the screen through the
+            // parent; a top-level control's Bounds is already in screen coordinates.
+            return base.GetArea(control.Parent != null ? control.Parent.RectangleToScreen(control.Bounds) : control.Bounds);
         }
         #endregion
 
