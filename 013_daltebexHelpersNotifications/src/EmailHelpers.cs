@@ -158,9 +158,9 @@ namespace daltebex.Helpers.Notifications
                     // file still lets the mail go out without it.
                     if (File.Exists(attachment))
                     {
-                        // The streams opened here stay open until the finally block closes them,
-                        // so they are still readable when Send runs and released even if Send
-                        // throws.
+                        // The streams opened here stay open until Send has run, so they are still
+                        // readable when Send runs, and the finally block releases them even if
+                        // Send throws.
                         var data = new FileStream(attachment, FileMode.Open, FileAccess.Read);
                         msgMessage.Attachments.Add(new Attachment(data, Path.GetFileName(attachment)));
                     }
@@ -180,6 +180,10 @@ namespace daltebex.Helpers.Notifications
                 // this and leaves them on disk.
                 if (sendData.DeleteAttachments)
                 {
+                    foreach (var sentAttachment in msgMessage.Attachments)
+                    {
+                        sentAttachment.ContentStream.Close();
+                    }
                     foreach (var attachment in sendData.Attachments)
                     {
                         if (File.Exists(attachment))
@@ -197,7 +201,7 @@ namespace daltebex.Helpers.Notifications
             finally
             {
                 // This closes the attachment streams whether or not the send succeeded, so the
-                // files are not left locked and the deletion above can proceed.
+                // files are not left locked.
                 foreach (var attachment in msgMessage.Attachments)
                 {
                     attachment.ContentStream.Close();
