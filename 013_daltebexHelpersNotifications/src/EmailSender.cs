@@ -254,8 +254,9 @@ namespace daltebex.Helpers.Notifications
                 // EmailHelpers, so separators stay in the address and the pattern check may reject
                 // it.
                 sendTo = PhoneNumber + GetSMSCenterAddress(ServiceProvider);
-                // This overload adds to the recipients without clearing them, so addresses left
-                // from an earlier send on this instance receive the text as well.
+                // The recipients are replaced, so addresses left from an earlier send on this
+                // instance do not receive the text.
+                _emailData.Recipients.Clear();
                 _emailData.Recipients.Add(sendTo);
                 _emailData.Body = msgBody;
                 EmailHelpers.SendEmail(_emailData);
