@@ -166,12 +166,12 @@ namespace daltebex.WizardPlugInBase
                                        _configurationData.Element("Notification") ?? _configurationData;
 
                 var origRoot = newDoc.Root;
-                // Only the text of top-level elements is copied. Each name must already exist in
-                // the target, or Element(name) returns null and the assignment throws. Target
+                // Only the text of top-level elements is copied. A name that is missing from the
+                // target is added there as a new element. Target
                 // elements that are absent from the serialized output are left unchanged.
                 var elementNames = origRoot.Elements().Select(el => el.Name.LocalName).ToList();
                 foreach (var name in elementNames)
-                    elementToReplace.Element(name).Value = origRoot.Element(name).Value;
+                    elementToReplace.SetElementValue(name, origRoot.Element(name).Value);
             }
         }
 
