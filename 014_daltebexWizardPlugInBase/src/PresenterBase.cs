@@ -50,7 +50,7 @@ namespace daltebex.WizardPlugInBase
                 // Only data-bound properties that have validation rules, on elements counted as
                 // visible, are checked. The short-circuit order keeps GetBinding from being called
                 // on unbound properties.
-                if (BindingOperations.IsDataBound(parent, current.Property) && IsElementVisible(parent) && BindingOperations.GetBinding(parent, current.Property).ValidationRules.Count > 0)
+                if (BindingOperations.IsDataBound(parent, current.Property) && IsElementVisible(parent) && BindingOperations.GetBinding(parent, current.Property) != null && BindingOperations.GetBinding(parent, current.Property).ValidationRules.Count > 0)
                 {
                     var bindingExpression = BindingOperations.GetBindingExpression(parent, current.Property);
 
