@@ -83,7 +83,7 @@ namespace MailDatFlatFile
         else
           value = "\r\n";
       }
-      int valBefore = value.Length;
+      int valBefore = value?.Length ?? 0;
       switch (Alignment)
       {
         case Alignment.AN://Alfabetical, left aligment with white spaces
