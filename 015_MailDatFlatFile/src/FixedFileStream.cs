@@ -106,11 +106,13 @@ namespace MailDatFlatFile
       if (!RowDefinition.Any(p => p.Name == "LineDelimiter"))
       {
         int delimeterLength = 0;
-        // Reading leaves Position past the probe; later reads and writes seek first or use the
-        // current position.
+        // Position is restored after the probe so later reads and writes start where the stream
+        // was handed over.
+        long startPosition = stream.Position;
         stream.Seek(RowDefinition.RowLength, SeekOrigin.Begin);
         byte[] bytes = new byte[4];
         int read = stream.Read(bytes, 0, bytes.Length);
+        stream.Seek(startPosition, SeekOrigin.Begin);
         string str = StreamEncoding.GetString(bytes, 0, read);
         int length1 = str.Length;
         int length2 = str.Trim().Length;
@@ -274,7 +276,7 @@ namespace MailDatFlatFile
     public void WriteRow(IDictionary<String, String> values)
     {
       // Unset columns stay as spaces; keys that match no column are skipped.
-      if (Stream.Position != Stream.Length - 1)
+      if (Stream.Position != Stream.Length)
         Stream.Seek(0, SeekOrigin.End);
       byte[] data = Enumerable.Repeat(Encoding.ASCII.GetBytes(" ")[0], RowDefinition.RowLength).ToArray();
       foreach (var kv in values)
