@@ -660,12 +660,12 @@ namespace MailDatFlatFile.Helpers
                     string serviceLevel = null;
                     // The part before the hyphen picks the file type, so "CPT-1111" gives CPT and
                     // "MPU-1112" gives MPU. The two files keep the full-service indicator in
-                    // different columns.
+                    // the same column, 1110.
                     MDFiles file = fieldCode.Split('-')[0].ToEnum<MDFiles>();
                     switch (file)
                     {
                         case MDFiles.CPT:
-                            serviceLevel = row["1111"]; //Full Service Ind Code
+                            serviceLevel = row["1110"]; //Full Service Ind Code
                             break;
                         case MDFiles.MPU:
                             serviceLevel = row["1110"]; //Full Service Ind Code
@@ -692,6 +692,7 @@ namespace MailDatFlatFile.Helpers
                         case "3": // Basic Service person mail
                             valData.ValidFieldDataChoices = "R,N";
                             if (file == MDFiles.MPU) valData.ValidFieldDataChoices += ",I,M";
+                            if (file == MDFiles.CPT) valData.ValidFieldDataChoices += ",T"; // T = Priority (RowModelCPT, 3523)
                             break;
                         case "4": //EA Full Service Mail Piece 
                             valData.ValidFieldDataChoices = "B,D,F,L,P,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0";
