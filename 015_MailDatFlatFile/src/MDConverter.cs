@@ -286,6 +286,10 @@ namespace MailDatFlatFile
                     continue;
                 }
 
+                if (_InputStreams.ContainsKey(longFile))
+                {
+                    _InputStreams.Remove(longFile);
+                }
                 CopyWithioutConversion(inStream);
             }
 
@@ -610,7 +614,7 @@ namespace MailDatFlatFile
                 catch (OperationCanceledException)
                 {
                     _OutputStreams?[_Stream.FilePath]?.Dispose();
-                    _OutputStreams.Remove(_Stream.FilePath);
+                    _OutputStreams[_Stream.FilePath] = null;
                     string msg = "Conversion canceled for Mail.dat file " + Path.GetFileName(_Stream.FilePath);
                     NLogger.Error(msg);
                     LogMessageProcessError(msg, methodName);
@@ -618,7 +622,7 @@ namespace MailDatFlatFile
                 catch (Exception ex)
                 {
                     _OutputStreams?[_Stream.FilePath]?.Dispose();
-                    _OutputStreams.Remove(_Stream.FilePath);
+                    _OutputStreams[_Stream.FilePath] = null;
                     LogMessageProcessError("Conversion failed for Mail.dat file " + Path.GetFileName(_Stream.FilePath) + " with reason '" + ex.Message + "'", methodName);
                     NLogger.ErrorException("Conversion failed for Mail.dat file " + Path.GetFileName(_Stream.FilePath), ex);
                 }
