@@ -432,7 +432,7 @@ namespace MailDatFlatFile
                     case ".hdr":
                         var dest = Path.GetDirectoryName(FilePath);
                         foreach(var filename in Directory.GetFiles(TempFolder, MDFileName + ".*"))
-                            File.Copy(filename, Path.Combine(dest, Path.GetFileName(filename)));
+                            File.Copy(filename, Path.Combine(dest, Path.GetFileName(filename)), true);
                         break;
                     case ".zip":
                         // The whole temp folder is archived to the original zip path.
