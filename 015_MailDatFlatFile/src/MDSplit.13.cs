@@ -122,15 +122,14 @@ namespace MailDatFlatFile
 
                 foreach (MDSplitterOptions.CustomNamingConvention convention in options.CustomNamingConventions)
                 {
-                    // The custom text carries across conventions, and sb gets the running total
-                    // after each one. With two conventions, the first convention's text appears
-                    // twice in the name.
-                    custom += convention.PrefixText.Trim();
+                    // Each convention builds its own custom text, and sb gets that text after
+                    // each one, so every convention's text appears once in the name.
+                    custom = convention.PrefixText.Trim();
                     if (convention.InsertPos > 0)
                     {
-                        // The second Substring argument is a length, not an end index. InsertPos
-                        // characters are taken starting at StartPos.
-                        custom += splitName.Substring(convention.StartPos, convention.InsertPos);
+                        // The second Substring argument is a length, not an end index. Up to
+                        // InsertPos characters are taken starting at StartPos.
+                        custom += splitName.Substring(convention.StartPos, Math.Min(convention.InsertPos, splitName.Length - convention.StartPos));
                         custom += convention.InsertText.Trim();
                         if (convention.EndPos > 0)
                         {
@@ -148,7 +147,7 @@ namespace MailDatFlatFile
                         if (convention.EndPos < splitName.Trim().Length)
                         {
                             // Here too EndPos is used as a length counted from StartPos.
-                            custom += splitName.Substring(convention.StartPos, convention.EndPos);
+                            custom += splitName.Substring(convention.StartPos, Math.Min(convention.EndPos, splitName.Length - convention.StartPos));
                         }
                     }
                     custom += convention.SuffixText.Trim();
