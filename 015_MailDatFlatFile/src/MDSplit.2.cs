@@ -189,15 +189,11 @@ namespace MailDatFlatFile
                             // digits and symbols are dropped, and checks it against the list. For
                             // example, "12g-7" gives "G", which qualifies.
                             bool predicateCDM(KeysCSM p) =>
-                                p.DeliveryPointBarcode != null && string.Join(string.Empty,
-                                    p.DeliveryPointBarcode.ToUpperInvariant()
-                                        .Where(char.IsLetter)
-                                        .ToArray()).Substring(0, 1) == containersSCF5D.First(
-                                    p_ => p_ == string.Join(string.Empty,
-                                            p.DeliveryPointBarcode.ToUpperInvariant()
-                                                .Where(char.IsLetter)
-                                                .ToArray())
-                                        .Substring(0, 1));
+                                p.DeliveryPointBarcode != null && p.DeliveryPointBarcode.ToUpperInvariant()
+                                    .Where(char.IsLetter)
+                                    .Select(c => c.ToString())
+                                    .Take(1)
+                                    .Any(containersSCF5D.Contains);
 
 
                             var scf5dcont = FKValues[_InputStream].CSM.Values.Where(predicateCDM).ToList();
@@ -232,15 +228,11 @@ namespace MailDatFlatFile
                             // The inverse of the SCF5D test. Containers with a null barcode
                             // qualify here.
                             bool predicateCDM(KeysCSM p) =>
-                                !(p.DeliveryPointBarcode != null && string.Join(string.Empty,
-                                      p.DeliveryPointBarcode.ToUpperInvariant()
-                                          .Where(char.IsLetter)
-                                          .ToArray()).Substring(0, 1) == containersSCF5D.First(
-                                      p_ => p_ == string.Join(string.Empty,
-                                              p.DeliveryPointBarcode.ToUpperInvariant()
-                                                  .Where(char.IsLetter)
-                                                  .ToArray())
-                                          .Substring(0, 1)));
+                                !(p.DeliveryPointBarcode != null && p.DeliveryPointBarcode.ToUpperInvariant()
+                                      .Where(char.IsLetter)
+                                      .Select(c => c.ToString())
+                                      .Take(1)
+                                      .Any(containersSCF5D.Contains));
 
 
                             var scf5dcont = FKValues[_InputStream].CSM.Values.Where(predicateCDM).ToList();
@@ -275,15 +267,11 @@ namespace MailDatFlatFile
                             // The same inverse test as NDC5D, further limited to containers whose
                             // EntryPointType is "B" or "S".
                             bool predicateCDM(KeysCSM p) =>
-                                !(p.DeliveryPointBarcode != null && string.Join(string.Empty,
-                                      p.DeliveryPointBarcode.ToUpperInvariant()
-                                          .Where(char.IsLetter)
-                                          .ToArray()).Substring(0, 1) == containersSCF5D.First(
-                                      p_ => p_ == string.Join(string.Empty,
-                                              p.DeliveryPointBarcode.ToUpperInvariant()
-                                                  .Where(char.IsLetter)
-                                                  .ToArray())
-                                          .Substring(0, 1))) && (p.EntryPointType == epTypes[0] ||
+                                !(p.DeliveryPointBarcode != null && p.DeliveryPointBarcode.ToUpperInvariant()
+                                      .Where(char.IsLetter)
+                                      .Select(c => c.ToString())
+                                      .Take(1)
+                                      .Any(containersSCF5D.Contains)) && (p.EntryPointType == epTypes[0] ||
                                                                  p.EntryPointType == epTypes[1]);
 
 
@@ -315,7 +303,18 @@ namespace MailDatFlatFile
                 foreach (var offshore in FKValues[_InputStream].CSM.Values)
                 {
                     if (!csmGroups.ContainsKey(offshore.ContainerID))
+                    {
+                        if (!targetFiles.ContainsKey("BAL"))
+                        {
+                            string balFileName = BuildOutputFileName("BAL_" + options.MDSetCommonName,
+                                options.MDSetCommonName, FKValues[_InputStream].HDR
+                                    .FirstOrDefault(p => p.HistoricalSequenceNum == 9999L).JobNumber, options);
+                            targetFiles.Add("BAL", new MDFileStream().InitializeNew(balFileName, _TempFolder,
+                                options.MDVersionOutputFiles));
+                        }
+
                         csmGroups.Add(offshore.ContainerID, new List<string>() {"BAL"});
+                    }
                 }
 
                 // This is reachable only when the CSM set has no containers. The input is then
@@ -401,7 +400,7 @@ namespace MailDatFlatFile
                             }
 
                             groupIDsCPT = new List<string>();
-                            foreach (var refRecCPT in mcrset)
+                            foreach (var refRecCPT in mcrset ?? new List<RowModelMCR>())
                             {
                                 foreach (var cpt in FKValues[_InputStream].CQT.Values.Where(p =>
                                                 p.MailPieceUnitID == refRecCPT.MailPieceUnitID))
@@ -551,13 +550,15 @@ namespace MailDatFlatFile
                                     {
                                         // Records which group each ScaleX key went to. RMR "P"/"B"
                                         // rows and error rows are routed by this entry.
-                                        cqtcpcsg.Add(refRec["1018"], groupID);
+                                        if (!cqtcpcsg.ContainsKey(refRec["1018"]))
+                                            cqtcpcsg.Add(refRec["1018"], groupID);
                                         break;
                                     }
                                     case MDFiles.PBC:
                                     case MDFiles.ScaleXWeights:
                                     {
-                                        cqtcpcsg.Add(refRec["1002"], groupID);
+                                        if (!cqtcpcsg.ContainsKey(refRec["1002"]))
+                                            cqtcpcsg.Add(refRec["1002"], groupID);
                                         break;
                                     }
                                 }
@@ -568,7 +569,7 @@ namespace MailDatFlatFile
                                 // key so that references can be rewritten.
                                 if (options.GeneratePBCFromPDR && pack.Key == MDFiles.PDR)
                                 {
-                                    ptrMapping.Add(refRec["1018"], i);
+                                    ptrMapping[refRec["1018"]] = i;
                                     var cscRow = new RowModelPBC();
                                     cscRow.Initialize();
                                     cscRow.JobID = refRec["1001"];
@@ -1314,7 +1315,7 @@ namespace MailDatFlatFile
                                 // GetCustomizedJobName, with the field "1102" length as its limit.
                                 var jobname_k = _Options.CustomNamingConventions.Count > 0
                                     ? GetCustomizedJobName(jobname!.JobName, target.Value.HDR.RowDefinition
-                                        .FirstOrDefault(p => p.Name == "1102")!.Length, target.Key, jobname!.JobNumber,
+                                        .FirstOrDefault(p => p.Name == "1103")!.Length, target.Key, jobname!.JobNumber,
                                         _Options)
                                     : jobname!.JobName;
 
