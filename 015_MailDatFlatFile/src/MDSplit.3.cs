@@ -7,8 +7,8 @@ namespace MailDatFlatFile
     {
         private string GetAdditionalFolderWBSP(string userOptions)
         {
-            // The greedy .+ runs to the last quote, so FN="a" X="b" yields a" X="b.
-            Match m = RegEx.RegExMatch("FN=\"(?<FolderName>.+)\"", userOptions);
+            // The capture stops at the first closing quote, so FN="a" X="b" yields a.
+            Match m = RegEx.RegExMatch("FN=\"(?<FolderName>[^\"]+)\"", userOptions);
             if (m.Groups.Count > 0)
             {
                 // An unmatched named group gives an empty Value.
