@@ -115,7 +115,7 @@ namespace MailDatFlatFile
                     listGroupKey = useAlternateCustomTrayLevelSplitNames ? "5D" : "CustomAuto";
                     nonListGroupKey = useAlternateCustomTrayLevelSplitNames ? "Non5D" : "CustomOther";
 
-                    // Any level not listed here leaves cqtGroupList null. Without alternate names
+                    // Any level not listed here leaves cqtGroupList empty. Without alternate names
                     // that triggers the nothing-to-split copy below.
                     switch (tmpContainerLevel.ToUpper())
                     {
@@ -153,6 +153,10 @@ namespace MailDatFlatFile
                                            ).Where(a => FKValues[_InputStream].CSM[a.Cqt.ContainerID].ContainerLevel != "MAAD" && FKValues[_InputStream].CSM[a.Cqt.ContainerID].ContainerLevel != "CR_AADC246")
                                             .Select(a => a.Cqt)
                                             .ToDictionary(cqt => cqt.ContainerQuantityID, cqt => cqt);
+                            break;
+
+                        default:
+                            cqtGroupList = new Dictionary<string, KeysCQT>();
                             break;
                     }
                 }
@@ -259,7 +263,7 @@ namespace MailDatFlatFile
                         List<string> grpKeys = new List<string>();
                         // A component goes to every group that any of its MCR-referenced CQTs
                         // belong to.
-                        foreach (RowModelMCR refRec in mcrList)
+                        foreach (RowModelMCR refRec in mcrList ?? new List<RowModelMCR>())
                         {
                             foreach (KeysCQT curCqt in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.MailPieceUnitID == refRec.MailPieceUnitID))
                             {
@@ -792,7 +796,7 @@ namespace MailDatFlatFile
                                         // This reads CQT.SplitGroups, which is filled only by the
                                         // CQT loop above. That loop must therefore stay ahead of
                                         // the file switch.
-                                        string[] tmpExceptionValues = FKValues[_InputStream].CQT.Values.Where(cqt => cqt.ContainerID == segID && cqt.SplitGroups.Contains(grpKey)).Select(cqt => cqt.QuantityExceptionCode).Distinct().ToArray();
+                                        string[] tmpExceptionValues = FKValues[_InputStream].CQT.Values.Where(cqt => FKValues[_InputStream].CSM[cqt.ContainerID].SegmentID == segID && cqt.SplitGroups.Contains(grpKey)).Select(cqt => cqt.QuantityExceptionCode).Distinct().ToArray();
                                         // The exception value is recomputed per target group from
                                         // the CQTs written to that group. All "F" gives "F", a mix
                                         // containing "F" gives "M", and none gives a blank. For
