@@ -46,6 +46,7 @@ namespace MailDatFlatFile
                 LogMessageProcessWarning(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain any entry points. Nothing to split.",
                     MethodBase.GetCurrentMethod().Name);
                 errorFree = false;
+                return errorFree;
             }
             else
             {
@@ -156,7 +157,7 @@ namespace MailDatFlatFile
                     // linked to it. A container only counts when its resolved segment matches the
                     // segment on the MCR row, because the same MPU ID can occur in several
                     // segments.
-                    foreach (var mcrRec in refMCRRow)
+                    foreach (var mcrRec in (IEnumerable<RowModelMCR>)refMCRRow ?? new List<RowModelMCR>())
                     {
                         foreach (var cqtRec in FKValues[_InputStream].CQT.Values.Where(a => a.MailPieceUnitID == mcrRec.MailPieceUnitID))
                         {
@@ -189,6 +190,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + groupID + ".",
                        MethodBase.GetCurrentMethod().Name);
+                        continue;
                     }
 
                     // Output files are created lazily, so a target only gets a CPT file if at
@@ -250,6 +252,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + groupID + ".",
                        MethodBase.GetCurrentMethod().Name);
+                        continue;
                     }
 
                     if (resultFileStream.MPA == null)
@@ -363,6 +366,11 @@ namespace MailDatFlatFile
                         newModelRow["9999"] = "#";
                         newModelRow["LineDelimiter"] = "\r\n";
 
+                        if (resultFileStream == null)
+                        {
+                            continue;
+                        }
+
                         if (resultFileStream.PBC == null)
                         {
                             resultFileStream.CreateFile(MDFiles.PBC);
@@ -371,6 +379,11 @@ namespace MailDatFlatFile
                     }
                     else
                     {
+                        if (resultFileStream == null)
+                        {
+                            continue;
+                        }
+
                         if (resultFileStream.Files[i.Key] == null)
                         {
                             resultFileStream.CreateFile(i.Key);
@@ -448,6 +461,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                        MethodBase.GetCurrentMethod().Name);
+                        continue;
                     }
 
                     if (resultFileStream.Files[MDFiles.RMR] == null)
@@ -487,6 +501,7 @@ namespace MailDatFlatFile
                 {
                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                        MethodBase.GetCurrentMethod().Name);
+                    continue;
                 }
 
                 if (resultFileStream.Files[MDFiles.CQT] == null)
@@ -530,6 +545,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                        MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.CCR == null)
@@ -639,6 +655,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                        MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.Files[i.Key] == null)
@@ -740,6 +757,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                        MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.Files[i.Key] == null)
@@ -816,6 +834,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                            MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.Files[i.Key] == null)
@@ -892,6 +911,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + groupID + ".",
                                            MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.Files[i.Key] == null)
@@ -993,6 +1013,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                        MethodBase.GetCurrentMethod().Name);
+                                    continue;
                                 }
 
                                 if (resultFileStream.Files[i.Key] == null)
@@ -1069,6 +1090,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                        MethodBase.GetCurrentMethod().Name);
+                                    continue;
                                 }
 
                                 if (resultFileStream.Files[i.Key] == null)
@@ -1126,6 +1148,7 @@ namespace MailDatFlatFile
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for ContainerGroupID=" + key + ".",
                                            MethodBase.GetCurrentMethod().Name);
+                                        continue;
                                     }
 
                                     if (resultFileStream.Files[i.Key] == null)
