@@ -49,6 +49,7 @@ namespace MailDatFlatFile
 				OutputFiles.Add(renamedOriginalPath);
 				LogMessageProcessWarning($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain any entry points. Nothing to split.", nameof(SplitByOriginDropShip));
 				errorFree = false;
+				return errorFree;
 			}
 			else {
 				if (originContainers.Count > 0) {
@@ -109,7 +110,7 @@ namespace MailDatFlatFile
 						LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain MCR references for ComponentID={id}.", nameof(SplitByOriginDropShip));
 					}
 					groups = new List<string>();
-					foreach (var refRec in mcrs) {
+					foreach (var refRec in mcrs ?? Enumerable.Empty<RowModelMCR>()) {
 						foreach (var qt in FKValues[_InputStream].CQT.Values.Where(p => p.MailPieceUnitID == refRec.MailPieceUnitID)) {
 							KeysCSM csm = FKValues[_InputStream].CSM[qt.ContainerID];
 							if (csm.SegmentID == refRec.SegmentID) {
@@ -224,7 +225,7 @@ namespace MailDatFlatFile
 								// This maps the original PDR key to that index so that the RMR,
 								// SFR, SFB and EPD rows written later can point at the generated
 								// PBC instead.
-								newPBCUniqueIDForComponentID.Add(row1["1018"], i);
+								newPBCUniqueIDForComponentID[row1["1018"]] = i;
 								var pbcRow = new RowModelPBC();
 								pbcRow.Initialize();
 								pbcRow.JobID = row1["1001"];
