@@ -204,8 +204,9 @@ namespace MailDatFlatFile {
                 _ = Directory.CreateDirectory(_TempFolder);
             }
 
-            // An input stream already opened is reused rather than extracted again.
-            if (_InputStream == null) {
+            // An input stream already opened is reused rather than extracted again; one that an
+            // earlier run disposed (its files are closed) is extracted again.
+            if (_InputStream == null || _InputStream.HDR?.IsStreamOpened != true) {
                 _InputStream = new MDFileStream().Initialize(setFullName, _TempFolder);
             }
 
