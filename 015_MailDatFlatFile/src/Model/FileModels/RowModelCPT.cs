@@ -150,7 +150,7 @@ namespace MailDatFlatFile.Model.FileModels
 
                     // The rate category (field 1008) is checked for every class. The error is
                     // logged against the rate type field data, not against 1008.
-                    if (!Extenmsions.ContainedInSet("A,A1,B,B1,C,C1,D,D1,E,FB,FC,FF,FG,FH,FI,FJ,FN,FS,G,H,K,L,N,PM,PO,P7,P8,L1,L2,L3,L4,L6,L7,L8,R1,R2,S,SD,X", this["1008"]))
+                    if (!Extenmsions.ContainedInSet("A,A1,B,B1,C,C1,D,D1,E,FB,FC,FF,FG,FH,FI,FJ,FN,FS,G,H,K,L,N,PM,PO,P7,P8,L1,L2,L3,L4,L5,L6,L7,L8,R1,R2,S,SD,X", this["1008"]))
                     {
                         messageTxt = "The .cqt Rate Category field value provided was " + this["1008"] + "; it must contain " + 
                             "A = Saturation - ECR, " +
@@ -268,8 +268,8 @@ namespace MailDatFlatFile.Model.FileModels
             {
                 // Get the MPU Class
                 var cls = depReferences.MCR.ByComponentID.FirstOrDefault(s => s.Key.PadLeft(this.ComponentID.Length, '0').Equals(this.ComponentID) || s.Key.Trim().Equals(this.ComponentID.Trim()))
-                    .Value.Select(m => depReferences.MPU.FirstOrDefault(p => p.Value.MailPieceUnitID == m.MailPieceUnitID && p.Value.SegmentID == m.SegmentID).Value.MailPieceUnitClass)
-                    .Distinct().ToList();
+                    .Value?.Select(m => depReferences.MPU.FirstOrDefault(p => p.Value.MailPieceUnitID == m.MailPieceUnitID && p.Value.SegmentID == m.SegmentID).Value?.MailPieceUnitClass)
+                    .Distinct().ToList() ?? new List<string>();
 
                 #region CPT-1108 for .MCR ComponentID = CPT.ComponentID AND ComponentID.JobID = CPT.JobID AND .MCR ComponentID.FormID = CPT.FormID AND .SEG Class Defining Preparation = 6 AND (.MCR Mail Piece Unit Class = 2 OR .MCR Mail Piece Unit Class = 5) = Required
                 // The ad percentage is required when any mail piece containing this component is
@@ -391,7 +391,7 @@ namespace MailDatFlatFile.Model.FileModels
 
             // Compliance Case No. 23-1: HDR Presentation Category = N AND CPT-1110 Component Class = 1(First Class) must contain E7,E,E1,E2,O,J,K,T,T1,T2,T3,T4,T5
             var keysHdr = depReferences.HDR.FirstOrDefault((p) => p.JobID == JobID.Trim() && p.HistoryStatus == "C");
-            if (keysHdr.PresentationCategory == "N" && !Extenmsions.ContainedInSet("E,E1,E2,E7,J,O,K,T,T1,T2,T3,T4,T5", val))
+            if (keysHdr != null && keysHdr.PresentationCategory == "N" && !Extenmsions.ContainedInSet("E,E1,E2,E7,J,O,K,T,T1,T2,T3,T4,T5", val))
             {
                 string messageTxt = ".CPT - Rate Type must be E, E1, E2, E7, J, O, K, T, T1, T2, T3, T4 or T5 when .CPT - Class is 1 = First Class and .HDR Presentation Category is N = Single Piece (4634)";
                 vHelper.ValLogMessage(rowNum, val, MDImportErrorLevels.MDImportErrorLevelError, MDImportErrorNumbers.MDImportErrorNumbersNAA, messageTxt, valData, vHelper);
@@ -410,7 +410,7 @@ namespace MailDatFlatFile.Model.FileModels
             }
 
             var keysHdr = depReferences.HDR.FirstOrDefault((p) => p.JobID == JobID.Trim() && p.HistoryStatus == "C");
-            if (keysHdr.PresentationCategory == "N" && !Extenmsions.ContainedInSet("E,E1,E2,E7,J,O,K,T,T1,T2,T3,T4,T5,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", val))
+            if (keysHdr != null && keysHdr.PresentationCategory == "N" && !Extenmsions.ContainedInSet("E,E1,E2,E7,J,O,K,T,T1,T2,T3,T4,T5,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", val))
             {
                 string messageTxt = ".CPT - Rate Type must be E, E1, E2, E7, J, O, K, T, T1, T2, T3, T4, T5, D1, D2, D3, D4, D5, D6, D7, D8, D9 or D0 when .CPT - Class is 1 = First Class and .HDR Presentation Category is N = Single Piece (4634)";
                 vHelper.ValLogMessage(rowNum, val, MDImportErrorLevels.MDImportErrorLevelError, MDImportErrorNumbers.MDImportErrorNumbersNAA, messageTxt, valData, vHelper);
