@@ -114,12 +114,12 @@ namespace MailDatFlatFile.Model.FileModels
                 // The primary key is left-padded with zeros to this row's account ID length before
                 // comparing, so a key stored without leading zeros still matches; a key longer
                 // than the ID is compared unpadded. If nothing matches, the result is a default
-                // pair whose Value the loops below then iterate.
+                // pair with no Value, and the loops below are skipped.
                 var mscRow = depReferences.MCR.ByPrimaryMPAID.FirstOrDefault(p => p.Key.PadLeft(this.MailerPostageAccountID.Length, '0').Equals(MailerPostageAccountID));
 
                 // Checks 4135 and 4136 run only when both the publication and the permit number
                 // are blank; a row with either one filled skips them.
-                if (String.IsNullOrWhiteSpace(this.PublicationNumber) && String.IsNullOrWhiteSpace(this.PermitNumber))
+                if (String.IsNullOrWhiteSpace(this.PublicationNumber) && String.IsNullOrWhiteSpace(this.PermitNumber) && mscRow.Value != null)
                 {
                     foreach (var mcrRow in mscRow.Value)
                     {
@@ -147,6 +147,7 @@ namespace MailDatFlatFile.Model.FileModels
                 var validationMPA1109 = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "MPA-1109");
                 // This loop runs once for each related MCR row, so the same payment option error
                 // can be logged more than once for one MPA row.
+                if (mscRow.Value != null)
                 foreach (var mcrRow in mscRow.Value)
                 {
                     // The class comes from the first MPU with this piece unit and segment. When
