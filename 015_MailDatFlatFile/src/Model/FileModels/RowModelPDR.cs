@@ -190,8 +190,8 @@ namespace MailDatFlatFile.Model.FileModels
                     // here.
                     if (buildC_IM_ID.Length == 0)   //"PDR_ID_IMBarcode constructor (1131)"
                     {
-                        // The barcode is not trimmed here, unlike above, so padding affects the
-                        // length tested.
+                        // Row values are read trimmed (RowModelBase.Initialize), so padding does
+                        // not affect the length tested.
                         string strIM_BarCode = this["1122"];  //.PDR - IM Barcode
 
                         if (!string.IsNullOrEmpty(strIM_BarCode))
