@@ -107,8 +107,11 @@ namespace MailDatFlatFile.Model.FileModels
 
             // This overwrites the shared validation entry on each row, so the expected value shown
             // in a log is the last row's count, for example "=25".
-            numOfPieces_ValidationInfo.ErrorMask = MDValidationErrorTypes.StringValueLogic;
-            numOfPieces_ValidationInfo.ValidFieldDataChoices = "=" + childRecordCount.ToString();
+            if (numOfPieces_ValidationInfo != null)
+            {
+                numOfPieces_ValidationInfo.ErrorMask = MDValidationErrorTypes.StringValueLogic;
+                numOfPieces_ValidationInfo.ValidFieldDataChoices = "=" + childRecordCount.ToString();
+            }
 
             // mdStreamWhich stays null when neither detail stream is present, and the message then
             // reads with an empty stream name.
@@ -116,7 +119,7 @@ namespace MailDatFlatFile.Model.FileModels
             if (numOfPieces_Col_Val != childRecordCount)
             {
                 vHelper.ValLogMessageIfError(rowNum, numOfPieces_Col_Val.ToString(), MDImportErrorNumbers.RelationErrorMasterRecordDoesNotExistForDetail,
-                    numOfPieces_ValidationInfo.IDEAllianceFieldCode + " (" + numOfPieces_Col_Val.ToString() +
+                    (numOfPieces_ValidationInfo?.IDEAllianceFieldCode ?? "PQT-1104") + " (" + numOfPieces_Col_Val.ToString() +
                     ") must be equal to " + childRecordCountStr +
                     " (" + childRecordCount.ToString() + ")",
                     numOfPieces_ValidationInfo, vHelper);
