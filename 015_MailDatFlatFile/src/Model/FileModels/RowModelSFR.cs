@@ -112,9 +112,8 @@ namespace MailDatFlatFile.Model.FileModels
 					if (text4.ContainsIgnoreCase("DP"))
 					{
 						string cQTDatabaseID2 = this["1006"];
-						// The dictionary indexer throws KeyNotFoundException when the ID is
-						// missing, so an ID that already failed the CQT check above fails here
-						// rather than reaching the null test.
+						// CQT is a DefaultDictionary, so an ID that already failed the CQT check
+						// above yields null here and so reaches the null test.
 						KeysCQT keysCQT = depReferences.CQT[cQTDatabaseID2];
 						if (keysCQT != null)
 						{
