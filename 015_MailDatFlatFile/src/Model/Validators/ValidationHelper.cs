@@ -603,8 +603,8 @@ namespace MailDatFlatFile.Model.Validators {
 			if (ValCheckForError(validationData, MDImportErrorMask.MaskInvalidDataFormat)) {
 				int dayStart, yearStart;
 				if ((MDImportFieldTypes)validationData.MDComplianceDataType == MDImportFieldTypes.ISODateFmt_MMDDYYYY) {
-					month = 2;
-					dayStart = 0;
+					month = 0;
+					dayStart = 2;
 					yearStart = 4;
 				} else {
 					month = 4;
@@ -613,7 +613,7 @@ namespace MailDatFlatFile.Model.Validators {
 				}
 
 				// The month variable first holds the substring offset and then the parsed month.
-				// Offsets for MMDDYYYY are DD 0, MM 2, YYYY 4; otherwise YYYYMMDD is read as YYYY
+				// Offsets for MMDDYYYY are MM 0, DD 2, YYYY 4; otherwise YYYYMMDD is read as YYYY
 				// 0, MM 4, DD 6.
 				month = fieldDataText.Substring(month, 2).ToIntFast();
 				if (month < 1 || month > 12) {
@@ -646,6 +646,13 @@ namespace MailDatFlatFile.Model.Validators {
 
 			// Check for size
 			if (ValFieldSizeIncorrect(fieldDataText, _TIME_LEN)) {
+				if (String.IsNullOrEmpty(fieldDataText)) {
+					if (!ValFieldIsBlank(fieldDataText ?? String.Empty, validationData)) {
+						ValLogMessageIfError(rowNum, fieldDataText, MDImportErrorNumbers.RequiredFieldCantBeBlank, _RequiredFieldMessage, validationData, vHelper);
+					}
+				} else {
+					ValLogMessageIfError(rowNum, fieldDataText, MDImportErrorNumbers.DataLengthIsInvalid, String.Empty, validationData, vHelper);
+				}
 				return;
 			}
 
