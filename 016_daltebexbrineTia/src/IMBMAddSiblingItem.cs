@@ -151,11 +151,11 @@ namespace daltebex.brineTia
 		}
 
 		/// <summary>
-		/// Only rows with a negative ID, mailed within the last 45 days, are removed.
+		/// Only rows with a negative ID, mailed more than 45 days ago, are removed.
 		/// </summary>
 		public void ClearOldRecords() 
 		{
-			var SQL = @"DELETE FROM [wbdb].[dbo].[IMBMAddSibling] WHERE IMBMAddSiblingID < 0 AND DateOfMailing > @CutoffDate";
+			var SQL = @"DELETE FROM [wbdb].[dbo].[IMBMAddSibling] WHERE IMBMAddSiblingID < 0 AND DateOfMailing < @CutoffDate";
 			using (var sqlcon = new SqlConnection(connectionString))
 			using (var sqlcmd = new SqlCommand { CommandText = SQL, Connection = sqlcon, CommandTimeout = 180 })
 			{
