@@ -266,6 +266,8 @@ namespace daltebex.DABOX.DateCalculator
       // Accepting at once removes the row, so later indexes shift down by one.
       m_dsCopyPaste.dtNamedDates.Rows[idx].Delete();
       m_dsCopyPaste.dtNamedDates.AcceptChanges();
+      if (m_rowNamedDates != null && m_rowNamedDates.RowState == DataRowState.Detached)
+        m_rowNamedDates = null;
     }
 
     #endregion
