@@ -700,9 +700,9 @@ namespace daltebex.DABOX.EIIModels
 			_presortZoneChartMatrixPublicationDate = job.ZoneChartMatrixPublicationDate;
 			_zoneChartMatrixPublicationDate = job.ZoneChartMatrixPublicationDate;
 
-			// Five- and three-digit codes are kept as given. Anything else is normalized, and a
-			// null OriginZIP goes to AddLeadingZerosToZip, which needs a non-null value.
-			if (job.OriginZIP?.Length == 5 || job.OriginZIP?.Length == 3) // if it's a zip, so we only care about length 5 or 3
+			// Five- and three-digit codes are kept as given, and a null OriginZIP stays null.
+			// Anything else is normalized.
+			if (job.OriginZIP == null || job.OriginZIP.Length == 5 || job.OriginZIP.Length == 3) // if it's a zip, so we only care about length 5 or 3
 			{
 				_originZIP = job.OriginZIP;
 			}
