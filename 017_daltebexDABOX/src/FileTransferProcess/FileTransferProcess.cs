@@ -577,8 +577,9 @@ namespace daltebex.DABOX.FileTransferProcess
 
                         if (!String.IsNullOrEmpty(veltaVexRenameExt))
                         {
-                            string renamed = Path.GetFileNameWithoutExtension(info.fileName) + "." + veltaVexRenameExt;
-                            transferLayer.RenameFile(Path.GetFileName(info.fileName), renamed);
+                            string uploadedName = String.IsNullOrEmpty(info.targetFileName) ? Path.GetFileName(info.fileName) : info.targetFileName;
+                            string renamed = Path.GetFileNameWithoutExtension(uploadedName) + "." + veltaVexRenameExt;
+                            transferLayer.RenameFile(uploadedName, renamed);
                         }
                         if (deleteOriginal)
                         {
@@ -797,19 +798,19 @@ namespace daltebex.DABOX.FileTransferProcess
             {
                 if (letter == '?')
                 {
-                    regExpString += @"\w";
+                    regExpString += ".";
                 }
                 else if (letter == '*')
                 {
-                    regExpString += @"\w*";
+                    regExpString += ".*";
                 }
                 else
                 {
-                    regExpString += letter;
+                    regExpString += Regex.Escape(letter.ToString());
                 }
             }
 
-            Regex regExp = new Regex(regExpString, RegexOptions.IgnoreCase);
+            Regex regExp = new Regex("^" + regExpString + "$", RegexOptions.IgnoreCase);
 
             foreach (string file in files)
             {
