@@ -52,7 +52,7 @@ namespace daltebex.DABOX.FileTransferProcess
                     Connect();
 
                 sftpFileList.Clear();
-                var asyncResult = _client.BeginListDirectory("/", null, null);
+                var asyncResult = _client.BeginListDirectory(string.IsNullOrEmpty(HostSubdirectory) ? "/" : HostSubdirectory, null, null);
                 foreach (SftpFile item in _client.EndListDirectory(asyncResult))
                 {
                     if (IsCorrectFileName(item.Name))
@@ -170,7 +170,7 @@ namespace daltebex.DABOX.FileTransferProcess
                     {
                         serverFileName = HostSubdirectory + "/" + serverFileName;
                     }
-                    serverStream = _client.Open(serverFileName, FileMode.OpenOrCreate, FileAccess.Write);
+                    serverStream = _client.Open(serverFileName, FileMode.Create, FileAccess.Write);
                     localStream = File.OpenRead(localFilePath);
                     CopyStream(localStream, serverStream);
                 }
