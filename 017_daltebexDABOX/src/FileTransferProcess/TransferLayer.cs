@@ -85,7 +85,7 @@ namespace daltebex.DABOX.FileTransferProcess
 
         protected void WriteStreamToFile(string filepath, Stream stream)
         {
-            using (FileStream fileStream = File.OpenWrite(filepath))
+            using (FileStream fileStream = File.Create(filepath))
             {
                 CopyStream(stream, fileStream);
                 fileStream.Flush();
