@@ -211,10 +211,10 @@ namespace daltebex.DABOX.MailDatCore
                         break;
                 }
             }
-            // The prefix "Update " + TableNameFinal + " set " is always longer than 15 characters,
+            // The length is compared with the prefix "Update " + TableNameFinal + " set ",
             // so this only holds when at least one "ComponentID=...," assignment was appended.
             // With no changed key, no statement is added for this record.
-            if (updateStatement.Length > 15) // make sure our Update Statement has something in it
+            if (updateStatement.Length > (@"Update " + TableNameFinal + @" set ").Length) // make sure our Update Statement has something in it
             {
                 updateStatement.Remove(updateStatement.Length - 1, 1); // remove comma
                 // The trailing comma from the last assignment is dropped before the where clause.
