@@ -622,12 +622,9 @@ namespace daltebex.DABOX.MailDatCore
                 sqlQueryLocal.Append(",T.NumberOfCopies");
                 sqlQueryLocal.Append(",T.NumberOfPieces");
                 sqlQueryLocal.Append(",T.PeriodicalCoPalDisc");
-                sqlQueryLocal.Append(",Space(1) as ExpPerOriginDelivZone");
-                sqlQueryLocal.Append(",Space(3) as ExpPerOrigin3DigitZip");
                 sqlQueryLocal.Append(",T.ContainerChargeAllocation");
                 sqlQueryLocal.Append(",T.ServiceLevelIndicator");
                 sqlQueryLocal.Append(",T.SimplifiedAddressIndicator");
-                sqlQueryLocal.Append(",Space(1) as ExtendedDeliveryAreaFee");
                 sqlQueryLocal.Append(",T.RecordStatus");
                 sqlQueryLocal.Append(",T.Reserved");
                 sqlQueryLocal.Append(",T.ClosingCharacter");
