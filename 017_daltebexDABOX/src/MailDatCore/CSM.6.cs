@@ -62,7 +62,7 @@ namespace daltebex.DABOX.MailDatCore {
                 // Keeps characters 11 to 20 of TruckDispatchNumber, dropping the 10-character
                 // prefix that the reverse conversion adds. For example, '0000000000ABC1234567'
                 // becomes 'ABC1234567'.
-                sbSqlCopyData.Append(",SUBSTRING(T.TruckDispatchNumber, 11, 10)");
+                sbSqlCopyData.Append(",SUBSTRING(T.TruckDispatchNumber, 11, 10) AS TruckDispatchNumber");
                 sbSqlCopyData.Append(",T.StopDesignator");
                 sbSqlCopyData.Append(",T.ReservationNumber");
                 sbSqlCopyData.Append(",T.ContainerShipDate");
@@ -327,7 +327,7 @@ namespace daltebex.DABOX.MailDatCore {
                             cmd.ExecuteNonQuery();
 
                             //Update the MotherPalletContentsLine field for all logical trays to be the same as their mother pallet's LabelContentsLine1. They should have been set to this already, but I'm not 100% certain that they are.
-                            cmd.CommandText =   "Update L Set MotherPalletContentsLine = (Select Top(1) R.LabelContentsLine1 FROM dbo.CSM R where L.ParentContainerID = R.ContainerID and R.ContainerType in ('M')) "+
+                            cmd.CommandText =   "Update L Set MotherPalletContentsLine = ISNULL((Select Top(1) R.LabelContentsLine1 FROM dbo.CSM R where L.ParentContainerID = R.ContainerID and R.ContainerType in ('M')),'') "+
                                                 "FROM dbo.CSM L "+
                                                 "Where L.ContainerType in ('L')";
                             cmd.ExecuteNonQuery();
