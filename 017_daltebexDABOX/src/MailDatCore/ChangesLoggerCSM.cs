@@ -86,10 +86,17 @@ namespace daltebex.DABOX.MailDatCore {
         int whereStringIndx = commandText.ToString().IndexOf("WHERE ");
         int orderByStringIndx = commandText.ToString().LastIndexOf("ORDER BY ");
         if (whereStringIndx > 1) {
-          // The changed-rows filter is placed right after WHERE and joined with "and". Because the
-          // caller's condition is not wrapped in brackets, an OR in it binds more loosely than
-          // this filter.
-          commandText.Insert((whereStringIndx + "WHERE ".Length), changedFlag + " and ");
+          // The changed-rows filter is placed right after WHERE and joined with "and". The
+          // caller's condition is wrapped in brackets, so an OR in it stays inside that
+          // condition.
+          if (orderByStringIndx > whereStringIndx) {
+            commandText.Insert(orderByStringIndx, ") ");
+          }
+          else {
+            commandText.Append(")");
+          }
+
+          commandText.Insert((whereStringIndx + "WHERE ".Length), changedFlag + " and (");
         }
         else if (orderByStringIndx > 1) {
           // If there is no WHERE, the filter must go before ORDER BY, since a WHERE after ORDER BY
