@@ -72,7 +72,7 @@ namespace daltebex.DABOX.MailDatCore
             /// <summary>
             /// Reads the job, version and terminator type from the header row whose HistoryStatus
             /// is 'C', instead of from the file. Returns false and logs an error only when no
-            /// reader comes back. The column casts throw if a value is DBNull or of another type.
+            /// reader or no row comes back. The column casts throw if a value is DBNull or of another type.
             /// </summary>
             private bool SetVersionAndTerminatorInfo(string dbConnectionStr)
             {
@@ -86,9 +86,8 @@ namespace daltebex.DABOX.MailDatCore
                     string selectStr = "Select Top 1 JobID,IDEAllianceVersion,LineTerminatorType from " + MDFiles.HDR.ToString() + " where HistoryStatus='C'";
                     
                     IDataReader dataReader = dbHelper.ExecuteQueryDataReader(selectStr, dbConnectionStr);
-                    if (dataReader != null)
+                    if (dataReader != null && dataReader.Read())
                     {
-                        dataReader.Read();
                         LineTerminatorType = (MDImportFileTerminators)dataReader["LineTerminatorType"];
                         MDJobID = ((string)dataReader["JobID"]).TrimEnd();
                         MDVersion = ((string)dataReader["IDEAllianceVersion"]).TrimEnd();
@@ -109,6 +108,7 @@ namespace daltebex.DABOX.MailDatCore
                     }
                     else
                     {
+                        if (dataReader != null) { dbHelper.CloseDataReader(); }
                         rv = false;
                         SetError("Could not get version info from header database table.");
                     }
