@@ -304,8 +304,8 @@ namespace daltebex.DABOX.MailDatCore
             {
                 string versionName = MailDatTableImportBase.GetMailDatVersion(targetVersionID);
 
-                // Every target at or below 18.0.0 ends at 13-1. For example, 18.0.0 takes 18-1 to
-                // 17-2, then to 17-1, 15-1, 14-2 and 13-1.
+                // Every target at or below 18.0.0 passes through 13-1 and then continues down to its
+                // own version. For example, 18.0.0 takes 18-1 to 17-2, then to 17-1, 15-1, 14-2 and 13-1.
                 if (targetVersionID <= MailDatVersionIDTypes._18_0_0)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1801(versionName));
@@ -313,6 +313,16 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1501From1701(versionName));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1501(versionName));
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1402(versionName));
+                    if (targetVersionID <= MailDatVersionIDTypes._16_0_0)
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1202From1301(versionName));
+                    if (targetVersionID <= MailDatVersionIDTypes._15_0_0)
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1201From1202(versionName));
+                    if (targetVersionID <= MailDatVersionIDTypes._13_1_0)
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1102From1201(versionName));
+                    if (targetVersionID <= MailDatVersionIDTypes._12_2_0)
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1101From1102(versionName));
+                    if (targetVersionID <= MailDatVersionIDTypes._12_0_0)
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion0901From1101(versionName));
                 }
                 else if (targetVersionID == MailDatVersionIDTypes._19_0_0)
                 {
