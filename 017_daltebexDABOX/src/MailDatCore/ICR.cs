@@ -124,6 +124,7 @@ namespace daltebex.DABOX.MailDatCore
             // The prefix holds the table name; whether anything was added after it is tested by
             // length further down.
             updateStatement.Append("Update " + TableNameFinal + " set ");
+            int prefixLength = updateStatement.Length;
             // Renumber fields.
             for (int fieldPosition = 0; fieldPosition < fieldCount; fieldPosition++)
             {
@@ -156,8 +157,8 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            // Only a statement that has grown past 15 characters is finished and queued.
-            if (updateStatement.Length > 15)
+            // Only a statement that has grown past its prefix is finished and queued.
+            if (updateStatement.Length > prefixLength)
             {
                 // Drops the trailing comma left by the last SET assignment.
                 updateStatement.Remove(updateStatement.Length - 1, 1); 
