@@ -120,6 +120,8 @@ namespace daltebex.DABOX.MailDatCore
                 PrincipleProcessingCategory = source.PrincipleProcessingCategory;
                 SegmentID = source.SegmentID;
                 ServiceLevelIndicator = source.ServiceLevelIndicator;
+                RMS_ID = source.RMS_ID;
+                PBCUniqueID = source.PBCUniqueID;
                 ParentContainerID = source.ParentContainerID;
 
             }
