@@ -104,6 +104,9 @@ namespace daltebex.DABOX.MailDatCore
                         command.CommandText = "Select Min(" + tableIdFieldName + ") as RowNumLow, Max(" + tableIdFieldName + ") as RowNumHigh from " + mdTable.TableNameFinal;
                         using (SqlDataReader reader = command.ExecuteReader()) {
                             while (reader.Read()) {
+                                if (reader["RowNumLow"] == DBNull.Value || reader["RowNumHigh"] == DBNull.Value) {
+                                    break;
+                                }
                                 lngRecCountLow = Convert.ToInt32(reader["RowNumLow"]);
                                 lngRecCountHigh = Convert.ToInt32(reader["RowNumHigh"]);
                                 break;
@@ -129,9 +132,14 @@ namespace daltebex.DABOX.MailDatCore
                                 int orderPos = sbInnerWhere.ToString().LastIndexOf("ORDER BY ");
                                 // When the query already has a WHERE, the range goes straight
                                 // after it and is joined with AND. For example, "WHERE A=1"
-                                // becomes "WHERE (ID between 1 and 200000) and A=1".
+                                // becomes "WHERE (ID between 1 and 200000) and (A=1)".
                                 if (wherePos > 1) {
-                                    sbInnerWhere.Insert(wherePos + "WHERE ".Length, sqlWhere + " and ");
+                                    if (orderPos > wherePos) {
+                                        sbInnerWhere.Insert(orderPos, ") ");
+                                    } else {
+                                        sbInnerWhere.Append(")");
+                                    }
+                                    sbInnerWhere.Insert(wherePos + "WHERE ".Length, sqlWhere + " and (");
                                 } else {
                                     // When there is no WHERE, the filter has to go before ORDER
                                     // BY, because the ordering clause must stay last in the
@@ -594,6 +602,7 @@ namespace daltebex.DABOX.MailDatCore
         public bool WriteHdrFlatFileToDiskNoNewCurrentRecord(MailDatTableImportBase mdTable, string fileFullName, string dbConnectionStr, char[] lineTerminators, ref long totalRowsWritten, ref string errorMessage) {
             bool returnStatus = false;  //assume error
             char blankSpace = Convert.ToChar(" ");
+            totalRowsWritten = 0;
 
             try {
                 string rowData = string.Empty;
@@ -658,6 +667,7 @@ namespace daltebex.DABOX.MailDatCore
                                     sbData.Append(lineTerminators);
 
                                     textWriter.Write(sbData.ToString());
+                                    totalRowsWritten++;        //write record count with line terminators
                                 }
                                 returnStatus = true;        //report that query completed
                             } //end of using reader
