@@ -304,6 +304,7 @@ namespace daltebex.DABOX.MailDatCore
 
         private void FillMDHeaderRecords()
         {
+            HeaderRecordsList = new List<MDHeaderRecord>();
             if (headerTable != null && headerTable.Rows.Count > 0)
             {
                 var cols = (from System.Data.DataColumn c in headerTable.Columns select c.Caption).ToList();
