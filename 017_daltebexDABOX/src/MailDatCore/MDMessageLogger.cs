@@ -313,6 +313,10 @@ namespace daltebex.DABOX.MailDatCore
             {
                 lock (_MessagesList)
                 {
+                    if (msgInfo.ErrorLevel == MDImportErrorLevels.ProcessError || msgInfo.ErrorLevel == MDImportErrorLevels.ProcessFatal)
+                    {
+                        this.NumErrorsRegular++;
+                    }
                     _MessagesList.Add(msgInfo);
                 }
 
@@ -498,7 +502,7 @@ namespace daltebex.DABOX.MailDatCore
         }
         public void LogMessageError(string message, bool logToUI)
         {
-	        // This goes through the four-argument Add, so it is always traced but never added to
+	        // This goes through the four-argument Add, so it is always traced and added to
 	        // NumErrorsRegular.
 	        Add(new MDMessage(0, string.Empty, string.Empty, "Process Error", MDImportErrorNumbers.ProcessError, message,
                 MDImportErrorLevels.ProcessError), logToUI, DateTime.Now, true);
