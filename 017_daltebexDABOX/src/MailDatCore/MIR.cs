@@ -311,7 +311,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
             //when we're done, go back and remove trailing "," from the last field name.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Every SET clause is appended with a trailing comma, so the last character is
                 // dropped before the WHERE clause is added.
