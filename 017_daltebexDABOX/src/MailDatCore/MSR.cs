@@ -241,13 +241,14 @@ namespace daltebex.DABOX.MailDatCore
             // The reused builder is cleared first, so text from the previous row never leaks into
             // this statement.
             updateStatement.Append("Update " + TableNameFinal + " set ");
+            int headerLength = updateStatement.Length;
 
             // Reader column i is matched to FieldMapping[i]. The reader's leading columns must
             // therefore follow the layout order, with JobID first.
             for (int i = 0; i < fieldCount; i++)
             {
                 // pull the data for the next column into a text variable.  Might be null value
-                fieldToProcess = (string)dataReaderIn[i];
+                fieldToProcess = dataReaderIn.IsDBNull(i) ? null : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
@@ -283,9 +284,9 @@ namespace daltebex.DABOX.MailDatCore
             }// for loop
 
             // add the final update statement to the input string separator and primary key.
-            // if the length is > 15, we had a "Key" column to process otherwise
+            // if the length is > the header length, we had a "Key" column to process otherwise
             // there is nothing to process
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > headerLength)
             {
                 // remove trailing comma
                 updateStatement.Remove(updateStatement.Length - 1, 1);
