@@ -86,6 +86,22 @@ namespace Backend.Tests.ShastaProvidersTests
         }
 
         [Fact]
+        public void SimpleDBEntityWithoutOptionalDateIsUpdated()
+        {
+            var provider = NewProvider();
+            var receipt = (IEDocsReceipt)provider.EntityFactory<IEDocsReceipt>();
+            receipt.JobID = "J1";
+            provider.AddEntity(receipt);
+
+            receipt.StatementStatus = "ACCEPTED";
+            provider.UpdateEntity(receipt);
+
+            var found = Assert.Single(provider.EDocsReceiptQuery(r => r.RowKey == receipt.RowKey));
+            Assert.Equal("ACCEPTED", found.StatementStatus);
+            Assert.Null(found.DateTimeEmailSent);
+        }
+
+        [Fact]
         public void DynamoDBEntityIsSavedAndQueried()
         {
             var dynamo = NewProvider().DynamoDB;
