@@ -54,5 +54,19 @@ namespace Backend.Tests.draleRex
                 Assert.Single(manager.Files);
             }
         }
+
+        // As DraleRexExample's move (no overwrite): a zipped set moved onto a name already in the
+        // target folder is an error, and the file already there is kept.
+        [Fact]
+        public void MoveOfZipSetKeepsAnExistingTarget()
+        {
+            Directory.CreateDirectory(Path.Combine(root, "out"));
+            Zip(Path.Combine(root, "b.zip"), "b.hdr");
+            File.WriteAllText(Path.Combine(root, "out", "b.zip"), "kept");
+            var set = new FileZip().Initialize(Path.Combine(root, "b.zip"));
+            Assert.ThrowsAny<IOException>(() => set.MoveTo(Path.Combine(root, "out"), "b.zip", false));
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(root, "out", "b.zip")));
+            Assert.True(File.Exists(Path.Combine(root, "b.zip")));
+        }
     }
 }
