@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using draleRex.Core;
 using draleRex.Core.Fields;
 using draleRex.Core.Model;
+using draleRex.Core.Rules;
 using draleRex.Core.Shell;
 using draleRex.Core.Shell.Errors;
 using draleRex.Serialization;
@@ -68,6 +69,25 @@ namespace Backend.Tests.draleRex
             Assert.Equal(xml.ToString(), new RuleSerializer(again.Rules.Select(r => r.Rule)).Serialize().ToString());
             var shell2 = new ShellManager(again.Rules.Select(r => r.Rule));
             Assert.Equal("Bulk", shell2.SelectProfile(Fields("X", 0, 2000)).ProfileName);
+        }
+
+        // A Reject rule whose reject folder does not exist yet: the folder is created and the rule
+        // is valid, so ShellManager keeps it.
+        [Fact]
+        public void RejectRuleWithANewFolderIsValid()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reject_" + System.Guid.NewGuid().ToString("N"));
+            try
+            {
+                var rule = new Rule { Name = "Rej", ProfileType = ProfileType.Reject, RejectUNC = folder };
+                rule.SupportedVersions.Add("21-1");
+                Assert.True(rule.Validate());
+                Assert.True(System.IO.Directory.Exists(folder));
+            }
+            finally
+            {
+                try { System.IO.Directory.Delete(folder, true); } catch { }
+            }
         }
     }
 }
