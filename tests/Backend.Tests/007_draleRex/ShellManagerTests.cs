@@ -71,6 +71,15 @@ INSERT INTO wbDbCla.dbo.DynData (KeyDomain, KeyDomainID, KeySubDomain, KeySubDom
                 File.Move(Path.Combine(root, "job.hdr"), Path.Combine(root, "job.HDR")); // 008's loader opens <name>.HDR
                 var file = DependencyResolver.Singleton.Get<IFile>(".hdr").Initialize(Path.Combine(root, "job.HDR"));
                 Assert.Equal("Daily", new ShellManager().SelectProfile(file).ProfileName);
+
+                // A rule whose profile was unlinked (as when the profile is removed) keeps its
+                // profile id when saved, so the reload links it to that profile again.
+                var saved = new RuleManager(profiles);
+                saved.Rules.Single(r => r.Name == "New").Profile = null;
+                saved.SaveChanges2();
+                var reloaded = new RuleManager(profiles).Rules.Single(r => r.Name == "New");
+                Assert.Equal(2L, reloaded.ProfileId);
+                Assert.Equal("Weekly", reloaded.Profile.ProfileName);
             }
         }
     }
