@@ -50,7 +50,7 @@ namespace daltebex.DABOEF
 
                 LogMessage("Forming sql query...", LogLevel.Debug);
                 string getQuery = $@"UPDATE {impbTableName}
-SET PieceBarcodeDate = '{requestPart.Date.ToShortDateString()}'
+SET PieceBarcodeDate = '{requestPart.Date.ToString("yyyyMMdd", CultureInfo.InvariantCulture)}'
 FROM {impbTableName} IMP 
 JOIN @test.nodes('/ContainerIDList/ContainerID') Tbl(Col) on
 IMP.ContainerID = Tbl.Col.value('.', 'int')
