@@ -86,8 +86,8 @@ namespace daltebex.DABOEF
                                 // below can run on a third pass.
                                 _validationNumPasses = 3;
                                 // Pass 2 at compliance level 4. The else-if chain logs at most one
-                                // class-specific message, chosen by RefFld2. A class outside 1–5
-                                // falls through to the broad list at the end of the chain.
+                                // class-specific message, chosen by RefFld2. Only a class outside 1–5
+                                // and A–D is checked against the broad list at the end of the chain.
                                 if (_FieldCompValData.RefFld2 == "1" && !StringHelpers.ContainedInSet("R,E,E1,E2,E4,E7,J,I,K,M,O,Z,T,T1,T2,T3,T4,T5", FieldDataText)) //3520
                                 {
                                     FieldErrorMsg = "The value provided for the Component – Rate Type field was " + FieldDataText + "; it must R, M, Z, I, T, E, E1, E2, E7, J, O, K, E4, T1, T2, T3, T4, or T5 when the .cpt Component – Class field is with 1 = First Class. (3520)";
@@ -115,7 +115,7 @@ namespace daltebex.DABOEF
                                     FieldErrorMsg = "The value provided for the Component - Rate Type field was " + FieldDataText + "; it must contain B, L, M, F, D, P, D1, D2, D3, D4, D5, D6, D7, D8, D9, or D0 when the .cpt Component - Class field is populated with 4 = Pkg Services. (3524)";
                                     ValLogMessage(MDImportErrorLevels.IEL_CHECKLISTVIOLATION, MDImportErrorNumbers.IEN_COMPPIECES, FieldErrorMsg);
                                 }
-                                else if (!StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y,Z", FieldDataText))
+                                else if (!StringHelpers.ContainedInSet("A,B,C,D,1,2,3,4,5", _FieldCompValData.RefFld2) && !StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y,Z", FieldDataText))
                                 {
                                     FieldErrorMsg = ".CPT - Rate Type field must be A,B,C,D,E,E1,E2,E7,F,H,I,J,K,L,M,N,P,R,S,T,T1,T2,T3,T4,T5,O,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0,W,X,Y or Z when the .CPT - Class field is " + _FieldCompValData.RefFld2;
                                     ValLogMessage(MDImportErrorLevels.IEL_CHECKLISTVIOLATION, MDImportErrorNumbers.IEN_COMPPIECES, FieldErrorMsg);
@@ -288,7 +288,7 @@ namespace daltebex.DABOEF
                             FieldErrorMsg = ".MPU - Rate Type field must be B,D,F,L,P,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is 4 = Package Services";
                             ValLogMessage(MDImportErrorLevels.IEL_CHECKLISTVIOLATION, MDImportErrorNumbers.IEN_COMPPIECES, FieldErrorMsg);
                         }
-                        else if (!StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", FieldDataText))
+                        else if (!StringHelpers.ContainedInSet("A,B,C,D,1,2,3,4,5", _FieldCompValData.RefFld2) && !StringHelpers.ContainedInSet("A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0", FieldDataText))
                         {
                             FieldErrorMsg = ".MPU - Rate Type field must be A,B,C,D,E,E1,E2,E5,E6,E7,F,J,K,L,N,P,R,S,T,T1,T2,T3,T4,T5,O,W,X,Y,D1,D2,D3,D4,D5,D6,D7,D8,D9 or D0 when the .MPU - Class field is " + _FieldCompValData.RefFld2;
                             ValLogMessage(MDImportErrorLevels.IEL_CHECKLISTVIOLATION, MDImportErrorNumbers.IEN_COMPPIECES, FieldErrorMsg);
