@@ -47,5 +47,23 @@ namespace Backend.Tests.DABOEFTests
             Assert.Equal(Files(sample), Files(Path.Combine(output, "J0000001.zip")));
             Directory.Delete(input, true);
         }
+
+        // The job's index entry carries the containers' ship dates, which Mail.dat writes as YYYYMMDD.
+        [Fact]
+        public void MDMgrImportIndexesTheJobsShipDates()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../034_daltebex/requests/MDImport/job.ZIP");
+            Directory.CreateDirectory(input);
+            File.Copy(sample, Path.Combine(input, "job.ZIP"));
+            using (SqlServer.Use())
+            {
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                object first = SqlServer.Scalar("SELECT DateShipFirst FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
+                Assert.Equal(new DateTime(2023, 1, 10), Convert.ToDateTime(first));
+            }
+            Directory.Delete(input, true);
+        }
     }
 }
