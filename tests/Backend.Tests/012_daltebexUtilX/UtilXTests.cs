@@ -52,14 +52,16 @@ namespace Backend.Tests.UtilXTests
             Assert.Equal("PKG 0042;ZIP 22202", result.Text);
         }
 
-        [Fact]
-        public void ConverterTurnsADelimitedFileIntoXml()
+        [Theory]
+        [InlineData(false, "\"Bob\",\"Boston\"")]
+        [InlineData(true, "Bob,Boston")]
+        public void ConverterTurnsADelimitedFileIntoXml(bool quoted, string line)
         {
             string dir = Path.Combine(Path.GetTempPath(), "utilx-convert-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "people.csv"), "Name,City\r\n\"Ann\",\"Salt Lake\"\r\n\"Bob\",\"Boston\"\r\n");
+            File.WriteAllText(Path.Combine(dir, "people.csv"), "Name,City\r\n\"Ann\",\"Salt Lake\"\r\n" + line + "\r\n");
 
-            var input = new TextDelimitedDataSource("people.csv", new TextDelimitedOptions(FieldSeparator.Comma, true), Direction.Input);
+            var input = new TextDelimitedDataSource("people.csv", quoted ? new TextDelimitedOptions(FieldSeparator.Comma, ColumnEnclosingMark.DoubleQuotationMark, true) : new TextDelimitedOptions(FieldSeparator.Comma, true), Direction.Input);
             input.SetWorkDirectory(dir);
             var output = new XmlDataSource("people.xml", new XmlOptions("People", "Person"), Direction.Output);
             output.SetWorkDirectory(dir);
@@ -70,6 +72,13 @@ namespace Backend.Tests.UtilXTests
             Assert.Equal(2, people.Count);
             Assert.Equal("Salt Lake", people[0].Element("City").Value);
             Assert.Equal("Bob", people[1].Element("Name").Value);
+        }
+
+        [Fact]
+        public void OneCodeBarcodeCarriesAByteOfExactly256()
+        {
+            // These digits bring one byte of the big number to exactly 256 on the last digit.
+            Assert.Equal("FFATFDFFTTTTATADDTFTFDTTFFATDTFADTAFFTDTTTFDTADDDFADFFATFFATAATTF", new wbOneCodeBarcodeEncoder().GetTextCode("0202952363195866035262346"));
         }
     }
 }
