@@ -40,6 +40,24 @@ namespace Backend.Tests.NotificationsTests
         }
 
         [Fact]
+        public void TextMessageGoesOnlyToThePhone()
+        {
+            using (var smtp = new SmtpSink())
+            {
+                var sender = new EmailSender();
+                sender.SetNotificationProperties(Settings(smtp.Port, "ops@mail.test").Elements());
+                sender.PhoneNumber = "5551234567";
+                sender.ServiceProvider = "AT&T";
+
+                Assert.True(sender.SendEmailMessage("The download failed."));
+                Assert.True(sender.SendTextMessage("The download failed."));
+
+                Assert.True(smtp.WaitFor(2, TimeSpan.FromSeconds(10)));
+                Assert.Equal(new[] { "5551234567@txt.att.net" }, smtp.Messages[1].To);
+            }
+        }
+
+        [Fact]
         public void InvalidRecipientIsRejectedBeforeSending()
         {
             using (var smtp = new SmtpSink())
