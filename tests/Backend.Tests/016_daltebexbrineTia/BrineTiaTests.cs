@@ -29,6 +29,24 @@ namespace Backend.Tests.BrineTiaTests
         }
 
         [Fact]
+        public void AddingASiblingClearsOnlyRowsOlderThan45Days()
+        {
+            SqlServer.Execute("INSERT INTO dbo.IMBM (NamesID, USPSMailerID, IMBType, JobID, JobNumber, SequenceNumber, SiteID, ClaSysID, ContainerID, IsSibling, SiblingParentContainerID, ProcessStatus, IsSNDuplicate, " +
+                "IMB24Barcode, LabelDestLine1, LabelContentLine1, OriginalJobID, ContainerDestZip) VALUES (1, '917017', 1, 917, 'J917', 500, 0, 917, 13, 0, 0, 1, 0, '303040031917017000005001', 'ATLANTA GA 303', 'FCM LTR 3D MACH', 'J917', '30304')");
+            const string removed = "INSERT INTO dbo.IMBMAddSibling (IMBMAddSiblingID, USPSMailerID, IMBType, DateOfMailing, SequenceNumber, IMB24Barcode, SiteID, SiblingParentContainerID, ClaSysID) " +
+                "VALUES (@id, '918018', 1, @date, @sn, @barcode, 0, 0, 918)";
+            SqlServer.Execute(removed, "@id", -917001, "@date", DateTime.Now.AddDays(-10), "@sn", 7, "@barcode", "303040031918018000000071");
+            SqlServer.Execute(removed, "@id", -917002, "@date", DateTime.Now.AddDays(-100), "@sn", 8, "@barcode", "303040031918018000000081");
+            using (SqlServer.Use())
+            using (var api = new APIwbDB(SqlServer.Instance))
+            {
+                api.AddSibling("303040031917017000005001", "917017");
+            }
+            Assert.Equal(1L, Convert.ToInt64(SqlServer.Scalar("SELECT COUNT(*) FROM dbo.IMBMAddSibling WHERE IMBMAddSiblingID = -917001")));
+            Assert.Equal(0L, Convert.ToInt64(SqlServer.Scalar("SELECT COUNT(*) FROM dbo.IMBMAddSibling WHERE IMBMAddSiblingID = -917002")));
+        }
+
+        [Fact]
         public void ReprintTrayRefusesABarcodeOfWrongLength()
         {
             using (var api = new APIwbDB(NoServer))
