@@ -686,7 +686,7 @@ namespace MailDatFlatFile
 						? GetCustomizedJobName(
 								festival.JobName,
 								targetFile.Value.HDR.RowDefinition
-									.FirstOrDefault(p => p.Name == "1102")
+									.FirstOrDefault(p => p.Name == "1103")
 									.Length,
 								targetFile.Key,
 								festival.JobNumber,
