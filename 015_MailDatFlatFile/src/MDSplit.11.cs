@@ -833,7 +833,7 @@ namespace MailDatFlatFile
                         // Custom naming applies to the job name only when naming conventions are
                         // configured. The job number is always run through GetCustomizedJobName,
                         // with its length limited by the width of HDR field 1102.
-                        string jobName = _Options.CustomNamingConventions.Count > 0 ? GetCustomizedJobName(rootHDR.JobName, p.Value.HDR.RowDefinition.FirstOrDefault(p1 => p1.Name == "1102").Length, p.Key, rootHDR.JobNumber, _Options) :
+                        string jobName = _Options.CustomNamingConventions.Count > 0 ? GetCustomizedJobName(rootHDR.JobName, p.Value.HDR.RowDefinition.FirstOrDefault(p1 => p1.Name == "1103").Length, p.Key, rootHDR.JobNumber, _Options) :
                                                                                                     rootHDR.JobName;
 
                         string jobNumber = GetCustomizedJobName(rootHDR.JobNumber, p.Value.HDR.RowDefinition.FirstOrDefault(p1 => p1.Name == "1102").Length, p.Key, rootHDR.JobNumber, _Options);
