@@ -182,7 +182,7 @@ namespace MailDatFlatFile
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain MCR references for ComponentID=" + cptID + ".", "SplitByAutoNonAuto");
 					}
 					groups = new List<string>();
-					using (List<RowModelMCR>.Enumerator enumerator = mcr.GetEnumerator())
+					using (List<RowModelMCR>.Enumerator enumerator = (mcr ?? new List<RowModelMCR>()).GetEnumerator())
 					{
 						while (enumerator.MoveNext())
 						{
