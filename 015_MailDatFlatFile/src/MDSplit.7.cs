@@ -124,7 +124,7 @@ namespace MailDatFlatFile
 
                         // The segment list is cached even when it came from the first lookup, so
                         // each ComponentID resolves MCR only once.
-                        outFileNameMap.Add(row.ComponentID, outfiles = outFileNames.Select(y => y.SegmentID).Distinct().ToList());
+                        outFileNameMap.Add(row.ComponentID, outfiles = outFileNames?.Select(y => y.SegmentID).Distinct().ToList() ?? new List<string>());
                     }
                     // Output files are created lazily, only for the record types a segment
                     // actually receives; types a segment never gets stay absent from its set.
