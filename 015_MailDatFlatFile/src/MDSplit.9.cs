@@ -239,7 +239,7 @@ namespace MailDatFlatFile
 
                         outputFileGroups = new List<string>();
 
-                        foreach (var mcr in lookupKeysList)
+                        foreach (var mcr in lookupKeysList ?? new List<RowModelMCR>())
                         {
                             // A piece unit without a CQT row gives no group here; its MCR row fails
                             // further down.
