@@ -136,7 +136,7 @@ namespace MailDatFlatFile
                     }
                     // A CPT row goes to every unit whose MCR rows use its component, with each
                     // unit ID listed once.
-                    mpuSplitTo = fk.Select(mcr => mcr.MailPieceUnitID + "-" + mcr.SegmentID).Distinct().ToList();
+                    mpuSplitTo = fk?.Select(mcr => mcr.MailPieceUnitID + "-" + mcr.SegmentID).Distinct().ToList() ?? new List<string>();
                     cqt2SplitMapDefaultDictionary.Add(row.ComponentID, mpuSplitTo);
                 }
 
