@@ -158,7 +158,7 @@ namespace MailDatFlatFile
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain MCR references for ComponentID={csptRecord.ComponentID}.");
                     }
                     splFldr = new List<string>();
-                    foreach (var refRec in refs)
+                    foreach (var refRec in refs ?? new List<RowModelMCR>())
                     {
                         // For each MCR link, scans all CQT rows of that piece unit and keeps only
                         // those whose resolved container is in the linked segment. The same piece
