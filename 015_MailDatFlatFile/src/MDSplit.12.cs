@@ -112,7 +112,7 @@ namespace MailDatFlatFile
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain MCR references for ComponentID={componentID}.", nameof(SplitByContainerGroup));
                         }
                         groups = new List<string>();
-                        foreach (var mcrRec in mcrRecords)
+                        foreach (var mcrRec in mcrRecords ?? new List<RowModelMCR>())
                         {
                             foreach (var mpuRec in FKValues[_InputStream].CQT.Values.Where(cqt => cqt.MailPieceUnitID == mcrRec.MailPieceUnitID))
                             {
