@@ -91,13 +91,14 @@ namespace Backend.Tests.MailDatFlatFile
             return outputs;
         }
 
-        string[] Split(SplitProcesses process)
+        string[] Split(SplitProcesses process, Action<MDSplitterOptions> configure = null)
         {
             var split = new MDSplitterOptions
             {
                 InputFilesPath = Path.Combine(root, "in"), MDSetCommonName = "job", OutputFilesPath = Path.Combine(root, "split"),
                 WorkPathRoot = Path.Combine(root, "work"), SplitProcessToRun = process, ValidateInputFiles = true,
             };
+            configure?.Invoke(split);
             Directory.CreateDirectory(split.OutputFilesPath);
             var log = new MDMessageLogger();
             using (var mdSplit = new MDSplit(split, "wbDBModel", "wbDB", "127.0.0.1", log))
@@ -109,6 +110,21 @@ namespace Backend.Tests.MailDatFlatFile
         public void SplitsBySegment()
         {
             SplitIntoTwo(SplitProcesses.Segment);
+        }
+
+        // Two custom naming conventions, the first taking the segment ID's characters from the
+        // third on (up to three of them): each convention's text is in the name once.
+        [Fact]
+        public void SplitsBySegmentWithCustomNamingConventions()
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001");
+            var outputs = Split(SplitProcesses.Segment, options =>
+            {
+                options.NamingOptionUseJobNumber = true;
+                options.AddCustomNamingConvention(new MDSplitterOptions.CustomNamingConvention { PrefixText = "S", StartPos = 2, InsertPos = 3, InsertText = "", SuffixText = "" });
+                options.AddCustomNamingConvention(new MDSplitterOptions.CustomNamingConvention { PrefixText = "X", InsertText = "", SuffixText = "" });
+            });
+            Assert.Equal(new[] { "JNJ0000001_S01X.zip", "JNJ0000001_S02X.zip" }, outputs.Select(Path.GetFileName).OrderBy(n => n));
         }
 
         [Fact]
