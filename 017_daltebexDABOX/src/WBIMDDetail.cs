@@ -694,9 +694,8 @@ namespace daltebex.DABOX
             _presortZoneChartMatrixPublicationDate = job.ZoneChartMatrixPublicationDate;
             _zoneChartMatrixPublicationDate = job.ZoneChartMatrixPublicationDate;
 
-            // A ZIP of 5 or 3 characters is kept as given. A null ZIP fails both tests and is
-            // passed on, where reading its Length throws.
-            if (job.OriginZIP?.Length != 5 && job.OriginZIP?.Length != 3)
+            // A ZIP of 5 or 3 characters is kept as given, and a null ZIP stays null.
+            if (job.OriginZIP != null && job.OriginZIP.Length != 5 && job.OriginZIP.Length != 3)
             {
                 this._originZIP = AddLeadingZerosToZip(job.OriginZIP);
             }
