@@ -132,6 +132,33 @@ loop.run_forever()
         }
 
         [Fact]
+        public void Sftp_UploadWithTargetNameAndRenameExt_RenamesTheUploadedFile()
+        {
+            using (var server = new LocalServer(true, Path.Combine(_dir, "server")))
+            {
+                var up = Upload("127.0.0.1", $"transferProtocol='Sftp' port='{server.Port}'", extra: "<VELTAVEXRenameExt>done</VELTAVEXRenameExt>");
+                Assert.True((string)up.Attribute("status") == "AllSuccessful", up.ToString());
+                Assert.Equal("alpha", File.ReadAllText(Path.Combine(server.Root, "b.done")));
+            }
+        }
+
+        [Fact]
+        public void Ftp_DownloadByMask_TakesOnlyMatchingNamesAndReplacesALongerLocalFile()
+        {
+            using (var server = new LocalServer(false, Path.Combine(_dir, "server")))
+            {
+                File.WriteAllText(Path.Combine(server.Root, "b.txt"), "alpha");
+                File.WriteAllText(Path.Combine(server.Root, "ab.txt"), "other");
+                Directory.CreateDirectory(Path.Combine(_dir, "back"));
+                File.WriteAllText(Path.Combine(_dir, "back", "b.txt"), "zzzzzzzzzz");
+
+                var down = DownloadByMask("ftp://127.0.0.1", $"port='{server.Port}'");
+                Assert.Equal("b.txt", (string)down.Descendants("FileName").Single());
+                Assert.Equal("alpha", File.ReadAllText(Path.Combine(_dir, "back", "b.txt")));
+            }
+        }
+
+        [Fact]
         public void Ftp_WrongPassword_MarksFileUnsuccessful()
         {
             using (var server = new LocalServer(false, Path.Combine(_dir, "server")))
