@@ -249,5 +249,23 @@ namespace Backend.Tests.Dabox
             hdr.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("18-1"));
             Assert.Equal(4, hdr.GetListSqlCopyDataToDifferentMailDatVersion().Count);
         }
+
+        [Fact]
+        public void HeaderConversion_18_1To12_2_QueuesStepsDownTo12_2()
+        {
+            // 18-1 to 17-2, 17-1, 15-1, 14-2, 13-1 and then 12-2.
+            var hdr = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "18-1", "db", 0).OfType<HDR>().Single();
+            hdr.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("12-2"));
+            Assert.Equal(6, hdr.GetListSqlCopyDataToDifferentMailDatVersion().Count);
+        }
+
+        [Fact]
+        public void ContainerConversion_12_2To21_1_QueuesStepsUpTo21_1()
+        {
+            // 12-2 to 13-1, 14-1, 14-2, 15-1, 17-1, 18-1 and then 21-1.
+            var csm = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "12-2", "db", 0).OfType<CSM>().Single();
+            csm.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("21-1"));
+            Assert.Equal(7, csm.GetListSqlCopyDataToDifferentMailDatVersion().Count);
+        }
     }
 }
