@@ -81,6 +81,19 @@ namespace Backend.Tests.DABOEFTests
         }
 
         [Fact]
+        public void UnknownMethodNameFails()
+        {
+            using (Server())
+            {
+                var manager = new WbStampComManager();
+
+                Assert.False(manager.CallStampServise(Request("GetRate", Rate, "s3cret")));
+
+                Assert.Contains("Incorrect Method Name.", manager.Errors);
+            }
+        }
+
+        [Fact]
         public void WrongPasswordFailsSignIn()
         {
             using (Server())

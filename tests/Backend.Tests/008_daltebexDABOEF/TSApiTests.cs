@@ -25,8 +25,10 @@ namespace Backend.Tests.DABOEFTests
             return double.Parse(Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        [Fact]
-        public void SupportTicketIsMailedToSupport()
+        [Theory]
+        [InlineData("ABC123-XYZ")]
+        [InlineData("AB12")]
+        public void SupportTicketIsMailedToSupport(string regCode)
         {
             ShastaAws.Use();
             Ses("VerifyEmailIdentity", "&EmailAddress=" + Uri.EscapeDataString("do-not-reply@daltebex.example"));
@@ -34,7 +36,7 @@ namespace Backend.Tests.DABOEFTests
 
             var result = new TSApiHelper().CreateTicket(new SupportTicket
             {
-                Ticket = new Ticket { RegCode = "ABC123-XYZ", FirstName = "Ann", LastName = "Lee", CompanyName = "Mailer & Co", ProductName = "DM", Name = "Crash", Description = "It stopped." }
+                Ticket = new Ticket { RegCode = regCode, FirstName = "Ann", LastName = "Lee", CompanyName = "Mailer & Co", ProductName = "DM", Name = "Crash", Description = "It stopped." }
             });
 
             Assert.Equal(200, result.Code);
