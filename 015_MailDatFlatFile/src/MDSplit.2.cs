@@ -1283,7 +1283,7 @@ namespace MailDatFlatFile
                     // HDR 
 
                     var jobname = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
-                    foreach (var target in targetFiles)
+                    foreach (var target in targetFiles.ToList())
                     {
                         // An output with no more than one file is disposed and dropped from the
                         // result.
