@@ -204,6 +204,15 @@ namespace daltebex.Dime224X
 
         }
 
+        // A faulted channel cannot be closed, only aborted.
+        private void CloseChannel()
+        {
+            if (_dc.State == CommunicationState.Faulted)
+                _dc.Abort();
+            else
+                _dc.Close();
+        }
+
         private string SendOrders()
         {
             string _result = string.Empty;
@@ -284,10 +293,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -357,10 +363,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -436,10 +439,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -519,10 +519,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -592,10 +589,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -637,10 +631,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -682,10 +673,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -757,10 +745,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
@@ -803,10 +788,7 @@ namespace daltebex.Dime224X
             }
             finally
             {
-                if (_dc.State == CommunicationState.Faulted)
-                    _dc.Abort();
-                else
-                    _dc.Close();
+                CloseChannel();
             }
 
             if (_returnCode)
