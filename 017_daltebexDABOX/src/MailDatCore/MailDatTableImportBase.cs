@@ -31,15 +31,17 @@ namespace daltebex.DABOX.MailDatCore
         public MailDatTableImportBase(MDMessageLogger msgLogger, bool fileIsRequired)
         {
             CommonInit();
+            _MsgLogger = msgLogger;
             FileIsRequired = fileIsRequired;
         }
         public MailDatTableImportBase(bool fileIsRequired)
         {
-            // This overload skips CommonInit, so it sets the options map and compliance level
-            // itself.
+            // This overload skips CommonInit, so it sets the options map, compliance level and
+            // message logger itself.
             FileIsRequired = fileIsRequired;
             CustomProcessOptionsMap = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             MDComplianceLevel = 0;
+            _MsgLogger = new MDMessageLogger();
         }
 
         protected virtual void CommonInit()
