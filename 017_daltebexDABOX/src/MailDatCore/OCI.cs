@@ -217,11 +217,12 @@ namespace daltebex.DABOX.MailDatCore
             updateStatement.Remove(0, updateStatement.Length);
             // The builder is reset for each row so only this row's changes are emitted.
             updateStatement.Append("Update " + TableNameFinal + " set ");
+            int prefixLength = updateStatement.Length;
 
             for (int i = 0; i < fieldCount; i++)
             {
-                // pull the data for the next column into a text variable.  Might be null value
-                fieldToProcess = (string)dataReaderIn[i];
+                // pull the data for the next column into a text variable.  A null value reads as empty
+                fieldToProcess = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 // Reader column i must line up with FieldMapping[i], with JobID read before
                 // ContainerID.
@@ -244,9 +245,9 @@ namespace daltebex.DABOX.MailDatCore
             }// for loop
 
             // add the final update statement to the input string separator and primary key.
-            // if the length is > 15, we had a "Key" column to process otherwise
+            // if the length is > the prefix length, we had a "Key" column to process otherwise
             // there is nothing to process
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > prefixLength)
             {
                 // remove trailing comma
                 updateStatement.Remove(updateStatement.Length - 1, 1);
