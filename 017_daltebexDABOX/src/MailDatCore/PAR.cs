@@ -42,7 +42,7 @@ namespace daltebex.DABOX.MailDatCore
         public override string GetSQLCustomSplitTrayLevelForFlatFile(string customSplitName, string customTrayLevel, string listOfCsmContainerLevels, MDFiles pieceDetailFileType)
         {
             return "SELECT " + SqlFixedLengthOutputString + Environment.NewLine +
-                    " FROM " + TableNameFinal + "SEG" + Environment.NewLine +
+                    " FROM " + TableNameFinal + ", SEG" + Environment.NewLine +
                     " WHERE " + TableNameFinal + ".SegmentID=SEG.SegmentID and " +
                     MDSqlQueries.GetSQLCustomSplitTrayLevelMPUID(customSplitName, customTrayLevel, listOfCsmContainerLevels);
         }
@@ -50,7 +50,7 @@ namespace daltebex.DABOX.MailDatCore
         public override string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)
         {
             return "SELECT " + SqlFixedLengthOutputString + Environment.NewLine +
-                    " FROM " + TableNameFinal + "SEG" + Environment.NewLine +
+                    " FROM " + TableNameFinal + ", SEG" + Environment.NewLine +
                     " WHERE " + TableNameFinal + ".SegmentID=SEG.SegmentID and " +
                     MDSqlQueries.GetSQL_WBSP_MPUID(customSplitName, userOptions);
         }
@@ -173,7 +173,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            if (updateStatement.Length > 15)
+            if (updateStatement[updateStatement.Length - 1] == ',')
             {
                 // Each appended assignment ends in a comma, so the last character is dropped
                 // before the WHERE clause is added.
