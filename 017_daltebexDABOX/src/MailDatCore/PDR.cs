@@ -168,12 +168,12 @@ namespace daltebex.DABOX.MailDatCore
                     // Zero means no command timeout, so a large piece table is never cut off
                     // mid-read.
                     getProperty.CommandTimeout = 0;
-                    // The join to SEG is on JobID only. A piece therefore comes back once for
-                    // every SEG row of its job, and SegmentID is the SEG row's value, not one
-                    // stored on the piece.
+                    // The join to SEG is on JobID and the piece's linked Segment_ID, so each piece
+                    // comes back once with the segment it belongs to.
                     getProperty.CommandText = "SELECT PDR.JobID,PieceID,PDRID,SegmentID" +
                                           "\r\nFROM " + this.TableNameFinal +
-                                              "\r\nINNER JOIN SEG ON " + this.TableNameFinal + ".JobID = SEG.JobID";
+                                              "\r\nINNER JOIN SEG ON " + this.TableNameFinal + ".JobID = SEG.JobID" +
+                                              " AND " + this.TableNameFinal + ".Segment_ID = SEG.SegmentID";
                     using (IDataReader reader = getProperty.ExecuteReader())
                     {
                         while (reader.Read())
