@@ -95,7 +95,7 @@ namespace daltebex.DABOX.MailDatCore
 
         /// <summary>
         /// Assigns new package keys in one pass over the final table, sorted by JobID then
-        /// PackageID. A new number is issued whenever PackageID differs from the previous row, and
+        /// PackageID. A new number is issued whenever JobID or PackageID differs from the previous row, and
         /// numbering runs on across jobs. For example, (J1,000001), (J1,000001), (J1,000002),
         /// (J2,000001) become 1, 2, 3. The method returns true whenever it returns; any failure is
         /// rethrown instead.
@@ -107,6 +107,7 @@ namespace daltebex.DABOX.MailDatCore
             System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
             // Starts as an empty string, so the first row always takes number 1.
             String sCurrentKey = String.Empty;
+            String sCurrentJob = String.Empty;
             int pqtId = 0;
 
             try
@@ -126,11 +127,12 @@ namespace daltebex.DABOX.MailDatCore
                 {
                     while (dr.Read())
                     {
-                        // Only PackageID is compared, so repeated rows of one package share a
+                        // JobID and PackageID are compared, so repeated rows of one package share a
                         // single number.
-                        if (sCurrentKey != (string)dr["PackageID"])
+                        if (sCurrentKey != (string)dr["PackageID"] || sCurrentJob != (string)dr["JobID"])
                         {
                             sCurrentKey = (string)dr["PackageID"];
+                            sCurrentJob = (string)dr["JobID"];
                             pqtId += 1;
                             // The number is stored as text. The merge lookups below return it as
                             // the new PackageID for the same original JobID.
@@ -597,8 +599,8 @@ namespace daltebex.DABOX.MailDatCore
 
             /// <summary>
             /// Conversions are chained one step at a time. Up to 18-1, only the step to 11-1 is
-            /// queued. From 19-1 on, the 14-2 step follows it. Any target below 13-1 clears the
-            /// list, so nothing is converted.
+            /// queued. From 19-1 on, the 14-2 step follows it, and from 23-1 on the 18-1 step
+            /// after that. Any target below 13-1 clears the list, so nothing is converted.
             /// </summary>
             public override void SetSqlCopyDataToDifferentMailDatVersion(MailDatVersionIDTypes mdVersionTarget)
             {
@@ -610,6 +612,8 @@ namespace daltebex.DABOX.MailDatCore
                 {
                     this._listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1101From0901());
                     this._listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1101());
+                    if (mdVersionTarget >= MailDatVersionIDTypes.MailDat2301)
+                        this._listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1801From1402());
                 }
                 else
                     this._listSqlCopyDataToDifferentMailDatVersion.Clear();
