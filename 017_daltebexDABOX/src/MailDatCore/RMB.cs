@@ -236,7 +236,7 @@ namespace daltebex.DABOX.MailDatCore
             }
 
             //if there is a non-zero lenght SQL update statement...append it to the batch
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Each SET item ends in a comma, so the last one is dropped before the WHERE
                 // clause is added.
@@ -558,12 +558,12 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // The comparison depends on the order of the version enum. Only targets that sort
                 // before 18-01 add a copy statement.
+                _listSqlCopyDataToDifferentMailDatVersion.Clear();
+
                 if (mdVersionTarget < MailDatVersionIDTypes.MailDat_18_1)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1801());
                 }
-
-                _listSqlCopyDataToDifferentMailDatVersion.Clear();
             }
         }
         #endregion
