@@ -238,7 +238,7 @@ namespace daltebex.DABOX.MailDatCore
 
             for (int i = 0; i < fieldCount; i++)
             {
-                value = (string)dataReaderIn[i];
+                value = (dataReaderIn.IsDBNull(i)) ? "" : (string)dataReaderIn[i];
                 newValue = value;
 
                 switch (FieldMapping[i].NameUpperCase)
@@ -275,7 +275,7 @@ namespace daltebex.DABOX.MailDatCore
                             // The PBC map is tried first with the rightmost 9 characters, and the
                             // PDR map with the full value only when that lookup returns null.
                             newValue = MDRenumberedKeys.GetKeyID(MDJobIDOrig, StringHelpers.Right(value, _pbcValueLength), MDFiles.PBC);
-                            if (newValue == null) newValue = MDRenumberedKeys.GetPDRID(MDJobIDOrig, value);
+                            if (newValue == null) newValue = MDRenumberedKeys.GetPDRID(MDJobIDOrig, value) ?? value;
                         }
 
                         if (newValue != value)
@@ -284,7 +284,7 @@ namespace daltebex.DABOX.MailDatCore
                             // all-digit values are zero-filled to the field width.
                             if (_pdrValueLength > newValue.Length && StringIsNumeric(newValue))
                                 newValue = newValue.PadLeft(FieldMapping[i].Length, '0');
-                            updateStatement.AppendFormat("PieceID='{0}',", newValue.Replace("'", "''"));
+                            updateStatement.AppendFormat("RMR_ID='{0}',", newValue.Replace("'", "''"));
                         }
                         break;
 
@@ -856,7 +856,7 @@ namespace daltebex.DABOX.MailDatCore
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1801());
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1701From1702());
                 }
-                else if (mdVersionTarget >= MailDatVersionIDTypes.ID1702 && mdVersionTarget <= MailDatVersionIDTypes.ID1899)
+                else if (mdVersionTarget >= MailDatVersionIDTypes.ID1702 && mdVersionTarget < MailDatVersionIDTypes.ID1801)
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From1801());
                 else if (mdVersionTarget >= MailDatVersionIDTypes.ID2201)
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From1801());
