@@ -226,7 +226,7 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            if (updateStatement.Length > 15)
+            if (updateStatement[updateStatement.Length - 1] == ',')
             {
                 // Removes the trailing comma left after the last assignment before the WHERE
                 // clause is added.
@@ -286,7 +286,7 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
-        /// Selects the same columns as the table already holds.
+        /// Selects the columns of the 17-2 layout, leaving out USPSCampaignID.
         /// </summary>
         private string GetSqlCopyDataToMailDatVersion1702From2101()
         {
@@ -297,7 +297,6 @@ namespace daltebex.DABOX.MailDatCore
             {
                 sqlString.Append("Select T.JobID");
                 sqlString.Append(",T.RMS_ID");
-                sqlString.Append(",T.USPSCampaignID");
                 sqlString.Append(",T.CampaignTitle");
                 sqlString.Append(",T.CampaignCode");
                 sqlString.Append(",T.CampaignSerialGrouping");
@@ -420,7 +419,8 @@ namespace daltebex.DABOX.MailDatCore
 
 
         /// <summary>
-        /// Builds the same column set as the upgrade from 2101, with the same defaults.
+        /// Builds the same column set as the upgrade from 2101, keeping the values the table
+        /// already holds.
         /// </summary>
         private string GetSqlCopyDataToMailDatVersion2301From2201()
         {
@@ -440,17 +440,17 @@ namespace daltebex.DABOX.MailDatCore
                 sqlString.Append(",T.EndDate");
 
                 //NEW=====
-                sqlString.Append(",'N' AS CampaignSharingIndicator");
-                sqlString.Append(",'N' AS CampaignTargetURLParametersIndicator");
-                sqlString.Append(",'' AS CampaignMailOwnerCRID");
-                sqlString.Append(",'' AS CampaignMailPreparerCRID");
-                sqlString.Append(",'' AS CampaignProcessingCategory");
-                sqlString.Append(",'' AS FlexOptionA");
-                sqlString.Append(",'' AS FlexOptionB");
-                sqlString.Append(",'' AS FlexOptionC");
-                sqlString.Append(",'' AS FlexOptionD");
-                sqlString.Append(",'' AS FlexOptionE");
-                sqlString.Append(",'' AS Reserve");
+                sqlString.Append(",T.CampaignSharingIndicator");
+                sqlString.Append(",T.CampaignTargetURLParametersIndicator");
+                sqlString.Append(",T.CampaignMailOwnerCRID");
+                sqlString.Append(",T.CampaignMailPreparerCRID");
+                sqlString.Append(",T.CampaignProcessingCategory");
+                sqlString.Append(",T.FlexOptionA");
+                sqlString.Append(",T.FlexOptionB");
+                sqlString.Append(",T.FlexOptionC");
+                sqlString.Append(",T.FlexOptionD");
+                sqlString.Append(",T.FlexOptionE");
+                sqlString.Append(",T.Reserve");
                 //========
 
                 sqlString.Append(",T.RecordStatus");
@@ -473,8 +473,8 @@ namespace daltebex.DABOX.MailDatCore
         }
 
         /// <summary>
-        /// Downgrade SQL that keeps only the columns shared with the earlier layout. Values in the
-        /// dropped columns are discarded.
+        /// Downgrade SQL that keeps the sharing, CRID, flex option and reserve columns, which the
+        /// 22-1 layout also holds.
         /// </summary>
         private string GetSqlCopyDataToMailDatVersion2201From2301()
         {
@@ -492,6 +492,17 @@ namespace daltebex.DABOX.MailDatCore
                 sqlString.Append(",T.DisplayName");
                 sqlString.Append(",T.StartDate");
                 sqlString.Append(",T.EndDate");
+                sqlString.Append(",T.CampaignSharingIndicator");
+                sqlString.Append(",T.CampaignTargetURLParametersIndicator");
+                sqlString.Append(",T.CampaignMailOwnerCRID");
+                sqlString.Append(",T.CampaignMailPreparerCRID");
+                sqlString.Append(",T.CampaignProcessingCategory");
+                sqlString.Append(",T.FlexOptionA");
+                sqlString.Append(",T.FlexOptionB");
+                sqlString.Append(",T.FlexOptionC");
+                sqlString.Append(",T.FlexOptionD");
+                sqlString.Append(",T.FlexOptionE");
+                sqlString.Append(",T.Reserve");
 
                 sqlString.Append(",T.RecordStatus");
                 sqlString.Append(",T.ClosingCharacter");
@@ -578,18 +589,18 @@ namespace daltebex.DABOX.MailDatCore
             {
                 if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2101From1702();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1702());
                 }
                 else if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion23_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2101From1702();
-                    GetSqlCopyDataToMailDatVersion2201From2101();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1702());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101());
                 }
                 else if (mdVersionTarget >= MailDatVersionIDTypes.MailDatVersion24_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2101From1702();
-                    GetSqlCopyDataToMailDatVersion2201From2101();
-                    GetSqlCopyDataToMailDatVersion2301From2201();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1702());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2301From2201());
                 }
                 else //No changes to records, clear the list of sql commands
                 {
@@ -657,18 +668,16 @@ namespace daltebex.DABOX.MailDatCore
             {
                 if (mdVersionTarget < MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion1702From2101();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From2101());
                 }
-
-                if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion23_1)
+                else if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion23_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2201From2101();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101());
                 }
-
-                if (mdVersionTarget > MailDatVersionIDTypes.MailDatVersion23_1)
+                else if (mdVersionTarget > MailDatVersionIDTypes.MailDatVersion23_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2201From2101();
-                    GetSqlCopyDataToMailDatVersion2301From2201();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2101());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2301From2201());
                 }
                 else //No changes to records, clear the list of sql commands
                 {
@@ -749,16 +758,16 @@ namespace daltebex.DABOX.MailDatCore
             {
                 if (mdVersionTarget < MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2101From2201();
-                    GetSqlCopyDataToMailDatVersion1702From2101();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From2201());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From2101());
                 }
                 else if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2101From2201();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From2201());
                 }
                 else if (mdVersionTarget >= MailDatVersionIDTypes.MailDatVersion24_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2301From2201();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2301From2201());
                 }
                 else //No changes to records, clear the list of sql commands
                 {
@@ -775,7 +784,7 @@ namespace daltebex.DABOX.MailDatCore
         /// </summary>
         public class v2301 : RMS
         {
-            public override string MDVersion { get { return "22-1"; } }
+            public override string MDVersion { get { return "23-1"; } }
 
             /// <summary>
             /// 8+8+22+40+40+1+40+8+8+1+1+12+12+2+10+20+1+1 = 235.
@@ -840,20 +849,18 @@ namespace daltebex.DABOX.MailDatCore
             {
                 if (mdVersionTarget < MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2201From2301();
-                    GetSqlCopyDataToMailDatVersion2101From2201();
-                    GetSqlCopyDataToMailDatVersion1702From2101();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2301());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From2201());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1702From2101());
                 }
-
-                if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion22_1)
+                else if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion22_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2201From2301();
-                    GetSqlCopyDataToMailDatVersion2101From2201();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2301());
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From2201());
                 }
-
-                if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion23_1)
+                else if (mdVersionTarget == MailDatVersionIDTypes.MailDatVersion23_1)
                 {
-                    GetSqlCopyDataToMailDatVersion2201From2301();
+                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2201From2301());
                 }
                 else //No changes to records, clear the list of sql commands
                 {
