@@ -470,9 +470,14 @@ namespace daltebex.DABOX.MailDatCore
                 // v1402 and lower to v17-1 and above get these SQL statements.
                 if (mdVersionTarget >= MailDatVersionIDTypes.v1701)
                 {
-                    // Any target of 17-1 or higher gets only the 14-2 to 17-1 copy. The version
-                    // comparison here uses the enum order directly.
+                    // Any target of 17-1 or higher gets the 14-2 to 17-1 copy, and 21-1 or higher
+                    // also gets the 17-1 to 21-1 copy. The version comparison here uses the enum
+                    // order directly.
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1701From1402());
+                    if (mdVersionTarget >= MailDatVersionIDTypes.v2101)
+                    {
+                        _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion2101From1701());
+                    }
                 }
                 else
                 {
