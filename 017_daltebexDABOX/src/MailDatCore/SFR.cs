@@ -225,14 +225,15 @@ namespace daltebex.DABOX.MailDatCore
                             (updateStatement).AppendFormat("CQTDBID='{0}',", newValue);
                         break;
 
-                    // PieceID is renumbered only when RenumberPieceIDValues is set. Unlike the
-                    // flat-file path, this path looks up only the PDR renumbering.
+                    // PieceID is renumbered only when RenumberPieceIDValues is set. As in the
+                    // flat-file path, the letter-piece renumbering is tried before the PDR one.
                     case "PIECEID":
                         //datapackages can renumber letter-piece ids as well as parcel-piece ids.
                         if (RenumberPieceIDValues != MergerOptionPieceIdEnum.None)
                         {
                             //Get renumbered piece id
-                            newValue = MDRenumberedKeys.GetPDRID(MDJobIDOrig, fieldData);
+                            newValue = MDRenumberedKeys.GetKeyID(MDJobIDOrig, fieldData, MDFiles.LTR) ??
+                                MDRenumberedKeys.GetPDRID(MDJobIDOrig, fieldData);
                                 if (newValue != fieldData)
                                     (updateStatement).AppendFormat("PieceID='{0}',", newValue);
                             }
@@ -394,7 +395,7 @@ namespace daltebex.DABOX.MailDatCore
                 sb.Append(",T.CQTDBID");
                 sb.Append(",T.PieceID");
                 sb.Append(",T.ServiceType");
-                sb.Append(",T.ServiceAdditionalType");
+                sb.Append(",Space(1) as ServiceAdditionalType");
                 sb.Append(",T.ServiceStatedValue");
                 sb.Append(",T.ServiceFee");
                 sb.Append(",T.ChargeServiceID");
