@@ -173,10 +173,10 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            // The statement is kept only when it is longer than 15 characters. The "Update <table>
-            // set " prefix is treated as the empty case, so a row whose keys all map to themselves
+            // The statement is kept only when it is longer than its "Update <table>
+            // set " prefix. That prefix is treated as the empty case, so a row whose keys all map to themselves
             // adds nothing to updateStatements.
-            if (updateStatement.Length > 15) // The 15 is the removed length but is not necessarily the only renumbered key values
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length) // Longer than the prefix means at least one renumbered key value was added
             {
                 // Remove trailing comma
                 updateStatement.Remove(updateStatement.Length - 1, 1);
