@@ -418,7 +418,7 @@ namespace daltebex.DABOX.MailDatCore
         /// </summary>
         public class v1901 : TCR
         {
-            public override string MDVersion { get { return "18-1"; } }
+            public override string MDVersion { get { return "19-1"; } }
             /// <summary>
             /// Sum of the 19-1 widths: 8+5+10+34+1+1+1+8+9+25+1+6+1 = 110.
             /// </summary>
