@@ -201,10 +201,11 @@ namespace daltebex.DABOX.MailDatCore
         public class v1801 : TCS
         {
             /// <summary>
-            /// 18-1 records are declared as 151 characters long.
+            /// 18-1 records are 173 characters long, and the field widths below add up to this
+            /// figure.
             /// </summary>
             public override string MDVersion => "18-1";
-            public override int RecordSize => 151;
+            public override int RecordSize => 173;
 
             public v1801(string dbServerInstance, bool fileIsRequired) : base(dbServerInstance, fileIsRequired) { }
             public v1801(MDMessageLogger msgLogger, bool fileIsRequired) : base(msgLogger, fileIsRequired) { }
