@@ -154,9 +154,12 @@ namespace daltebex.DABOX.MailDatCore
                   tempString.Remove(0, tempString.Length);
                   tempString.Append(cBuffer, 0, offset);
                   // The fixed-size read can stop partway through a record, so ReadLine pulls in
-                  // the rest of it. The first record of the next batch is still located by
-                  // seeking, not by where this read ended.
-                  tempString.Append(tFile.ReadLine());   //complete the last record, endmost last record may be chopped off. 
+                  // the rest of it, unless the read already ended on a line terminator. The first
+                  // record of the next batch is still located by seeking, not by where this read
+                  // ended.
+                  char lastChar = offset > 0 ? cBuffer[offset - 1] : '\0';
+                  if (!(lastChar == '\n' || (lastChar == '\r' && tFile.Peek() != '\n')))
+                     tempString.Append(tFile.ReadLine());   //complete the last record, endmost last record may be chopped off. 
 
                   if (tempString.Length > 0)
                   {
@@ -191,11 +194,14 @@ namespace daltebex.DABOX.MailDatCore
                            for (int cm = 1; cm < rec.Length; cm++)
                            {
                               colIdx = cm - 1;
-                              // A field that runs past the end of a short line is not assigned, so
-                              // its slot keeps the value from the previous record.
+                              // A field that runs past the end of a short line is left empty.
                               if (s.Length >= (_Context.Table.FieldMapping[colIdx].Position + _Context.Table.FieldMapping[colIdx].Length))
                               {
                                  rec[cm] = s.Substring(_Context.Table.FieldMapping[colIdx].Position, _Context.Table.FieldMapping[colIdx].Length);
+                              }
+                              else
+                              {
+                                 rec[cm] = null;
                               }//endif
                            }//endfor
 
@@ -205,8 +211,8 @@ namespace daltebex.DABOX.MailDatCore
                         }//endif
                      }//endfor
                   }//endif
-                  // This value can go negative or be off by one when rounding or the trailing
-                  // ReadLine pulls extra records into the batch.
+                  // This value can go negative or be off by one when rounding or when records
+                  // are not all of one length.
                   _Context.MailDatDataTable.ExtendedProperties["NumRecordsRemainingInFile"] = fileRecordCountTotal - batchFirstRecordNum;
                   _Context.MailDatDataTable.ExtendedProperties["NumRecordsTotalInFile"] = fileRecordCountTotal;
                   _Context.MailDatDataTable.ExtendedProperties["MDFileType"] = _Context.Table.TableNameType;
