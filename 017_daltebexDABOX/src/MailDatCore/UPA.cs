@@ -75,16 +75,17 @@ namespace daltebex.DABOX.MailDatCore
             }
 
             /// <summary>
-            /// Queues the SQL that rewrites the final table into the target version's layout. For a
+            /// Queues the SQL that rewrites the final table into the target version's layout. A
+            /// target from 14-2 up to, but not including, 22-1 gets the 13-1 to 14-2 step. For a
             /// target of 22-1 or later, two steps are queued in order: 13-1 to 14-2, then 14-2 to
             /// 22-1. The second step reads the CQTDBID column that the first step creates. Any
-            /// other target empties the list, so nothing is converted.
+            /// earlier target empties the list, so nothing is converted.
             /// </summary>
             public override void SetSqlCopyDataToDifferentMailDatVersion(MailDatVersionIDTypes mdVersionTarget)
             {
                 // now allow to copy source data to a different Mail.dat version, for example: copy 13-1 to 14-2 or 14-2 to 13-1
                 // create special "Copy" sql statement and add it into the _listSqlCopyDataToDifferentMailDatVersion list object
-                if (mdVersionTarget > MailDatVersionIDTypes.Ver18_2_201801 && mdVersionTarget < MailDatVersionIDTypes.Ver22_1_201801)
+                if (mdVersionTarget >= MailDatVersionIDTypes.Ver18_2_201801 && mdVersionTarget < MailDatVersionIDTypes.Ver22_1_201801)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From1301());
                 }
@@ -258,7 +259,6 @@ namespace daltebex.DABOX.MailDatCore
                 else if (mdVersionTarget == MailDatVersionIDTypes.Ver18_2_201801)
                 {
                     _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1402From2201());
-                    _listSqlCopyDataToDifferentMailDatVersion.Add(GetSqlCopyDataToMailDatVersion1301From1402());
                 }
                 else
                 {
