@@ -27,7 +27,7 @@ namespace daltebex.DABOX.MailProfitsCalculator
   {
     #region private vars
     private string Xml_DataPath = String.Empty;
-    private MailProfitsCalculatorDataSet _ds;
+    private MailProfitsCalculatorDataSet _ds = new MailProfitsCalculatorDataSet();
     private string[,] _ciDefText = new string[7, 9];
     private const string valueNameLastWS = "MPC_Last loaded worksheet";
     private const int nDEFPageName = 0, 
@@ -94,7 +94,7 @@ namespace daltebex.DABOX.MailProfitsCalculator
       // Default text is loaded whether or not the folder exists, so cost item labels stay
       // available.
       PrepareItemDefaultText();
-      // These handlers use _ds, so they can only be attached once GetAllWorksheets has created it.
+      // These handlers use _ds, so they can only be attached once it has been created.
       _ds.MPCWorkSheet.ColumnChanged += new DataColumnChangeEventHandler(MPCWorkSheet_ColumnChanged);
       _ds.MPCWorkSheet.ColumnChanging += new DataColumnChangeEventHandler(MPCWorkSheet_ColumnChanging);
     }
@@ -143,14 +143,15 @@ namespace daltebex.DABOX.MailProfitsCalculator
             // Accepting first makes the new name the original, so the copy written below is not a
             // pending change.
             dr.AcceptChanges();
-            // The file under the old name is removed and rewritten under the new one; the name is
+            // The worksheet is written under the new name and the old file then removed; the name is
             // also the file name, so it must be valid in a path.
             string oldWSPath = Xml_DataPath + "WS_" + oldName + ".xml";
-            if (File.Exists(oldWSPath))
+            string newWSPath = Xml_DataPath + "WS_" + e.ProposedValue + ".xml";
+            GetOneWorksheet(dr).WriteXml(newWSPath);
+            if (File.Exists(oldWSPath) && !String.Equals(oldWSPath, newWSPath, StringComparison.OrdinalIgnoreCase))
             {
               File.Delete(oldWSPath);
             }
-            GetOneWorksheet(dr).WriteXml(Xml_DataPath + "WS_" + e.ProposedValue + ".xml");
             WorksheetNameChanged.Invoke(this, new WSNameArgs(dr.MPCWorkSheetID, e.ProposedValue as string));
           }
         }
