@@ -278,7 +278,7 @@ namespace daltebex.DABOX.SkuEngine
 			// A case dated after the mailing date is remembered and the walk goes on. The first
 			// case dated before the mailing date ends the walk. The result is the latest case not
 			// after the mailing date, or the oldest case when every case is later.
-			foreach(var rateCase in _listRateCases.OrderByDescending(x => x.RateCaseDate))
+			foreach(var rateCase in _listRateCases.OrderByDescending(x => x.RateCaseDate.Substring(6,4) + x.RateCaseDate.Substring(0,2) + x.RateCaseDate.Substring(3,2)))
 			{				
 				Int32 numMailingDate = Convert.ToInt32(mailingDate);
 				Int32 numRateCase = Convert.ToInt32(rateCase.RateCaseDate.Substring(6,4) + rateCase.RateCaseDate.Substring(0,2) + rateCase.RateCaseDate.Substring(3,2));
@@ -1059,13 +1059,13 @@ namespace daltebex.DABOX.SkuEngine
 					if (skuFormat != null)
 					{
 						// When the format changes, the SKU is restarted blank with one '_' for
-						// each element of the new format, and the loop runs again without counting
-						// this pass.
+						// each character up to the end of the new format's last element, and the
+						// loop runs again without counting this pass.
 						if(fmtCode != skuFormat.FormatCode){
                             fmtCode = skuFormat.FormatCode;
 							elePos = 0;
 							_GeneratedSKU = string.Empty;
-							_GeneratedSKU = _GeneratedSKU.PadLeft(_listSkuElements.Where(x=>x.FormatCode==fmtCode).Count(), charToRightPad);
+							_GeneratedSKU = _GeneratedSKU.PadLeft(_listSkuElements.Where(x=>x.FormatCode==fmtCode).Select(x => x.FieldPos - 1 + x.FieldPosLen).DefaultIfEmpty(0).Max(), charToRightPad);
 							continue;
 						}						
 					}
@@ -1176,7 +1176,7 @@ namespace daltebex.DABOX.SkuEngine
 										// accepts an input of 3. Values beginning with "US" skip
 										// the range test. Both ends and the input must be
 										// integers, or Convert throws.
-										if(getZoneRange[0] != "US")
+										if(getZoneRange[0] != "US" && getZoneRange.Length > 1)
 										{
 											int zoneStart = Convert.ToInt32(getZoneRange[0]);
 											int zoneEnd = Convert.ToInt32(getZoneRange[1]);
