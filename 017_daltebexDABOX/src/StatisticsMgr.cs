@@ -206,11 +206,12 @@ namespace daltebex.DABOX
                 catch
                 {
                     // If queuing fails, the blob is deleted so no upload is left without a notice.
-                    // That failure is not logged, and results still ends up true.
+                    // The failure is then passed on, so it is logged and results stays false.
                     if (blobCreated)
                     {
                         _AmazonStorage.DeleteBlob(containerName, zipFileName);
                     }
+                    throw;
                 }
 
                 // Both temp files are removed only on success; if an earlier step throws, they
