@@ -85,6 +85,7 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
         {
             tags = item.ItemTags;
             tagItem = item;
+            int nominalHeight = height;
             // 32 bpp ARGB: Mono's GDI+ breaks rotating other formats once a Graphics drew on them.
             image = new Bitmap(width, height, PixelFormat.Format32bppArgb);
             image.SetResolution(dpi, dpi);
@@ -111,6 +112,7 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
             if (rotate90)
                 image.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
+            height = nominalHeight;
             return image;
         }
         
@@ -304,9 +306,12 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
                 y += (int)measureBarCodeString.Height;
                 graph.DrawString(stringValue, font, Brushes.Black, x, y);
                 TagElement originMailerLine = tags.Where(t => t.Name == TagFields.OriginMailerLine).FirstOrDefault();
-                int originMailerLineWidth = (int)graph.MeasureString(originMailerLine.TagValue, originMailerLine.TagFont).Width;
+                if (originMailerLine != null && originMailerLine.Show)
+                {
+                    int originMailerLineWidth = (int)graph.MeasureString(originMailerLine.TagValue, originMailerLine.TagFont).Width;
 
-                graph.DrawString(originMailerLine.TagValue, originMailerLine.TagFont, Brushes.Black, width - (xMargin / 2) - originMailerLineWidth - distance, y);
+                    graph.DrawString(originMailerLine.TagValue, originMailerLine.TagFont, Brushes.Black, width - (xMargin / 2) - originMailerLineWidth - distance, y);
+                }
             }
             else if (tagItem.GenType == GenType.IMCL_4x7 || (int)tagItem.GenType == 0)
             {
@@ -444,6 +449,7 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
                     {
 
                         string label = manager.GetString(((TagFields)i).ToString());
+                        string tagValue = tag.TagValue;
 
 
                         if (tag.Name == TagFields.ExtraneousLine)
@@ -480,15 +486,14 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
                         {
                             if (tag.Name == TagFields.GrossWeight)
                             {
-                                // Appends to the tag itself, so drawing the same item again adds
-                                // another unit suffix.
-                                tag.TagValue += " Lbs";
+                                // Appends the unit suffix to the drawn value only.
+                                tagValue += " Lbs";
                             }
 
                             StringFormat sf = new StringFormat();
                             sf.Alignment = StringAlignment.Near; 
                             graph.DrawString(label, tag.TagFont, Brushes.Black, xMargin - (tag.TagFont.GetHeight(dpi) / 5), y, sf);
-                            graph.DrawString(tag.TagValue, tag.TagFont, Brushes.Black, indent + xMargin, y);
+                            graph.DrawString(tagValue, tag.TagFont, Brushes.Black, indent + xMargin, y);
 
                             if (tag.Name == TagFields.EntryPointLine)
                             {
@@ -505,7 +510,7 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
                         }
 
                         y += tag.Y;
-                        int tagValueWidth = (int)graph.MeasureString(tag.TagValue, tag.TagFont).Width + indent + xMargin;
+                        int tagValueWidth = (int)graph.MeasureString(tagValue, tag.TagFont).Width + indent + xMargin;
 
                         // The extraneous, job and entry point lines do not push the containers
                         // column right.
