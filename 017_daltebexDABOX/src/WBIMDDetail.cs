@@ -666,17 +666,15 @@ namespace daltebex.DABOX
             // digits; 0.5 lb becomes "0.5000", then "05000", then "005000". A weight of 100 lb or
             // more is longer than six characters.
             _mdWeight = dWeightInPounds.ToString("F4").Replace(".", "").PadLeft(6, '0');
-            // This is true only for weights strictly between 0 and 1 oz. Exactly 1 oz matches
-            // neither this test nor the next one.
-            if ((dWeightInPounds > 0.0m) && (dWeightInPounds < ((decimal)1.0 / (decimal)16.0)))
+            // This is true for weights above 0 and up to 1 oz inclusive.
+            if ((dWeightInPounds > 0.0m) && (dWeightInPounds <= ((decimal)1.0 / (decimal)16.0)))
             {
                 _isOz1 = true;
             }
 
-            // This is true only for weights strictly above 1 oz and below 2 oz (0.125 lb), so
-            // exactly 2 oz sets neither flag. Neither flag is ever reset to false, so a second
-            // call keeps any earlier true.
-            if ((dWeightInPounds > ((decimal)1.0 / (decimal)16.0)) && (dWeightInPounds < (decimal)0.125))
+            // This is true for weights above 1 oz and up to 2 oz (0.125 lb) inclusive. Neither
+            // flag is ever reset to false, so a second call keeps any earlier true.
+            if ((dWeightInPounds > ((decimal)1.0 / (decimal)16.0)) && (dWeightInPounds <= (decimal)0.125))
             {
                 _isOz2 = true;
             }
