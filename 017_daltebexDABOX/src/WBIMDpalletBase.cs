@@ -25,7 +25,7 @@ namespace daltebex.DABOX
         /// <summary>
         /// Pallet levels allowed by the setter, held in upper case.
         /// </summary>
-        List<string> acceptablePalletLevels = new List<string> { "AG", "AE", "AD", "X", "AB", "AA", "Z", "U", "P", "M", "N", "J", "I", "G", "E", "F" }; 
+        static readonly List<string> acceptablePalletLevels = new List<string> { "AG", "AE", "AD", "X", "AB", "AA", "Z", "U", "P", "M", "N", "J", "I", "G", "E", "F" }; 
 
         private string palletLevel;
         [DataMember()]
