@@ -384,20 +384,20 @@ namespace daltebex.CompressHelper
                         SourceUNCPath, TargetUNCPath, TargetFileName);
                     break;
                 case CompressionActionTypeEnum.UnCompress:
-                    UNCPath = Path.Combine(SourceUNCPath,
+                    UNCPath = Path.Combine(SourceUNCPath ?? "",
                         SourceFileName);
                     responseFileList = compressionType.UncompressArchive(UNCPath, TargetUNCPath, FileSpec, OverwriteExisting);
                     break;
                 case CompressionActionTypeEnum.QueryContents:
                     
-                    UNCPath = Path.Combine(SourceUNCPath,
+                    UNCPath = Path.Combine(SourceUNCPath ?? "",
                         SourceFileName);
                     responseFileList = compressionType.QueryContents(UNCPath, FileSpec);
                     break;
 
                 case CompressionActionTypeEnum.Delete:
 
-                    UNCPath = Path.Combine(SourceUNCPath,
+                    UNCPath = Path.Combine(SourceUNCPath ?? "",
                         SourceFileName);
                     if (fileList != null)
                     {
