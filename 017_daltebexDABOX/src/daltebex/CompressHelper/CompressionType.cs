@@ -133,7 +133,7 @@ namespace daltebex.CompressHelper
             if (string.IsNullOrEmpty(mask))
                 return null;
             //convert dos wildcards to regx match
-            string s1 = Regex.Replace(mask, @"[-\[\]{}()+,^$#]", match => @"\" + match.Value);
+            string s1 = Regex.Replace(mask, @"[-\[\]{}()+,^$#.]", match => @"\" + match.Value);
             // "?" and "*" map to word characters only, so they never match "/" or ".". For
             // example, "*.txt" cannot match "sub/x.txt" as a whole, but it still finds "x.txt"
             // inside it.
