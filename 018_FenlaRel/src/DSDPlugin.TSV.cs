@@ -1383,7 +1383,7 @@ namespace FenlaRel
                 }
                 else //incremental data set
                 {
-                    if (currentVer < newVersion)
+                    if (currentVer != newVersion)
                     {
                         importStatus.Message = DataTypeCurrent + @"TSV: No full data set exists for incremental version " + dataVersionNew + @". Data was not updated.";
                     }
@@ -1393,7 +1393,7 @@ namespace FenlaRel
                         dataVersionNew = requestedVersion; //This will use the current version number instead of the incremental version number for the import statistics
                         dataVersionNewMajor = dataVersionCurrentMajor;
                         // The version is flagged not ready while deltas apply, then ready again
-                        // below.
+                        // below once they applied without error.
                         UpdateVersionTable(dbConnectionStr, dataTypePrefix, requestedVersion, false, false, DateTime.Now); // want to set IsReady to false so as not to cause stale downloads
 
                         importStatus = ImportPostalDataIntoDBIncremental(dbConnectionStr, dataFilesPath, postalDataFilesList, dataVersionCurrentMajor);
@@ -1406,11 +1406,11 @@ namespace FenlaRel
                             PostalDataMiscProcessing(dbConnectionStr, _DataVersionIncremental, dataVersionCurrentMajor, PostalDataMiscProcessingTypes.GetChangeLogData);
                         }
 
-                        PostalDataMiscProcessing(dbConnectionStr, dataVersionNewMajor, dataVersionCurrentMajor, PostalDataMiscProcessingTypes.ProcessIncrementalData);
+                        importStatus.Success &= PostalDataMiscProcessing(dbConnectionStr, dataVersionNewMajor, dataVersionCurrentMajor, PostalDataMiscProcessingTypes.ProcessIncrementalData).Success;
 
                         PostalDataMiscProcessing(dbConnectionStr, dataVersionNewMajor, dataVersionCurrentMajor, PostalDataMiscProcessingTypes.UpdateForeignKeys);
 
-                        importStatus.Success &= UpdateVersionTable(dbConnectionStr, dataTypePrefix, requestedVersion, true, false, DateTime.Now);
+                        importStatus.Success &= UpdateVersionTable(dbConnectionStr, dataTypePrefix, requestedVersion, importStatus.Success, false, DateTime.Now);
 
                         if (importStatus.Success && requestedVersion != DataVersionNotValid)
                         {
@@ -1798,9 +1798,9 @@ namespace FenlaRel
                     string sqlCommand = @"Update " + dataVersionTable + @" Set IsObsolete = 1 where Version <> '' and Version <> '" +
                                         EscapeSqlLiteral(dataVersionNew) + @"' and (" + dataTypePrefix +
                                         @"VersionID not in (Select " + dataTypePrefix + @"VersionID from " + dataUsageTable +
-                                                          @") or (" + dataTypePrefix + @"VersionID in (Select " + dataTypePrefix +
+                                                          @") or (" + dataTypePrefix + @"VersionID not in (Select " + dataTypePrefix +
                                                                  @"VersionID from " + dataUsageTable +
-                                                                 @" where DateTimeAddedUTC < '" + staleRetentionDate.ToString() + @"')))";
+                                                                 @" where DateTimeAddedUTC >= '" + staleRetentionDate.ToString() + @"')))";
                     
                     dbHelperI.SqlExecuteNonQuery(sqlCommand);
                 }
