@@ -718,7 +718,7 @@ namespace FenlaRel
                             SaveProcessStatusInfoToFile(fileStream);
                             CloseAndUnlockFileStream(ref fileStream);
 
-                            if (hasNewConverter)
+                            if (hasNewData || hasNewConverter)
                             {
                                 Logger.Info(DataTypeCurrent + ": Starting data converter.");
                                 result = InvokeConverter(dropShipDataWorkingPath);
