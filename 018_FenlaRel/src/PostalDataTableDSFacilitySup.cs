@@ -172,19 +172,17 @@ namespace FenlaRel
                     sbCommand.Remove(0, sbCommand.Length);
 
                     // Every status starts by removing the new-version copy of the same Site and
-                    // Discount. Status "3" undoes this, status "1" adds to it, and any other
-                    // status keeps it as it is.
+                    // Discount. Status "1" adds to it, and any other status keeps it as it is.
                     sbCommand.Append("Delete from " + DBTableName + " where DSVersion=@dataVersionNew and Site=@site and Discount=@discount");
                     dbCmdUpdater.Parameters["@site"].Value = site;
                     dbCmdUpdater.Parameters["@discount"].Value = discount;
 
                     switch (recordStatus)
                     {
-                        // Status "3" runs no statement at all. The existing new-version copy
-                        // stays, and the incremental row is still relabelled to the new version by
-                        // the final update.
+                        // Status "3" keeps the delete, so a new-version copy of the same Site and
+                        // Discount gives way and the incremental row is relabelled to the new
+                        // version by the final update.
                         case "3":   //do not remove just move to new version
-                            sbCommand.Remove(0, sbCommand.Length);
                             break;
                         case "1":   //delete it
                             // Status "1" also deletes the incremental row itself by its key, so
@@ -200,7 +198,7 @@ namespace FenlaRel
                             break;
                     }
 
-                    // The length is 0 only for status "3", and in that case no command is sent.
+                    // A command is sent whenever the builder holds a statement.
                     if (sbCommand.Length > 0)
                     {
                         dbCmdUpdater.CommandText = sbCommand.ToString();
@@ -214,9 +212,7 @@ namespace FenlaRel
             dbCmdReader.Parameters.RemoveAt("@dataVersionIncremental");
 
             // This must run after the loop. If the incremental rows were relabelled first, the
-            // per-row Site/Discount delete would remove them along with the old copies. Note that
-            // status "3" rows are relabelled here too, which can leave two new-version rows for
-            // the same Site and Discount.
+            // per-row Site/Discount delete would remove them along with the old copies.
             dbCmdUpdater.CommandText = "Update " + DBTableName + " set DSVersion=@dataVersionNew where DSVersion=@dataVersionIncremental";
             dbCmdUpdater.ExecuteNonQuery();
 
