@@ -20,6 +20,8 @@ public abstract class DeviceBase
 	{
 		private DeviceBase _subjectDevice;
 		private bool	_inhibitTimer;
+		// The thread running OnTimerTick, so a close raised from the tick itself does not wait for it.
+		public Thread	TickThread;
 
 		public void Initialize( DeviceBase SubjectDevice )
 		{
@@ -35,7 +37,9 @@ public abstract class DeviceBase
 				return;
 
 			_inhibitTimer = true;
+			TickThread = Thread.CurrentThread;
 			_subjectDevice.OnTimerTick() ;
+			TickThread = null;
 			_inhibitTimer = false;
 		}
 	}
@@ -127,7 +131,14 @@ public abstract class DeviceBase
 	{
 		if ( _MyTimer != null )
 		{
-			_MyTimer.Dispose() ;
+			if ( timerHandler.TickThread == Thread.CurrentThread )
+				_MyTimer.Dispose() ;	// closed from its own tick (a failure event): no other tick reads
+			else
+				using ( ManualResetEvent timerDone = new ManualResetEvent( false ) )
+				{
+					if ( _MyTimer.Dispose( timerDone ) )
+						timerDone.WaitOne();
+				}
 			timerDelegate = null;
 		}
 		// Cleared after Dispose so a later OpenDevice builds a fresh timer.
