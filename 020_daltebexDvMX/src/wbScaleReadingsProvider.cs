@@ -26,6 +26,8 @@ namespace daltebex.DvMX
         wbScaleReadingsRequest _request;
         ScaleConnectionResultDelegate _conResultDelegate;
         XmlSerializer xs;
+        private static readonly XmlSerializer _requestSerializer = new XmlSerializer(typeof (wbScaleReadingsRequest), new[] {typeof (Unit.Weights)});
+        private static readonly XmlSerializer _responseSerializer = new XmlSerializer(typeof(wbScaleReadingsResponse), new[] { typeof(Unit.Weights) });
         private decimal _weight;
         private string _errorText = string.Empty;
         private AutoResetEvent _resetEvent;
@@ -143,7 +145,7 @@ namespace daltebex.DvMX
                     // The extra type list lets the serializer handle the Unit.Weights enum inside
                     // the request. An empty or null request string skips parsing and reuses the
                     // request object already stored by an object overload.
-                    xs = new XmlSerializer(typeof (wbScaleReadingsRequest), new[] {typeof (Unit.Weights)});
+                    xs = _requestSerializer;
                     _request = (wbScaleReadingsRequest) xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(request)));
                 }
 
@@ -272,7 +274,7 @@ namespace daltebex.DvMX
             wbScaleReadingsResponse sr = new wbScaleReadingsResponse();
 
             MemoryStream ms = new MemoryStream();
-            xs = new XmlSerializer(typeof(wbScaleReadingsResponse), new[] { typeof(Unit.Weights) });
+            xs = _responseSerializer;
             xs.Serialize(ms, sr);
             // GetBuffer returns the whole internal array, which is longer than the data, so only
             // ms.Length bytes are decoded.
@@ -321,7 +323,7 @@ namespace daltebex.DvMX
                 sr.CurrentScaleModel = _scale.MyName;
             
             MemoryStream ms = new MemoryStream();
-            xs = new XmlSerializer(typeof(wbScaleReadingsResponse), new[] { typeof(Unit.Weights) });
+            xs = _responseSerializer;
             xs.Serialize(ms, sr);
             _response = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);
 
