@@ -42,12 +42,12 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
             {
                 case BindingType.HTTP:
                 case BindingType.HTTPS:
-                    // HTTP and HTTPS produce the same binding types here; no security mode is set
-                    // for HTTPS.
+                    // HTTP and HTTPS produce the same binding types here; the non-duplex HTTPS
+                    // binding uses transport security.
                     if (duplex)
                         result = new WSDualHttpBinding();
                     else
-                        result = new WSHttpBinding();
+                        result = bindingType == BindingType.HTTPS ? new WSHttpBinding(SecurityMode.Transport) : new WSHttpBinding();
                     break; 
                 case BindingType.MSMQ:
                     result = new NetMsmqBinding();
