@@ -118,6 +118,7 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
                         else if (exc != null)
                         {
                             Tools.LogMessage(this, exc, TraceEventType.Error);
+                            evt.Set();
                         }
                     }
                 }
@@ -127,6 +128,8 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
         }
         protected override void Dispose(bool disposing)
         {
+            if (m_Transport != null)
+                m_Transport.Close();
             m_Transport = null;
 
             m_GroupAddress = null;
@@ -225,8 +228,9 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
                     {
                         IPAddress ipAddr = new IPAddress(addrInfo.Address.GetAddressBytes());
                         IPAddress local = null;
-                        if (unicastAddr.Count > 0)
-                            local = new IPAddress(unicastAddr[0].Address.GetAddressBytes());
+                        foreach (UnicastIPAddressInformation uAddr in unicastAddr)
+                            if (uAddr.Address.AddressFamily == m_Transport.Client.AddressFamily)
+                            { local = new IPAddress(uAddr.Address.GetAddressBytes()); break; }
 
                         SetMulticastGroupAddress(ipAddr, local);
                     }
