@@ -23,16 +23,22 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
         public UDPServiceStringMessage(Byte[] content) 
         {
             if (content != null)
+            {
                 m_MessageContent = content;
+                m_ContentSet = true;
+            }
         }
-        public UDPServiceStringMessage(string messageBody) { m_MessageContent = WriteMessageContent(messageBody); }
+        public UDPServiceStringMessage(string messageBody) { m_MessageContent = WriteMessageContent(messageBody); m_ContentSet = true; }
         #endregion
         #region Message content
-        public void SetMessageBody(string messageBody) { m_MessageContent = WriteMessageContent(messageBody); }
+        public void SetMessageBody(string messageBody) { m_MessageContent = WriteMessageContent(messageBody); m_ContentSet = true; }
         public void SetMessageContent(byte[] messageBody) 
         {
             if(messageBody != null)
+            {
                 m_MessageContent = messageBody;
+                m_ContentSet = true;
+            }
         }
         protected virtual string WriteMessageBody() { return string.Empty; }
         private Byte[] WriteMessageContent() { return WriteMessageContent(WriteMessageBody()); }
@@ -41,7 +47,7 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
             m_MessageContent = m_Encoding.GetBytes(MessageIdentifier.PadRight(IdentifierLength, ' ') + m_FieldDelimiter + messageBody);
             return m_MessageContent;
         }
-        public Byte[] GetMessageContent() { m_MessageContent = WriteMessageContent();  return m_MessageContent; }
+        public Byte[] GetMessageContent() { if (!m_ContentSet) m_MessageContent = WriteMessageContent();  return m_MessageContent; }
         public virtual string ReadMessage()
         {
             String message = m_Encoding.GetString(m_MessageContent);
@@ -51,6 +57,7 @@ namespace daltebex.EnterpriseInformationService.Communication.Common
         #region Private members
         private static Encoding m_Encoding = Encoding.ASCII;
         private Byte[] m_MessageContent;
+        private bool m_ContentSet;
         #endregion
     }
 }
