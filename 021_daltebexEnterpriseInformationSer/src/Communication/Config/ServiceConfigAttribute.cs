@@ -31,6 +31,7 @@ namespace daltebex.EnterpriseInformationService.Communication.Config
             Guard.ArgumentNotNullOrEmptyString(contract,"Contract");
 
             m_Contract = contract;
+            m_ContractType = Type.GetType(m_Contract);
         }
 
         public ServiceConfigAttribute(Type contractType)
