@@ -65,31 +65,36 @@ namespace daltebex.EnterpriseInformationService.Communication.Config
         public int MaxConnections
         { 
             get { return m_MaxConnections; }
-            set { m_MaxConnections = value; }
+            set
+            {
+                m_MaxConnections = value;
+                if (value > 0 && m_ServiceBinding is NetTcpBinding) ((NetTcpBinding)m_ServiceBinding).MaxConnections = value;
+                if (value > 0 && m_ServiceBinding is NetNamedPipeBinding) ((NetNamedPipeBinding)m_ServiceBinding).MaxConnections = value;
+            }
         }
 
         public TimeSpan SendTimeout
         {
             get { return m_SendTimeout; }
-            set { m_SendTimeout = value; }
+            set { m_SendTimeout = value; if(m_ServiceBinding != null) m_ServiceBinding.SendTimeout = value; }
         }
 
         public TimeSpan ReceiveTimeout
         {
             get { return m_ReceiveTimeout; }
-            set { m_ReceiveTimeout = value; }
+            set { m_ReceiveTimeout = value; if(m_ServiceBinding != null) m_ServiceBinding.ReceiveTimeout = value; }
         }
 
         public TimeSpan CloseTimeout
         {
             get { return m_CloseTimeout; }
-            set { m_CloseTimeout = value; }
+            set { m_CloseTimeout = value; if(m_ServiceBinding != null) m_ServiceBinding.CloseTimeout = value; }
         }
 
         public TimeSpan OpenTimeout
         {
             get { return m_OpenTimeout; }
-            set { m_OpenTimeout = value; }
+            set { m_OpenTimeout = value; if(m_ServiceBinding != null) m_ServiceBinding.OpenTimeout = value; }
         }
 
         #endregion 
