@@ -100,6 +100,14 @@ namespace daltebex.EnterpriseInformationService.Communication
                 m_Class = value;
                 // Sets the System.Type type based on given full name value
                 m_Type = System.Type.GetType(m_Class);
+                if (m_Type == null)
+                {
+                    foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                    {
+                        m_Type = assembly.GetType(m_Class);
+                        if (m_Type != null) break;
+                    }
+                }
 
                 // Checks whether or not ConstructorParams has been already set.
                 m_CtorParameters = m_CtorParameters ?? System.Type.EmptyTypes;
