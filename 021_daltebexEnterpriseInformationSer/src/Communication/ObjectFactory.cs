@@ -56,7 +56,7 @@ namespace daltebex.EnterpriseInformationService.Communication
                             for (int i = 0; i < attrItem.ConstructorParams.Length; i++)
                             {
                                 if (attrItem.ConstructorParams[i] == values[i].GetType() 
-                                    || values[i].GetType().IsAssignableFrom(attrItem.ConstructorParams[i]))
+                                    || attrItem.ConstructorParams[i].IsAssignableFrom(values[i].GetType()))
                                     matchCount++;
                             }
 
