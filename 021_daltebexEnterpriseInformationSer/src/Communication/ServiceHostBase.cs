@@ -310,7 +310,7 @@ namespace daltebex.EnterpriseInformationService.Communication
             // used.
             Binding _tmp = bindingObject ?? description.ServiceBinding;
             // Service End Point
-            m_ServiceHost.AddServiceEndpoint(description.ServiceType, _tmp, description.ServiceConfig.EndPoint, m_ServiceUri.CurrentUri);
+            m_ServiceHost.AddServiceEndpoint(description.ServiceType, _tmp, description.ServiceConfig.EndPoint);
         }
 
         #endregion
