@@ -29,7 +29,8 @@ namespace daltebex.EnterpriseInformationService.Cryptography
         {
             byte[] key = new byte[keySize];
 
-            Array.Copy(Encoding.ASCII.GetBytes(BuildStringKey(keySize, baseS)), key, keySize);
+            byte[] source = Encoding.ASCII.GetBytes(BuildStringKey(keySize, baseS));
+            Array.Copy(source, key, Math.Min(keySize, source.Length));
 
             return key;
         }
