@@ -59,13 +59,13 @@ namespace daltebex.EnterpriseInformationService.DAT.Contracts
 
 		/// <summary>
 		/// Any member still "N/A" marks the record empty. StatDataType accepts null, and a null
-		/// there makes this getter throw.
+		/// there does not count as "N/A".
 		/// </summary>
 		public virtual bool EmptyContract {
 			get {
 				return m_StatType.Equals ("N/A") ||
 				m_StatData.Equals ("N/A") ||
-				m_StatDataType.Equals ("N/A");
+				string.Equals (m_StatDataType, "N/A");
 			}
 		}
 
