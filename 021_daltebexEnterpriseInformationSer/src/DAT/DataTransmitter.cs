@@ -347,6 +347,10 @@ namespace daltebex.EnterpriseInformationService.DAT
             {
                 try
                 {
+                    // A factory closed by Disconnect is built again for the new connection.
+                    if (m_ServiceChannel != null && m_ServiceChannel.State == CommunicationState.Closed)
+                        RebuildChannel();
+
                     OnConnectCore();
 
                     if (Connected)
@@ -401,6 +405,8 @@ namespace daltebex.EnterpriseInformationService.DAT
         /// </summary>
         public virtual void Disconnect()
         {
+            bool recoverable = m_Recovarable;
+            m_Recovarable = false;
             try
             {
                 // A faulted factory cannot be closed cleanly, so it is aborted instead.
@@ -421,6 +427,7 @@ namespace daltebex.EnterpriseInformationService.DAT
                 // Runs even if Close throws, so the status always ends as disconnected and the
                 // change event still fires.
                 Connected = false;
+                m_Recovarable = recoverable;
             }
         }
 
@@ -526,7 +533,7 @@ namespace daltebex.EnterpriseInformationService.DAT
                 // occurs when a connection gets a closed state
                 m_ServiceChannel.Closed += (sender, evnt) =>
                 {
-                    // Closing a factory, including the one in Disconnect, leads through the
+                    // Closing a factory, other than the one in Disconnect, leads through the
                     // Connected setter to a possible automatic rebuild.
                     Connected = false;
                 };
