@@ -325,8 +325,8 @@ namespace daltebex.EnterpriseInformationService.DAT
 
                         if (_result)
                         {
-                            Queue<IDataContract> _tempSet = new Queue<IDataContract>(_templist);
-                            m_Queue = _tempSet;
+                            m_Queue.Clear();
+                            foreach (IDataContract _queued in _templist) m_Queue.Enqueue(_queued);
                             _result = (m_Queue.Count == _templist.Count) ? true : false;
                         }
                     }
