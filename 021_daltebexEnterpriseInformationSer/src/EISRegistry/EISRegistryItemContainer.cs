@@ -26,6 +26,12 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
         }
 
         /// <summary>
+        /// Contains the objects on the current path while the container is being filled.
+        /// </summary>
+        [NonSerialized]
+        private System.Collections.Generic.List<object> m_Visiting;
+
+        /// <summary>
         /// Contains the fully type name, including the name of the declaring type of the class 
         /// which was used to init <see cref="EISRegistryItemContainer"/>
         /// </summary>
@@ -77,6 +83,8 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
                 // Only the top-level call clears the dictionary; recursive calls for nested values
                 // add to the same dictionary under dotted names.
                 m_Fields.Clear();
+                m_Visiting = new System.Collections.Generic.List<object>();
+                m_Visiting.Add(m_Instance);
             }
             else
             {
@@ -164,11 +172,11 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
                 }
                 else if (fieldInfo.FieldType == typeof(DateTime))
                 {
-                    // The "F" full date/time pattern of en-US keeps the text the same whatever the
-                    // current culture is, so the DateTime.Parse with the same culture when reading
-                    // back can read it.
+                    // The "o" round-trip pattern keeps the text the same whatever the current
+                    // culture is and keeps fractions of a second and the kind, so the DateTime.Parse
+                    // with the same culture when reading back can read it.
                     string dtime = String.Format(System.Globalization.CultureInfo.GetCultureInfo("en-US").DateTimeFormat,
-                            "{0:F}", (DateTime)fieldInfo.GetValue(obj));
+                            "{0:o}", (DateTime)fieldInfo.GetValue(obj));
 
                     m_Fields[itemName] =
                         new EISRegistryItemString(itemName, dtime, m_ParentNode);
@@ -205,10 +213,29 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
                 else if (fieldInfo.FieldType.IsClass && fieldInfo.FieldType.IsDefined(typeof(SerializableAttribute), true))
                 {
                     object value = fieldInfo.GetValue(obj);
-                    if (value != null)
+                    if (value != null && EnterValue(value))
+                    {
                         FillDataFromContainer(itemName, value);
+                        m_Visiting.RemoveAt(m_Visiting.Count - 1);
+                    }
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds the value to the current path unless it is already on it.
+        /// </summary>
+        private bool EnterValue(object value)
+        {
+            if (m_Visiting == null)
+                m_Visiting = new System.Collections.Generic.List<object>();
+            foreach (object item in m_Visiting)
+            {
+                if (ReferenceEquals(item, value))
+                    return false;
+            }
+            m_Visiting.Add(value);
+            return true;
         }
 
         /// <summary>
@@ -292,7 +319,7 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
                                 else if (fieldInfo.FieldType == typeof(DateTime))
                                 {
                                     fieldInfo.SetValue(container,
-                                        DateTime.Parse(field.GetValue().ToString(), System.Globalization.CultureInfo.GetCultureInfo("en-US").DateTimeFormat));
+                                        DateTime.Parse(field.GetValue().ToString(), System.Globalization.CultureInfo.GetCultureInfo("en-US").DateTimeFormat, DateTimeStyles.RoundtripKind));
                                 }
                                 else if (fieldInfo.FieldType == typeof(TimeSpan))
                                 {
