@@ -80,10 +80,22 @@ namespace daltebex.EnterpriseInformationService.RSM
             m_SerializableFields.ForEach(
                 delegate(FieldInfo e)
                 {
-                    // Values are keyed by field name alone; if two fields in the hierarchy share a
-                    // name, AddValue throws on the duplicate key.
-                    info.AddValue(e.Name, e.GetValue(obj));
+                    // Values are keyed by field name; when a name is shared in the hierarchy, the
+                    // later fields are keyed by declaring type and name.
+                    info.AddValue(GetFieldKey(e), e.GetValue(obj));
                 });
+        }
+
+        /// <summary>
+        /// Key under which a field is stored: its name, or its declaring type and name when an
+        /// earlier field in the list already has that name.
+        /// </summary>
+        private string GetFieldKey(FieldInfo field)
+        {
+            int first = m_SerializableFields.FindIndex(delegate(FieldInfo e) { return e.Name.Equals(field.Name); });
+            if (first == m_SerializableFields.IndexOf(field))
+                return field.Name;
+            return field.DeclaringType.FullName + "." + field.Name;
         }
 
         /// <summary>
@@ -96,11 +108,11 @@ namespace daltebex.EnterpriseInformationService.RSM
             SerializationInfoEnumerator enm = info.GetEnumerator();
             while (enm.MoveNext())
             {
-                // Matching is by name only and FindIndex returns the first hit, so a field name
-                // shared by derived and base types always resolves to the derived one.
+                // Matching is by the stored key, so a field name shared by derived and base types
+                // resolves the plain name to the derived one.
                 ind = m_SerializableFields.FindIndex(delegate(FieldInfo e)
                             {
-                                return e.Name.Equals(enm.Name);
+                                return GetFieldKey(e).Equals(enm.Name);
                             });
 
                 // Do not try to serialize non-compatible type 
