@@ -144,7 +144,7 @@ namespace daltebex.EnterpriseInformationService.RSM
       try
       {
         var types = assembly.GetTypes();
-        ret = Array.Find(types, testing => testing.Name.Contains(shotTypeName));
+        ret = Array.Find(types, testing => testing.Name == shotTypeName);
       }
       catch
       {
