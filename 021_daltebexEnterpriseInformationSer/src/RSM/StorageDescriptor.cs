@@ -203,6 +203,7 @@ namespace daltebex.EnterpriseInformationService.RSM
           DescribingType = Type.GetType(this.m_DescribingTypeAssemblyQualifiedName, false);
       }
       m_DataState = DateTime.Now.ToUniversalTime();
+      m_SyncRoot = new object();
     } // OnClassDeserialized(..)
     
     #endregion
