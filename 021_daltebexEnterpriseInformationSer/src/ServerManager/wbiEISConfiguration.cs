@@ -4,6 +4,7 @@ using daltebex.EnterpriseInformationService.Communication.Common;
 using System.ComponentModel;
 using daltebex.EnterpriseInformationService.NOB;
 using System.Net;
+using System.Net.Sockets;
 
 namespace daltebex.EnterpriseInformationService.ServerManager
 {
@@ -186,9 +187,11 @@ namespace daltebex.EnterpriseInformationService.ServerManager
                 if(IPAddress.TryParse(parsedUri.HostName, out serverIP))
                 {
                     m_ServerIP = serverIP.ToString();
-                    // A reverse DNS lookup that can block or throw when the address has no
-                    // resolvable name.
-                    IPHostEntry hostEntry = Dns.GetHostEntry(serverIP);
+                    // A reverse DNS lookup that can block; when the address has no resolvable
+                    // name the address serves as the name.
+                    IPHostEntry hostEntry = null;
+                    try { hostEntry = Dns.GetHostEntry(serverIP); }
+                    catch (SocketException) { m_ServerName = m_ServerIP; }
                     if (hostEntry != null && !String.IsNullOrEmpty(hostEntry.HostName))
                     {
                         m_ServerName = hostEntry.HostName;
