@@ -72,9 +72,12 @@ namespace daltebex.EnterpriseInformationService.ServerManager
         [Description("IP address of the computer on which EIS Service was installed.")]
         public new IPAddress ServerIP
         {
-            // Unlike the base getter, this throws when m_ServerIP is null or unparsable instead of
-            // falling back to loopback.
-            get { return IPAddress.Parse(m_ServerIP); }
+            // Falls back to loopback when m_ServerIP is null or unparsable.
+            get
+            {
+                IPAddress address;
+                return IPAddress.TryParse(m_ServerIP, out address) ? address : IPAddress.Loopback;
+            }
             set
             {
                 if (value != null)
@@ -231,9 +234,9 @@ namespace daltebex.EnterpriseInformationService.ServerManager
 
             newInstance.ServerIP = ourAddress ?? IPAddress.Loopback;
             newInstance.UDPServicePort = NETConstants.FirstPortRange[0];
-            // Unlike the base default, the configuration port starts in the first port range, the
-            // same as the other ports.
-            newInstance.CFGServicePort = NETConstants.FirstPortRange[0];
+            // The configuration port keeps the base default, outside the first port range used by
+            // the other ports.
+            newInstance.CFGServicePort = NETConstants.ThirdPortRange[0];
             newInstance.DATServicePort = NETConstants.FirstPortRange[0];
             // Written without spaces, so it does not equal the base class's default literal.
             newInstance.m_SQLServerSettings = "Initial Catalog=wbDb";
