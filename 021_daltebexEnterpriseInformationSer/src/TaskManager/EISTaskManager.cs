@@ -250,7 +250,7 @@ namespace daltebex.EnterpriseInformationService.TaskManager
                             // A Synchronize_Never task gets NextStart = MinValue after it runs. It
                             // is therefore due again on every later tick and reruns whenever it is
                             // not running.
-                            if (DateTime.Now >= tmp.TheTask.NextStart && !tmp.TheTask.Running)
+                            if (DateTime.Now >= tmp.TheTask.NextStart && !tmp.TheTask.Running && !tmp.MarkAsDeleted)
                             {
                                 if (tmp.TheSchedule != EISSyncSchedule.Synchronize_Never)
                                 {
