@@ -40,6 +40,8 @@ namespace daltebex.EnterpriseInformationService.TaskManager
             MultiProcessData ar;
             IAsyncResult process;
             AsyncCallback completed = null;
+            lock (m_Processes)
+            {
             foreach (TProcessing value in m_ToProcess)
             {
                 ar = new MultiProcessData
@@ -78,23 +80,28 @@ namespace daltebex.EnterpriseInformationService.TaskManager
 
                             // Processing Queue manipulation
                             var data = (MultiProcessData)result.AsyncState;
-                            // An item can finish before it is enqueued; Dequeue then finds
-                            // nothing, and the later Enqueue leaves it in the queue for good.
+                            // The queue lock holds completions back until every item is enqueued.
+                            lock (data.Queue)
+                            {
                             data.Queue.Dequeue(result);
                             // The IsClosed check keeps a late completion from signalling an event
                             // that Dispose has closed.
                             if (data.Queue.InProcess == 0 && !data.Event.SafeWaitHandle.IsClosed)
                                 data.Event.Set();
+                            }
                         }
                     };
 
                 process = asyncActionToCall.BeginInvoke(valueToProcess, completed, ar);
                 m_Processes.Enqueue(process);
             }
+                if (m_Processes.InProcess == 0)
+                    m_Event.Set();
+            }
         }
 
         /// <summary>
-        /// With an empty list nothing sets the event, so this blocks forever.
+        /// With an empty list the event is set when processing starts, so this returns at once.
         /// </summary>
         public bool WaitForAll()
         {
