@@ -17,11 +17,13 @@ namespace seltaNo.Helpers
     {
         static Logger logger = LogManager.GetCurrentClassLogger();
         /// <summary>
-        /// Shared state: both ToDto overloads store the request and the REST service here, and
+        /// Per-thread state: both ToDto overloads store the request and the REST service here, and
         /// InitExtraServicesList and GetObjectId read them back. Those two methods only work after
         /// one of the ToDto overloads has set these fields for the current request.
         /// </summary>
+        [ThreadStatic]
         static PriceEPRequestType priceReq = null;
+        [ThreadStatic]
         static IRestService restService = null;
 
         public static String ToString(this DateTime? dt, String format)
@@ -935,9 +937,9 @@ namespace seltaNo.Helpers
                 RateID = source.id,
                 Carrier = source.carrier,
                 CarrierAccountID = source.carrier_account_id,
-                created_at = source.created_at?.ToString("yyyy-MM-dd hh:mm:ss"),
+                created_at = source.created_at?.ToString("yyyy-MM-dd HH:mm:ss"),
                 currency = source.currency,
-                delivery_date = source.delivery_date?.ToString("yyyy-MM-dd hh:mm:ss"),
+                delivery_date = source.delivery_date?.ToString("yyyy-MM-dd HH:mm:ss"),
                 delivery_date_guaranteed = source.delivery_date_guaranteed == true,
                 delivery_days = source.delivery_days.GetValueOrDefault(),
                 est_delivery_days = source.est_delivery_days.GetValueOrDefault(),
@@ -949,7 +951,7 @@ namespace seltaNo.Helpers
                 retail_currency = source.retail_currency,
                 retail_rate = source.retail_rate,
                 ShipmentID = source.shipment_id,
-                updated_at = source.updated_at?.ToString("yyyy-MM-dd hh:mm:ss")
+                updated_at = source.updated_at?.ToString("yyyy-MM-dd HH:mm:ss")
             };
         }
 
@@ -1011,6 +1013,11 @@ namespace seltaNo.Helpers
             {
                 logger.ErrorException("Write Permission error", uex);
                 return new Tuple<bool, string>(false, uex.Message);
+            }
+            catch (IOException ioex)
+            {
+                logger.ErrorException("Write error", ioex);
+                return new Tuple<bool, string>(false, ioex.Message);
             }
 
             // Item2 holds the full path on success and an error message on failure. Callers must
