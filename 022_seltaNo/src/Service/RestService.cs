@@ -347,13 +347,13 @@ namespace seltaNo.Service
 			System.Threading.Thread.Sleep(300); //Wait 300 millisecond
 			var result = WebCall<ScanForm>(getMethod.method, getMethod.url);
 			//Check status
-			if (result.status == "created")
+			if (result == null || result.status == "created")
 				return result;
 
 			for (int i = 0; i < 4; i++)
 			{
 				result = WebCall<ScanForm>(getMethod.method, getMethod.url);
-				if (result.status == "created")
+				if (result == null || result.status == "created")
 					break;
 			}
 
