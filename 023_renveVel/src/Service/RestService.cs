@@ -168,6 +168,7 @@ namespace renveVel.Service
                 // response body is not read.
                 if (httpResponse.StatusCode == HttpStatusCode.BadRequest)
                 {
+                    httpResponse.Close();
                     apiError = new ApiError();
                     apiError.code = "404";
                     apiError.message = "Label is not found or already voided.";
@@ -742,10 +743,18 @@ namespace renveVel.Service
             {
                 errorMessage = responseStream.ReadToEnd();
                 // The body is parsed into an untyped JSON object, so the member lookups below bind
-                // dynamically. A body that is not JSON makes this line throw a serialization
-                // exception, and that exception replaces the WebException the caller would
-                // otherwise see.
-                errorMessage = JsonConvert.DeserializeObject<object>(errorMessage);
+                // dynamically. A body that is not JSON is returned as the message text, with the
+                // placeholder code below.
+                try
+                {
+                    errorMessage = JsonConvert.DeserializeObject<object>(errorMessage);
+                }
+                catch (JsonException)
+                {
+                    response.code = "An unknown exception!";
+                    response.message = errorMessage;
+                    return response;
+                }
             }
 
             // If the body has no "code" member, the literal text is stored as the code. The HTTP
