@@ -434,10 +434,9 @@ namespace renveVel
                         var destinationFullPath = ServiceInstance.GetFullPath(labels.manifest_number, destinationfolder, format);
                         var blob = Convert.FromBase64String(labels.base64_manifest);
                         var image = ServiceInstance.ByteToImage(blob, destinationFullPath, format);
-                        // The path recorded here is the intended destination, not the value
-                        // ByteToImage returned, so a failed write still reports a path whose file
-                        // may not exist.
-                        ibService.IBResponse.ManifestResponse.UspsManifestResponses.UspsManifestResponse[i].ImageFullPath = destinationFullPath;
+                        // The path recorded here is the value ByteToImage returned; a failed write
+                        // throws and is reported as an error.
+                        ibService.IBResponse.ManifestResponse.UspsManifestResponses.UspsManifestResponse[i].ImageFullPath = image;
                         i++;
                     }
                 }
@@ -623,7 +622,7 @@ namespace renveVel
             {
 
                 // A path with no directory part gives an empty folder name, which makes
-                // CreateDirectory throw and the method return the error text.
+                // CreateDirectory throw and the error pass to the caller.
                 var folder = Path.GetDirectoryName(path);
                 if (!Directory.Exists(folder))
                     Directory.CreateDirectory(folder);
@@ -635,12 +634,11 @@ namespace renveVel
                 stream.Close();
                 return path;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // On any failure the returned string is the exception message rather than a path,
-                // and it is stored as the ImagePath, so callers cannot tell a saved path from an
-                // error text by type alone.
-                return e.Message;
+                // On any failure the exception is passed to the caller, so only a saved path is
+                // ever returned and stored as the ImagePath.
+                throw;
             }
             finally
             {
