@@ -26,6 +26,11 @@ namespace pritaTiaOwnerApi
         private static readonly ServiceController _serviceInstance = new ServiceController();
 
         /// <summary>
+        /// guards the refresh and read of the provisioning values held on the singleton
+        /// </summary>
+        private static readonly object ProvisionLock = new object();
+
+        /// <summary>
         /// this is the way to get at the static member
         /// </summary>
         public static ServiceController ServiceInstance => _serviceInstance;
@@ -63,18 +68,28 @@ namespace pritaTiaOwnerApi
                 #region ok, convert the service request to its DTO representative to hand off to the
                 //         service layer to actually process
 
-                if (ServiceInstance.IsProvisioned(connectionString) == false)
-                    throw (new Exception("Not provisioned"));
+                long companyId, locationId;
+                string apiAccessId, shastaApiKey;
+                lock (ProvisionLock)
+                {
+                    if (ServiceInstance.IsProvisioned(connectionString) == false)
+                        throw (new Exception("Not provisioned"));
+
+                    companyId = ServiceInstance.CompanyId;
+                    locationId = ServiceInstance.LocationId;
+                    apiAccessId = ServiceInstance.ApiAccessId;
+                    shastaApiKey = ServiceInstance.ShastaApiKey;
+                }
 
                 // let's convert this object to a dto representative
                 var mailOwnerSyncRequestDto = mailOwnerSyncRequestType.ToDto();
 
                 // fill out the properties for the database we're dealing with
-                mailOwnerSyncRequestDto.CompanyID = ServiceInstance.CompanyId;
-                // IsProvisioned has just refreshed these singleton values from the database, so
-                // this order matters. Reading them before that call would give values from an
-                // earlier request or defaults of zero and null.
-                mailOwnerSyncRequestDto.CompanyLocID = ServiceInstance.LocationId;
+                mailOwnerSyncRequestDto.CompanyID = companyId;
+                // These were copied under the lock right after IsProvisioned refreshed the singleton
+                // values from the database, so this order matters. Reading them before that call
+                // would give values from an earlier request or defaults of zero and null.
+                mailOwnerSyncRequestDto.CompanyLocID = locationId;
                 #endregion
 
 
@@ -85,7 +100,7 @@ namespace pritaTiaOwnerApi
                 int enumRequest = mailOwnerSyncRequestDto.RequestApiType;
 
                 // create the RestService
-                IRestService service = new RestService((pritaTiaOwnerApi.MailOwnerSyncRequestType)enumRequest, ServiceInstance.ApiAccessId, ServiceInstance.ShastaApiKey);
+                IRestService service = new RestService((pritaTiaOwnerApi.MailOwnerSyncRequestType)enumRequest, apiAccessId, shastaApiKey);
 
                 // now call it
                 if (enumRequest == (int)MailOwnerSyncRequestType.AllMailOwners)
@@ -177,8 +192,8 @@ namespace pritaTiaOwnerApi
         }
 
         /// <summary>
-        /// These hold shared mutable state on the singleton, so concurrent requests against
-        /// different connection strings can overwrite each other's values.
+        /// These hold shared mutable state on the singleton; SyncMailOwners refreshes and copies
+        /// them under ProvisionLock, so concurrent requests do not read each other's values.
         /// </summary>
         public string ApiAccessId { get; private set; }
         public string ShastaApiKey { get; private set; }
