@@ -468,6 +468,10 @@ namespace daltebex.MailXml10
                         throw new Exception(_ClassTitle, exc);
                     }
                 }
+                else
+                {
+                    throw;
+                }
 
             }
             finally
