@@ -297,6 +297,8 @@ namespace daltebex.MailXml14 {
                     } else {
                         throw new Exception(_ClassTitle, e);
                     }
+                } else {
+                    throw;
                 }
             } finally {
                 // Each delete waits 500 ms first, which adds up to one second to every call,
