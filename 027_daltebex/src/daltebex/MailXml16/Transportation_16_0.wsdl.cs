@@ -43,9 +43,15 @@ namespace daltebex.MailXml16 {
         }
 
         protected override void PostInvoke(ref System.ServiceModel.Channels.Message reply) {
-            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Parse(reply.ToString());
-            System.IO.File.WriteAllText(SoapReplyFileName, daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(doc.ToString()));
-            base.PostInvoke(ref reply);
+            try {
+                System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Parse(reply.ToString());
+                System.IO.File.WriteAllText(SoapReplyFileName, daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(doc.ToString()));
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                base.PostInvoke(ref reply);
+            }
         }
 
         // ---------------- 16 ----------------
