@@ -742,9 +742,9 @@ namespace daltebex.MailXml16
 			oRaw.ContainerStatusQueryRequest_11D = new ContainerStatusQueryRequest_11D();
 			oRaw.ContainerStatusQueryRequest_11D.AuthenticationInfo = _Auth;
 			oRaw.ContainerStatusQueryRequest_11D.ContainerStatusQueryRequest = new ContainerStatusQueryRequest();
-			// It deserializes with the mailxml11.D/mailxml_tm namespace, so the request root has
+			// It deserializes with the mailxml11.0D/mailxml_tm namespace, so the request root has
 			// to carry exactly that namespace.
-			oRaw.ContainerStatusQueryRequest_11D.ContainerStatusQueryRequest = daltebex.Helpers.Data.Serialization.XmlDeserialize<ContainerStatusQueryRequest>(_Request, @"http://idealliance.org/Specs/mailxml11.D/mailxml_tm");
+			oRaw.ContainerStatusQueryRequest_11D.ContainerStatusQueryRequest = daltebex.Helpers.Data.Serialization.XmlDeserialize<ContainerStatusQueryRequest>(_Request, @"http://idealliance.org/Specs/mailxml11.0D/mailxml_tm");
 
 			ContainerStatusQueryResponse_11D oRawResp = new ContainerStatusQueryResponse_11D();
 			oRawResp.ContainerStatusQueryResponse = _Service.ContainerStatusQuery_11D(oRaw.ContainerStatusQueryRequest_11D);
