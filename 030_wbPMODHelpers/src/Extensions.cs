@@ -2016,10 +2016,16 @@ namespace wbPMOD.Helpers
                 if (source.Usps.Services == null)
                     return;
 
-                // ToList parses all names before any option is added, so one unknown name adds no
-                // options. Enum.Parse is case-sensitive, and the exception is logged, not
-                // rethrown.
-                var services = source.Usps.Services.Service.Select(item => (ExtraServices)Enum.Parse(typeof(ExtraServices), item)).ToList();
+                // Each name is parsed on its own, ignoring case. A name that cannot be parsed is
+                // logged and skipped, so the other options are still added.
+                var services = new List<ExtraServices>();
+                foreach (var item in source.Usps.Services.Service)
+                {
+                    if (Enum.TryParse(item, true, out ExtraServices parsed))
+                        services.Add(parsed);
+                    else
+                        logger.Debug($"Not supported value: {item}");
+                }
                 foreach (var service in services)
                 {
                     switch (service)
