@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Drawing;
 
@@ -112,13 +113,18 @@ namespace daltebex.RPTX
 				if(AttrNode!=null)
 				{
 					string aValue = AttrNode.Value;
-					// Only known color names are accepted; any other value is ignored silently, so
-					// colors written by Color.Name as hex values for non-named colors are lost on
-					// reload.
+					// Known color names are read by name; other values are read as the hex ARGB
+					// that Color.Name writes for non-named colors, and anything else is ignored.
 					if (Enum.IsDefined(typeof(KnownColor), aValue))
 					{
 					result.Color = Color.FromName(AttrNode.Value);
 				}
+					else
+					{
+						int argb;
+						if (int.TryParse(aValue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+							result.Color = Color.FromArgb(argb);
+					}
 				}
 
 				AttrNode = CollectionNode[TagBgColor];
@@ -129,6 +135,12 @@ namespace daltebex.RPTX
 					{
 					result.BackgroundColor = Color.FromName(AttrNode.Value);
 				}
+					else
+					{
+						int argb;
+						if (int.TryParse(aValue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+							result.BackgroundColor = Color.FromArgb(argb);
+					}
 			}  
 			}
 			return result;
