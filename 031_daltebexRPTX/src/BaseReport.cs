@@ -28,8 +28,8 @@ namespace daltebex.RPTX
 
 		public string TemplatesFolder = String.Empty;
 		/// <summary>
-		/// Only ParseXMLDoc sets PageOrientation from XML. SaveToXMLDoc never writes it, so it does
-		/// not round-trip.
+		/// Only ParseXMLDoc sets PageOrientation from XML. SaveToXMLDoc writes it as the
+		/// pageOrientation attribute.
 		/// </summary>
 		internal bool IsPageBreak = false; // false if the report extends by Y and there can not be the page break in the report
 		internal abstract ReportType GetReportType();
@@ -172,6 +172,7 @@ namespace daltebex.RPTX
 			doc.LoadXml("<"+XMLNodeName + ">  </" + XMLNodeName + ">");
 			XmlElement report = doc.DocumentElement;
 			doc.InsertBefore(doc.CreateXmlDeclaration("1.0",null,null),report);
+			report.SetAttribute("pageOrientation",PageOrientation.ToString());
 			report.SetAttribute("defaultAppearence",DefaultAppearence.ToString());
 			report.SetAttribute("reportType",GetReportType().ToString());
 			report.SetAttribute("printTemplate",PrintTemplate.ToString().ToLower());
