@@ -148,14 +148,20 @@ namespace daltebex.RPTX
 			{
 				RepeatColumnHeaders = bool.Parse(attr.Value);
 			}
-			// An unknown colour name is ignored and BorderColor keeps its current value.
+			// An unknown colour name that is not a hex ARGB value is ignored and BorderColor keeps
+			// its current value.
 			attr = node.Attributes["borderColor"];
 			if (attr != null)
 			{
 				string val= attr.Value;
+				int argb;
 				if (Enum.IsDefined(typeof(KnownColor), val))
 				{
 					BorderColor = Color.FromName(val);
+				}
+				else if (int.TryParse(val, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out argb))
+				{
+					BorderColor = Color.FromArgb(argb);
 				}
 			}
 
