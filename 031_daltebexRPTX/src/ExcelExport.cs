@@ -161,12 +161,16 @@ namespace daltebex.RPTX
         }
 
         /// <summary>
-        /// Builds into whichever sheet is already current and shows Excel. No stream is returned,
-        /// because the result lives in Excel.
+        /// Builds into whichever sheet is already current, creating one if none exists, and shows
+        /// Excel. No stream is returned, because the result lives in Excel.
         /// </summary>
         internal override Stream ExportTo(BaseReport report)
         {
             this.report = report;
+            if (ws == null)
+            {
+                CreateWorksheet();
+            }
             report.CreateReportDoc(this);
             ExcelAppl.ScreenUpdating = true;
             ExcelAppl.Visible = true;
@@ -306,7 +310,7 @@ namespace daltebex.RPTX
                 // column. This keeps near-identical boundaries from producing very narrow columns.
                 // Example: edges 20, 21, 40 give Excel columns of width 20 and 20, and both 20 and
                 // 21 map to column 1.
-                if (columnWidthInfo.width - cumWidth > differentWidthThreshold)
+                if (columnWidthInfo.width - cumWidth > differentWidthThreshold || numCol == 0)
                 {
                     numCol++;
                     int width = columnWidthInfo.width - cumWidth;
@@ -314,8 +318,8 @@ namespace daltebex.RPTX
                     ws.Range[ws.Cells[FirstRow, FirstCol + numCol - 1], ws.Cells[FirstRow, FirstCol + numCol - 1]].ColumnWidth = width;
                 }
                 // When an edge is absorbed, the table column ends in the last Excel column opened
-                // so far. If the first edge is within the threshold of zero, numCol is still 0 at
-                // this point.
+                // so far. The first edge always opens a column, so numCol is at least 1 at this
+                // point.
                 columnWidthInfo.column.lastExcelColumnNumber = numCol;
             }
             lastExcelColumnIndex = numCol;
