@@ -189,9 +189,9 @@ namespace daltebex.RPTX {
 
                 var row = table.Rows[0];
                 row.AddCell(table.Columns[0], part.PartFooterText);
-                // There is no zero guard here. A double divided by a zero piece count gives NaN or
-                // infinity. _ToString turns NaN into 0, but infinity makes the decimal cast throw.
-                row.AddCell(table.Columns[1], _ToString(costOfAllMails / _worksheet.DMCSharedNumberOfPieces, C4));
+                // A zero piece count shows 0 instead of dividing by zero.
+                row.AddCell(table.Columns[1], _ToString(_worksheet.DMCSharedNumberOfPieces == 0 ? 0 :
+                    costOfAllMails / _worksheet.DMCSharedNumberOfPieces, C4));
                 row.AddCell(table.Columns[2], _ToString(costOfAllMails, C2));
 
                 row = table.Rows.Add();
@@ -200,7 +200,8 @@ namespace daltebex.RPTX {
                 row.AddCell(table.Columns[1]);
                 // Cost per thousand pieces. For example, 500.00 over 2000 pieces is 0.25 per
                 // piece, so 250.00 per thousand.
-                row.AddCell(table.Columns[2], _ToString(costOfAllMails / _worksheet.DMCSharedNumberOfPieces * 1000, C2));
+                row.AddCell(table.Columns[2], _ToString(_worksheet.DMCSharedNumberOfPieces == 0 ? 0 :
+                    costOfAllMails / _worksheet.DMCSharedNumberOfPieces * 1000, C2));
             }
             else if (part.ID == 1)
             {
