@@ -39,6 +39,8 @@ namespace daltebex.RPTX
 					return new TemplateArea();
 				case "RptxImage":
 					return new RptxImage();
+				case "LineElement":
+					return new LineElement();
 				default:
 					return null;
 			}
@@ -279,8 +281,8 @@ namespace daltebex.RPTX
 		protected override void FillXmlNode(XmlElement node)
 		{
 			base.FillXmlNode(node);
-			// The color and width are stored on a child Line element, while ParseXML reads them as
-			// attributes of the node itself.
+			// The color and width are stored on a child Line element, and ParseXML reads them
+			// from that child.
 			XmlElement element = node.OwnerDocument.CreateElement("Line");
 			element.SetAttribute("color",this.Color.ToArgb().ToString());
 			element.SetAttribute("width",this.Width.ToString());
@@ -292,8 +294,9 @@ namespace daltebex.RPTX
 			base.ParseXML(node);
 			// The color round-trips as a signed ARGB integer; for example, opaque red is
 			// 0xFFFF0000, which is stored as -65536.
-			this.Color = Color.FromArgb(int.Parse(node.Attributes["color"].Value));
-			Width = float.Parse(node.Attributes["width"].Value);
+			XmlElement lineElement = node["Line"];
+			this.Color = Color.FromArgb(int.Parse(lineElement.Attributes["color"].Value));
+			Width = float.Parse(lineElement.Attributes["width"].Value);
 		}
   
 		protected override string XMLNodeName
