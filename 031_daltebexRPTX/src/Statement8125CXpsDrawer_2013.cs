@@ -509,9 +509,10 @@ namespace daltebex.RPTX.Statements {
     /// </summary>
     private void DrowTotalRow(IPS_Statements.MailerInformation mailerInformationTable) {
       if (firstPage) {
+        CheckPageBreak();
         // 46 is the room kept for the totals row. For example, with a measured table of 140, 140 +
         // 46 = 186 > 181, so a break is checked before the totals are drawn.
-        if (46 + height > FirstPageTableMaxHeight) {
+        if (firstPage && 46 + height > FirstPageTableMaxHeight) {
        
           // CheckPageBreak may already move the last data row to a new page and clear firstPage.
           // If it did not, the totals alone start a new page below.
