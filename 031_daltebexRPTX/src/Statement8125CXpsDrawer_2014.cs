@@ -542,6 +542,10 @@ namespace daltebex.RPTX.Statements
             // than that, the totals row is moved to a new page. CheckPageBreak runs first and may
             // already have moved the page, so firstPage is checked again before a second new
             // section is created.
+            if (this.firstPage)
+            {
+                CheckPageBreak();
+            }
             if (this.firstPage && this.height + 46 > FirstPageTableMaxHeight)
             {
                 CheckPageBreak();
