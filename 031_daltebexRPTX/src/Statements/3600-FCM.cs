@@ -643,7 +643,7 @@ namespace daltebex.RPTX.Statements
             {
                 hasInstructionsPage = false,
                 FormName = "3600-FCM",
-                FormVersion = "January 2020",
+                FormVersion = "January 2021",
                 PrintedBy = _request.Attachment.FooterInfo.Version,
                 Info1 = _request.Attachment.FooterInfo.Info1,
                 Info2 = _request.Attachment.FooterInfo.Info2
