@@ -123,7 +123,7 @@ namespace daltebex.RPTX.Statements
             {
                 hasInstructionsPage = false,
                 FormName = "3700",
-                FormVersion = "January 2019",
+                FormVersion = "January 2020",
                 PrintedBy = _request.Attachment.FooterInfo.Version,
                 Info1 = _request.Attachment.FooterInfo.Info1,
                 Info2 = _request.Attachment.FooterInfo.Info2
