@@ -216,8 +216,8 @@ namespace daltebex.RPTX.Statements
         protected override System.Windows.Documents.Table CreateNestedTable(Table table)
         {
             var tbl = DrawerHelper.NewTable();
-            // An empty nested table yields null, and the caller adds this result straight into the
-            // cell's blocks.
+            // An empty nested table yields null, and the caller then adds nothing to the cell's
+            // blocks.
             if (table.Rows.Count == 0)
                 return null;
             float defColWidth = GetDefColumnWidth(table.Columns);
@@ -280,6 +280,7 @@ namespace daltebex.RPTX.Statements
                 if (DynamicContent.IsPageBreak)
                 {
                     DynamicContent.IsPageBreak = false;
+                    CellBorders(currentTable, table);
                     CreateTableHeader(table, defColWidth);
                 }
                 tableRow = new Windows.TableRow();
@@ -299,7 +300,9 @@ namespace daltebex.RPTX.Statements
 
                     if (cell.NestedTable != null)
                     {
-                        tblCell.Blocks.Add(CreateNestedTable(cell.NestedTable));
+                        var nestedTbl = CreateNestedTable(cell.NestedTable);
+                        if (nestedTbl != null)
+                            tblCell.Blocks.Add(nestedTbl);
                         // A nested table fills the cell with no padding, replacing the cell's own
                         // padding.
                         tblCell.Padding = new System.Windows.Thickness(0);
@@ -326,8 +329,8 @@ namespace daltebex.RPTX.Statements
 
 
             }
-            // Borders are applied only to the last table created, so tables started after a page
-            // break don't get this call.
+            // Borders are applied to each table when a page break starts the next one, and here to
+            // the last table created.
             CellBorders(currentTable, table);
 
         }
