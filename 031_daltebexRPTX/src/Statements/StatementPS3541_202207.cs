@@ -119,11 +119,15 @@ namespace daltebex.RPTX.Statements
             // PART P
             if (_request.Page1.MailingApplicablePartsCompletedP)
             {
-                // FirstOrDefault returns null when no part has code P, and the dictionary below
-                // would then throw on xmlPartP.PartPTable.
+                // FirstOrDefault returns null when no part has code P, and Part P is then
+                // skipped.
                 PS3700PartType xmlPartP = _request.Attachment.Parts.Part
                     .Where(p => p.Code.ToUpper() == "P")
                     .FirstOrDefault();
+                if (xmlPartP == null)
+                {
+                    return _cr;
+                }
 
                 // Item keys map the Part P table cells in layout order, for example Item3 takes
                 // P1Total and Item6 takes P2Total.
