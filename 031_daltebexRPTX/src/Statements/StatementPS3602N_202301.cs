@@ -267,8 +267,8 @@ namespace daltebex.RPTX.Statements
             return new PageHeaderFooterContents
             {
                 hasInstructionsPage = false,
-                FormName = "3600-FCM",
-                FormVersion = "January 2020",
+                FormName = "3602-N",
+                FormVersion = "January 2023",
                 PrintedBy = _request.Attachment.FooterInfo.Version,
                 Info1 = _request.Attachment.FooterInfo.Info1,
                 Info2 = _request.Attachment.FooterInfo.Info2
