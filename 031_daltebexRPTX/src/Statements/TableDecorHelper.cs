@@ -793,8 +793,6 @@ namespace daltebex.RPTX.Statements
                 {
                     switch (item.EntryCode.ToUpper())
                     {
-                        case "F17":
-                        case "F18":
                         case "G16":
                         case "G7":
                             SetColSpan(cellOptionsList2, currentRow, false);
@@ -1087,8 +1085,9 @@ namespace daltebex.RPTX.Statements
                 {
                     case "A67":
                     case "A66":
-                        // A66 and A67 replace Zone and Entry with one centered barcoded cell. The
-                        // font is one point smaller than the rest of the row.
+                        if (!isBarcoded) goto default;
+                        // In the barcoded layout A66 and A67 replace Zone and Entry with one
+                        // centered barcoded cell. The font is one point smaller than the rest of the row.
                         AddCell(fontSize - 1, TextAlignment.Center, currentRow, item.IsBarcoded, cellOptionsList2.Where(optionse => optionse.ColNumber == currentRow.Cells.Count).Select(optionse => optionse.ContentColSpan).FirstOrDefault() * 10);
                         break;
                     default:
