@@ -1834,6 +1834,12 @@ namespace daltebex.RPTX.Statements
         public static bool DrawExtra(List<EntryItemPackage> entryItemPackageList, string header, string footer,
             List<CellOptions> cellOptionsList, double fontSize, TableRow currentRow, string footer2 = null)
         {
+            currentRow = ((TableRowGroup)currentRow.Parent).Rows[((TableRowGroup)currentRow.Parent).Rows.Count - 1];
+            if (currentRow.Cells.Count > 0)
+            {
+                ((TableRowGroup)currentRow.Parent).Rows.Add(new TableRow());
+                currentRow = ((TableRowGroup)currentRow.Parent).Rows[((TableRowGroup)currentRow.Parent).Rows.Count - 1];
+            }
             TypeTableHeader(fontSize, currentRow, StaticDataHelper.Content.ColSpan.ColSpan, header);
             TypeColumnNameBase(StaticDataHelper.Content.Columns.STable, cellOptionsList, null, currentRow, true);
             // After TypeColumnNameBase, the heading row is second to last, because an empty row
