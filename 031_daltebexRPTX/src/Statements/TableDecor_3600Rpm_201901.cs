@@ -160,6 +160,8 @@ namespace daltebex.RPTX.Statements
                     // Description3). The flag is reset before the second group so that group gets
                     // its own header.
                     bool isPartHeaderExist = false;
+                    bool isEarlierEntryExist = isEntrysExist;
+                    isEntrysExist = false;
                     if (TableExists(statement.Table3))
                     {
                         isPartHeaderExist = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, _currentRow,
@@ -222,8 +224,8 @@ namespace daltebex.RPTX.Statements
                     }
 
                     // Each group's notes and subtotal only follow when a table was drawn.
-                    // isEntrysExist still holds the result from earlier tables, so this can fire
-                    // even when no table of this group exists.
+                    // isEntrysExist is cleared before each group, so it reflects only that
+                    // group's tables.
                     if (isEntrysExist)
                     {
                         TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes1, fontSize, _currentRow,
@@ -231,6 +233,8 @@ namespace daltebex.RPTX.Statements
                     }
 
                     isPartHeaderExist = false;
+                    isEarlierEntryExist = isEarlierEntryExist || isEntrysExist;
+                    isEntrysExist = false;
                     if (TableExists(statement.Table8))
                     {
                         isPartHeaderExist = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, _currentRow,
@@ -271,6 +275,8 @@ namespace daltebex.RPTX.Statements
                         TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes2, fontSize, _currentRow,
                             statement, SequenceNumber.Third);
                     }
+
+                    isEntrysExist = isEntrysExist || isEarlierEntryExist;
 
                     break;
                 case "E":
