@@ -275,6 +275,7 @@ namespace daltebex.RPTX.Statements
                             _currentRow);
 
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup)_currentRow.Parent).Rows.Add(new TableRow());
                     }                        
                     // In F, the "with" sub-tables reuse the same headers with a trailing asterisk.
                     // For example, a header "Up to 3 oz" is shown as "Up to 3 oz*".
