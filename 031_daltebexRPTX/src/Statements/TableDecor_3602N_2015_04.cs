@@ -1470,8 +1470,8 @@ namespace daltebex.RPTX.Statements
 
         private void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
-            // A null or empty code leaves the row unshaded.
-            if (string.IsNullOrEmpty(itemEntryCode))
+            // A null, empty or blank code leaves the row unshaded.
+            if (string.IsNullOrWhiteSpace(itemEntryCode))
             {
                 return;
             }
