@@ -1930,6 +1930,8 @@ namespace daltebex.RPTX.Statements
                 BorderBrush = Brushes.Black,
                 FontWeight = FontWeights.Regular
             });
+
+            ((TableRowGroup)currentRow.Parent).Rows.Add(new TableRow());
         }
 
         /// <summary>
