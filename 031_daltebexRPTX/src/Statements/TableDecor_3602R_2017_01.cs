@@ -258,6 +258,7 @@ namespace daltebex.RPTX.Statements
                         // Instructions sit directly under the first table, before any "With" table
                         // gets its own page.
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup) _currentRow.Parent).Rows.Add(new TableRow());
                     }
 
                     if (TableExists(statement.EntriesLess3OzWith))
@@ -1448,13 +1449,13 @@ namespace daltebex.RPTX.Statements
         /// </summary>
         private void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
-            if (string.IsNullOrEmpty(itemEntryCode))
+            if (string.IsNullOrWhiteSpace(itemEntryCode))
             {
                 return;
             }
             var code = itemEntryCode.Trim().ToUpper();
-            // Safe index: the empty case returned above, and a code of only spaces would fail here
-            // after Trim.
+            // Safe index: empty and whitespace-only codes returned above, so the trimmed code has
+            // at least one character.
             var letter = code[0];
             List<string> entryCodeList;
             
