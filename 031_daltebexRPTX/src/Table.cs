@@ -230,10 +230,10 @@ namespace daltebex.RPTX
 			{
 				if(cellNode.Name == "Cell")
 				{
-					// Every Cell node needs a columnName attribute; cells saved with a null Column
-					// omit it, and reloading them throws.
-					string columnName = cellNode.Attributes["columnName"].Value;
-					ColumnDef column = table.Columns[columnName];
+					// Cells saved with a null Column omit the columnName attribute and are
+					// loaded with a null Column.
+					XmlAttribute columnAttr = cellNode.Attributes["columnName"];
+					ColumnDef column = columnAttr != null ? table.Columns[columnAttr.Value] : null;
 					
 					XmlNode textNode = cellNode["Text"];
 					string textValue = string.Empty;
