@@ -47,7 +47,7 @@ namespace daltebex.SharedResources
         {
             // Only the first top-level topic and its descendants are searched. Later top-level
             // topics are never reached.
-            return GetPath(this.FirstOrDefault(), key);
+            return Count == 0 ? null : GetPath(this.FirstOrDefault(), key);
         }
 
         /// <summary>
