@@ -84,9 +84,9 @@ namespace wbGalmeRixApi.V2
                         Options = new List<string>()
                     };
 
-                    // Only Options is null-checked here, so a present Options with a null Option
-                    // list throws and ends up in ProcessStatusMsg.
-                    if (shipment.Options != null && shipment.Options.Option.Any())
+                    // Options and its Option list are both null-checked, so a missing list leaves
+                    // the destination options empty.
+                    if (shipment.Options?.Option != null && shipment.Options.Option.Any())
                     {
                         foreach (string weightLbs in shipment.Options.Option)
                         {
