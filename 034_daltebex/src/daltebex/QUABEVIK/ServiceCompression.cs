@@ -92,7 +92,7 @@ namespace daltebex.QUABEVIK
 
 		private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
-			compressionResponseString = e.Result as string;
+			compressionResponseString = (e.Cancelled || e.Error != null) ? null : e.Result as string;
 			completed = true;
 			
 			if (_progressDialog != null)
