@@ -35,7 +35,7 @@ namespace daltebex.QUABEVIK
 						WebProxySettings proxySettings = new WebProxySettings(proxy.ConnectViaProxy, proxy.Host, proxy.Port, proxy.User, proxy.Password, proxy.ProxyType, 
 							proxy.DoNotCache, proxy.KeepAlive, proxy.Secure);
 						
-						// Only the CN22 request goes through the proxy settings.
+						// The CN22 request goes through the proxy settings.
 						USPSAPIRouter proxyAPIRouter = new USPSAPIRouter(proxySettings);
 						XElement triggerCustomsFormResult = XElement.Parse(proxyAPIRouter.DoRequest(CustomsCN22V2RequestRoot.Untyped.ToString(), testMode, UncPathForReturnedFiles));
 
@@ -47,8 +47,11 @@ namespace daltebex.QUABEVIK
 					
 					wbXMLRequest.wbNPS.CustomsFormsLocalType.CustomsCP72V3RequestLocalType CustomsCP72V3RequestRoot = CustomsFormsRoot.CustomsCP72V3Request;
 					if (CustomsCP72V3RequestRoot != null) {
-						// The CP72 request uses the router built without proxy settings.
-						USPSAPIRouter CP72APIRouter = new USPSAPIRouter();
+						// The CP72 request also goes through the proxy settings.
+						Helpers.ProxyCredentials proxy = new Helpers.ProxyCredentials(aRoot);
+						WebProxySettings proxySettings = new WebProxySettings(proxy.ConnectViaProxy, proxy.Host, proxy.Port, proxy.User, proxy.Password, proxy.ProxyType, 
+							proxy.DoNotCache, proxy.KeepAlive, proxy.Secure);
+						USPSAPIRouter CP72APIRouter = new USPSAPIRouter(proxySettings);
 						XElement triggerCustomsFormResult = XElement.Parse(CP72APIRouter.DoRequest(CustomsCP72V3RequestRoot.Untyped.ToString(), testMode, UncPathForReturnedFiles));
 
 						wbXMLRequest.wbNPS.CustomsFormsLocalType.CustomsCP72V3ResponseLocalType CustomsCP72V3Response = new wbXMLRequest.wbNPS.CustomsFormsLocalType.CustomsCP72V3ResponseLocalType();
