@@ -108,9 +108,8 @@ namespace daltebex.QUABEVIK
             {
                 var destinationInfoRequest = dsfunctions.DestinationInfoRequest;
                 var enumAddressType = (ADDRESSTYPE)Enum.Parse(typeof(ADDRESSTYPE), destinationInfoRequest.AddressTypeFlag);
-                // The DestinationInfo result is stored in DestinationInfoFromCodeResponse, the
-                // same slot used by the from-code request above.
-                dsfunctions.DestinationInfoFromCodeResponse = _DSIService
+                // The DestinationInfo result is stored in its own DestinationInfoResponse slot.
+                dsfunctions.DestinationInfoResponse = _DSIService
                     .DestinationInfo(destinationInfoRequest.DestinationCode, destinationInfoRequest.FacilityType, enumAddressType, destinationInfoRequest.CityStateZip, destinationInfoRequest.KillOnly, destinationInfoRequest.Date);
             }
             else if (dsfunctions.DestinationNameAddressRequest != null)
