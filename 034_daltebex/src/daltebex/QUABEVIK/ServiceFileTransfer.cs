@@ -26,6 +26,7 @@ namespace daltebex.QUABEVIK
 		private FileTransferringForm progressForm;
 		private BackgroundWorker worker;
 		private string transferResponseString;
+		private Exception transferError;
 		private bool completed;
 
 		public wbXMLRequest.wbNPS Run(wbXMLRequest.wbNPS aRoot, bool testMode)
@@ -78,6 +79,11 @@ namespace daltebex.QUABEVIK
 								System.Threading.Thread.Sleep(100);
 							} while (!completed);
 
+							// An error of the worker is reported as the synchronous call reports it.
+							if (transferError != null)
+							{
+								throw transferError;
+							}
 						}
 						else
 						{
@@ -112,7 +118,8 @@ namespace daltebex.QUABEVIK
 		
 		void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			transferResponseString = e.Result as string;
+			transferResponseString = (e.Error == null && !e.Cancelled) ? e.Result as string : null;
+			transferError = e.Error;
 			completed  = true;
 			progressForm.Close();
 		}
