@@ -269,6 +269,10 @@ namespace daltebex.QUABEVIK
                                 {
                                     var setForQuery = containerValuesArray.Skip(10000 * i).Take(10000);
                                     msg = string.Join(", ", setForQuery);
+                                    if (msg.Length == 0)
+                                    {
+                                        break;
+                                    }
                                     imPieceBarcodeMgr.SetProcessStatusByClaSysIDProcessStatusContainerID(requestSPSC.ClaSysID,
                                                                                                          requestSPSC.OldStatus,
                                                                                                          requestSPSC.NewStatus,
@@ -277,11 +281,15 @@ namespace daltebex.QUABEVIK
                                 }
                                 var lastSet = containerValuesArray.Skip(10000 * cycles);
                                 msg = string.Join(", ", lastSet);
-                                head = imPieceBarcodeMgr.SetProcessStatusByClaSysIDProcessStatusContainerID(requestSPSC.ClaSysID,
+                                head = updatedCount > 0;
+                                if (msg.Length > 0)
+                                {
+                                    head = imPieceBarcodeMgr.SetProcessStatusByClaSysIDProcessStatusContainerID(requestSPSC.ClaSysID,
                                                                                                                 requestSPSC.OldStatus,
                                                                                                                 requestSPSC.NewStatus,
                                                                                                                 msg);
-                                updatedCount += imPieceBarcodeMgr.NumUpdates;
+                                    updatedCount += imPieceBarcodeMgr.NumUpdates;
+                                }
 
                             }
                             if (imPieceBarcodeMgr.ErrorMessages.Count > 0)
@@ -883,6 +891,10 @@ namespace daltebex.QUABEVIK
                                 data.NewProcessStatus = requestUWLBCAB123.NewProcessStatus;
                                 criteria.Add(data);
                             }
+                            if (responseUWLBCAB123.ErrorText == ActionValidationError)
+                            {
+                                break;
+                            }
                             welleviaLogMgr.UpdateWelleviaLogs(criteria, WelleviaLogManager.RequestedOperation.ByClaSysIDAndActionAndBarcodes123);
 
                             responseUWLBCAB123.Info = $"{welleviaLogMgr.Logs.Count} records have been updated. {Environment.NewLine}";
@@ -1241,6 +1253,10 @@ namespace daltebex.QUABEVIK
                                 criteria.Add(data);
                             }
 
+                            if (responseDWLBCAB123.ErrorText == ActionValidationError)
+                            {
+                                break;
+                            }
                             welleviaLogMgr.DeleteWelleviaLogs(criteria, WelleviaLogManager.RequestedOperation.ByClaSysIDAndActionAndBarcodes123);
 
                             responseDWLBCAB123.Info = $"{welleviaLogMgr.Logs.Count} records have been deleted. {Environment.NewLine}";
