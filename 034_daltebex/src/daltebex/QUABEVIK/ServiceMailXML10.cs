@@ -89,7 +89,7 @@ namespace daltebex.QUABEVIK
                                 nsmgr.AddNamespace("mailxml", "http://idealliance.org/maildat/Specs/md091/mailxml80B/mailxml");
                                 // The search covers the whole reply, so a Fault nested at any
                                 // depth replaces the normal root as the returned element.
-                                var FaultElement = xmlDoc.XPathSelectElement("//mailxml:Fault", nsmgr);
+                                var FaultElement = xmlDoc.XPathSelectElement("//*[local-name()='Fault']", nsmgr);
                                 XElement mailXmlResponse;
                                 if (FaultElement == null)
                                 {
