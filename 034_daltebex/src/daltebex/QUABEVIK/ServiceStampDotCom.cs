@@ -19,9 +19,13 @@ namespace daltebex.QUABEVIK
                 WbStampComManager aStampDotCom = new WbStampComManager();
                 if (aStampDotCom.CallStampServise(stampDotComRequest))
                 {
-                    if (aStampDotCom.ResultMessage != null)
+                    if (aStampDotCom.Response != null)
                     {
                         aRoot.StampDotCom.StampDotComResponse = (wbXMLRequest.wbNPS.StampDotComLocalType.StampDotComResponseLocalType)aStampDotCom.Response;
+                    }
+                    if (aRoot.StampDotCom.StampDotComResponse == null)
+                    {
+                        aRoot.StampDotCom.StampDotComResponse = new wbXMLRequest.wbNPS.StampDotComLocalType.StampDotComResponseLocalType();
                     }
                     aRoot.StampDotCom.StampDotComResponse.ProcessStatusMsg = aStampDotCom.ResultMessage;
                 }
