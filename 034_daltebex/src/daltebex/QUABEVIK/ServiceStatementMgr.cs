@@ -1224,8 +1224,12 @@ namespace daltebex.QUABEVIK
             {
                 pt.Collation = Collation.Collated;
             }
-            // The copy count is always applied, whatever the caller passes, including zero.
-            pt.CopyCount = numCopies;
+            // The copy count is applied only when the caller passes one or more; otherwise the
+            // queue default is left as it is.
+            if (numCopies >= 1)
+            {
+                pt.CopyCount = numCopies;
+            }
             return pt;
         }
         private bool DoPrintAndPreview(string pdfFile, string tempFolderPath, PrintModes printMode, string printerName, string pJobName, bool collate, short numCopies, ref string messageFailed)
