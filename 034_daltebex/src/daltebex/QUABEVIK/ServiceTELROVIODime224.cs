@@ -194,15 +194,30 @@ namespace daltebex.QUABEVIK
       foreach (var newLine in usps)
       {
         stringBuilder.AppendLine(
-          $"{newLine.DropSiteKey},{newLine.LocationAddress},{newLine.LocationCity},{newLine.LocationDiscountLevel}," +
-          $"{newLine.LocationId},{newLine.LocationName},{newLine.LocationPhoneNumber},{newLine.LocationState}," +
-          $"{newLine.LocationZip},{newLine.UspsLocationName}");
+          $"{CsvField(newLine.DropSiteKey)},{CsvField(newLine.LocationAddress)},{CsvField(newLine.LocationCity)},{newLine.LocationDiscountLevel}," +
+          $"{CsvField(newLine.LocationId)},{CsvField(newLine.LocationName)},{CsvField(newLine.LocationPhoneNumber)},{CsvField(newLine.LocationState)}," +
+          $"{CsvField(newLine.LocationZip)},{CsvField(newLine.UspsLocationName)}");
       }
 
       using (var outfile = new StreamWriter(path))
       {
         outfile.Write(stringBuilder.ToString());
       }
+    }
+
+    /// <summary>
+    /// Quote a Csv field when it contains a separator, quote or line break
+    /// </summary>
+    /// <param name="value"></param>
+    /// <returns></returns>
+    private static string CsvField(string value)
+    {
+      var s = value ?? string.Empty;
+      if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+      {
+        s = "\"" + s.Replace("\"", "\"\"") + "\"";
+      }
+      return s;
     }
   }
 }
