@@ -193,6 +193,7 @@ namespace daltebex.QUABEVIK
 				var elems = (from i in myxml.Root.Elements(myns + "SplitterOptions").Descendants() select i);
 				lock (_mdSplitterOptions)
 				{
+					_mdSplitterOptions.CustomNamingConventions.Clear();
 					// Parse Splitter Options xml into an options object and fill the input path and base name
 					_mdSplitterOptions.CSAgreementID = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "CSAgreementID");
 					_mdSplitterOptions.GenerateIMRFromPDR = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValueBool(elems, "GenerateIMRFromPDR");
@@ -367,6 +368,7 @@ namespace daltebex.QUABEVIK
 						_emailData.SendFrom = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "SendFrom");
 						// Multiple recipients are separated by semicolons. For example, "a;b" adds
 						// two entries.
+						_emailData.Recipients.Clear();
 						_emailData.Recipients.AddRange(daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "SendTo").Split(';'));
 						_emailData.Subject = daltebex.Helpers.Misc.StringHelpers.GetConfigElementValue(elems, "MsgSubject");
 
