@@ -17,7 +17,7 @@ namespace norleVo.Services
 
         /// <summary>
         /// Wraps a bare request in a root object so both entry points share one path. The response
-        /// built on that root is discarded here.
+        /// built on that root is discarded here; an error response is raised as an exception.
         /// </summary>
         public void Run(DMPrintRequestType directRequest)
         {
@@ -25,10 +25,13 @@ namespace norleVo.Services
             aRoot.DMPrinterInterface = new wbNPS.DMPrinterInterfaceLocalType();
             aRoot.DMPrinterInterface.DMPrintRequest = directRequest;
             Run(aRoot);
+            if (!string.IsNullOrEmpty(_errorText))
+                throw new InvalidOperationException(_errorText);
         }
 
         internal wbNPS Run(wbNPS aRoot)
         {
+            _errorText = string.Empty;
             try
             {
                 // Any exception from building or printing is caught and stored on the root object
@@ -41,11 +44,12 @@ namespace norleVo.Services
             {
                 aRoot.Exception = string.Format("{0}, {1}",
                     ex.Message, ex.InnerException == null ? "Inner Exception: null" : ex.InnerException.Message);
+                _errorText = aRoot.Exception;
             }
 
             var dmtrResponse = new wbXMLRequest.DMPrintResponseType();
-            // Result and ErrorText are set only from _errorText. A caught exception alone does not
-            // mark the response as an error.
+            // Result and ErrorText are set only from _errorText. A caught exception sets
+            // _errorText, so it marks the response as an error.
             if (!string.IsNullOrEmpty(_errorText))
             {
                 dmtrResponse.Result = "Error";
