@@ -986,6 +986,7 @@ namespace norleVo.Services {
         #region History and logs
 
         private IEnumerable<MDSMReceipt> GetReceipts(MDSMStatus mdsmStatus) {
+            if (mdsmStatus.MDSMJob == null) { return new List<MDSMReceipt>(); }
             List<MDSMReceipt> rcpt =
                 (from r in _entities.MDSMReceipts
                     where (r.MDSMJob.MDSMJobID == mdsmStatus.MDSMJob.MDSMJobID) && (r.PSID == mdsmStatus.PSID)
