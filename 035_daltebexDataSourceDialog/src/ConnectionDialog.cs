@@ -90,7 +90,8 @@ namespace daltebex.DataSource.Dialog
             {
                 // The connection is handed out only after a successful test; otherwise a new,
                 // unconfigured connection is returned.
-                if (this.m_TestOK && this.m_Connection != null)
+                if (this.m_TestOK && this.m_Connection != null
+                    && this.m_Connection.ConnectionString == this.m_ConnString.ConnectionString)
                 {
                     return this.m_Connection;
                 }
@@ -217,6 +218,9 @@ namespace daltebex.DataSource.Dialog
             // Repeats the enable rule each time the server text changes.
             this.m_Servers.ServerAccepted += (w, x) =>
             {
+                // A changed server needs a new test before OK is available again.
+                this.m_TestOK = false;
+                this.DecorateView();
                 if (!string.IsNullOrEmpty(this.m_ConnString.DataSource))
                 {
                     this.View.m_SqlServerConnectoToDbBView.Enabled = true;
