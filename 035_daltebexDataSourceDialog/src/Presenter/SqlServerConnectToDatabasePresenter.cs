@@ -70,7 +70,7 @@ namespace daltebex.DataSource.Dialog.Presenter
                 this.DecorateView();
                 // Leaving attach mode clears the file and restores the catalog from the combo,
                 // since the logical name box also writes InitialCatalog.
-                if (!View.m_rbSelectDB.Checked)
+                if (View.m_rbSelectDB.Checked)
                 {
                     m_ConnString.AttachDBFilename = "";
                     m_ConnString.InitialCatalog = View.m_CmbDB.Text;
