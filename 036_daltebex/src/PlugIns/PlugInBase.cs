@@ -84,7 +84,7 @@ namespace daltebex.PlugIns {
                 // Names already holding a gdc or basedir token are used as the full path; plain
                 // names go under the LogFilePath folder. For example, "Run" becomes
                 // "${gdc:item=LogFilePath}/Run.log".
-                target.FileName = (string.IsNullOrEmpty(targetName) ? "${basedir}/LogFile_" + DateTime.Now.ToString() :
+                target.FileName = (string.IsNullOrEmpty(targetName) ? "${basedir}/LogFile_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", System.Globalization.CultureInfo.InvariantCulture) :
                                   targetName.Contains("{gdc:item=") || targetName.Contains("${basedir") ? targetName :
                                   "${gdc:item=LogFilePath}/" + targetName) + ".log";
                 target.ArchiveEvery = FileArchivePeriod.Day;
@@ -126,9 +126,9 @@ namespace daltebex.PlugIns {
 
                 config.AddTarget(String.IsNullOrEmpty(targetName) ? "fileTarget" : targetName, target);
 
-                // An empty fileName produces a name from DateTime.Now.ToString(), which follows
-                // the current culture and may contain characters such as ':' and '/'.
-                target.FileName = (string.IsNullOrEmpty(fileName) ? "${basedir}/LogFile" + DateTime.Now.ToString() :
+                // An empty fileName produces a name from the current date and time, written
+                // without separators so that it holds no ':' or '/'.
+                target.FileName = (string.IsNullOrEmpty(fileName) ? "${basedir}/LogFile" + DateTime.Now.ToString("yyyyMMdd_HHmmss", System.Globalization.CultureInfo.InvariantCulture) :
                                      fileName.Contains("{gdc:item=") || fileName.Contains("${basedir") ? fileName :
                                         "${gdc:item=LogFilePath}/" + fileName) + ".log";
                 target.ArchiveEvery = FileArchivePeriod.Day;
@@ -169,6 +169,7 @@ namespace daltebex.PlugIns {
             // the logger came from LogManager.
             Logger.Factory.Configuration = Nlog.LogManager.Configuration ?? CreateNLogConfiguration();
             Logger.Factory.Configuration.LoggingRules.Add(rule);
+            Logger.Factory.ReconfigExistingLoggers();
         }
 
         /// <summary>
