@@ -185,7 +185,7 @@ namespace daltebex.DABOX.MailDatCore
             updateStatement.Append(("Update " + TableNameFinal + " set "));
             for (int fieldPosition = 0; fieldPosition < fieldCount; fieldPosition++)
             {
-                fieldData = (string)dataReaderIn[fieldPosition];
+                fieldData = dataReaderIn.IsDBNull(fieldPosition) ? "" : (string)dataReaderIn[fieldPosition];
                 switch (FieldMapping[fieldPosition].NameUpperCase)
                 {
                     case "JOBID":
@@ -203,7 +203,7 @@ namespace daltebex.DABOX.MailDatCore
             // With TableNameFinal of CPT, the header "Update CPT set " is exactly 15 characters.
             // Anything longer means at least one assignment, ending in a comma, was appended. That
             // trailing comma is trimmed, and the row is then keyed by its CPTID identity.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 updateStatement.Remove(updateStatement.Length - 1, 1);
                 updateStatement.AppendFormat(" where CPTID={0};", (int)dataReaderIn["CPTID"]);
