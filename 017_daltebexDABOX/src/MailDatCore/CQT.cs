@@ -213,7 +213,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // Every column of the reader is cast to string. The first fieldCount columns must
                 // therefore be the text fields, in the same order as FieldMapping.
-                fieldData = (string)dataReaderIn[i];
+                fieldData = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 switch (FieldMapping[i].NameUpperCase)
                 {
                     case "JOBID": // 1001
@@ -244,8 +244,8 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            if (updateStatement.Length > 15) // some element has been added to the update statement
-            { // 15 = just the "Update " + TableNameFinal + " set " above 
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length) // some element has been added to the update statement
+            { // longer than just the "Update " + TableNameFinal + " set " above
                 // Each SET item ends with a comma, so the last one is removed before WHERE is
                 // appended.
                 updateStatement.Remove(updateStatement.Length - 1, 1); // remove trailing comma
