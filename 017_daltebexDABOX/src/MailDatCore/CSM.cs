@@ -172,9 +172,9 @@ namespace daltebex.DABOX.MailDatCore {
             updateStatement.Append("Update " + TableNameFinal + " set ");
             for (int fieldPosition = 0; fieldPosition < fieldCount; ++fieldPosition) {
                 // Every column is cast to string, so the reader is expected to return only text
-                // columns in mapped order; a non-string or DBNull value throws
-                // InvalidCastException.
-                fieldDataIn = (string)dataReaderIn[fieldPosition];
+                // columns in mapped order; a non-string value throws InvalidCastException and a
+                // DBNull reads as empty.
+                fieldDataIn = dataReaderIn.IsDBNull(fieldPosition) ? "" : (string)dataReaderIn[fieldPosition];
                 switch (FieldMapping[fieldPosition].NameUpperCase) {
                     // JobID must come before the key columns in FieldMapping order, because
                     // MDJobIDOrig set here is the lookup scope for every later GetCSMID and
@@ -218,10 +218,10 @@ namespace daltebex.DABOX.MailDatCore {
                         break;
                 }
             }
-            // The builder starts as "Update " + TableNameFinal + " set ", so a length above 15 is
-            // taken to mean at least one "col='x'," pair was appended; rows whose keys all map to
+            // The builder starts as "Update " + TableNameFinal + " set ", so a length above that
+            // means at least one "col='x'," pair was appended; rows whose keys all map to
             // themselves produce no statement.
-            if (updateStatement.Length > 15) {
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length) {
                 // Drops the trailing comma left by the last appended assignment before the where
                 // clause is added.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
