@@ -185,7 +185,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // Every mapped field is read as a string, so the reader's first fieldCount columns
                 // must follow the field mapping order.
-                fieldDataIn = (string)dataReaderIn[fieldPosition];
+                fieldDataIn = dataReaderIn.IsDBNull(fieldPosition) ? "" : (string)dataReaderIn[fieldPosition];
                 switch (FieldMapping[fieldPosition].NameUpperCase)
                 {
                     case "JOBID": //merge and renumber jobids
@@ -220,10 +220,8 @@ namespace daltebex.DABOX.MailDatCore
             }
 
             // The empty statement "Update <table> set " is 12 characters plus the table name, so a
-            // length above 15 is only a rough test that a PieceID assignment was appended; with a
-            // table name of four or more characters an update with no assignments still passes and
-            // emits "set  where".
-            if (updateStatement.Length > 15)
+            // longer one means a PieceID assignment was appended.
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Drops the trailing comma left by the last "PieceID='...'," assignment before the
                 // where clause is added.
