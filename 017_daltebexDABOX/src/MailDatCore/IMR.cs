@@ -268,9 +268,9 @@ namespace daltebex.DABOX.MailDatCore
             // Add fields to where PK equals clause...
             for (int i = 0; i < fieldCount; i++)
             {
-                // The cast assumes each of the first fieldCount columns is a non-null string in
-                // FieldMapping order.
-                fieldDataIn = (string)dataReaderIn[i];
+                // The cast assumes each of the first fieldCount columns is a string (a null reads
+                // as empty) in FieldMapping order.
+                fieldDataIn = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
@@ -299,7 +299,7 @@ namespace daltebex.DABOX.MailDatCore
             // The prefix is "Update " plus the table name plus " set ", which is 15 characters for
             // a three-letter table name. A greater length means at least one assignment was
             // appended. If nothing changed, no statement is produced.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Drops the trailing comma left by the last assignment.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
