@@ -137,9 +137,9 @@ namespace daltebex.DABOX.MailDatCore
             // Add fields to where PK equals clause...
             for (int i = 0; i < fieldCount; i++)
             {
-                // The cast assumes each column up to fieldCount is a non-null string in
-                // FieldMapping order.
-                fieldDataIn = (string)dataReaderIn[i];
+                // The cast assumes each column up to fieldCount is a string (a null reads as
+                // empty) in FieldMapping order.
+                fieldDataIn = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
@@ -200,7 +200,7 @@ namespace daltebex.DABOX.MailDatCore
             }
 
             // Check if some fields need to be updated explicity...
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Removes the comma after the last assignment.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
