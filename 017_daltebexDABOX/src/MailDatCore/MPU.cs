@@ -212,7 +212,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // Every column read here is cast to string, so the reader must return only string
                 // columns in FieldMapping order for the first fieldCount columns.
-                thisFieldValue = (string)dataReaderIn[i];
+                thisFieldValue = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 switch (FieldMapping[i].NameUpperCase)
                 {
                     case "JOBID":
@@ -240,9 +240,8 @@ namespace daltebex.DABOX.MailDatCore
             }
             // The check asks whether any SET clause was added after the "Update <table> set "
             // header. For a table named MPU that header is 15 characters, so anything longer means
-            // at least one column changed. This relies on the header length matching 15, so a
-            // different table name changes what the test means.
-            if (updateStatement.Length > 15)
+            // at least one column changed.
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Drops the trailing comma left by the last SET clause.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
