@@ -268,7 +268,7 @@ Truncate table [PDR];
       updateStatement.Append("Update " + this.TableNameFinal + " set ");
       for (int ii = 0; ii < fieldCount; ii++)
       {
-        fieldDataIn = (string)dataReaderIn[ii];
+        fieldDataIn = dataReaderIn.IsDBNull(ii) ? "" : (string)dataReaderIn[ii];
         switch (this.FieldMapping[ii].NameUpperCase)
         {
           case "JOBID":
@@ -304,7 +304,7 @@ Truncate table [PDR];
       // The prefix "Update " + table name + " set " is 12 characters plus the table name, which is
       // 15 for PBC. A longer builder means at least one assignment was added, so rows with no
       // changes produce no statement.
-      if (updateStatement.Length > 15)
+      if (updateStatement.Length > ("Update " + this.TableNameFinal + " set ").Length)
       {
         // Removes the trailing comma left by the last assignment.
         updateStatement.Remove(updateStatement.Length - 1, 1);
