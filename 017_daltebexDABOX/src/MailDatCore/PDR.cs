@@ -299,7 +299,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // Every mapped column is read as a string. JobID must come before the key columns
                 // so that MDJobIDOrig is set for their lookups.
-                srcValue = (string)dataReaderIn[cnt];
+                srcValue = dataReaderIn.IsDBNull(cnt) ? "" : (string)dataReaderIn[cnt];
 
                 switch (this.FieldMapping[cnt].NameUpperCase)
                 {
@@ -341,9 +341,8 @@ namespace daltebex.DABOX.MailDatCore
             }  // end for
 
             // "Update " + table + " set " is 12 characters plus the table name. For "PDR" that is
-            // 15, so anything longer means at least one assignment was appended. A table name of a
-            // different length changes this threshold.
-            if (updateStatement.Length > 15)
+            // 15, so anything longer means at least one assignment was appended.
+            if (updateStatement.Length > ("Update " + this.TableNameFinal + " set ").Length)
             {  // something was updated in the re-number
                 // Each assignment ends with a comma. The last one must go before WHERE.
                 updateStatement.Remove(updateStatement.Length - 1, 1);  // remove trailing comma
