@@ -207,8 +207,8 @@ namespace daltebex.DABOX.MailDatCore
             for (int i = 0; i < fieldCount; i++)
             {
                 // Every column is cast to string, so the reader's columns up to fieldCount must be
-                // text.
-                fieldDataIn = (string)dataReaderIn[i];
+                // text; a null reads as empty.
+                fieldDataIn = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
@@ -233,7 +233,7 @@ namespace daltebex.DABOX.MailDatCore
             // 15 is the length of the bare prefix when the table name has three characters:
             // "Update " (7) plus "PQT" (3) plus " set " (5). Anything longer means at least one
             // SET clause was added.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Drops the trailing comma left by the last SET clause.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
