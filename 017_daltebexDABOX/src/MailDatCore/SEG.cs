@@ -242,8 +242,8 @@ namespace daltebex.DABOX.MailDatCore
             // i is matched against FieldMapping[i].
             for (var fieldCurrentIndex = 0; fieldCurrentIndex < fieldCount; fieldCurrentIndex++)
             {
-                // The cast assumes every mapped column reads back as a non-null string.
-                currentFieldData = (string)dataReaderIn[fieldCurrentIndex];
+                // The cast assumes every mapped column reads back as a string; a null reads as empty.
+                currentFieldData = dataReaderIn.IsDBNull(fieldCurrentIndex) ? "" : (string)dataReaderIn[fieldCurrentIndex];
 
                 switch (FieldMapping[fieldCurrentIndex].NameUpperCase)
                 {
@@ -265,7 +265,7 @@ namespace daltebex.DABOX.MailDatCore
 
             // With a table named SEG the header "Update SEG set " is 15 characters, so a longer
             // string means at least one assignment was appended.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Drops the trailing comma left by the last appended assignment.
                 updateStatement.Remove(updateStatement.Length - 1, 1);
