@@ -191,8 +191,8 @@ namespace daltebex.DABOX.MailDatCore
             for (int i = 0; i < fieldCount; i++)
             {
                 // The data columns are varchar, so each value is read as a string. A DBNull in any
-                // column would make this cast throw InvalidCastException.
-                data = (string)dataReaderIn[i];
+                // column reads as empty.
+                data = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 switch (FieldMapping[i].NameUpperCase)
                 {
                     case "JOBID":
@@ -221,7 +221,7 @@ namespace daltebex.DABOX.MailDatCore
                         break;
                 }
             }
-            if (updateStatement.Length > 15) // 15 is the number of characters in the work statement above
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length) // longer than the work statement above
             {
                 // Every assignment ends with a comma, so the final one is dropped before the WHERE
                 // clause is added.
