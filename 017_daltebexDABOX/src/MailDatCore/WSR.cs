@@ -216,8 +216,9 @@ namespace daltebex.DABOX.MailDatCore
             for (int i = 0; i < fieldCount; i++)
             {
                 fieldName = FieldMapping[i].NameUpperCase;
-                // The hard cast assumes each of the first fieldCount columns holds non-null text.
-                fieldLength = (string)dataReaderIn[i];
+                // The hard cast assumes each of the first fieldCount columns holds text; a null
+                // reads as empty.
+                fieldLength = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 switch (fieldName)
                 {
                     case "JOBID":
@@ -249,7 +250,7 @@ namespace daltebex.DABOX.MailDatCore
             // With TableNameFinal "WSR", the prefix "Update WSR set " is 15 characters. Anything
             // longer means a SegmentID assignment was added. Otherwise no statement is emitted for
             // the row.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // remove last comma
                 updateStatement.Remove(updateStatement.Length - 1, 1);
