@@ -186,9 +186,9 @@ namespace daltebex.DABOX.MailDatCore
 
             for (int i = 0; i < fieldCount; i++)
             {
-                // Every mapped field is cast directly to string. A DBNull in any of the first
-                // fieldCount columns would throw here, not only in JobID or ComponentID.
-                strFldData = (string)dataReaderIn[i];
+                // Every mapped field is read as a string; a DBNull in any of the first
+                // fieldCount columns reads as empty.
+                strFldData = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
