@@ -130,7 +130,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // Every column read here must be a string; a non-string column makes the cast
                 // throw.
-                fieldValue = (String)dataReaderIn[fieldPosition];
+                fieldValue = dataReaderIn.IsDBNull(fieldPosition) ? "" : (String)dataReaderIn[fieldPosition];
 
                 switch (FieldMapping[fieldPosition].NameUpperCase)
                 {
