@@ -233,7 +233,7 @@ namespace daltebex.DABOX.MailDatCore
             // reader's column order must match the mapping order exactly.
             for (int j = 0; j < fieldCount; j++)
             {
-                fieldValue = (string)dataReaderIn[j];
+                fieldValue = dataReaderIn.IsDBNull(j) ? "" : (string)dataReaderIn[j];
                 switch (FieldMapping[j].NameUpperCase)
                 {
                     // JobID must come before the key fields in FieldMapping, because every lookup
