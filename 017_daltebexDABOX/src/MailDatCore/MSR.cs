@@ -247,8 +247,8 @@ namespace daltebex.DABOX.MailDatCore
             // therefore follow the layout order, with JobID first.
             for (int i = 0; i < fieldCount; i++)
             {
-                // pull the data for the next column into a text variable.  Might be null value
-                fieldToProcess = dataReaderIn.IsDBNull(i) ? null : (string)dataReaderIn[i];
+                // pull the data for the next column into a text variable.  A null value reads as empty
+                fieldToProcess = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
 
                 switch (FieldMapping[i].NameUpperCase)
                 {
