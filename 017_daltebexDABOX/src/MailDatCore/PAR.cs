@@ -123,9 +123,9 @@ namespace daltebex.DABOX.MailDatCore
             updateStatement.Append("Update " + TableNameFinal + " set ");
             for (int ctr = 0; ctr < fieldCount; ctr++)
             {
-                // Every mapped column is read as string; a non-string or DBNull value here throws
-                // InvalidCastException.
-                fieldValueIn = (string)dataReaderIn[ctr];
+                // Every mapped column is read as string; a non-string value here throws
+                // InvalidCastException, and a DBNull reads as empty.
+                fieldValueIn = dataReaderIn.IsDBNull(ctr) ? "" : (string)dataReaderIn[ctr];
                 // JobID sits at field position 0, so MDJobIDOrig is set for this row before any of
                 // the key lookups below use it; moving JobID later in FieldMapping would make
                 // those lookups use the previous row's job.
