@@ -100,7 +100,7 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // The JobID field must precede ContainerID and PackageID in FieldMapping, because
                 // the renumbering lookups below use the job ID captured on this pass of the loop.
-                fieldDataOrig = (string)dataReaderIn[iFieldLoop];
+                fieldDataOrig = dataReaderIn.IsDBNull(iFieldLoop) ? "" : (string)dataReaderIn[iFieldLoop];
                 switch (FieldMapping[iFieldLoop].NameUpperCase)
                 {
                     case "JOBID":
