@@ -204,9 +204,9 @@ namespace daltebex.DABOX.MailDatCore
 
             for (int i = 0; i < fieldCount; i++)
             {
-                // Every column read here is cast straight to string. A DBNull or non-string column
-                // throws InvalidCastException and ends the whole batch.
-                stringData = (string)dataReaderIn[i];
+                // Every column read here is cast straight to string. A non-string column throws
+                // InvalidCastException and ends the whole batch; a DBNull reads as empty.
+                stringData = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 fieldValueNew = stringData;
 
                 switch (FieldMapping[i].NameUpperCase)
