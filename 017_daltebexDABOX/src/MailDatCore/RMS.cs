@@ -201,8 +201,8 @@ namespace daltebex.DABOX.MailDatCore
 
             for (int i = 0; i < fieldCount; i++)
             {
-                // The direct cast needs every mapped column to be a non-null string.
-                fieldValue = (string)dataReaderIn[i];
+                // The direct cast needs every mapped column to be a string; a null reads as empty.
+                fieldValue = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 fieldValueRenumbered = fieldValue;
 
                 switch (FieldMapping[i].NameUpperCase)
