@@ -297,7 +297,7 @@ namespace daltebex.DABOX.MailDatCore
             // With a table named RMR, "Update RMR set " is exactly 15 characters. A longer buffer
             // therefore means at least one "col='v'," assignment was appended, and its trailing
             // comma is removed before the WHERE clause. The header grows with longer table names.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 updateStatement.Remove(updateStatement.Length - 1, 1);
                 // Rows are addressed by the identity key RMRID, which renumbering never changes.
