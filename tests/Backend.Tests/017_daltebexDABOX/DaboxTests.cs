@@ -267,5 +267,17 @@ namespace Backend.Tests.Dabox
             csm.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("21-1"));
             Assert.Equal(7, csm.GetListSqlCopyDataToDifferentMailDatVersion().Count);
         }
+
+        [Theory]
+        [InlineData(typeof(RMS), "23-1", "17-2", 3)]   // 23-1 to 22-1, 21-1 and then 17-2
+        [InlineData(typeof(SFB), "14-2", "21-1", 2)]   // 14-2 to 17-1 and then 21-1
+        [InlineData(typeof(PQT), "09-1", "23-1", 3)]   // 09-1 to 11-1, 14-2 and then 18-1
+        [InlineData(typeof(RMR), "18-1", "21-1", 0)]   // 21-1 keeps the 18-1 layout
+        public void TableConversion_QueuesEachLayoutStepToTarget(Type tableType, string from, string to, int steps)
+        {
+            var table = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), from, "db", 0).Single(tableType.IsInstanceOfType);
+            table.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID(to));
+            Assert.Equal(steps, table.GetListSqlCopyDataToDifferentMailDatVersion().Count);
+        }
     }
 }
