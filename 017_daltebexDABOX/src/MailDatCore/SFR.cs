@@ -205,9 +205,10 @@ namespace daltebex.DABOX.MailDatCore
 
             for (var idx = 0; idx < fieldCount; idx++)
             {
-                // Every column is cast to string, so the reader must return text for the first
-                // fieldCount columns, and they must line up with FieldMapping by index.
-                fieldData = (string)dataReaderIn[idx];
+                // Every column is cast to string, so the reader must return text (a NULL reads as
+                // empty) for the first fieldCount columns, and they must line up with FieldMapping
+                // by index.
+                fieldData = dataReaderIn.IsDBNull(idx) ? "" : (string)dataReaderIn[idx];
 
                 switch (FieldMapping[idx].NameUpperCase)
                 {
@@ -244,7 +245,7 @@ namespace daltebex.DABOX.MailDatCore
 
             // If no key changed, the builder holds only the "Update <table> set " prefix, and no
             // statement is added for the row.
-            if (updateStatement.Length > 15)
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // Finish off Update Statement
                 (updateStatement).Remove(updateStatement.Length - 1, 1);
