@@ -139,8 +139,8 @@ namespace daltebex.DABOX.MailDatCore
             {
                 // The reader's columns must come in FieldMapping order, because index i selects
                 // both the reader value and its mapping. Each of these columns is cast straight to
-                // string, so a DBNull or non-string value throws here.
-                strTemp = ((string)dataReaderIn[i]);
+                // string, so a non-string value throws here; a DBNull reads as empty.
+                strTemp = dataReaderIn.IsDBNull(i) ? "" : ((string)dataReaderIn[i]);
                 switch (FieldMapping[i].NameUpperCase)
                 {
                     // JobID is mapping position 0, so MDJobIDOrig is set before the ID fields that
