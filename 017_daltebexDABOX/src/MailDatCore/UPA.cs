@@ -414,8 +414,8 @@ namespace daltebex.DABOX.MailDatCore
             {
                 fieldName = FieldMapping[i].NameUpperCase;
                 // The hard cast to string assumes every column in the first fieldCount positions
-                // holds text. A database NULL would fail this cast.
-                fieldLength = (string)dataReaderIn[i];
+                // holds text. A database NULL is read as an empty string.
+                fieldLength = dataReaderIn.IsDBNull(i) ? "" : (string)dataReaderIn[i];
                 switch (fieldName)
                 {
                     // JobID is first in FieldMapping, so MDJobIDOrig is set before the CQTDBID and
@@ -464,10 +464,9 @@ namespace daltebex.DABOX.MailDatCore
                 }
             }
 
-            // With TableNameFinal "UPA", the prefix "Update UPA set " is exactly 15 characters. So
-            // a length above 15 means at least one assignment was added. If nothing changed, no
-            // statement is emitted for the row.
-            if (updateStatement.Length > 15)
+            // A length above the "Update <table> set " prefix means at least one assignment was
+            // added. If nothing changed, no statement is emitted for the row.
+            if (updateStatement.Length > ("Update " + TableNameFinal + " set ").Length)
             {
                 // remove last comma
                 updateStatement.Remove(updateStatement.Length - 1, 1);
