@@ -673,15 +673,15 @@ namespace daltebex.DABOX.EIIModels
 
 			_mdWeight = weightInOunces.ToString("F4").Replace(".","").PadLeft(6, '0');
 
-            // True only when Weight is between 0 and 1, both ends excluded.
-            if (weightInOunces > 0 && weightInOunces < (decimal).0625)
+            // True when Weight is above 0 and up to 1 inclusive.
+            if (weightInOunces > 0 && weightInOunces <= (decimal).0625)
             {
                 _isOz1 = true;
             }
 
-            // True only when Weight is between 1 and 2, both ends excluded. A Weight of exactly 1
-            // sets neither flag. Both flags are only ever set to true here, never cleared.
-            if (weightInOunces > (decimal).0625 && weightInOunces < (decimal).125)
+            // True when Weight is above 1 and up to 2 inclusive. Both flags are only ever set to
+            // true here, never cleared.
+            if (weightInOunces > (decimal).0625 && weightInOunces <= (decimal).125)
             {
                 _isOz2 = true;
             }
