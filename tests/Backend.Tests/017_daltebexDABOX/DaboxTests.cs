@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -97,6 +98,35 @@ namespace Backend.Tests.Dabox
             string[] lines = File.ReadAllLines(hdr);
             Assert.Equal(3, lines.Length);
             Assert.Equal('H', lines[1][16]);
+        }
+
+        [Fact]
+        public void ReadMDData_18_1TrayScanBatches_KeepRecordsApart()
+        {
+            // 18-1 TCS records are 173 characters; the last one has its trailing blanks trimmed.
+            var tcs = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "18-1", "db", 0).OfType<TCS>().Single();
+            int city = tcs.FieldMapping.FindIndex(f => f.Name == "City") + 1, cityPos = tcs.FieldMapping[city - 1].Position;
+            Func<int, string> rec = n => ("JOB00001BC" + n).PadRight(cityPos) + ("CITY" + n).PadRight(172 - cityPos) + "#";
+            string file = Path.Combine(_dir, "job.tcs");
+            File.WriteAllText(file, rec(1) + "\r\n" + rec(2) + "\r\n" + rec(3) + "\r\n" + "JOB00001BC4\r\n");
+
+            Func<int, DataTable> readBatch = batch =>
+            {
+                var table = new DataTable();
+                for (int i = 0; i <= tcs.FieldMapping.Count; i++) table.Columns.Add();
+                new ThreadReadMDData().DoWork(new ThreadContextReadMDData(new MDMessageLogger())
+                {
+                    Table = tcs, TextDataFileFullName = file, LineTerminators = new[] { '\r', '\n' }, LineTerminatorSize = 2,
+                    NumRecordsPerBatch = 2, BatchNum = batch, MailDatDataTable = table
+                });
+                return table;
+            };
+
+            Assert.Equal(new[] { "1", "2" }, readBatch(0).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            var second = readBatch(1).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { "3", "4" }, second.Select(r => (string)r[0]));
+            Assert.Equal("CITY3", ((string)second[0][city]).Trim());
+            Assert.True(second[1].IsNull(city));
         }
 
         [Fact]
