@@ -188,6 +188,17 @@ namespace Backend.Tests.Dabox
         }
 
         [Fact]
+        public void TagGenerator_NonIMTrayWithoutOriginLine_SavesImage()
+        {
+            string resp = new TagGeneratorServiceLayer().DoRequest(
+                "<TagGeneratorRequest><GenType>NON_IM_TRAY</GenType><ImageInfo><GenImageType>Png</GenImageType><IMCLPrinterResolutionDPI>203</IMCLPrinterResolutionDPI></ImageInfo>" +
+                "<PrintFields><PrintField><Name>DestinationLine</Name><Bold>true</Bold><FontType>Arial</FontType><FontSize>12</FontSize><Show>true</Show></PrintField></PrintFields>" +
+                "<Data><Item><NON_IM_TRAY><TwoOfFive_Barcode>60601234</TwoOfFive_Barcode><DestinationLine>SCF CHICAGO IL 606</DestinationLine></NON_IM_TRAY></Item></Data></TagGeneratorRequest>", _dir);
+            var gen = XDocument.Parse(resp).Root.Element("Data").Element("Item").Element("NON_IM_TRAY");
+            Assert.True(File.Exists(Path.Combine(_dir, gen.Element("GenImageFileName").Value)));
+        }
+
+        [Fact]
         public void TagGenerator_NoResolution_AnswersException()
         {
             string resp = new TagGeneratorServiceLayer().DoRequest(
