@@ -314,6 +314,8 @@ namespace Backend.Tests.Dabox
         [InlineData(typeof(SFB), "14-2", "21-1", 2)]   // 14-2 to 17-1 and then 21-1
         [InlineData(typeof(PQT), "09-1", "23-1", 3)]   // 09-1 to 11-1, 14-2 and then 18-1
         [InlineData(typeof(RMR), "18-1", "21-1", 0)]   // 21-1 keeps the 18-1 layout
+        [InlineData(typeof(UPA), "13-1", "14-2", 1)]   // 13-1 up to 14-2 adds CQTDBID
+        [InlineData(typeof(UPA), "22-1", "14-2", 1)]   // 22-1 down to 14-2 drops only the second address
         public void TableConversion_QueuesEachLayoutStepToTarget(Type tableType, string from, string to, int steps)
         {
             var table = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), from, "db", 0).Single(tableType.IsInstanceOfType);
