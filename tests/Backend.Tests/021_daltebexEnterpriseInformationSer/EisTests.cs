@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using daltebex.EnterpriseInformationService;
 using daltebex.EnterpriseInformationService.Communication.Common;
 using daltebex.EnterpriseInformationService.ServerManager;
@@ -38,6 +40,24 @@ namespace Backend.Tests.EisTests
                 Assert.True(failed.WaitOne(5000));
                 Thread.Sleep(200);
                 Assert.False(called);
+            }
+        }
+
+        [Fact]
+        public void ParallelProcessingWaitsForEveryItemAndForAnEmptyList()
+        {
+            foreach (int count in new[] { 20, 0 })
+            {
+                int done = 0;
+                var items = new List<int>();
+                for (int i = 0; i < count; i++) items.Add(i);
+                using (var processing = new ParallelProcessing<int>(items))
+                {
+                    processing.ExecuteForEach<int>(item => item, (item, result, fault) => Interlocked.Increment(ref done));
+
+                    Assert.True(Task.Run(() => processing.WaitForAll()).Wait(10000));
+                    Assert.Equal(count, done);
+                }
             }
         }
 
