@@ -44,6 +44,24 @@ namespace Backend.Tests.EisTests
         }
 
         [Fact]
+        public void TaskDestroyedWhileRunningDoesNotRunAgain()
+        {
+            int runs = 0;
+            var started = new ManualResetEvent(false);
+            using (var manager = new EISTaskManager())
+            {
+                uint id = manager.AddTask(() => { Interlocked.Increment(ref runs); started.Set(); Thread.Sleep(300); });
+                manager.RunOnce(id);
+                Assert.True(started.WaitOne(5000));
+                manager.DestroyTask(id);
+                manager.Start(50);
+                Thread.Sleep(1000);
+            }
+
+            Assert.Equal(1, runs);
+        }
+
+        [Fact]
         public void ParallelProcessingWaitsForEveryItemAndForAnEmptyList()
         {
             foreach (int count in new[] { 20, 0 })
