@@ -151,7 +151,7 @@ namespace daltebex.RPTX.Statements
             return new PageHeaderFooterContents()
             {
                 hasInstructionsPage = false,
-                FormName = "3600-FCM",
+                FormName = "3600-R",
                 FormVersion = "January 2020",
                 PrintedBy = _request.Attachment.FooterInfo.Version,
                 Info1 = _request.Attachment.FooterInfo.Info1,
