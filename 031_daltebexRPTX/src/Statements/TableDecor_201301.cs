@@ -2542,8 +2542,6 @@ namespace daltebex.RPTX.Statements
                 {
                     switch (statement.EntryCode.ToUpper())
                     {
-                        case "F17":
-                        case "F18":
                         case "G16":
                         case "G7":
                             SetColSpan(cellOptionsList2, currentRow, false);
