@@ -88,12 +88,12 @@ namespace daltebex.RPTX.Statements
                 var partP = _request.Attachment.Parts.Part.Where(p => p.Code.ToUpper() == "P").FirstOrDefault();
                 var numberedItems = new System.Collections.Generic.Dictionary<string, string>()
                 {
-                    {"Item1", partP.PartPTable.P1Cost},
-                    {"Item2", partP.PartPTable.P1Count},
-                    {"Item3", partP.PartPTable.P1Total},
-                    {"Item4", partP.PartPTable.P2Cost1},
-                    {"Item5", partP.PartPTable.P2Cost2},
-                    {"Item6", partP.PartPTable.P2Total}
+                    {"Item1", partP?.PartPTable.P1Cost},
+                    {"Item2", partP?.PartPTable.P1Count},
+                    {"Item3", partP?.PartPTable.P1Total},
+                    {"Item4", partP?.PartPTable.P2Cost1},
+                    {"Item5", partP?.PartPTable.P2Cost2},
+                    {"Item6", partP?.PartPTable.P2Total}
                 };
                 GeneratePart("P", Resource_202201.PS3541PartPDescription, numberedItems);
             }
