@@ -120,7 +120,7 @@ namespace daltebex.RPTX.Statements
             if (_request.Page1.MailingApplicablePartsCompletedP)
             {
                 // FirstOrDefault returns null when no part has code P, and the dictionary below
-                // would then throw on xmlPartP.PartPTable.
+                // then holds null values for every item.
                 PS3700PartType xmlPartP = _request.Attachment.Parts.Part
                     .Where(p => p.Code.ToUpper() == "P")
                     .FirstOrDefault();
@@ -129,12 +129,12 @@ namespace daltebex.RPTX.Statements
                 // P1Total and Item6 takes P2Total.
                 Dictionary<string, string> numberedItemsPartP = new Dictionary<string, string>
                 {
-                    {"Item1", xmlPartP.PartPTable.P1Cost},
-                    {"Item2", xmlPartP.PartPTable.P1Count},
-                    {"Item3", xmlPartP.PartPTable.P1Total},
-                    {"Item4", xmlPartP.PartPTable.P2Cost1},
-                    {"Item5", xmlPartP.PartPTable.P2Cost2},
-                    {"Item6", xmlPartP.PartPTable.P2Total},
+                    {"Item1", xmlPartP?.PartPTable.P1Cost},
+                    {"Item2", xmlPartP?.PartPTable.P1Count},
+                    {"Item3", xmlPartP?.PartPTable.P1Total},
+                    {"Item4", xmlPartP?.PartPTable.P2Cost1},
+                    {"Item5", xmlPartP?.PartPTable.P2Cost2},
+                    {"Item6", xmlPartP?.PartPTable.P2Total},
                 };
                 GeneratePart("P", Properties.Resource_202207.PS3541PartPDescription, numberedItemsPartP);
             }
