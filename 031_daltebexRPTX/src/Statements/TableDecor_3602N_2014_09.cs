@@ -1660,7 +1660,7 @@ namespace daltebex.RPTX.Statements
         private void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
             
-            if (string.IsNullOrEmpty(itemEntryCode))
+            if (string.IsNullOrWhiteSpace(itemEntryCode))
                 return;
 
             var code = itemEntryCode.Trim().ToUpper();
