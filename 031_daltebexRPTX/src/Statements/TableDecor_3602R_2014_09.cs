@@ -1941,7 +1941,7 @@ namespace daltebex.RPTX.Statements
         /// </summary>
         private void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
-            if (string.IsNullOrEmpty(itemEntryCode))
+            if (string.IsNullOrWhiteSpace(itemEntryCode))
             {
                 return;
             }
