@@ -1168,12 +1168,12 @@ namespace daltebex.RPTX.Statements
 
         /// <summary>
         /// Shades in silver every cell from the fifth onward when the code is listed for its first
-        /// letter. Only codes starting with C, D, E or F are looked up. A null or empty code is
-        /// skipped, but a code of spaces alone trims to empty and throws at itemKey[0].
+        /// letter. Only codes starting with C, D, E or F are looked up. A null, empty or blank code
+        /// is skipped.
         /// </summary>
         private void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
-            if (string.IsNullOrEmpty(itemEntryCode))
+            if (string.IsNullOrWhiteSpace(itemEntryCode))
                 return;
             string itemKey = itemEntryCode.Trim().ToUpper();
             List<string> code;
