@@ -991,8 +991,8 @@ namespace daltebex.RPTX.Statements
         /// </summary>
         void SilverBackground(TableRow currentRow, string itemEntryCode)
         {
-            // Null or empty codes are skipped before code[0] is read.
-            if (string.IsNullOrEmpty(itemEntryCode)) return;
+            // Null, empty or blank codes are skipped before code[0] is read.
+            if (string.IsNullOrWhiteSpace(itemEntryCode)) return;
             var code = itemEntryCode.Trim().ToUpper();
             List<string> codeList;
             switch (code[0])
