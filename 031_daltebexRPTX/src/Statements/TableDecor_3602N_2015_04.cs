@@ -259,6 +259,7 @@ namespace daltebex.RPTX.Statements
                         }
 
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup)_currentRow.Parent).Rows.Add(new TableRow());
                     }
 
                     //F2
