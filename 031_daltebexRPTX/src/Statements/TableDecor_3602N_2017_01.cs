@@ -152,6 +152,7 @@ namespace daltebex.RPTX.Statements
                     {
                         isRpt = Draw9ColumnsF(statement.EntriesLess3Oz.PackageList, statement.Part.Headers.LessType, statement.Part.Headers.HeaderLess, fontSize, _currentRow);
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup)_currentRow.Parent).Rows.Add(new TableRow());
                     }
                     if (TableExists(statement.EntriesLess3OzWith))
                     {
