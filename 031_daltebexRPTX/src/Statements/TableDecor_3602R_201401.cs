@@ -163,6 +163,7 @@ namespace daltebex.RPTX.Statements
                         decorTableLess = Draw9ColumnsF(statement.EntriesLess3Oz.PackageList, statement.Part.Headers.LessType,
                             statement.Part.Headers.HeaderLess, fontSize, _currentRow, true);
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup)_currentRow.Parent).Rows.Add(new TableRow());
                     }
                     if (TableExists(statement.EntriesLess3OzWith))
                         decorTableLess = Draw9Columns(statement.EntriesLess3OzWith.PackageList,
