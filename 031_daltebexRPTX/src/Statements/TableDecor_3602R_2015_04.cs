@@ -221,6 +221,7 @@ namespace daltebex.RPTX.Statements
                             statement.Part.Headers.LessType, statement.Part.Headers.HeaderLess,
                             fontSize, _currentRow);
                         DrawInstructions(statement, _currentRow);
+                        ((TableRowGroup) _currentRow.Parent).Rows.Add(new TableRow());
                     }
                     // The "*" is appended to the description shown in the table header. It is not
                     // a lookup key.
