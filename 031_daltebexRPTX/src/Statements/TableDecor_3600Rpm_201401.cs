@@ -153,6 +153,8 @@ namespace daltebex.RPTX.Statements
                     // Makes sure the "continued" header with Description2 is drawn only once
                     // across tables 3 to 7, on the first of them that exists.
                     var isNew = false;
+                    var earlierTabel = nextTabel;
+                    nextTabel = false;
                     if (TableExists(statement.Table3))
                     {
                         isNew = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, 
@@ -206,6 +208,8 @@ namespace daltebex.RPTX.Statements
                     // Reset so the Description3 block over tables 8 to 10 gets its own continued
                     // header.
                     isNew = false;
+                    earlierTabel = earlierTabel || nextTabel;
+                    nextTabel = false;
                     if (TableExists(statement.Table8))
                     {
                         isNew = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, 
@@ -233,7 +237,7 @@ namespace daltebex.RPTX.Statements
                             _currentRow);
                     }
                     // Closes the third block with Notes2 and the third subtotal.
-                    if (!nextTabel) break;
+                    if (!nextTabel) { nextTabel = earlierTabel; break; }
                     TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes2, fontSize,
                         _currentRow, statement, SequenceNumber.Third);
                     break;
