@@ -121,6 +121,8 @@ namespace daltebex.RPTX.Statements
                     // it appears once, above the first table present in that group. For example,
                     // with only tables 5 and 6 present, the header goes above table 5 only.
                     var expected = false;
+                    var earlierResult = result;
+                    result = false;
                     if (TableExists(statement.Table3))
                     {
                         expected = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, _currentRow, statement.Part.Description2);
@@ -168,6 +170,8 @@ namespace daltebex.RPTX.Statements
                     }
                     // Reset so the third group gets its own continued header.
                     expected = false;
+                    earlierResult = earlierResult || result;
+                    result = false;
                     if (TableExists(statement.Table8))
                     {
                         expected = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, _currentRow,
@@ -203,6 +207,7 @@ namespace daltebex.RPTX.Statements
                     {
                         TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes2, fontSize, _currentRow, statement, SequenceNumber.Third);
                     }
+                    result = result || earlierResult;
                     break;
                 // Parts E and F list up to eleven flat-rate tables and add no subtotal of their
                 // own.
