@@ -139,6 +139,8 @@ namespace daltebex.RPTX.Statements
 						// Table3 to Table7 comes first. This flag stops it being repeated for the
 						// later tables.
 						bool isNewHeader = false;
+						bool isEarlierCorrect = isCorrect;
+						isCorrect = false;
 						if ( TableExists( statement.Table3 ) )
 						{
 							isNewHeader = TableDecorHelper.DrawPartContinuedHeader( statement, fontSize, _currentRow, statement.Part.Description2 );
@@ -193,6 +195,8 @@ namespace daltebex.RPTX.Statements
 						// Reset so the second group (Table8 to Table10) gets its own continued
 						// header, using Description3.
 						isNewHeader = false;
+						isEarlierCorrect = isEarlierCorrect || isCorrect;
+						isCorrect = false;
 						if ( TableExists( statement.Table8 ) )
 						{
 							isNewHeader = TableDecorHelper.DrawPartContinuedHeader( statement, fontSize, _currentRow, statement.Part.Description3 );
@@ -223,6 +227,7 @@ namespace daltebex.RPTX.Statements
 
 						}
 
+					isCorrect = isCorrect || isEarlierCorrect;
 					break;
 
 				case "E":
