@@ -181,6 +181,8 @@ namespace daltebex.RPTX.Statements
                     // Makes sure the continued-part header with Description2 is written once,
                     // above whichever of tables 3 to 7 comes first.
                     var drawSecondPart = false;
+                    var earlierTable = nextTable;
+                    nextTable = false;
 
                     if (TableExists(statement.Table3))
                     {
@@ -239,8 +241,8 @@ namespace daltebex.RPTX.Statements
                                 StaticDataHelper.Content.ColSpan.SpanFlatRate,
                                 fontSize, _currentRow);
                     }
-                    // nextTable may still be true from the first group, so the second notes and
-                    // subtotal can appear even when tables 3 to 7 are all empty.
+                    // nextTable was cleared before this group, so the second notes and subtotal
+                    // appear only when one of tables 3 to 7 was drawn.
                     if (nextTable
                         )
                     {
@@ -250,6 +252,8 @@ namespace daltebex.RPTX.Statements
                     // Same one-time header rule for the third group (tables 8 to 10), using
                     // Description3.
                     var drawThirdPart = false;
+                    earlierTable = earlierTable || nextTable;
+                    nextTable = false;
                     if (TableExists(statement.Table8))
                     {
                         drawThirdPart = TableDecorHelper.DrawPartContinuedHeader
@@ -289,6 +293,7 @@ namespace daltebex.RPTX.Statements
                             (statement.Part.Notes.Notes2, fontSize, _currentRow, statement, SequenceNumber.Third);
                     }
 
+                    nextTable = nextTable || earlierTable;
                     break;
                 // E and F share one layout of up to eleven flat-rate tables, with no subtotal
                 // rows.
