@@ -153,6 +153,8 @@ namespace daltebex.RPTX.Statements
                     // Tracks whether the continued-part header for this group was drawn. It is
                     // written once, above whichever of tables 3 to 7 comes first.
                     var isPartAdded = false;
+                    var earlierResult = result;
+                    result = false;
                     if (TableExists(statement.Table3))
                     {
                         // The header is drawn after TableExists, so it lands on the new page
@@ -187,14 +189,16 @@ namespace daltebex.RPTX.Statements
 
                     if (result)
                     {
-                        // Notes and subtotal for the second group. result may still be true from
-                        // the first group, even when none of tables 3 to 7 exist.
+                        // Notes and subtotal for the second group. result was cleared before the
+                        // group, so this runs only when one of tables 3 to 7 exists.
                         TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes1, fontSize, _currentRow, statement, SequenceNumber.Second);
                     }
 
                     // Reset so the third group, tables 8 to 10, gets its own continued header
                     // under Description2's successor, Description3.
                     isPartAdded = false;
+                    earlierResult = earlierResult || result;
+                    result = false;
                     if (TableExists(statement.Table8))
                     {
                         isPartAdded = TableDecorHelper.DrawPartContinuedHeader(statement, fontSize, _currentRow, statement.Part.Description3);
@@ -219,6 +223,7 @@ namespace daltebex.RPTX.Statements
                         TableDecorHelper.AddNotesAndSubtotal(statement.Part.Notes.Notes2, fontSize, _currentRow, statement, SequenceNumber.Third);
                     }
 
+                    result = result || earlierResult;
                     break;
 
                 // E and F share one layout of up to eleven tables, with no subtotal rows.
