@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Xml.Linq;
 using daltebex.RPTX.Statements;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -48,6 +49,20 @@ namespace Backend.Tests.RPTX
             var e = Assert.Throws<Exception>(() => new StatementPS3602N_201401().CreateStatementForRV(Request(
                 "<GenerateStatementRequest3602NV_201401><GenerateStatementRequest3602N_201401/></GenerateStatementRequest3602NV_201401>")));
             Assert.Equal("Statement request node 'Attachment' not found.", e.Message);
+        }
+
+        [Fact]
+        public void Statement_3541_with_part_P_flagged_but_not_attached_draws_no_part_P()
+        {
+            var request = "<R><Page1><MailingApplicablePartsCompletedP>true</MailingApplicablePartsCompletedP></Page1><Attachment><Parts/></Attachment></R>";
+            foreach (object statement in new object[] { new StatementPS3541_202201(), new StatementPS3541_202207(), new StatementPS3541_202301(), new StatementPS3541_202307() })
+            {
+                Type statementBase = statement.GetType().BaseType;
+                object typed = Activator.CreateInstance(statementBase.GetGenericArguments()[0]);
+                typed.GetType().GetProperty("Untyped").SetValue(typed, XElement.Parse(request));
+                statementBase.GetField("_request", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(statement, typed);
+                Assert.Null(statement.GetType().GetMethod("GetDynamicContent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(statement, null));
+            }
         }
 
         [Fact]
