@@ -487,14 +487,24 @@ namespace seltaNo.Service
 			dynamic exceptionResponse;
 			using (var sr = new StreamReader(ex.Response.GetResponseStream()))
 			{
-				exceptionResponse = JsonConvert.DeserializeObject<dynamic>(sr.ReadToEnd());
+				var body = sr.ReadToEnd();
+				try
+				{
+					exceptionResponse = JsonConvert.DeserializeObject<dynamic>(body);
+				}
+				catch (JsonException)
+				{
+					apierr.code = "An unknown exception!";
+					apierr.message = body;
+					return apierr;
+				}
 			}
 
 			// The error body shape varies. The code is taken from the top-level "code", and the
 			// message from "error.message", else from "message", of which only the first element
 			// is used when it is an array. If none of these is present, message stays unset. A
-			// body that is not JSON throws here, inside WebCall's catch, so that exception
-			// replaces the ApiException.
+			// body that is not JSON is returned above as the message text, with the placeholder
+			// code.
 			apierr.code = exceptionResponse.code ?? "An unknown exception!";
 			if (exceptionResponse.error != null)
 			{
