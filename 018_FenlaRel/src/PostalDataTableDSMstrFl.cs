@@ -146,7 +146,7 @@ namespace FenlaRel
                // This delete must run before any status-specific step. It removes any row already
                // stored under the new version with the same six-field key. Without it, the final
                // version update would leave two rows with one key under the new version. It runs
-               // for every record except status "3", even when nothing matches.
+               // for every record, even when nothing matches.
                sqlStatement.Append(
                   "Delete from " + DBTableName + 
                   " where DSVersion=@newVersion" +
@@ -157,19 +157,14 @@ namespace FenlaRel
                   " and PhysicalMailClass=@mailClass" +
                   " and PhysicalMailShape=@mailShape" );
 
-               // Record status decides what happens to this incremental row. "3" leaves everything
-               // as it is, "1" removes the row, and any other value keeps the row so the final
-               // update moves it to the new version.
+               // Record status decides what happens to this incremental row. "1" removes the row,
+               // and any other value keeps the row so the final update moves it to the new version.
                switch ( recordStatus )
                {
-                  // Clearing the builder also drops the duplicate delete, so a new-version row
-                  // with the same key survives. The incremental row is still moved by the final
-                  // update.
+                  // The duplicate delete stays, so a new-version row with the same key gives way
+                  // to the incremental row, which the final update moves.
                   case "3":
                      // nothing to do for this record status
-
-                     // slam the SQL string
-                     sqlStatement.Remove( 0, sqlStatement.Length );
                      break;
 
                   // Both deletes go to the server as one batch. The duplicate delete comes first,
@@ -188,7 +183,7 @@ namespace FenlaRel
                      break;
                }
 
-               // The length is zero only after a status "3" record, which sends no command.
+               // The builder always holds the duplicate delete here.
                if ( sqlStatement.Length > 0 )
                {
                   dbCmdUpdater.CommandText = sqlStatement.ToString();
