@@ -230,14 +230,9 @@ namespace FenlaRel
                     //   subsequent appends from incremental TSV file data.
                     switch( recordStatus )
                     {
-                        // For a new record there is no older copy to remove, so the buffer is
-                        // emptied and the delete below is skipped. Any status other than "3" or
-                        // "1" keeps the base delete, which makes it act as a replace.
+                        // A new record keeps the base delete too, so an older copy with the same
+                        // key gives way. Any status other than "1" acts as a replace.
                         case "3": // New record.
-                            //
-                            // Just drop DserviceID Primary Key value and append voila, done!
-                            //
-                            sbSql.Remove( 0, sbSql.Length);
                             break;
                         // For a deleted record, the incremental row itself is also removed by its
                         // key. Otherwise the rename below would carry the deletion marker row into
@@ -251,8 +246,7 @@ namespace FenlaRel
                             break;
                     }
 
-                    // An empty buffer means there is nothing to delete, which only happens for
-                    // status "3".
+                    // The buffer always holds the base delete here.
                     if( 0 < sbSql.Length ) // Delete from
                     {
                         // Parameters are cleared and added again on every row because the updater
