@@ -527,10 +527,9 @@ namespace FenlaRel
 					// incremental row replaces the existing one.
 					sbSqlUpdateRecords.Append( "Delete from " + DBTableName + " where DSVersion=@dataVersionNew and Site=@site and Discount=@discount" );
 					switch( s_recordStatus ) {
-						// Added records have nothing to replace, so the statement is emptied and
-						// no command is run.
+						// Added records keep the delete too, so a copy with the same Site and
+						// Discount gives way.
 						case PostalDataTableBase.IncrementalRecordStatusAdd:
-							sbSqlUpdateRecords.Remove( 0, sbSqlUpdateRecords.Length );
 							break;
 						// For BMP (Bulk Mail Presort) records the Site will be found and the
 						// (old) existing record has to be removed entirely.
@@ -541,7 +540,7 @@ namespace FenlaRel
 							sbSqlUpdateRecords.Append( ";Delete from " + DBTableName + " where DSFacilityID=" + n_fkID.ToString() );
 							break;
 					}
-					// Skipped only for added records, whose statement was emptied.
+					// The builder always holds the delete here.
 					if( sbSqlUpdateRecords.Length > 0 ) {
 						dbCmdUpdater.CommandText = sbSqlUpdateRecords.ToString();
 						dbCmdUpdater.Parameters.Clear();
