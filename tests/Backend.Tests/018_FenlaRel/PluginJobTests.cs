@@ -130,6 +130,17 @@ namespace Backend.Tests.FenlaRelTests
             Assert.Equal("024.01.00", (string)Status(Path.Combine(working, "DropShipProcessStatusV3.xml")).Element("OnSchedule").Element("DataVersion"));
             Assert.True(File.Exists(Path.Combine(env.Root, "DSMSTRFL.TXT")));
             Assert.Contains(env.Api.Received, r => r.Path == "/Api/DSData/DropShipDownload/000.00.00/000.00.00");
+
+            // New data without a new converter: the installed converter applies it.
+            env.Api.Publish("DropShipDownload", new PublishedDataSet
+            {
+                Version = "024.02.00", Converter = "5.1",
+                S3File = env.PutZip("ds-data2.zip", "DSMSTRFL.24.2.0.TXT"),
+                ConverterFile = env.PutZip("ds-converter.zip", typeof(DSConverter.Program).Assembly.Location)
+            });
+            Assert.Equal(0, Run("DropShipDataClientPlugin", schedule));
+            Assert.Equal("024.02.00", (string)Status(Path.Combine(working, "DropShipProcessStatusV3.xml")).Element("OnSchedule").Element("DataVersion"));
+            Assert.Contains("DSMSTRFL.24.2.0.TXT", File.ReadAllText(Path.Combine(env.Root, "DSMSTRFL.TXT")));
         }
 
         [Fact]
