@@ -65,6 +65,12 @@ namespace Backend.Tests.RenveVelTests
                 var bad = Run(server, "CreateShippingLabel", Label("10301", "0"));
                 Assert.Equal("400", bad.ApiErrorResponse.Code);
                 Assert.Equal(2, server.LabelCount);
+
+                // A label image that cannot be written (its folder is a file) is an error, not a path.
+                File.WriteAllText(Path.Combine(Images, "blocker"), "");
+                var unwritten = Run(server, "CreateShippingLabel", Label("10301", "2").Replace(new Uri(Images).AbsoluteUri, new Uri(Path.Combine(Images, "blocker")).AbsoluteUri));
+                Assert.Null(unwritten.IBResponse.LabelResponse.ImagePath);
+                Assert.NotNull(unwritten.ApiErrorResponse);
             }
         }
 
