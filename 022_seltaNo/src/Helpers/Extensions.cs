@@ -130,11 +130,16 @@ namespace seltaNo.Helpers
                 {
                     return;
                 }
-                // Enum.Parse is case-sensitive and throws on an unknown name. In that case nothing
-                // from this list is added, and the exception is logged, not rethrown.
-                var serviceList = priceReq.UspsPrice.ExtraServices.Service
-                    .Select(item => (ExtraServices)Enum.Parse(typeof(ExtraServices), item))
-                    .ToList();
+                // Each name is parsed on its own, ignoring case. A name that cannot be parsed is
+                // logged and skipped, so the other services are still added.
+                var serviceList = new List<ExtraServices>();
+                foreach (var item in priceReq.UspsPrice.ExtraServices.Service)
+                {
+                    if (Enum.TryParse(item, true, out ExtraServices parsed))
+                        serviceList.Add(parsed);
+                    else
+                        logger.Debug($"Not supported value: {item}");
+                }
 
                 foreach (var service in serviceList)
                 {
