@@ -67,6 +67,17 @@ namespace Backend.Tests.MailXml10
         }
 
         [Fact]
+        public void Failure_without_a_reply_is_thrown_as_error_response()
+        {
+            var ex = Assert.Throws<Exception>(() => Run("secret", "DeliveryApptFetchRequest",
+                "<DeliveryApptQueryRequest xmlns=\"" + Tm + "\"><ConsigneeApptID>A100</ConsigneeApptID></DeliveryApptQueryRequest>"));
+
+            var result = XElement.Parse(daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(ex.Message));
+            Assert.Equal("true", (string)result.Attribute("Error"));
+            Assert.Contains("Method unknown", result.Value);
+        }
+
+        [Fact]
         public void Request_of_another_message_is_refused_before_any_call()
         {
             Assert.Throws<Exception>(() => Run("secret", "DeliveryApptQueryRequest",

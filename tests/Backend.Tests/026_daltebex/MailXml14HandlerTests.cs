@@ -53,5 +53,15 @@ namespace Backend.Tests.MailXml14
             Assert.Equal("true", (string)result.Attribute("Error"));
             Assert.Contains("Authentication failed for user 'mailer1'", result.Value);
         }
+
+        [Fact]
+        public void Failure_without_a_reply_is_thrown_as_error_response()
+        {
+            var ex = Assert.Throws<Exception>(() => Run("secret", "USPSMIDQueryRequest"));
+
+            var result = Parse(ex.Message);
+            Assert.Equal("true", (string)result.Attribute("Error"));
+            Assert.Contains("Method unknown", result.Value);
+        }
     }
 }
