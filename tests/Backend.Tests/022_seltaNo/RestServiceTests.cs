@@ -18,6 +18,23 @@ namespace Backend.Tests.SeltaNoTests
         }
 
         [Fact]
+        public void ExtraServicesAreSentBesideAnUnknownOne()
+        {
+            var services = new wbXMLRequest.PriceEPRequestType.UspsPriceLocalType.ExtraServicesLocalType { Service = new List<string> { "certified", "Frangible", "Registered" } };
+            var request = new wbXMLRequest.PriceEPRequestType
+            {
+                FromAddress = new wbXMLRequest.AddressTypeEP { Line1 = "1 Main St", PostalCode = "10001", CountryCode = "US" },
+                ToAddress = new wbXMLRequest.AddressTypeEP { Line1 = "9 Ocean Ave", PostalCode = "10301", CountryCode = "US" },
+                Weight = 8, WeightUnit = "oz",
+                UspsPrice = new wbXMLRequest.PriceEPRequestType.UspsPriceLocalType { Shape = "Parcel", ExtraServices = services }
+            };
+
+            var sent = request.ToDto((IRestService)null);
+            Assert.Equal(true, sent["shipment[options][certified_mail]"]);
+            Assert.Equal(true, sent["shipment[options][registered_mail]"]);
+        }
+
+        [Fact]
         public void RatesBuysRefundsAndManifestsAShipment()
         {
             using (var server = new EPApiServer())
