@@ -231,7 +231,7 @@ IMP.PieceBarcodeValue = Tbl.Col.value('IMPieceBarcodeValue[1]', 'varchar(34)')";
                             string getQuery = $"Update {impbTableName}{Environment.NewLine} Set ProcessStatus={requestPart.NewStatus}{Environment.NewLine} where ProcessStatus={requestPart.OldStatus} AND ClaSysID={requestPart.ClaSysID} {(string.IsNullOrEmpty(containerIdsInCurrentIteration) ? "" : $"AND ContainerID IN ({containerIdsInCurrentIteration})")}";
 
                             LogMessage("Executing sql query...", LogLevel.Debug);
-                            processedAmount += SqlExecuteNonQuery(getQuery);
+                            processedAmount += string.IsNullOrEmpty(containerIdsInCurrentIteration) ? 0 : SqlExecuteNonQuery(getQuery);
                             sampleTime.Write("Updating records");
                         }
 
@@ -244,7 +244,7 @@ IMP.PieceBarcodeValue = Tbl.Col.value('IMPieceBarcodeValue[1]', 'varchar(34)')";
                         string getQueryOld = $"Update {impbTableName}{Environment.NewLine} Set ProcessStatus={requestPart.NewStatus}{Environment.NewLine} where ProcessStatus={requestPart.OldStatus} AND ClaSysID={requestPart.ClaSysID} {(string.IsNullOrEmpty(containerIdsInCurrentIteration) ? "" : $"AND ContainerID IN ({containerIdsInCurrentIteration})")}";
 
                         LogMessage("Executing sql query...", LogLevel.Debug);
-                        processedAmount += SqlExecuteNonQuery(getQueryOld);
+                        processedAmount += string.IsNullOrEmpty(containerIdsInCurrentIteration) ? 0 : SqlExecuteNonQuery(getQueryOld);
                         sampleTime.Write("Updating records");
                     }
                 }
