@@ -28,6 +28,30 @@ namespace Backend.Tests.NorleVoTests
             }
         }
 
+        // A status change for the 10000 containers listed in a file (an exact multiple of the 10000 sent per query) changes
+        // the barcodes of those containers only: container 6 of the job, not in the file, keeps its status.
+        [Theory]
+        [InlineData("IMPieceBarcodeMgr", 81)]
+        [InlineData("IMPieceBarcodeMgrM", 82)]
+        public void ProcessStatusIsSetOnlyForTheContainersOfTheFile(string manager, int claSysID)
+        {
+            foreach (var container in new[] { 5, 6 })
+                SqlServer.Execute("INSERT INTO dbo.IMPieceBarcode (USPSMailerID, SequenceNumber, ClaSysID, ContainerID, PieceBarcodeValue, ProcessStatus, SiteID) "
+                    + "VALUES ('654321', @c, @id, @c, @b, 0, 0)", "@id", claSysID, "@c", container, "@b", "002706543210000" + claSysID + container);
+            string folder = ProgramTests.TempFolder("status"), file = Path.Combine(folder, "containers.csv");
+            File.WriteAllLines(file, new[] { "5" }.Concat(Enumerable.Range(7, 9999).Select(c => c.ToString())));
+            using (SqlServer.Use())
+            {
+                var reply = XElement.Parse(Program.Dispatch("<wbNPS><" + manager + "><ServiceRequested>SET_PROCESS_STATUS_BY_CLASYSID_PROCESS_STATUS_CONTAINERID</ServiceRequested>"
+                    + "<SetProcessStatusByClaSysIDProcessStatusContainerIDRequest><ClaSysID>" + claSysID + "</ClaSysID><ContainersCount>10000</ContainersCount><FilePathToCSV>" + file
+                    + "</FilePathToCSV><NewStatus>3</NewStatus><OldStatus>0</OldStatus></SetProcessStatusByClaSysIDProcessStatusContainerIDRequest></" + manager + "></wbNPS>"));
+                Assert.Equal(1, (int)reply.Descendants("UpdatedCount").Single());
+            }
+            Assert.Equal("5:3,6:0", string.Join(",", new[] { 5, 6 }.Select(c => c + ":" + SqlServer.Scalar(
+                "SELECT ProcessStatus FROM dbo.IMPieceBarcode WHERE ClaSysID = " + claSysID + " AND ContainerID = " + c))));
+            Directory.Delete(folder, true);
+        }
+
         // The piece barcodes of the sample Mail.dat job's PDR records go into wbDB under ClaSys job 91 and are found there by container;
         // the same job imported again (under ClaSys job 92) leaves each barcode once.
         [Fact]
