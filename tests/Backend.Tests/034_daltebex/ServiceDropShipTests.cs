@@ -21,6 +21,9 @@ namespace Backend.Tests.NorleVoTests
                     "<ProcCategory>FL</ProcCategory><Date>2026-12-14</Date></DestinationFromZipRefRequest></DSFunctions></wbNPS>"));
                 Assert.Equal("639", (string)zip.Descendants("LabelZipRef").Single());
                 Assert.Equal("N639", (string)zip.Descendants("LocaleKey").Single());
+                var info = XElement.Parse(Program.Dispatch("<wbNPS><DSFunctions><DestinationInfoRequest><DestinationCode>DSX</DestinationCode><FacilityType>B</FacilityType>" +
+                    "<AddressTypeFlag>MAIN</AddressTypeFlag><Date>2026-12-14</Date></DestinationInfoRequest></DSFunctions></wbNPS>"));
+                Assert.StartsWith("TEST NDC", (string)info.Element("DSFunctions").Element("DestinationInfoResponse"));
             }
         }
     }
