@@ -311,6 +311,7 @@ namespace Backend.Tests.Dabox
 
         [Theory]
         [InlineData(typeof(RMS), "23-1", "17-2", 3)]   // 23-1 to 22-1, 21-1 and then 17-2
+        [InlineData(typeof(RMS), "17-2", "22-1", 2)]   // 17-2 to 21-1 and then 22-1
         [InlineData(typeof(SFB), "14-2", "21-1", 2)]   // 14-2 to 17-1 and then 21-1
         [InlineData(typeof(PQT), "09-1", "23-1", 3)]   // 09-1 to 11-1, 14-2 and then 18-1
         [InlineData(typeof(RMR), "18-1", "21-1", 0)]   // 21-1 keeps the 18-1 layout
