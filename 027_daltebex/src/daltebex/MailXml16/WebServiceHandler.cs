@@ -308,7 +308,7 @@ namespace daltebex.MailXml16
 				switch (_ServiceName)
 				{
 					case "DeliveryApptQueryRequest":
-						aResult = _DeliveryAppQueryRequest(aResult, ns);
+						aResult = _DeliveryApptQueryRequest(aResult, ns);
 						break;
 					case "DeliveryApptCreateRequest":
 						aResult = _DeliveryApptCreateRequest(aResult, ns);
@@ -460,7 +460,7 @@ namespace daltebex.MailXml16
 		/// into the inner request type, the shared credentials are attached, the versioned
 		/// operation is called, and the response object is serialized back with the 16.0 prefixes.
 		/// </summary>
-		private String _DeliveryAppQueryRequest(String aResult, XmlSerializerNamespaces ns)
+		private String _DeliveryApptQueryRequest(String aResult, XmlSerializerNamespaces ns)
 		{
 			DeliveryApptQueryRequest_161 oRaw = new DeliveryApptQueryRequest_161();
 			oRaw.DeliveryApptQueryRequest_16 = new DeliveryApptQueryRequest_16();
