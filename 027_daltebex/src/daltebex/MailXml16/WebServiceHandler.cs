@@ -360,8 +360,8 @@ namespace daltebex.MailXml16
 								if (xml.ToString().Contains("soapenv:Body") == true)
 								{
 									XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
-									XNamespace mailxml_tm = "http://idealliance.org/Specs/mailxml10.0/mailxml";
-									XName rootName = mailxml_tm + "MessageResponseRetrievalResponse";
+									XNamespace mailxml = "http://idealliance.org/Specs/mailxml10.0/mailxml";
+									XName rootName = mailxml + "MessageResponseRetrievalResponse";
 									// Element() matches by namespace, not by prefix, so the Body
 									// is found whatever prefix the reply declares once the check
 									// above has passed.
