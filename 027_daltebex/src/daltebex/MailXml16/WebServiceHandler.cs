@@ -225,8 +225,7 @@ namespace daltebex.MailXml16
 		public static XmlTextReader GetXmlTextReaderFromResource(String resource)
 		{
 			UTF8Encoding encoding = new UTF8Encoding();
-			XmlTextReader aReader = new XmlTextReader(new MemoryStream(encoding.GetBytes(resource)));
-			return aReader;
+			return new XmlTextReader(new MemoryStream(encoding.GetBytes(resource)));
 		}
 
 		protected string CallServiceMethod()
