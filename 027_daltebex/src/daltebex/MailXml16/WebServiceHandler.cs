@@ -112,8 +112,8 @@ namespace daltebex.MailXml16
 			// the reader. In Buffered transfer mode WCF requires MaxBufferSize to equal
 			// MaxReceivedMessageSize, and both are 2147483647 here.
 			tBinding.MaxBufferSize = int.MaxValue;
-			tBinding.MaxBufferPoolSize = 2147483647L;
-			tBinding.MaxReceivedMessageSize = 2147483647L;
+			tBinding.MaxBufferPoolSize = int.MaxValue;
+			tBinding.MaxReceivedMessageSize = int.MaxValue;
 			tBinding.MessageEncoding = System.ServiceModel.WSMessageEncoding.Text;
 			tBinding.TextEncoding = Encoding.UTF8;
 			// Buffered mode keeps a whole message in memory, so with these quotas a single reply
