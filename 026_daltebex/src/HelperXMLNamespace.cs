@@ -57,10 +57,10 @@ public class HelperXMLNamespace
     /// Returns one entry per requested prefix, in the caller's order. An empty list gives an empty
     /// result. A repeated prefix is matched again and appears twice.
     /// </summary>
-    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> l)
+    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> prefixes)
     {
         var ResultPrefixesNamespaces = new List<PrefixNamespace>();
-        foreach (var Prefix in l)
+        foreach (var Prefix in prefixes)
         {
             // If a prefix were ever listed twice in the table, only its first entry would be
             // returned.
@@ -73,7 +73,7 @@ public class HelperXMLNamespace
 
         // Every requested prefix must be known. For example, ["auth", "x"] finds only 1 entry for
         // 2 prefixes and throws, rather than returning a partial list.
-        if (ResultPrefixesNamespaces.Count != l.Count)
+        if (ResultPrefixesNamespaces.Count != prefixes.Count)
             throw new System.InvalidOperationException("ResultPrefixesNamespaces Count != Prefix Count");
 
         return ResultPrefixesNamespaces;

@@ -65,25 +65,26 @@ public class HelperXMLNamespace
     }
 
     /// <summary>
-    /// Returns matches in the order of the names in l. Matching is exact and case-sensitive; a null
-    /// l throws on enumeration.
+    /// Returns matches in the order of the names in prefixes. Matching is exact and case-sensitive;
+    /// a null prefixes throws on enumeration.
     /// </summary>
-    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> l)
+    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> prefixes)
     {
         List<PrefixNamespace> Result = new List<PrefixNamespace>();
-        foreach(string s in l)
+        foreach(string prefix in prefixes)
         {
             // Takes the first entry with that prefix, so if a prefix were added twice to the
             // table, the later entry would never be returned.
-            PrefixNamespace pn = XMLPrefixesNamespaces.Where(x => x.Prefix == s).FirstOrDefault();
-            if(pn!=null)
+            PrefixNamespace prefixNamespace = XMLPrefixesNamespaces.Where(x => x.Prefix == prefix).FirstOrDefault();
+            if(prefixNamespace!=null)
             {
-                Result.Add(pn);
+                Result.Add(prefixNamespace);
             }
         }
-        // Any unmatched name leaves Result shorter than l and triggers the throw. Duplicate names
-        // in l each match and each count, so they pass this check and appear twice in the result.
-        if(Result.Count!=l.Count)
+        // Any unmatched name leaves Result shorter than prefixes and triggers the throw. Duplicate
+        // names in prefixes each match and each count, so they pass this check and appear twice in
+        // the result.
+        if(Result.Count!=prefixes.Count)
         {
             throw new InvalidOperationException("ResultPrefixesNamespaces Count != Prefix Count");
         }
