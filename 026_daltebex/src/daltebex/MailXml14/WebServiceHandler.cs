@@ -286,11 +286,11 @@ namespace daltebex.MailXml14 {
                         // The test is textual, so it only matches a fault that uses the soapenv
                         // prefix. Other prefixes fall through to the wrapped exception.
                         if (xdoc.ToString().Contains("soapenv:Fault")) { //Lets make sure we are handling the retrieval of the soap error properly
-                            XNamespace aw = "http://schemas.xmlsoap.org/soap/envelope/";
+                            XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
                             // detail is matched without a namespace. The message is the
                             // concatenated text of the first detail element, or null if there is
                             // none.
-                            throw new Exception(xdoc.Descendants(aw + "Fault").Descendants("detail").Select(i => (string)i).FirstOrDefault());
+                            throw new Exception(xdoc.Descendants(soapenv + "Fault").Descendants("detail").Select(i => (string)i).FirstOrDefault());
                         } else {
                             throw new Exception(_ClassTitle, e);
                         }
