@@ -231,15 +231,15 @@ namespace daltebex.RPTX.Statements
 			Table result = null;
       // The last block must be a Table, or a Section whose last block is a Table. Any other kind
       // of section content makes the cast throw, and a null result skips column setup.
-      System.Windows.Documents.Block geltBlock = FlowDoc.Blocks.LastBlock;
-      var table = geltBlock as Table;
+      System.Windows.Documents.Block lastBlock = FlowDoc.Blocks.LastBlock;
+      var table = lastBlock as Table;
       if (table != null)
       {
 				result = table;
       }
       else
       {
-        var section = geltBlock as Section;
+        var section = lastBlock as Section;
         if (section != null)
         {
           result = (Table) section.Blocks.LastBlock;

@@ -577,8 +577,8 @@ namespace daltebex.RPTX.Statements
             // removed so the document does not end on a nearly empty page.
             if (prevCount + prev <= 47)
             {
-                var uuu = blockList.FirstOrDefault();
-                if (uuu != null) uuu.BreakPageBefore = false;
+                var firstBlock = blockList.FirstOrDefault();
+                if (firstBlock != null) firstBlock.BreakPageBefore = false;
             }
             //Для того чтобы получить верный результат после формирования таблиц, обязательно вызываем
             #region

@@ -38,13 +38,13 @@ namespace daltebex.RPTX.Statements
             // The base name joins a timestamp and a dash-free GUID, e.g.
             // Report_3541_2014-03-05_02_07_09_<32 hex chars>. "hh" is a 12-hour clock with no
             // AM/PM, so the GUID is what keeps names unique.
-            string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
+            string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
                 );
             // Returns the .pdf path even though only the .xps path is passed to the adapter. The
             // PDF is expected to appear beside the XPS under the same base name.
-            string result1 = string.Format("{0}.pdf", freeword);
+            string result1 = string.Format("{0}.pdf", fileName);
             string xpsFilePath;
-            xpsFilePath = string.Format("{0}.xps", freeword);
+            xpsFilePath = string.Format("{0}.xps", fileName);
             if (_request != null)
             {
                 if (_page1 != null)
@@ -160,11 +160,11 @@ namespace daltebex.RPTX.Statements
 			_page1 = _request.Page1.Untyped;
 			XElement _attach = _request.Attachment.Untyped;
 
-            string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
+            string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
             );
-            string result1 = string.Format("{0}.pdf", freeword);
+            string result1 = string.Format("{0}.pdf", fileName);
 			string xpsFilePath;
-			xpsFilePath = string.Format("{0}.xps", freeword);
+			xpsFilePath = string.Format("{0}.xps", fileName);
 
 			if (_request != null)
 			{
@@ -236,11 +236,11 @@ namespace daltebex.RPTX.Statements
 			_page1.Add(submissionE);
 			XElement _attach = _request.Attachment.Untyped;
 
-			string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
+			string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
 			);
-			string result1 = string.Format("{0}.pdf", freeword);
+			string result1 = string.Format("{0}.pdf", fileName);
 			string xpsFilePath;
-			xpsFilePath = string.Format("{0}.xps", freeword);
+			xpsFilePath = string.Format("{0}.xps", fileName);
 
 			if (_request != null)
 			{
@@ -336,11 +336,11 @@ namespace daltebex.RPTX.Statements
             var submissionE = new XElement("Version", _request.Attachment.FooterInfo.Version);
             _page1.Add(submissionE);
 
-            string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
+            string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
             );
-            string result1 = string.Format("{0}.pdf", freeword);
+            string result1 = string.Format("{0}.pdf", fileName);
             string xpsFilePath;
-            xpsFilePath = string.Format("{0}.xps", freeword);
+            xpsFilePath = string.Format("{0}.xps", fileName);
             if (_request != null)
             {
                 if (_page1 != null)
@@ -439,11 +439,11 @@ namespace daltebex.RPTX.Statements
 			var submissionE = new XElement("Version", _request.Attachment.FooterInfo.Version);
 			_page1.Add(submissionE);
 
-			string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
+			string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3541_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", ""))
 			);
-			string result1 = string.Format("{0}.pdf", freeword);
+			string result1 = string.Format("{0}.pdf", fileName);
 			string xpsFilePath;
-			xpsFilePath = string.Format("{0}.xps", freeword);
+			xpsFilePath = string.Format("{0}.xps", fileName);
 			if (_request != null)
 			{
 				if (_page1 != null)

@@ -41,14 +41,14 @@ namespace daltebex.RPTX.Statements
 
             // Only the base name is passed, without an extension. The drawer is expected to add
             // its own extensions, and the caller receives the .pdf path.
-            string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3602C_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now,
+            string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3602C_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now,
                                         Guid.NewGuid().ToString().Replace("-", ""))
                                     );
 
-            StatementPS3602CXpsDrawer_2012 drawer = new StatementPS3602CXpsDrawer_2012(_3602cRequestElement, freeword, Resources.StaticContent, StartFromPageNumber);
+            StatementPS3602CXpsDrawer_2012 drawer = new StatementPS3602CXpsDrawer_2012(_3602cRequestElement, fileName, Resources.StaticContent, StartFromPageNumber);
             drawer.CreateStatement();
 
-            return freeword + ".pdf";
+            return fileName + ".pdf";
         }
     }
 }

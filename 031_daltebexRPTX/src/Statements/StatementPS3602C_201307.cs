@@ -43,14 +43,14 @@ namespace daltebex.RPTX.Statements
             }
 
             // The drawer gets the base name with no extension, and the .pdf path is returned.
-            string freeword = Path.Combine(request.StatementFilePath, string.Format("Report_3602C_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now,
+            string fileName = Path.Combine(request.StatementFilePath, string.Format("Report_3602C_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now,
                                         Guid.NewGuid().ToString().Replace("-", ""))
                                     );
             
-            StatementPS3602CXpsDrawer_201307 drawer = new StatementPS3602CXpsDrawer_201307(_3602cRequestElement, freeword, Resources.StaticContent, StartFromPageNumber);
+            StatementPS3602CXpsDrawer_201307 drawer = new StatementPS3602CXpsDrawer_201307(_3602cRequestElement, fileName, Resources.StaticContent, StartFromPageNumber);
             drawer.CreateStatement();
 
-            return freeword + ".pdf";
+            return fileName + ".pdf";
 
         }
     }

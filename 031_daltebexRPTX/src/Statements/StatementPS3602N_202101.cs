@@ -50,7 +50,7 @@ namespace daltebex.RPTX.Statements
                 {
                     // GetDynamicContent runs here, before the adapter exists, so all parts, the
                     // summary table and the notes must already be in _cr.
-                    var stmfraw = new StatementAdapter_2020(resultfile, _page1, attachmentNode, staticContentJson, GetDynamicContent())
+                    var statementAdapter = new StatementAdapter_2020(resultfile, _page1, attachmentNode, staticContentJson, GetDynamicContent())
                     {
                         barcode2DElement = "CustomBarcodeDataCode128",
                         barcode2DElementX = 485,
@@ -58,13 +58,13 @@ namespace daltebex.RPTX.Statements
                     };
                     // The barcode element name and position are set in the initializer above and
                     // must be in place before this call.
-                    stmfraw.Set2DBarcode();
+                    statementAdapter.Set2DBarcode();
 
-                    stmfraw.RoundStampXOffset = 70;
-                    stmfraw.RoundStampYOffset = -20;
+                    statementAdapter.RoundStampXOffset = 70;
+                    statementAdapter.RoundStampYOffset = -20;
 
-                    stmfraw.CreateStatement(true);
-                    PagesCount = stmfraw.PagesCount;
+                    statementAdapter.CreateStatement(true);
+                    PagesCount = statementAdapter.PagesCount;
                 }
                 else
                 {
