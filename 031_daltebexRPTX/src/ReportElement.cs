@@ -386,7 +386,7 @@ namespace daltebex.RPTX
 		{
 			CheckBoxFormParameter param = new CheckBoxFormParameter(name, value);
 			this.Add(param);
-			return param as FormParameter;
+			return param;
 		}
 
 		internal void SaveToXML(XmlNode parentNode)

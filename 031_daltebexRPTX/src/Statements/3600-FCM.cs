@@ -47,8 +47,8 @@ namespace daltebex.RPTX.Statements
                         // These barcode settings are assigned before Set2DBarcode is called. The
                         // braces around them are a plain block, not an object initializer.
                         adapter.barcode2DElement = "CustomBarcodeDataCode128";
-                        adapter.barcode2DElementX = (float)485;
-                        adapter.barcode2DElementY = (float)60;
+                        adapter.barcode2DElementX = 485;
+                        adapter.barcode2DElementY = 60;
                     };
                     adapter.Set2DBarcode();
                     // The round stamp offsets are set after the barcode and before CreateStatement
@@ -232,8 +232,8 @@ namespace daltebex.RPTX.Statements
                     StatementAdapter adapter = new StatementAdapter(xpsFileName, _page1, attachment, StaticContent, GetDynamicContent());
                     {
                         adapter.barcode2DElement = "CustomBarcodeDataCode128";
-                        adapter.barcode2DElementX = (float)485;
-                        adapter.barcode2DElementY = (float)60;
+                        adapter.barcode2DElementX = 485;
+                        adapter.barcode2DElementY = 60;
                     };
                     adapter.Set2DBarcode();
                     adapter.RoundStampXOffset = 70;
@@ -379,8 +379,8 @@ namespace daltebex.RPTX.Statements
                     StatementAdapter_2020 adapter = new StatementAdapter_2020(xpsFileName, _page1, attachment, StaticContent, GetDynamicContent());
                     {
                         adapter.barcode2DElement = "CustomBarcodeDataCode128";
-                        adapter.barcode2DElementX = (float)485;
-                        adapter.barcode2DElementY = (float)60;
+                        adapter.barcode2DElementX = 485;
+                        adapter.barcode2DElementY = 60;
                     };
                     adapter.Set2DBarcode();
                     adapter.RoundStampXOffset = 70;
@@ -529,8 +529,8 @@ namespace daltebex.RPTX.Statements
                     StatementAdapter_2020 adapter = new StatementAdapter_2020(xpsFileName, _page1, attachment, StaticContent, GetDynamicContent());
                     {
                         adapter.barcode2DElement = "CustomBarcodeDataCode128";
-                        adapter.barcode2DElementX = (float)485;
-                        adapter.barcode2DElementY = (float)60;
+                        adapter.barcode2DElementX = 485;
+                        adapter.barcode2DElementY = 60;
                     };
                     adapter.Set2DBarcode();
                     adapter.RoundStampXOffset = 70;

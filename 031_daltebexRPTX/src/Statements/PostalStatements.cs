@@ -107,7 +107,7 @@ namespace daltebex.RPTX.Statements
 		public static Bitmap MakeRoundStamp(string jobID, string mailingGroupID, string PSID, string site)
 		{
 
-			var result = new Bitmap((Image)Resource_201504.Stamp_001);
+			var result = new Bitmap(Resource_201504.Stamp_001);
 
 
 			// 300 dpi matches the Dpi the callers give the stamp image, so the font sizes scale

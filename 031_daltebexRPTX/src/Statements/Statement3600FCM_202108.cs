@@ -22,8 +22,8 @@ namespace daltebex.RPTX.Statements
             // Page1Data and Attachment are cast before the null check on _request below, so a
             // missing request throws NullReferenceException here and "Root node not found." is
             // never reached.
-            _page1 = ((XTypedElement)_request.Page1Data).Untyped;
-            XElement attachment = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.Page1Data.Untyped;
+            XElement attachment = _request.Attachment.Untyped;
 
             // Seconds plus a dashless Guid keep names unique even when two statements start in the
             // same second; "hh" is a 12-hour clock, so the Guid alone separates morning from

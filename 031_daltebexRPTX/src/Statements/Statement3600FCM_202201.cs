@@ -22,8 +22,8 @@ namespace daltebex.RPTX.Statements
             _statementType = request.StatementType;
             // The casts run before the null check on _request, so a missing request fails here
             // rather than with "Root node not found.".
-            _page1 = ((XTypedElement)_request.Page1Data).Untyped;
-            XElement attachment = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.Page1Data.Untyped;
+            XElement attachment = _request.Attachment.Untyped;
 
             // Seconds plus a dashless Guid keep names unique; "hh" is a 12-hour clock, so morning
             // and afternoon runs can share a timestamp.

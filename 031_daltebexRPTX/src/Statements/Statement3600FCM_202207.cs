@@ -22,8 +22,8 @@ namespace daltebex.RPTX.Statements
             _statementType = request.StatementType;
             // The casts run before the null check on _request, so a missing request throws here
             // rather than reaching "Root node not found.".
-            _page1 = ((XTypedElement)_request.Page1Data).Untyped;
-            XElement attachment = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.Page1Data.Untyped;
+            XElement attachment = _request.Attachment.Untyped;
 
             // Base name shared by the XPS and PDF files; the Guid keeps names unique because the
             // "hh" timestamp repeats every twelve hours.

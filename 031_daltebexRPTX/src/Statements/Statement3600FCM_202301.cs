@@ -22,8 +22,8 @@ namespace daltebex.RPTX.Statements
             _statementType = request.StatementType;
             // The casts run before the null check on _request, so a missing request fails with
             // NullReferenceException here.
-            _page1 = ((XTypedElement)_request.Page1Data).Untyped;
-            XElement attachment = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.Page1Data.Untyped;
+            XElement attachment = _request.Attachment.Untyped;
 
             // The Guid keeps file names unique even when timestamps collide, including AM and PM
             // runs under the 12-hour "hh".

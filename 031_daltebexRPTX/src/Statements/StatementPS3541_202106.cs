@@ -20,9 +20,9 @@ namespace daltebex.RPTX.Statements
         {
             _request = request.GenerateStatementRequest3541_201504;
             _statementType = request.StatementType;
-            _page1 = ((XTypedElement) ((GenerateStatementRequest3541_2013Type) this._request).Page1).Untyped;
-            var xElement = ((XTypedElement)((GenerateStatementRequest3541_2013Type)this._request).Attachment).Untyped;
-            var version = new XElement("Version", ((GenerateStatementRequest3541_2013Type)this._request).Attachment.FooterInfo.Version);
+            _page1 = this._request.Page1.Untyped;
+            var xElement = this._request.Attachment.Untyped;
+            var version = new XElement("Version", this._request.Attachment.FooterInfo.Version);
             _page1.Add(version);
 
             // A timestamp plus a dash-free GUID keeps two statements made in the same second from

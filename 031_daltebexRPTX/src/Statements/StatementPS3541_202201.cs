@@ -22,8 +22,8 @@ namespace daltebex.RPTX.Statements
             _statementType = request.StatementType;
             // The typed request exposes Page1 and Attachment directly, so no casts are needed
             // here.
-            _page1 = ((XTypedElement) _request.Page1).Untyped;
-            var xElement = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.Page1.Untyped;
+            var xElement = _request.Attachment.Untyped;
             var version = new XElement("Version", _request.Attachment.FooterInfo.Version);
             _page1.Add(version);
 

@@ -43,8 +43,8 @@ namespace daltebex.RPTX.Statements
 
             // Dereferences _request before the null check below, so a null request fails here
             // rather than with "Root node not found.".
-            this._page1 = ((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.Untyped;
-            XElement _attach = ((GenerateStatementRequest3602RType_201409)_request).Attachment.Untyped;
+            this._page1 = _request.PSForm3602R1.Untyped;
+            XElement _attach = _request.Attachment.Untyped;
 
             string outfileXPS = string.Format("{0}.xps", fileName);
             string xpsPath = daltebex.RPTX.Properties.Resource_202001.StaticContent_3602_R_202001;
@@ -90,20 +90,20 @@ namespace daltebex.RPTX.Statements
         protected override CompositeReport GetDynamicContent()
         {
             // Each flag is a nullable bool; "== true" skips both false and missing flags.
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.A == true) { GeneratePart("A", daltebex.RPTX.Properties.Resource_202001.PS3602RPartADescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.B == true) { GeneratePart("B", daltebex.RPTX.Properties.Resource_202001.PS3602RPartBDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.C == true) { GeneratePart("C", daltebex.RPTX.Properties.Resource_202001.PS3602RPartCDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.D == true) { GeneratePart("D", daltebex.RPTX.Properties.Resource_202001.PS3602RPartDDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.E == true) { GeneratePart("E", daltebex.RPTX.Properties.Resource_202001.PS3602RPartEDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.F == true) { GeneratePart("F", daltebex.RPTX.Properties.Resource_202001.PS3602RPartFDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.G == true) { GeneratePart("G", daltebex.RPTX.Properties.Resource_202001.PS3602RPartGDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.H == true) { GeneratePart("H", daltebex.RPTX.Properties.Resource_202001.PS3602RPartHDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.L == true) { GeneratePart("L", daltebex.RPTX.Properties.Resource_202001.PS3602RPartLDescription); }
-            if (((GenerateStatementRequest3602RType_201409)_request).PSForm3602R1.S == true) { GeneratePart("S", daltebex.RPTX.Properties.Resource_202001.PS3602RPartSDescription); }
+            if (_request.PSForm3602R1.A == true) { GeneratePart("A", daltebex.RPTX.Properties.Resource_202001.PS3602RPartADescription); }
+            if (_request.PSForm3602R1.B == true) { GeneratePart("B", daltebex.RPTX.Properties.Resource_202001.PS3602RPartBDescription); }
+            if (_request.PSForm3602R1.C == true) { GeneratePart("C", daltebex.RPTX.Properties.Resource_202001.PS3602RPartCDescription); }
+            if (_request.PSForm3602R1.D == true) { GeneratePart("D", daltebex.RPTX.Properties.Resource_202001.PS3602RPartDDescription); }
+            if (_request.PSForm3602R1.E == true) { GeneratePart("E", daltebex.RPTX.Properties.Resource_202001.PS3602RPartEDescription); }
+            if (_request.PSForm3602R1.F == true) { GeneratePart("F", daltebex.RPTX.Properties.Resource_202001.PS3602RPartFDescription); }
+            if (_request.PSForm3602R1.G == true) { GeneratePart("G", daltebex.RPTX.Properties.Resource_202001.PS3602RPartGDescription); }
+            if (_request.PSForm3602R1.H == true) { GeneratePart("H", daltebex.RPTX.Properties.Resource_202001.PS3602RPartHDescription); }
+            if (_request.PSForm3602R1.L == true) { GeneratePart("L", daltebex.RPTX.Properties.Resource_202001.PS3602RPartLDescription); }
+            if (_request.PSForm3602R1.S == true) { GeneratePart("S", daltebex.RPTX.Properties.Resource_202001.PS3602RPartSDescription); }
             // The null-conditional skips the table when Attachment is absent, though GeneratePart
             // and the footer dereference Attachment directly.
-            if (((GenerateStatementRequest3602RType_201409)_request).Attachment?.LastTable != null) { AddLastTable(); }
-            if (((GenerateStatementRequest3602RType_201409)_request).Attachment?.UserNotes != null) { _cr.AddText(((GenerateStatementRequest3602RType_201409)_request).Attachment?.UserNotes); }
+            if (_request.Attachment?.LastTable != null) { AddLastTable(); }
+            if (_request.Attachment?.UserNotes != null) { _cr.AddText(_request.Attachment?.UserNotes); }
 
             return _cr;
         }
@@ -114,7 +114,7 @@ namespace daltebex.RPTX.Statements
             partRenderer.Untyped = XElement.Parse(daltebex.RPTX.Properties.Resources.LastTableDescription);
 
             partRenderer.DrawLastTable(_cr,
-                ((GenerateStatementRequest3602RType_201409)_request).Attachment.LastTable);
+                _request.Attachment.LastTable);
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace daltebex.RPTX.Statements
         {
             // No matching part yields null, so part.ToGeneral then throws; a part with an empty
             // Code throws inside the filter.
-            var part = ((GenerateStatementRequest3602RType_201409)_request).Attachment.Parts.Part
+            var part = _request.Attachment.Parts.Part
                 .Where(p => p.Code.FirstOrDefault().ToUpper() == partIndex)
                 .FirstOrDefault();
 
@@ -135,7 +135,7 @@ namespace daltebex.RPTX.Statements
             // DrawPart returns the report to continue from, so _cr is replaced and later parts
             // append after this one.
             _cr = partRenderer.DrawPart(_cr, part.ToGeneral(_statementType),
-                ((GenerateStatementRequest3602RType_201409)_request).Attachment.HeaderInfo.ToGeneral());
+                _request.Attachment.HeaderInfo.ToGeneral());
         }
 
         /// <summary>
@@ -149,9 +149,9 @@ namespace daltebex.RPTX.Statements
                 hasInstructionsPage = false,
                 FormName = "3600-FCM",
                 FormVersion = "January 2020",
-                PrintedBy = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Version,
-                Info1 = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Info1,
-                Info2 = ((GenerateStatementRequest3602RType_201409)_request).Attachment.FooterInfo.Info2
+                PrintedBy = _request.Attachment.FooterInfo.Version,
+                Info1 = _request.Attachment.FooterInfo.Info1,
+                Info2 = _request.Attachment.FooterInfo.Info2
             };
         }
     }

@@ -41,8 +41,8 @@ namespace daltebex.RPTX.Statements
         {
             this._request = _request;
             this._statementType = statementType;
-            _page1 = ((XTypedElement)_request.PSForm3602R1).Untyped;
-            XElement stsImages = ((XTypedElement)_request.Attachment).Untyped;
+            _page1 = _request.PSForm3602R1.Untyped;
+            XElement stsImages = _request.Attachment.Untyped;
             // This edits _page1 in place, so it must run after _page1 is set and before the
             // adapter below reads the page.
             PreparePromotionsContent();

@@ -15,7 +15,7 @@ namespace daltebex.RPTX.Statements.PS3700 {
         public static explicit operator SectionType(System.Xml.Linq.XElement xe) {
             // Typing goes through the shared type manager, so the element must be one the manager
             // maps to SectionType or the cast fails.
-            return Xml.Schema.Linq.XTypedServices.ToXTypedElement<SectionType>(xe, ((Xml.Schema.Linq.ILinqToXsdTypeManager)(daltebex.RPTX.Statements.PS3700.LinqToXsdTypeManager.Instance)));
+            return Xml.Schema.Linq.XTypedServices.ToXTypedElement<SectionType>(xe, daltebex.RPTX.Statements.PS3700.LinqToXsdTypeManager.Instance);
         }
         
         static SectionType() {
