@@ -180,7 +180,7 @@ namespace daltebex.WizardPlugInBase
             string to = string.Empty;
             try
             {
-                var gotest = new EmailSender
+                var testSender = new EmailSender
                                  {
                                      MsgSubject = EmailData.EmailSubject,
                                      PhoneNumber = EmailData.MobilePhoneNum,
@@ -193,7 +193,7 @@ namespace daltebex.WizardPlugInBase
                                      IsSslEnabled = EmailData.EnableSsl
                                  };
                 // The sender reports its progress through NLog via this delegate.
-                gotest.SendTextMessage("This is a test.", WriteNlogDelegate);
+                testSender.SendTextMessage("This is a test.", WriteNlogDelegate);
 
                 Message = "Text message has been sent.";
             }
