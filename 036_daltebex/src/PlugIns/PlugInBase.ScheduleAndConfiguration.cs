@@ -532,9 +532,9 @@ namespace daltebex.PlugIns
 				if (this._configurationsXmlDoc.Root != null) {
 					// Throws if any Configuration lacks a ScheduleId element; the catch below
 					// rethrows it as a plain Exception with the message text only.
-					XElement is_existed_xml = this._configurationsXmlDoc.Root.Elements("Configuration").Where((XElement c) => c.Element("ScheduleId").Value == this._schedulerID.ToString()).FirstOrDefault();
-					if (is_existed_xml != null) {
-						this._configurationData = is_existed_xml;
+					XElement scheduleConfiguration = this._configurationsXmlDoc.Root.Elements("Configuration").Where((XElement c) => c.Element("ScheduleId").Value == this._schedulerID.ToString()).FirstOrDefault();
+					if (scheduleConfiguration != null) {
+						this._configurationData = scheduleConfiguration;
 					} else {
 						// A schedule with no section gets a default one added in memory only; it
 						// reaches the file on the next save.
