@@ -124,8 +124,7 @@ namespace daltebex.RPTX.Statements
         StatementTable_2012 GetStatements()
         {
             var serializer = new XmlSerializer(typeof(StatementTable_2012));
-            var table = (StatementTable_2012)serializer.Deserialize(_rootNode.Element("Statements").CreateReader());
-            return table;
+            return (StatementTable_2012)serializer.Deserialize(_rootNode.Element("Statements").CreateReader());
         }
 
         void GetReportItems()
