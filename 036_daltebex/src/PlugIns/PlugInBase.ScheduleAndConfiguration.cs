@@ -251,9 +251,7 @@ namespace daltebex.PlugIns
 
 			// The read uses the two-argument overload, so it reads this Explorer key and not the
 			// plug-in's own key.
-			string publicFolders = GetRegistryValueString("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Common Documents");
-
-			return publicFolders;
+			return GetRegistryValueString("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Common Documents");
 		}
 
 		/// <summary>
