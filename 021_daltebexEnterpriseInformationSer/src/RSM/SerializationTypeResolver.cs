@@ -71,10 +71,10 @@ namespace daltebex.EnterpriseInformationService.RSM
           {
             foreach(string part in parts)
             {
-              var splita = part.Split(new char[]{','}, StringSplitOptions.RemoveEmptyEntries);
-              if(splita.Length <= 2 || splita[1].Length == 0) continue;
+              var nameParts = part.Split(new char[]{','}, StringSplitOptions.RemoveEmptyEntries);
+              if(nameParts.Length <= 2 || nameParts[1].Length == 0) continue;
 
-              shortAssemblyName = splita[1].Trim();
+              shortAssemblyName = nameParts[1].Trim();
               describingAssm = FindAssm(shortAssemblyName);
               if (describingAssm == null)
               {
@@ -85,18 +85,18 @@ namespace daltebex.EnterpriseInformationService.RSM
               
               var aif = new wbAssemblyInfo(describingAssm);
               Version verNew = new Version(aif.Version);
-              Version verOld = new Version(splita[2].Replace("Version=",""));
+              Version verOld = new Version(nameParts[2].Replace("Version=",""));
               if (verOld != verNew)
               {
                 typeName = typeName.Replace(verOld.ToString().Trim(), verNew.ToString().Trim());
               }
-              var taip = describingAssm.GetType(splita[0], false);
-              if (taip == null)
+              var partType = describingAssm.GetType(nameParts[0], false);
+              if (partType == null)
               {
-                var xtaip = splita[0].Substring(splita[0].LastIndexOf(".")+1);
-                taip = FindType(describingAssm, xtaip);
-                if (taip != null)
-                  typeName = typeName.Replace(splita[0], taip.FullName);
+                var partShortName = nameParts[0].Substring(nameParts[0].LastIndexOf(".")+1);
+                partType = FindType(describingAssm, partShortName);
+                if (partType != null)
+                  typeName = typeName.Replace(nameParts[0], partType.FullName);
               }
             }
             try
