@@ -290,7 +290,7 @@ namespace daltebex.EnterpriseInformationService.EISRegistry
                             // key for a type other than those listed below is ignored.
                             if (m_Fields.ContainsKey(itemName))
                             {
-                                EISRegistryItemBase field = (EISRegistryItemBase)m_Fields[itemName];
+                                EISRegistryItemBase field = m_Fields[itemName];
 
                                 if (fieldInfo.FieldType == typeof(long) ||
                                     fieldInfo.FieldType == typeof(ulong) ||

@@ -79,7 +79,7 @@ namespace daltebex.EnterpriseInformationService.WinRegistry
 
             try
             {
-                this.m_Key.SetValue(m_Name, (byte[])pValue, this.m_Kind);
+                this.m_Key.SetValue(m_Name, pValue, this.m_Kind);
             }
             catch (SecurityException) { throw; }
             catch (ObjectDisposedException) { throw; }
