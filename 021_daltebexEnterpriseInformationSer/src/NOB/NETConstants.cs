@@ -24,8 +24,7 @@ namespace daltebex.EnterpriseInformationService.NOB
         /// </summary>
         public static bool IsMulticastAddressValid(IPAddress address)
         {
-            var ok = false;
-            return ok;
+            return false;
         }
     }
 }

@@ -147,10 +147,9 @@ namespace daltebex.EnterpriseInformationService.RSM
     {
       get
       {
-        bool complete = m_DescribingType != null
+        return m_DescribingType != null
           && !String.IsNullOrEmpty(m_classFileName)
           && !String.IsNullOrEmpty(m_classStorageDescription);
-        return complete;
       } // get
     } // IsDescriptionCompleted
     #endregion

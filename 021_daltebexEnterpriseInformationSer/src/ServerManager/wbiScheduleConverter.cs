@@ -43,8 +43,7 @@ namespace daltebex.EnterpriseInformationService.ServerManager
             {
                 // Enum.Parse is case-sensitive here and throws ArgumentException on names that are
                 // not members.
-                EISSyncSchedule converted = (EISSyncSchedule)Enum.Parse(typeof(EISSyncSchedule), value2);
-                return converted;
+                return (EISSyncSchedule)Enum.Parse(typeof(EISSyncSchedule), value2);
             }
             // A non-string input comes back as text with underscores, not as an enum value.
             return value2;
@@ -82,8 +81,7 @@ namespace daltebex.EnterpriseInformationService.ServerManager
             // GetType on a null value throws, so null never reaches the base converter.
             if (destinationType == typeof(string) && value.GetType() == typeof(EISSyncSchedule))
             {
-                string result = value.ToString().Replace("_", " ");
-                return result;
+                return value.ToString().Replace("_", " ");
             }
             if (destinationType == typeof(EISSyncSchedule) && value is string)
             {

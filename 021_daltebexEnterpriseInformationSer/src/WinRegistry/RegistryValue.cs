@@ -121,8 +121,7 @@ namespace daltebex.EnterpriseInformationService.WinRegistry
             get 
             {
                 // Null when the value is missing.
-                byte[] ret = (byte[])GetValue();
-                return ret; 
+                return (byte[])GetValue();
             }
             set { SetValue(value); }
         }
