@@ -612,8 +612,7 @@ namespace renveVel.Service
                 //get response
                 using (var responseStream = new StreamReader(request.GetResponse().GetResponseStream()))
                 {
-                    var streets = JsonConvert.DeserializeObject<string[]>(responseStream.ReadToEnd());
-                    return streets;
+                    return JsonConvert.DeserializeObject<string[]>(responseStream.ReadToEnd());
                 }
             }
             catch (WebException ex)
