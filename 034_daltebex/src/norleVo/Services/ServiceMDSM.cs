@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Linq;
 using daltebex.DABOEF;
+using daltebex.DABOEF.Helpers;
 using System.IO;
 using System.Data.Objects;
 
@@ -227,7 +228,7 @@ namespace norleVo.Services {
                     // Only stage rows with StageType 1 are removed, which is the pre-stage type
                     // also listed by ProcessGetPreStageJobList. Deletes stay pending until the
                     // single SaveChanges after the loop.
-                    foreach (MDSMStage ms in _entities.MDSMStages.Where(st => (st.MDSMJob.MDSMJobID == jobID) && (st.StageType == 1)).ToList()) {
+                    foreach (MDSMStage ms in _entities.MDSMStages.Where(st => (st.MDSMJob.MDSMJobID == jobID) && (st.StageType == (byte)MDSMStageTypes.PreStage)).ToList()) {
                         _entities.DeleteObject(ms);
                         c += 1;
                     }
@@ -257,7 +258,7 @@ namespace norleVo.Services {
             List<MDSMJob> preStageJobList = (from s in _entities.MDSMStages
                 join j in _entities.MDSMJobs.Include("MDSMComputer")
                     on s.MDSMJob.MDSMJobID equals j.MDSMJobID
-                where s.StageType == 1
+                where s.StageType == (byte)MDSMStageTypes.PreStage
                 select j).Distinct().ToList();
 
             // StoreWins overwrites any cached values with current database values, because this
