@@ -83,7 +83,7 @@ namespace daltebex.brineTia
 			// IMT barcodes use decimal digits padded to SNLenght, followed by the label type
 			// digit. For example, MID length 6 and number 42 give base + "00000042" + "1", which
 			// is 24 characters.
-			if (IType == 1) // IMT
+			if (IType == (int)IMBM.IMBTypes.IMTL) // IMT
 			{
 				StringBuilder BCSB = new StringBuilder(BarcodeBase);
 				BCSB.AppendFormat("{0}{1}", SequenceNumber.ToString(CultureInfo.InvariantCulture).PadLeft(SNLenght, '0'), LabelType);
