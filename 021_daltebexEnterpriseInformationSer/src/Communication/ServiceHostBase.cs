@@ -100,9 +100,9 @@ namespace daltebex.EnterpriseInformationService.Communication
         {
             // A null binding makes AddEndPoint fall back to the endpoint description's own
             // binding.
-            IEndPointDescription tmp2 = this.GetEndPointDescription<TEndPoint>(new UriConfig(binding, host, portNumber));
+            IEndPointDescription endPointDescription = this.GetEndPointDescription<TEndPoint>(new UriConfig(binding, host, portNumber));
 
-            this.AddEndPoint(tmp2, null);
+            this.AddEndPoint(endPointDescription, null);
         }
         
         public void AddEndPoint<TEndPoint>(IUriConfig config) where TEndPoint : class

@@ -977,28 +977,28 @@ namespace daltebex.EnterpriseInformationService.Communication.Config
                 m_CallbackType = caAtt.CallbackContract;
             }
 
-            ServiceConfigAttribute att2 = Tools.GetCustomAttribute<ServiceConfigAttribute>(defType);
+            ServiceConfigAttribute configAtt = Tools.GetCustomAttribute<ServiceConfigAttribute>(defType);
             if (config == null) // Maintained for backward compatability.
             {
                 // Without a UriConfig, the ServiceConfigAttribute is the only source of settings.
                 // If the attribute is absent, nothing is assigned here and the check below throws.
-                if (att2 != null)
+                if (configAtt != null)
                 {
                     // The endpoint strings must be copied before SetUriConfig runs, because it
                     // builds the UriConfig from these properties.
-                    Contract = att2.Contract;
-                    ContractType = att2.ContractType;
-                    EndPointTCP = att2.EndPointTCP;
-                    EndPointHTTP = att2.EndPointHTTP;
-                    EndPointMSMQ = att2.EndPointMSMQ;
-                    EndPointNAMEDPIPE = att2.EndPointNAMEDPIPE;
+                    Contract = configAtt.Contract;
+                    ContractType = configAtt.ContractType;
+                    EndPointTCP = configAtt.EndPointTCP;
+                    EndPointHTTP = configAtt.EndPointHTTP;
+                    EndPointMSMQ = configAtt.EndPointMSMQ;
+                    EndPointNAMEDPIPE = configAtt.EndPointNAMEDPIPE;
                     if (config == null)
                     {
                         // The attribute's binding type picks which of the copied endpoint strings
                         // becomes the current URI.
-                        SetUriConfig(att2.BindingType);
-                        m_BindingType = att2.BindingType;
-                        m_MEXEnabled = att2.MEXEnabled;
+                        SetUriConfig(configAtt.BindingType);
+                        m_BindingType = configAtt.BindingType;
+                        m_MEXEnabled = configAtt.MEXEnabled;
                     }
                     else
                     {
