@@ -18,13 +18,13 @@ namespace DimeService
             _book = book;
         }
 
-        private bool Answer<T>(DimeServiceIdentityContract si, T[] items, out DimeServiceErrorContract se, Func<T, string> each) where T : DimeTransactionContract
+        private bool Answer<T>(DimeServiceIdentityContract serviceIdentity, T[] items, out DimeServiceErrorContract serviceError, Func<T, string> each) where T : DimeTransactionContract
         {
-            se = null;
-            string denied = si == null ? "No service identity was sent" : _book.Authenticate(si.UserName, si.Token, si.Password);
+            serviceError = null;
+            string denied = serviceIdentity == null ? "No service identity was sent" : _book.Authenticate(serviceIdentity.UserName, serviceIdentity.Token, serviceIdentity.Password);
             if (denied != null)
             {
-                se = new DimeServiceErrorContract { ErrorCode = "401", ErrorMessage = denied };
+                serviceError = new DimeServiceErrorContract { ErrorCode = "401", ErrorMessage = denied };
                 return false;
             }
             int failed = 0;
@@ -38,13 +38,13 @@ namespace DimeService
                 }
             }
             if (failed > 0)
-                se = new DimeServiceErrorContract { ErrorCode = "400", ErrorMessage = failed + " of " + items.Length + " items were refused" };
+                serviceError = new DimeServiceErrorContract { ErrorCode = "400", ErrorMessage = failed + " of " + items.Length + " items were refused" };
             return failed == 0;
         }
 
-        private bool Echo<T>(DimeServiceIdentityContract si, T[] items, out DimeServiceErrorContract se) where T : DimeTransactionContract
+        private bool Echo<T>(DimeServiceIdentityContract serviceIdentity, T[] items, out DimeServiceErrorContract serviceError) where T : DimeTransactionContract
         {
-            return Answer(si, items, out se, x => null);
+            return Answer(serviceIdentity, items, out serviceError, x => null);
         }
 
         public bool StartSession(ref DimeServiceIdentityContract serviceIdentity, out DimeServiceErrorContract serviceError)

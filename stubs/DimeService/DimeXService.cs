@@ -19,18 +19,18 @@ namespace DimeService
             _book = book;
         }
 
-        private string Authenticate(ServiceIdentity si)
+        private string Authenticate(ServiceIdentity serviceIdentity)
         {
-            return si == null ? "No service identity was sent" : _book.Authenticate(si.UserName, si.Token, si.Password);
+            return serviceIdentity == null ? "No service identity was sent" : _book.Authenticate(serviceIdentity.UserName, serviceIdentity.Token, serviceIdentity.Password);
         }
 
-        private bool Answer<T>(ServiceIdentity si, T[] items, out ServiceError se, Func<T, string> each) where T : TransactionErrorContract
+        private bool Answer<T>(ServiceIdentity serviceIdentity, T[] items, out ServiceError serviceError, Func<T, string> each) where T : TransactionErrorContract
         {
-            se = null;
-            string denied = Authenticate(si);
+            serviceError = null;
+            string denied = Authenticate(serviceIdentity);
             if (denied != null)
             {
-                se = new ServiceError { ErrorCode = "401", ErrorMessage = denied };
+                serviceError = new ServiceError { ErrorCode = "401", ErrorMessage = denied };
                 return false;
             }
             int failed = 0;
@@ -45,13 +45,13 @@ namespace DimeService
                 }
             }
             if (failed > 0)
-                se = new ServiceError { ErrorCode = "400", ErrorMessage = failed + " of " + items.Length + " items were refused" };
+                serviceError = new ServiceError { ErrorCode = "400", ErrorMessage = failed + " of " + items.Length + " items were refused" };
             return failed == 0;
         }
 
-        private bool Echo<T>(ServiceIdentity si, T[] items, out ServiceError se) where T : TransactionErrorContract
+        private bool Echo<T>(ServiceIdentity serviceIdentity, T[] items, out ServiceError serviceError) where T : TransactionErrorContract
         {
-            return Answer(si, items, out se, x => null);
+            return Answer(serviceIdentity, items, out serviceError, x => null);
         }
 
         public bool StartSession(ref ServiceIdentity serviceIdentity, out ServiceError serviceError)
