@@ -149,8 +149,8 @@ namespace GSSService
                         _sessions[token] = account;
                         return Reply(call, Result(0, "Authenticated at workstation " + arg("WorkstationID") + "."), new XElement(Gss + "AccessToken", token));
                     case "LogoutUser":
-                        var token2 = arg("AccessToken") ?? "";
-                        return _sessions.Remove(token2) ? Reply(call, Result(0, "Logged out.")) : Reply(call, Result(2, "Unknown access token."));
+                        var loggedOutToken = arg("AccessToken") ?? "";
+                        return _sessions.Remove(loggedOutToken) ? Reply(call, Result(0, "Logged out.")) : Reply(call, Result(2, "Unknown access token."));
                     case "GetSystemStatusMessage":
                         return LoopbackResponse.Soap(200, new XElement(Gss + "GetSystemStatusMessageResponse",
                             new XElement(Gss + "GetSystemStatusMessageResult",
@@ -249,11 +249,11 @@ namespace GSSService
                 case "FreezeDispatch":
                     var freezeId = arg("FreezeDispatchID") ?? throw new Refusal(5, "No freeze dispatch ID.");
                     if (a.Dispatches.Any(d => d.FreezeId == freezeId)) throw new Refusal(4, "Frozen dispatch " + freezeId + " exists already.");
-                    var ice = new Dispatch { FreezeId = freezeId, Guid = Guid.NewGuid().ToString(), Created = DateTime.Now };
-                    a.Dispatches.Add(ice);
+                    var frozenDispatch = new Dispatch { FreezeId = freezeId, Guid = Guid.NewGuid().ToString(), Created = DateTime.Now };
+                    a.Dispatches.Add(frozenDispatch);
                     foreach (var p in open.ToList())
-                        p.Dispatch = ice;
-                    return new object[] { Result(0, "Open dispatch frozen as " + freezeId + " with " + a.Packages.Count(p => p.Dispatch == ice) + " package(s)."), new XElement(Gss + "FrozenDispGUID", ice.Guid) };
+                        p.Dispatch = frozenDispatch;
+                    return new object[] { Result(0, "Open dispatch frozen as " + freezeId + " with " + a.Packages.Count(p => p.Dispatch == frozenDispatch) + " package(s)."), new XElement(Gss + "FrozenDispGUID", frozenDispatch.Guid) };
                 case "AddPackageToFrozenDispatch":
                     var into = frozen(arg("FreezeDispatchID"));
                     foreach (var p in find())
@@ -271,8 +271,8 @@ namespace GSSService
                     }
                     return Result(0, "Package " + arg("PackageID") + " moved back to the open dispatch.");
                 case "CloseFrozenDispatch":
-                    var thaw = frozen(arg("FreezeDispatchID"));
-                    return Close(a, a.Packages.Where(p => p.Dispatch == thaw).ToList(), thaw, arg);
+                    var dispatchToClose = frozen(arg("FreezeDispatchID"));
+                    return Close(a, a.Packages.Where(p => p.Dispatch == dispatchToClose).ToList(), dispatchToClose, arg);
                 case "RetrieveFrozenDispatchesInfo":
                     return new object[] { Result(0, a.Dispatches.Count(d => d.Id == null) + " frozen dispatch(es)."), new XElement(Gss + "FrozenDispatches",
                         a.Dispatches.Where(d => d.Id == null).Select(d => new XElement(Gss + "FrozenDispatch", new XElement(Gss + "FrozenDispatchID", d.FreezeId), new XElement(Gss + "FrozenDispGUID", d.Guid),
@@ -331,14 +331,14 @@ namespace GSSService
                     return new object[] { Result(0, _commodities.Count + " commodity name(s)."), new XElement(Gss + "CommodityNames", _commodities.Select(c => new XElement(Gss + "string", c))) };
                 case "VerifyGXGPackage":
                 case "VerifyGXGPackageToDestinationLocation":
-                    var to2 = arg("DestinationLocationID");
-                    if (to2 != null && !_destinations.ContainsKey(to2)) throw new Refusal(5, "Unknown destination location " + to2 + ".");
+                    var gxgDestination = arg("DestinationLocationID");
+                    if (gxgDestination != null && !_destinations.ContainsKey(gxgDestination)) throw new Refusal(5, "Unknown destination location " + gxgDestination + ".");
                     var gxg = find();
                     var goods = (call.Element(Gss + "GXGRequest")?.Descendants() ?? Enumerable.Empty<XElement>()).Where(e => e.Name.LocalName == "CommodityName").Select(e => e.Value).ToList();
                     var unknown = goods.Where(c => !_commodities.Contains(c, StringComparer.OrdinalIgnoreCase)).ToList();
                     var problem = gxg.Any(p => p["ServiceType"] != "GXG") ? "Package " + arg("PackageID") + " is not a GXG package." : goods.Count == 0 ? "No CommodityName given."
                         : unknown.Count > 0 ? "Not a GXG commodity: " + string.Join(", ", unknown) + "." : null;
-                    return new object[] { Status("GXGVerification", problem == null ? 0 : 5, problem ?? "Package " + arg("PackageID") + " may go by GXG" + (to2 != null ? " to " + to2 : "") + ".",
+                    return new object[] { Status("GXGVerification", problem == null ? 0 : 5, problem ?? "Package " + arg("PackageID") + " may go by GXG" + (gxgDestination != null ? " to " + gxgDestination : "") + ".",
                         gxg.Select(p => new XElement("USPSPackageID", p.UspsId)), goods.Select(c => new XElement("CommodityName", c))) };
             }
             return null;
