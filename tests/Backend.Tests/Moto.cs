@@ -24,7 +24,7 @@ namespace Backend.Tests
 
         static bool Answers()
         {
-            try { using (var c = new TcpClient("127.0.0.1", 5055)) return true; }
+            try { using (new TcpClient("127.0.0.1", 5055)) return true; }
             catch (SocketException) { return false; }
         }
     }
