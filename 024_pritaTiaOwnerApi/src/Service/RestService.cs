@@ -96,12 +96,12 @@ namespace pritaTiaOwnerApi.Service
         {
             // Decryption happens on every call, and a failure here propagates to the caller's
             // catch blocks.
-            var rza = new RijndaelCryptoHelper();
+            var cryptoHelper = new RijndaelCryptoHelper();
 
             var request = new ApiCredentials
             {
-                ApiAccessID = rza.Decrypt(_apiAccessId),
-                ApiKey = rza.Decrypt(_shastaApiKey)
+                ApiAccessID = cryptoHelper.Decrypt(_apiAccessId),
+                ApiKey = cryptoHelper.Decrypt(_shastaApiKey)
             };
 
             // The refresh is scoped by the company and location IDs that SyncMailOwners copied
