@@ -56,9 +56,9 @@ namespace wbGalmeRixApi.V2
             // Options are copied one by one; a missing list leaves an empty JSON array, not null.
             if (req.Options?.Option != null && req.Options.Option.Any())
             {
-                foreach (string weightLbs in req.Options.Option)
+                foreach (string option in req.Options.Option)
                 {
-                    requestModel.Options.Add(weightLbs);
+                    requestModel.Options.Add(option);
                 }
             }
 
@@ -88,9 +88,9 @@ namespace wbGalmeRixApi.V2
                     // the destination options empty.
                     if (shipment.Options?.Option != null && shipment.Options.Option.Any())
                     {
-                        foreach (string weightLbs in shipment.Options.Option)
+                        foreach (string option in shipment.Options.Option)
                         {
-                            destination.Options.Add(weightLbs);
+                            destination.Options.Add(option);
                         }
                     }
 
