@@ -31,8 +31,7 @@ namespace wbGalmeRixApi
 
             if (req == null)
             {
-                var msg = "ERROR: Request can not be NULL. Nothing to do";
-                resp.ProcessStatusMsg = msg;
+                resp.ProcessStatusMsg = "ERROR: Request can not be NULL. Nothing to do";
 
                 return;
             }

@@ -34,8 +34,7 @@ namespace wbGalmeRixApi.V2
 
             if (req == null)
             {
-                var msg = "ERROR: Request can not be NULL. Nothing to do";
-                resp.ProcessStatusMsg = msg;
+                resp.ProcessStatusMsg = "ERROR: Request can not be NULL. Nothing to do";
 
                 return;
             }
