@@ -118,8 +118,8 @@ namespace daltebex.DimeX
                 // In buffered mode WCF requires MaxBufferSize to equal MaxReceivedMessageSize.
                 // Both are 2147483647 (int.MaxValue), so change them together.
                 binding.MaxBufferSize = int.MaxValue;
-                binding.MaxBufferPoolSize = 2147483647;
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxBufferPoolSize = int.MaxValue;
+                binding.MaxReceivedMessageSize = int.MaxValue;
                 binding.MessageEncoding = WSMessageEncoding.Text;
                 binding.TextEncoding = System.Text.Encoding.UTF8;
                 binding.TransferMode = TransferMode.Buffered;
