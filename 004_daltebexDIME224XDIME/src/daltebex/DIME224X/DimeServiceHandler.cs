@@ -216,7 +216,7 @@ namespace daltebex.Dime224X
         private string SendOrders()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
             try
             {
                 _dc.Open();
@@ -281,7 +281,7 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
 
@@ -289,14 +289,14 @@ namespace daltebex.Dime224X
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message + " " + ex.StackTrace + " " + (ex.InnerException != null ? ex.InnerException.Message : string.Empty);
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -305,7 +305,7 @@ namespace daltebex.Dime224X
         private string UpdateOrderStatus()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
             try
             {
@@ -352,21 +352,21 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -375,7 +375,7 @@ namespace daltebex.Dime224X
         private string PostageRelease()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
 
             try
@@ -406,19 +406,19 @@ namespace daltebex.Dime224X
                         _mList.Clear();
                         _mList = mArray.ToListOfT();
 
-                        foreach (PostageReleaseContract osc in _mList)
+                        foreach (PostageReleaseContract prc in _mList)
                         {
                             string _error = string.Empty;
 
-                            if (osc.Error != null)
+                            if (prc.Error != null)
                             {
-                                _error = osc.Error.ErrorMessage;
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
+                                _error = prc.Error.ErrorMessage;
+                                prc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
                             }
                             else
                             {
-                                osc.Error = new DimeServiceErrorContract();
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
+                                prc.Error = new DimeServiceErrorContract();
+                                prc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
                             }
 
                         }
@@ -428,21 +428,21 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -451,7 +451,7 @@ namespace daltebex.Dime224X
         private string RequestTruck()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
             try
             {
@@ -486,19 +486,19 @@ namespace daltebex.Dime224X
                         _rList.Clear();
                         _rList = rArray.ToListOfT();
 
-                        foreach (RequestTruckContract osc in _rList)
+                        foreach (RequestTruckContract rtc in _rList)
                         {
                             string _error = string.Empty;
 
-                            if (osc.Error != null)
+                            if (rtc.Error != null)
                             {
-                                _error = osc.Error.ErrorMessage;
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
+                                _error = rtc.Error.ErrorMessage;
+                                rtc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
                             }
                             else
                             {
-                                osc.Error = new DimeServiceErrorContract();
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
+                                rtc.Error = new DimeServiceErrorContract();
+                                rtc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
                             }
 
                         }
@@ -508,21 +508,21 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -531,7 +531,7 @@ namespace daltebex.Dime224X
         private string ElectronicBillOfLading()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
             try
             {
@@ -556,19 +556,19 @@ namespace daltebex.Dime224X
                         _rList.Clear();
                         _rList = rArray.ToListOfT();
 
-                        foreach (ElectronicBillOfLadingContract osc in _rList)
+                        foreach (ElectronicBillOfLadingContract eblc in _rList)
                         {
                             string _error = string.Empty;
 
-                            if (osc.Error != null)
+                            if (eblc.Error != null)
                             {
-                                _error = osc.Error.ErrorMessage;
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
+                                _error = eblc.Error.ErrorMessage;
+                                eblc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
                             }
                             else
                             {
-                                osc.Error = new DimeServiceErrorContract();
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
+                                eblc.Error = new DimeServiceErrorContract();
+                                eblc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
                             }
 
                         }
@@ -578,21 +578,21 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -601,7 +601,7 @@ namespace daltebex.Dime224X
         private string ConsolidationFacilityList()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
             try
             {
@@ -621,20 +621,20 @@ namespace daltebex.Dime224X
                 else
                 {
                     _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                    _returnCode = true;
+                    _isException = true;
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -643,7 +643,7 @@ namespace daltebex.Dime224X
         private string ContentItemList()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
             try
             {
@@ -663,20 +663,20 @@ namespace daltebex.Dime224X
                 else
                 {
                     _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                    _returnCode = true;
+                    _isException = true;
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -685,7 +685,7 @@ namespace daltebex.Dime224X
         private string RequestOrderDeliveryStatus()
         {
             string _result = string.Empty;
-            bool _returnCode = false;
+            bool _isException = false;
 
 
             try
@@ -711,19 +711,19 @@ namespace daltebex.Dime224X
                         _rList.Clear();
                         _rList = rArray.ToListOfT();
 
-                        foreach (OrderDeliveryStatusContract osc in _rList)
+                        foreach (OrderDeliveryStatusContract odsc in _rList)
                         {
                             string _error = string.Empty;
 
-                            if (osc.Error != null)
+                            if (odsc.Error != null)
                             {
-                                _error = osc.Error.ErrorMessage;
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
+                                _error = odsc.Error.ErrorMessage;
+                                odsc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + _error;
                             }
                             else
                             {
-                                osc.Error = new DimeServiceErrorContract();
-                                osc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
+                                odsc.Error = new DimeServiceErrorContract();
+                                odsc.Error.ErrorMessage = "SERVICE ERROR: " + _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage + " " + "An Unknown Error Occured";
                             }
 
                         }
@@ -733,7 +733,7 @@ namespace daltebex.Dime224X
                     else
                     {
                         _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                        _returnCode = true;
+                        _isException = true;
                     }
                 }
             }
@@ -741,14 +741,14 @@ namespace daltebex.Dime224X
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
@@ -757,7 +757,7 @@ namespace daltebex.Dime224X
         private string UspsDestinationList()
         {
             string _result;
-            bool _returnCode = false;
+            bool _isException = false;
 
 
             try
@@ -778,20 +778,20 @@ namespace daltebex.Dime224X
                 else
                 {
                     _result = _ServiceName + " " + _se.ErrorCode + " " + _se.ErrorMessage;
-                    _returnCode = true;
+                    _isException = true;
                 }
             }
             catch (Exception ex)
             {
                 _result = _ServiceName + " " + ex.Message;
-                _returnCode = true;
+                _isException = true;
             }
             finally
             {
                 CloseChannel();
             }
 
-            if (_returnCode)
+            if (_isException)
                 throw new Exception(_result);
 
             return _result;
