@@ -50,7 +50,7 @@ public class FB_Ultegra9000_Serial : ScaleBaseSerial
 		// A single fixed setting; the list must still hold the default as its first entry.
 		return new SerialPortSettings[]
 		{
-			new SerialPortSettings( 9600	, 7 , Parity.Odd	, StopBits.One ),	// default
+			new SerialPortSettings( DEFAULT_BaudRate , DEFAULT_DataBits , DEFAULT_Parity , DEFAULT_StopBits ),	// default
 		} ;
 	}
 

@@ -50,7 +50,7 @@ public class FB_Ultegra9000_Serial_2 : ScaleBaseSerial
 		// Only one setting is offered, so the port settings cannot be changed from the default.
 		return new SerialPortSettings[]
 		{
-			new SerialPortSettings( 1200	, 8 , Parity.None	, StopBits.Two ),	// default
+			new SerialPortSettings( DEFAULT_BaudRate , DEFAULT_DataBits , DEFAULT_Parity , DEFAULT_StopBits ),	// default
 		} ;
 	}
 

@@ -44,7 +44,7 @@ public class SB_7010_Serial : ScaleBaseSerial
 	{
 		return new SerialPortSettings[]
 		{
-			new SerialPortSettings( 2400	, 8 , Parity.None , StopBits.Two ),	// default
+			new SerialPortSettings( DEFAULT_BaudRate , DEFAULT_DataBits , DEFAULT_Parity , DEFAULT_StopBits ),	// default
 		} ;
 	}
 

@@ -45,7 +45,7 @@ public class WT_7623_Serial : ScaleBaseSerial
 	{
 		return new SerialPortSettings[]
 		{
-			new SerialPortSettings( 9600	, 8 , Parity.None	, StopBits.One ),	// default
+			new SerialPortSettings( DEFAULT_BaudRate , DEFAULT_DataBits , DEFAULT_Parity , DEFAULT_StopBits ),	// default
 		} ;
 	}
 
