@@ -25,7 +25,6 @@ namespace daltebex.DvMX
         ScaleResponseDelegateObj _respDelegateObj;
         wbScaleReadingsRequest _request;
         ScaleConnectionResultDelegate _conResultDelegate;
-        XmlSerializer xs;
         private static readonly XmlSerializer _requestSerializer = new XmlSerializer(typeof (wbScaleReadingsRequest), new[] {typeof (Unit.Weights)});
         private static readonly XmlSerializer _responseSerializer = new XmlSerializer(typeof(wbScaleReadingsResponse), new[] { typeof(Unit.Weights) });
         private decimal _weight;
@@ -145,8 +144,7 @@ namespace daltebex.DvMX
                     // The extra type list lets the serializer handle the Unit.Weights enum inside
                     // the request. An empty or null request string skips parsing and reuses the
                     // request object already stored by an object overload.
-                    xs = _requestSerializer;
-                    _request = (wbScaleReadingsRequest) xs.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(request)));
+                    _request = (wbScaleReadingsRequest) _requestSerializer.Deserialize(new MemoryStream(Encoding.UTF8.GetBytes(request)));
                 }
 
                 // The setup dialog runs on a pool thread so this call returns at once with an
@@ -274,8 +272,7 @@ namespace daltebex.DvMX
             wbScaleReadingsResponse sr = new wbScaleReadingsResponse();
 
             MemoryStream ms = new MemoryStream();
-            xs = _responseSerializer;
-            xs.Serialize(ms, sr);
+            _responseSerializer.Serialize(ms, sr);
             // GetBuffer returns the whole internal array, which is longer than the data, so only
             // ms.Length bytes are decoded.
             return Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);            
@@ -323,8 +320,7 @@ namespace daltebex.DvMX
                 sr.CurrentScaleModel = _scale.MyName;
             
             MemoryStream ms = new MemoryStream();
-            xs = _responseSerializer;
-            xs.Serialize(ms, sr);
+            _responseSerializer.Serialize(ms, sr);
             _response = Encoding.UTF8.GetString(ms.GetBuffer(), 0, (int)ms.Length);
 
             if (_respDelegate != null || _respDelegateObj != null || _resetEvent != null)
