@@ -10,7 +10,7 @@ public class HelperXMLNamespace
     /// Returns one entry per requested prefix, in the caller's order. An empty list gives an empty
     /// result, and a null list throws.
     /// </summary>
-    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> l)
+    public List<PrefixNamespace> GetPrefexesNamespaces(List<string> prefixes)
     {
         //(mailxml_tm) : http://idealliance.org/Specs/mailxml10.0/mailxml_tm
         //(mailxml_base) : http://idealliance.org/Specs/mailxml10.0/base
@@ -28,7 +28,7 @@ public class HelperXMLNamespace
 
         List<PrefixNamespace> lstResult = new List<PrefixNamespace>();
 
-        foreach (var item in l)
+        foreach (var item in prefixes)
         {
             // The first match wins. Prefixes in the table must stay unique, or a later entry with
             // the same prefix is never returned.
@@ -43,7 +43,7 @@ public class HelperXMLNamespace
         // Any prefix missing from the table makes the counts differ, and the caller's xmlsn getter
         // then throws during serialization. A duplicate in the input still passes, because the
         // same table entry is added twice.
-        if (lstResult.Count != l.Count)
+        if (lstResult.Count != prefixes.Count)
         {
             throw new InvalidOperationException("ResultPrefixesNamespaces Count != Prefix Count");
         }
