@@ -221,10 +221,10 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<OrderContract> _oList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderContract>, OrderContract>(_Request, "ArrayOfOrderContract", _xns.NamespaceName);
-                OrderContract[] oArray = _oList.ToArray();
+                List<OrderContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderContract>, OrderContract>(_Request, "ArrayOfOrderContract", _xns.NamespaceName);
+                OrderContract[] contractArray = _contractList.ToArray();
 
-                foreach (OrderContract order in oArray)
+                foreach (OrderContract order in contractArray)
                 {
                     if (order.PostageStatementMailingDate.HasValue)
                         order.PostageStatementMailingDate = DateTime.SpecifyKind(order.PostageStatementMailingDate.Value, DateTimeKind.Unspecified);
@@ -243,23 +243,23 @@ namespace daltebex.Dime224X
                 }
 
                 _se = null;
-                bool retCode = _dc.SendMailOrder(ref _si, ref oArray, out _se);
+                bool retCode = _dc.SendMailOrder(ref _si, ref contractArray, out _se);
                 if (retCode)
                 {
-                    _oList.Clear();
-                    _oList = oArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderContract>, OrderContract>(_oList, "ArrayOfOrderContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderContract>, OrderContract>(_contractList, "ArrayOfOrderContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (oArray != null)
+                    if (contractArray != null)
                     {
-                        _oList.Clear();
-                        _oList = oArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (OrderContract st in _oList)
+                        foreach (OrderContract st in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -276,7 +276,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderContract>, OrderContract>(_oList, "ArrayOfOrderContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderContract>, OrderContract>(_contractList, "ArrayOfOrderContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -311,26 +311,26 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<OrderStatusContract> _fList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderStatusContract>, OrderStatusContract>(_Request, "ArrayOfOrderStatusContract", _xns.NamespaceName);
-                OrderStatusContract[] fArray = _fList.ToArray();
+                List<OrderStatusContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderStatusContract>, OrderStatusContract>(_Request, "ArrayOfOrderStatusContract", _xns.NamespaceName);
+                OrderStatusContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.UpdateOrderStatus(ref _si, ref fArray, out _se))
+                if (_dc.UpdateOrderStatus(ref _si, ref contractArray, out _se))
                 {
-                    _fList.Clear();
-                    _fList = fArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderStatusContract>, OrderStatusContract>(_fList, "ArrayOfOrderStatusContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderStatusContract>, OrderStatusContract>(_contractList, "ArrayOfOrderStatusContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (fArray != null)
+                    if (contractArray != null)
                     {
-                        _fList.Clear();
-                        _fList = fArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (OrderStatusContract osc in _fList)
+                        foreach (OrderStatusContract osc in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -347,7 +347,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderStatusContract>, OrderStatusContract>(_fList, "ArrayOfOrderStatusContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderStatusContract>, OrderStatusContract>(_contractList, "ArrayOfOrderStatusContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -382,31 +382,31 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<PostageReleaseContract> _mList = Serialization.DeserializeStringToListOfDataContractObject<List<PostageReleaseContract>, PostageReleaseContract>(_Request, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
-                PostageReleaseContract[] mArray = _mList.ToArray();
+                List<PostageReleaseContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<PostageReleaseContract>, PostageReleaseContract>(_Request, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
+                PostageReleaseContract[] contractArray = _contractList.ToArray();
 
-                foreach (PostageReleaseContract prc in mArray)
+                foreach (PostageReleaseContract prc in contractArray)
                 {
                     prc.ReleaseDate = DateTime.SpecifyKind(prc.ReleaseDate, DateTimeKind.Local);
                 }
 
                 _se = null;
-                if (_dc.PostageRelease(ref _si, ref mArray, out _se))
+                if (_dc.PostageRelease(ref _si, ref contractArray, out _se))
                 {
-                    _mList.Clear();
-                    _mList = mArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<PostageReleaseContract>, PostageReleaseContract>(_mList, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<PostageReleaseContract>, PostageReleaseContract>(_contractList, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (mArray != null)
+                    if (contractArray != null)
                     {
-                        _mList.Clear();
-                        _mList = mArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (PostageReleaseContract prc in _mList)
+                        foreach (PostageReleaseContract prc in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -423,7 +423,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<PostageReleaseContract>, PostageReleaseContract>(_mList, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<PostageReleaseContract>, PostageReleaseContract>(_contractList, "ArrayOfPostageReleaseContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -457,11 +457,11 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<RequestTruckContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<RequestTruckContract>, RequestTruckContract>(_Request, "ArrayOfRequestTruckContract", _xns.NamespaceName);
-                RequestTruckContract[] rArray = _rList.ToArray();
+                List<RequestTruckContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<RequestTruckContract>, RequestTruckContract>(_Request, "ArrayOfRequestTruckContract", _xns.NamespaceName);
+                RequestTruckContract[] contractArray = _contractList.ToArray();
 
 
-                foreach (RequestTruckContract rtc in rArray)
+                foreach (RequestTruckContract rtc in contractArray)
                 {
                     if (rtc.DispatchDate.HasValue)
                         rtc.DispatchDate = DateTime.SpecifyKind(rtc.DispatchDate.Value, DateTimeKind.Local);
@@ -471,22 +471,22 @@ namespace daltebex.Dime224X
                 }
 
                 _se = null;
-                if (_dc.RequestTruck(ref _si, ref rArray, out _se))
+                if (_dc.RequestTruck(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<RequestTruckContract>, RequestTruckContract>(_rList, "ArrayOfRequestTruckContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<RequestTruckContract>, RequestTruckContract>(_contractList, "ArrayOfRequestTruckContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (rArray != null)
+                    if (contractArray != null)
                     {
-                        _rList.Clear();
-                        _rList = rArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (RequestTruckContract rtc in _rList)
+                        foreach (RequestTruckContract rtc in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -503,7 +503,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<RequestTruckContract>, RequestTruckContract>(_rList, "ArrayOfRequestTruckContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<RequestTruckContract>, RequestTruckContract>(_contractList, "ArrayOfRequestTruckContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -537,26 +537,26 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<ElectronicBillOfLadingContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_Request, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
-                ElectronicBillOfLadingContract[] rArray = _rList.ToArray();
+                List<ElectronicBillOfLadingContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_Request, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
+                ElectronicBillOfLadingContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.ElectronicBillOfLading(ref _si, ref rArray, out _se))
+                if (_dc.ElectronicBillOfLading(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_rList, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_contractList, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (rArray != null)
+                    if (contractArray != null)
                     {
-                        _rList.Clear();
-                        _rList = rArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (ElectronicBillOfLadingContract eblc in _rList)
+                        foreach (ElectronicBillOfLadingContract eblc in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -573,7 +573,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_rList, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<ElectronicBillOfLadingContract>, ElectronicBillOfLadingContract>(_contractList, "ArrayOfElectronicBillOfLadingContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -607,16 +607,16 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<GetConsolidationFacilityListContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<GetConsolidationFacilityListContract>, GetConsolidationFacilityListContract>(_Request, "ArrayOfConsolidationFacilityListContract", _xns.NamespaceName);
-                GetConsolidationFacilityListContract[] rArray = _rList.ToArray();
+                List<GetConsolidationFacilityListContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<GetConsolidationFacilityListContract>, GetConsolidationFacilityListContract>(_Request, "ArrayOfConsolidationFacilityListContract", _xns.NamespaceName);
+                GetConsolidationFacilityListContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.GetConsolidationFacilityList(ref _si, ref rArray, out _se))
+                if (_dc.GetConsolidationFacilityList(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetConsolidationFacilityListContract>, GetConsolidationFacilityListContract>(_rList, "ArrayOfConsolidationFacilityListContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetConsolidationFacilityListContract>, GetConsolidationFacilityListContract>(_contractList, "ArrayOfConsolidationFacilityListContract", _xns.NamespaceName);
                 }
                 else
                 {
@@ -649,16 +649,16 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<GetContentTitleListContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<GetContentTitleListContract>, GetContentTitleListContract>(_Request, "ArrayOfGetContentTitleListContract", _xns.NamespaceName);
-                GetContentTitleListContract[] rArray = _rList.ToArray();
+                List<GetContentTitleListContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<GetContentTitleListContract>, GetContentTitleListContract>(_Request, "ArrayOfGetContentTitleListContract", _xns.NamespaceName);
+                GetContentTitleListContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.GetContentTitleList(ref _si, ref rArray, out _se))
+                if (_dc.GetContentTitleList(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetContentTitleListContract>, GetContentTitleListContract>(_rList, "ArrayOfGetContentTitleListContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetContentTitleListContract>, GetContentTitleListContract>(_contractList, "ArrayOfGetContentTitleListContract", _xns.NamespaceName);
                 }
                 else
                 {
@@ -692,26 +692,26 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<OrderDeliveryStatusContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_Request, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
-                OrderDeliveryStatusContract[] rArray = _rList.ToArray();
+                List<OrderDeliveryStatusContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_Request, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
+                OrderDeliveryStatusContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.RequestOrderDeliveryStatus(ref _si, ref rArray, out _se))
+                if (_dc.RequestOrderDeliveryStatus(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_rList, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_contractList, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
                 }
                 else
                 {
 
-                    if (rArray != null)
+                    if (contractArray != null)
                     {
-                        _rList.Clear();
-                        _rList = rArray.ToListOfT();
+                        _contractList.Clear();
+                        _contractList = contractArray.ToListOfT();
 
-                        foreach (OrderDeliveryStatusContract odsc in _rList)
+                        foreach (OrderDeliveryStatusContract odsc in _contractList)
                         {
                             string _error = string.Empty;
 
@@ -728,7 +728,7 @@ namespace daltebex.Dime224X
 
                         }
 
-                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_rList, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
+                        _result = Serialization.SerializeListOfDataContractObjectToString<List<OrderDeliveryStatusContract>, OrderDeliveryStatusContract>(_contractList, "ArrayOfOrderDeliveryStatusContract", _xns.NamespaceName);
                     }
                     else
                     {
@@ -764,16 +764,16 @@ namespace daltebex.Dime224X
             {
                 _dc.Open();
 
-                List<GetUspsDestinationListContract> _rList = Serialization.DeserializeStringToListOfDataContractObject<List<GetUspsDestinationListContract>, GetUspsDestinationListContract>(_Request, "ArrayOfGetUspsDestinationListContract", _xns.NamespaceName);
-                GetUspsDestinationListContract[] rArray = _rList.ToArray();
+                List<GetUspsDestinationListContract> _contractList = Serialization.DeserializeStringToListOfDataContractObject<List<GetUspsDestinationListContract>, GetUspsDestinationListContract>(_Request, "ArrayOfGetUspsDestinationListContract", _xns.NamespaceName);
+                GetUspsDestinationListContract[] contractArray = _contractList.ToArray();
 
                 _se = null;
-                if (_dc.GetUspsDestinationList(ref _si, ref rArray, out _se))
+                if (_dc.GetUspsDestinationList(ref _si, ref contractArray, out _se))
                 {
-                    _rList.Clear();
-                    _rList = rArray.ToListOfT();
+                    _contractList.Clear();
+                    _contractList = contractArray.ToListOfT();
 
-                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetUspsDestinationListContract>, GetUspsDestinationListContract>(_rList, "ArrayOfGetUspsDestinationListContract", _xns.NamespaceName);
+                    _result = Serialization.SerializeListOfDataContractObjectToString<List<GetUspsDestinationListContract>, GetUspsDestinationListContract>(_contractList, "ArrayOfGetUspsDestinationListContract", _xns.NamespaceName);
                 }
                 else
                 {
