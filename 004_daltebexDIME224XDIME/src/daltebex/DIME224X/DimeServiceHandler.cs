@@ -243,8 +243,7 @@ namespace daltebex.Dime224X
                 }
 
                 _se = null;
-                bool retCode = _dc.SendMailOrder(ref _si, ref contractArray, out _se);
-                if (retCode)
+                if (_dc.SendMailOrder(ref _si, ref contractArray, out _se))
                 {
                     _contractList.Clear();
                     _contractList = contractArray.ToListOfT();
