@@ -15,7 +15,7 @@ namespace wbGalmeRixApi
         /// deserialization.
         /// </summary>
         public Level highestNotificationLevel { get; set; }
-        public inline_model_0 related { get; set; }
+        public RelatedModel related { get; set; }
     }
 
     public class NotificationResponseModel

@@ -22,7 +22,7 @@ namespace wbGalmeRixApi.V2
         public string HighestNotificationLevel { get; set; }
 
         [JsonProperty(PropertyName = "related")]
-        public inline_model_0 Related { get; set; }
+        public RelatedModel Related { get; set; }
     }
 
     /// <summary>

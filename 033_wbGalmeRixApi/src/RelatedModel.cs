@@ -5,7 +5,7 @@ namespace wbGalmeRixApi
     /// <summary>
     /// Follow-up links for the prequote; hyphenated JSON names map to these properties.
     /// </summary>
-    public class inline_model_0
+    public class RelatedModel
     {
         /// <summary>
         /// Null is left out when written, so a missing link is simply absent.

@@ -5,7 +5,7 @@ namespace wbGalmeRixApi.V2
     /// <summary>
     /// V2 follow-up links; the JSON names are the same as in the first version.
     /// </summary>
-    public class inline_model_0
+    public class RelatedModel
     {
         /// <summary>
         /// Null is left out when written, so a missing link is simply absent.
