@@ -186,7 +186,7 @@ namespace daltebex.MailXml10
                     requestEndTime = DateTime.Now;
 
                     //Retrieve error message from fault
-                    returnValue = ex.Detail.InnerText.ToString().Trim();
+                    returnValue = ex.Detail.InnerText.Trim();
 
                     returnValue = CommonX.USPSWebServices.XmlHelpers.WriteResponseXml(returnValue, _ServiceName, requestStartTime, requestEndTime, true,true);
 
@@ -198,7 +198,7 @@ namespace daltebex.MailXml10
                     requestEndTime = DateTime.Now;
                     // returnValue is still empty here, so the new exception carries only the inner
                     // message and the stack of the original is lost.
-                    returnValue += ex.Message.ToString().Trim();
+                    returnValue += ex.Message.Trim();
                     throw new Exception(returnValue); 
                 }
 
