@@ -470,9 +470,7 @@ namespace daltebex.DABOEF
                 char[] splitter = { '|' };
                 // Splitting a string with no pipe returns a one-element array holding the whole
                 // string.
-                string[] retVal = s.Split(splitter);
-
-                return retVal;
+                return s.Split(splitter);
             }
 
             /// <summary>
