@@ -748,7 +748,7 @@ WHERE P.SequenceNumber = snList.SN)";
                                                                 }
                                                                 else
                                                                 {
-                                                                    imbMRecord.ClaSysID = (int)db1ClaSysId;
+                                                                    imbMRecord.ClaSysID = db1ClaSysId;
                                                                     DuplicatesRecords.Add(imbMRecord);
                                                                 }
                                                             }
@@ -3616,7 +3616,7 @@ FROM wbdb.dbo.IMBM AS IMP
 
             var logMessageGeneric = $@"IMBM data update failed for barcode '{_IMB24Barcode}'. ";
 
-            aIMBM.DateOfMailing = (System.DateTime?)_DateOfMailing;
+            aIMBM.DateOfMailing = _DateOfMailing;
             aIMBM.JobNumber = _JobNumber;
             aIMBM.IMB24Barcode = _IMB24Barcode;
             aIMBM.BeforeIMB10Barcode = _BeforeIMB10Barcode;
@@ -3701,7 +3701,7 @@ FROM wbdb.dbo.IMBM AS IMP
             var aIMBM = new IMBM();
             aIMBM.USPSMailerID = _USPSMailerID;
             aIMBM.IMBType = _IMBType;
-            aIMBM.DateOfMailing = (System.DateTime?)_DateOfMailing;
+            aIMBM.DateOfMailing = _DateOfMailing;
             aIMBM.ClassOfMail = _ClassOfMail;
             aIMBM.JobNumber = _JobNumber;
             aIMBM.SequenceNumber = _NextSequenceNumber;

@@ -31,9 +31,9 @@ namespace daltebex.DABOEF
                 // RefFld1 is "Y", and otherwise is never required.
                 case "SEG-1186":
                     if (_FieldCompValData.RefFld1 == "Y")
-                        ((MailDatValidationInfo)_FieldCompValData).RequiredOption = ValidationCheckProperty.ReqOption.AlwaysScanning;
+                        _FieldCompValData.RequiredOption = ValidationCheckProperty.ReqOption.AlwaysScanning;
                     else
-                        ((MailDatValidationInfo)_FieldCompValData).RequiredOption = ValidationCheckProperty.ReqOption.Never;
+                        _FieldCompValData.RequiredOption = ValidationCheckProperty.ReqOption.Never;
                     break;
                 case "SFR-1019":
                     ValidFieldDataChoices = "B,B2,B3,C,CA,CD,C2,D,DP,E,E2,EB,F,F2,H,HM,HZ,J,J2,K,L,L1,L2,L3,L4,M,NP,PP,PR,SC,U,V,X,Y,Z1,Z2";

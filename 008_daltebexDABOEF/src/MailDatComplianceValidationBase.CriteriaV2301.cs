@@ -121,14 +121,14 @@ namespace daltebex.DABOEF
 					break;
 				case "CQT-1110":
 					//complex
-					((MailDatValidationInfo)_FieldCompValData).RequiredOption = ERequiredOption.Required;
+					_FieldCompValData.RequiredOption = ERequiredOption.Required;
 					break;
 				case "CSM-1104":
 					//country code
 					ValidFieldDataChoices =
 						"A,AA,AB,AC,AD,AE,AF,AG,AH,AI,AJ,AK,AL,AM,AN,AO,AP,AQ,AR,AS,AT,B,BA,BB,BC,BD,BE,BF,BG,BH,BI,BJ,BK,BL,BM,C,D,G,H,I,J,K,M,N,P,Q,R,S,T,U,V,W,X,Y,Z";
-					((MailDatValidationInfo)_FieldCompValData).RequiredOption = ERequiredOption.MultiCaseRequired;
-					((MailDatValidationInfo)_FieldCompValData).ErrorMask = 17;
+					_FieldCompValData.RequiredOption = ERequiredOption.MultiCaseRequired;
+					_FieldCompValData.ErrorMask = 17;
 					break;
 				case "CSM-1106":
 					//origin telephone field
@@ -212,8 +212,8 @@ namespace daltebex.DABOEF
 				case "MPU-1113":
 					//mail owner
 					ValidFieldDataChoices="LT,FL,CD,MP,IR,PF,CM,NP";
-					((MailDatValidationInfo)_FieldCompValData).RequiredOption=ERequiredOption.MultiCaseRequired;
-					((MailDatValidationInfo)_FieldCompValData).ErrorMask=17;
+					_FieldCompValData.RequiredOption=ERequiredOption.MultiCaseRequired;
+					_FieldCompValData.ErrorMask=17;
 					// Flags OS with an explicit message because OS is not in the allowed list, so
 					// the user is told to use NP instead.
 					if (StringHelpers.ContainedInSet("OS",FieldDataText))
@@ -225,8 +225,8 @@ namespace daltebex.DABOEF
 				case "CPT-1112":
 					//rate type
 					ValidFieldDataChoices="LT,FL,CD,MP,IR,PF,CM,NP";
-					((MailDatValidationInfo)_FieldCompValData).RequiredOption=ERequiredOption.MultiCaseRequired;
-					((MailDatValidationInfo)_FieldCompValData).ErrorMask=17;
+					_FieldCompValData.RequiredOption=ERequiredOption.MultiCaseRequired;
+					_FieldCompValData.ErrorMask=17;
 					if (StringHelpers.ContainedInSet("OS",FieldDataText))
 					{
 						FieldErrorMsg = ".CPT - 'OS' Rate Type field must be changed to 'NP' - Non-Machinable Parcel";
@@ -236,8 +236,8 @@ namespace daltebex.DABOEF
 				case "RMS-1014":
 					//Rate Type field in RMS
 					ValidFieldDataChoices="LT,FL,CD,MP,IR,PF,CM,NP";
-					((MailDatValidationInfo)_FieldCompValData).RequiredOption=ERequiredOption.MultiCaseRequired;
-					((MailDatValidationInfo)_FieldCompValData).ErrorMask=17;
+					_FieldCompValData.RequiredOption=ERequiredOption.MultiCaseRequired;
+					_FieldCompValData.ErrorMask=17;
 					if (StringHelpers.ContainedInSet("OS",FieldDataText))
 					{
 						FieldErrorMsg = ".CPT - 'OS' Rate Type field must be changed to 'NP' - Non-Machinable Parcel";

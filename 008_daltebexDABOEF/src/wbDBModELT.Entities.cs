@@ -143,7 +143,7 @@ namespace daltebex.DABOEF
         {
             get
             {
-                return StructuralObject.GetValidValue(_Concurrency) as byte[];
+                return StructuralObject.GetValidValue(_Concurrency);
             }
             set
             {
