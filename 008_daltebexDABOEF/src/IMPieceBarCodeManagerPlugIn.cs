@@ -297,7 +297,7 @@ JOIN @test.nodes('/CriteriaList/id') Tbl(Col) on
 IMPB.IMPieceBarcodeID = Tbl.Col.value('.', 'bigint')
 GROUP BY ClaSysID";
 
-                    var varis = SqlExecuteReaderXMLGroupClaSysId(sql, xmlParamForSQL);
+                    var claSysIdGroups = SqlExecuteReaderXMLGroupClaSysId(sql, xmlParamForSQL);
 
                     delegateWriteNLog($"[SqlExecuteReaderXMLGroupClaSysId] finished. Duration: {DateTime.Now - sendDatTime}", LogLevel.Info);                    
 
@@ -310,7 +310,7 @@ GROUP BY ClaSysID";
                     // runs accumulate.
                     if (!new FileInfo(OutputXmlPathForMDIMScanMgrUpd).Exists)
                     {
-                        outputXDocument = new XDocument(new XDeclaration("1.0", "utf-8", "yes"), new XElement("NotifyDatMail", varis.Select(s => new XElement("UpdatedItems", new XElement("ClaSysID", s.ClaSysID), new XElement("Count", s.Count)))));
+                        outputXDocument = new XDocument(new XDeclaration("1.0", "utf-8", "yes"), new XElement("NotifyDatMail", claSysIdGroups.Select(s => new XElement("UpdatedItems", new XElement("ClaSysID", s.ClaSysID), new XElement("Count", s.Count)))));
                     }
                     else
                     {
@@ -318,7 +318,7 @@ GROUP BY ClaSysID";
 
                         if (outputXDocument.Root != null)
                         {
-                            outputXDocument.Root.Add(varis.Select(s => new XElement("UpdatedItems", new XElement("ClaSysID", s.ClaSysID), new XElement("Count", s.Count))));
+                            outputXDocument.Root.Add(claSysIdGroups.Select(s => new XElement("UpdatedItems", new XElement("ClaSysID", s.ClaSysID), new XElement("Count", s.Count))));
                         }
                         else
                         {

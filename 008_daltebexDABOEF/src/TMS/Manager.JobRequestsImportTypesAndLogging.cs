@@ -253,14 +253,14 @@ namespace daltebex.DABOEF.TMS
                 // shared collection.
                 TMSImportErrors errorsOnly = new TMSImportErrors();
 
-				foreach (TMSImportError tmingErr in _ErrorsWarningsCollection.Errors)
+				foreach (TMSImportError tmsImportError in _ErrorsWarningsCollection.Errors)
 				{
                     // Both Fatal and Error count as errors here. Fatal entries can only come from
                     // code that adds to the collection directly, because LogMessage maps FATAL to
                     // Error.
-                    if (tmingErr.ErrorLevel == TMSImportErrorLevels.Fatal ||
-                        tmingErr.ErrorLevel == TMSImportErrorLevels.Error)
-                        errorsOnly.Add(tmingErr);
+                    if (tmsImportError.ErrorLevel == TMSImportErrorLevels.Fatal ||
+                        tmsImportError.ErrorLevel == TMSImportErrorLevels.Error)
+                        errorsOnly.Add(tmsImportError);
 				}
 
 				return errorsOnly;
@@ -274,10 +274,10 @@ namespace daltebex.DABOEF.TMS
 			{
                 TMSImportErrors warningsOnly = new TMSImportErrors();
 
-				foreach (TMSImportError tmingErr in _ErrorsWarningsCollection.Errors)
+				foreach (TMSImportError tmsImportError in _ErrorsWarningsCollection.Errors)
 				{
-                    if (tmingErr.ErrorLevel == TMSImportErrorLevels.Warning)
-                        warningsOnly.Add(tmingErr);
+                    if (tmsImportError.ErrorLevel == TMSImportErrorLevels.Warning)
+                        warningsOnly.Add(tmsImportError);
 				}
 
 				return warningsOnly;
@@ -291,10 +291,10 @@ namespace daltebex.DABOEF.TMS
 			{
                 TMSImportErrors infoMessagesOnly = new TMSImportErrors();
 
-				foreach (TMSImportError tmingErr in _ErrorsWarningsCollection.Errors)
+				foreach (TMSImportError tmsImportError in _ErrorsWarningsCollection.Errors)
 				{
-                    if (tmingErr.ErrorLevel == TMSImportErrorLevels.Info)
-                        infoMessagesOnly.Add(tmingErr);
+                    if (tmsImportError.ErrorLevel == TMSImportErrorLevels.Info)
+                        infoMessagesOnly.Add(tmsImportError);
 				}
 
 				return infoMessagesOnly;
