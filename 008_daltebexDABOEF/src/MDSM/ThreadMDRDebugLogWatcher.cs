@@ -296,7 +296,7 @@ namespace daltebex.DABOEF.MDSM
                                             dLog.MsgText += errorString;
                                             //remove stage info
                                             var stage = context.MDSMStages.Where(s => s.MDSMJob.MDSMJobID == job.MDSMJobID).FirstOrDefault();
-                                            if (stage != null && stage.StageType == 0) // don't delete anything except staging information
+                                            if (stage != null && stage.StageType == (int)StageType.Stage) // don't delete anything except staging information
                                                 context.DeleteObject(stage);
                                             //Inserting DeniedJobsRejected status
                                             var jobstatus = FillMDSMStatus(job);

@@ -151,10 +151,10 @@ namespace daltebex.DABOEF.TMS
             // TMSH
             tmsHeader.ProcessStatus = (int)TMSProcessStatuses.WithErrors;
             // TMSJob
-            TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == 0);
+            TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == _CatchAllClaSysID);
             if (tmsJobInfo == null)
             {
-                tmsJobInfo = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, 0, 0);
+                tmsJobInfo = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, _CatchAllClaSysID, 0);
                 tmsJobsList.Add(tmsJobInfo);
             }
             // TMSError
@@ -191,10 +191,10 @@ namespace daltebex.DABOEF.TMS
             // TMSH
             tmsHeader.ProcessStatus = (int)TMSProcessStatuses.WithErrors;
             // TMSJob
-            TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == 0);
+            TMSJob tmsJobInfo = tmsJobsList.Find(j => j.ClaSysID == _CatchAllClaSysID);
             if (tmsJobInfo == null)
             {
-                tmsJobInfo = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, 0, 0);
+                tmsJobInfo = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, _CatchAllClaSysID, 0);
                 tmsJobsList.Add(tmsJobInfo);
             }
             if (string.IsNullOrEmpty(tmsJobInfo.MailingID))

@@ -806,13 +806,13 @@ namespace daltebex.DABOEF.TMS
         private void StoreIMCLRecordNotMatched(TMSH tmsHeader, WBIScanData containerScan, DateTime jobMailingDate, int rowNum, ref List<TMSJob> tmsJobsList, ref List<TMSContJob> tmsContainerJobsList, ref List<TMSError> tmsErrorsList)
         {
             // One unmatched scan marks the whole header as failed.
-            tmsHeader.ProcessStatus = 3; // Import failed
+            tmsHeader.ProcessStatus = (int)TMSProcessStatuses.ImportFailed;
             // All unmatched scans share one catch-all job with ClaSysID 0, which is created on the
             // first miss.
             TMSJob currentTMSJob = tmsJobsList.Find(j => j.ClaSysID == _CatchAllClaSysID);
             if (currentTMSJob == null)
             {
-                currentTMSJob = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, 0, 0);
+                currentTMSJob = CreateTMSJob(tmsHeader, TMSProcessStatuses.ImportFailed, 0, _CatchAllClaSysID, 0);
                 tmsJobsList.Add(currentTMSJob);
             }
             // The row number is the 1-based position of the scan in the file, so the error can be
