@@ -111,17 +111,17 @@ namespace daltebex.DABOEF {
             // GetEntryAssembly can return null, for example when the code is hosted from unmanaged
             // code, so it is checked before use. The executing assembly is this library, logged as
             // well.
-            Assembly ea1 = Assembly.GetEntryAssembly();
-            if (ea1 != null) {
-                FileVersionInfo vi = FileVersionInfo.GetVersionInfo(ea1.Location);
-                string msg0 = Path.GetFileName(vi.FileName) + " version: " + vi.FileVersion;
-                this.LogMessageInfo(msg0, true);
+            Assembly assembly = Assembly.GetEntryAssembly();
+            if (assembly != null) {
+                FileVersionInfo vi = FileVersionInfo.GetVersionInfo(assembly.Location);
+                string versionMessage = Path.GetFileName(vi.FileName) + " version: " + vi.FileVersion;
+                this.LogMessageInfo(versionMessage, true);
             }
-            ea1 = Assembly.GetExecutingAssembly();
-            if (ea1 != null) {
-                FileVersionInfo vi = FileVersionInfo.GetVersionInfo(ea1.Location);
-                string msg0 = Path.GetFileName(vi.FileName) + " version: " + vi.FileVersion;
-                this.LogMessageInfo(msg0, true);
+            assembly = Assembly.GetExecutingAssembly();
+            if (assembly != null) {
+                FileVersionInfo vi = FileVersionInfo.GetVersionInfo(assembly.Location);
+                string versionMessage = Path.GetFileName(vi.FileName) + " version: " + vi.FileVersion;
+                this.LogMessageInfo(versionMessage, true);
             }
         }
 

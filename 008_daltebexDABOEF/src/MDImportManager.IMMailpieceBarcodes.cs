@@ -217,8 +217,8 @@ namespace daltebex.DABOEF
                 var sqlstr = string.Empty;
                 var dbHelperInst = new DbHelperInstance(_mdDBConnectionString);
                 var tables = GetTablesForVersionInitialized(MDVersion, DBName);
-                var table = tables.Find(t => t.TableNameType == MDFiles.PBC);
-                var table1 = tables.Find(t => t.TableNameType == MDFiles.PDR);
+                var pbcTable = tables.Find(t => t.TableNameType == MDFiles.PBC);
+                var pdrTable = tables.Find(t => t.TableNameType == MDFiles.PDR);
                 if (mailingJobDate == DateTime.MinValue)
                     mailingJobDate = DateTime.Now.Date;
                 var numPBCs = 0;
@@ -226,7 +226,7 @@ namespace daltebex.DABOEF
                 // DeleteDup runs before the counts are compared, yet the counts were taken before
                 // deletion. The larger-table choice is therefore based on counts that include the
                 // removed rows.
-                if (table != null && table.RecordsExistInTable(_mdDBConnectionString, "PBC"))
+                if (pbcTable != null && pbcTable.RecordsExistInTable(_mdDBConnectionString, "PBC"))
                 {
                     numPBCs = MailDatTableImportBase.GetNumRecords(_mdDBConnectionString, "PBC");
                     // A BadFileException thrown here for more than 10 repeats of one barcode
@@ -234,7 +234,7 @@ namespace daltebex.DABOEF
                     if (numPBCs > 0)
                         DeleteDup("PBC");
                 }
-                if (table1 != null && table1.RecordsExistInTable(_mdDBConnectionString, "PDR"))
+                if (pdrTable != null && pdrTable.RecordsExistInTable(_mdDBConnectionString, "PDR"))
                 {
                     numPDRs = MailDatTableImportBase.GetNumRecords(_mdDBConnectionString, "PDR");
                     if (numPDRs > 0)

@@ -50,7 +50,7 @@ namespace daltebex.DABOEF
                 XDocument doc = XDocument.Load(CSGXMLFile);
                 // The query is deferred, so it is re-enumerated against the loaded document for
                 // every HDR row read below.
-                var v1 = from _pieceClient in doc.Root.Descendants("CSG").
+                var splitExceptionClientIDs = from _pieceClient in doc.Root.Descendants("CSG").
                           Descendants("SplitException").
                           Descendants("ClientID")
                          select _pieceClient;
@@ -68,7 +68,7 @@ namespace daltebex.DABOEF
                         // Matching is a case-insensitive substring test: a ClientID of "AB"
                         // matches the JobNumber "XAB12".
                         jobNum = reader[0].ToString().ToUpper();
-                        foreach (var element in v1)
+                        foreach (var element in splitExceptionClientIDs)
                         {
                             if (jobNum.Contains(element.Value.ToUpper()))
                             {
