@@ -86,7 +86,7 @@ namespace daltebex.DABOEF
             // cascade job.
             foreach (var pair in pairs.OrderBy(p => p.Child.ContainerID).ToList())
             {
-                int prevContainerID = Update2(pair.Parent, pair.Child.ContainerID);
+                int prevContainerID = SetSupplementalContainerID(pair.Parent, pair.Child.ContainerID);
                 // A non-zero result is the supplemental ID that was just replaced. It has to be
                 // reattached to the new child, otherwise that link would be lost.
                 if (prevContainerID != 0)
@@ -112,7 +112,7 @@ namespace daltebex.DABOEF
                     // Example: parent 5 holds 3, and child 7 is assigned to it. The job (Next=7,
                     // Prev=3) then gives container 7 the supplemental 3, and whatever 7 held
                     // before becomes the next job.
-                    int prevContainerID = Update2(containersForUpdate.Where(c => c.ContainerID == job.NextID).FirstOrDefault(), job.PrevID);
+                    int prevContainerID = SetSupplementalContainerID(containersForUpdate.Where(c => c.ContainerID == job.NextID).FirstOrDefault(), job.PrevID);
 
                     if (prevContainerID != 0)
                     {
@@ -173,7 +173,7 @@ namespace daltebex.DABOEF
         /// Sets the link and returns the ID it replaced. It returns 0 when nothing was replaced:
         /// the slot was empty or already held the same ID.
         /// </summary>
-        private static int Update2(Container container, int containerID)
+        private static int SetSupplementalContainerID(Container container, int containerID)
         {
             if (container.SupplementalContainerID == 0)
             {

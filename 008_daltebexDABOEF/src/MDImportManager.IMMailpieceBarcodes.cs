@@ -346,7 +346,7 @@ namespace daltebex.DABOEF
                 }
 
                 var commandText10 = $"SELECT TOP 1 COUNT(*), {barcodeColumn}  AS Repetition FROM [{tableName}] {groupByHaving10}";
-                var dupeCountMess = HasResult10(commandText10);
+                var dupeCountMess = GetOver10DuplicatesMessage(commandText10);
                 if (!string.IsNullOrEmpty(dupeCountMess))
                 {
                     LogMessageProcessError(dupeCountMess, process);
@@ -432,7 +432,7 @@ namespace daltebex.DABOEF
         /// none. A query failure also returns empty, so the more-than-10 check does not stop
         /// processing in that case.
         /// </summary>
-        private string HasResult10(string commandText)
+        private string GetOver10DuplicatesMessage(string commandText)
         {
             try
             {
