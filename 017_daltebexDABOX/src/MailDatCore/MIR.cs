@@ -87,10 +87,9 @@ namespace daltebex.DABOX.MailDatCore
 
         public override string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, daltebex.CommonX.Enumerations.MDFiles pieceDetailFileType)
         {
-            string str = "SELECT " + SqlFixedLengthOutputString +
+            return "SELECT " + SqlFixedLengthOutputString +
                 System.Environment.NewLine + " FROM " + TableNameFinal +
                 System.Environment.NewLine + " WHERE " + MDSqlQueries.GetSQL_WBSP_CQTID(customSplitName, userOptions);
-            return str;
         }
 
         public override bool StoreRenumberedKeyFieldValues(string dbConnectionStr, ref MailDatRenumberedKeyFields mdRemappedKeys)

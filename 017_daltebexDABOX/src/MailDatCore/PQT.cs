@@ -54,13 +54,12 @@ namespace daltebex.DABOX.MailDatCore
         /// </summary>
         public override string GetSQLCustomSplitTrayLevelForFlatFile(string customSplitName, string customTrayLevel, string listOfCsmContainerLevels, MDFiles pieceDetailFileType)
         {
-            string sqlCustomSplitTrayLevelForFlatFile = "SELECT " + SqlFixedLengthOutputString +
+            return "SELECT " + SqlFixedLengthOutputString +
                                                       Environment.NewLine +
                                                       " FROM " + TableNameFinal + ",CQT" +
                                                       Environment.NewLine +
                                                       " WHERE " + TableNameFinal + ".CQTDBID=CQT.CQTDBID AND CQT." +
                                                       MDSqlQueries.GetSQLCustomSplitTrayLevelCSMID(customSplitName, customTrayLevel, listOfCsmContainerLevels);
-            return sqlCustomSplitTrayLevelForFlatFile;
         }
 
         /// <summary>
@@ -84,13 +83,12 @@ namespace daltebex.DABOX.MailDatCore
         /// </summary>
         public override string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)
         {
-            string sqlSplitByWbspForFlatFile = "SELECT " + SqlFixedLengthOutputString +
+            return "SELECT " + SqlFixedLengthOutputString +
                                              Environment.NewLine +
                                              " FROM " + TableNameFinal + ",CQT" +
                                              Environment.NewLine +
                                              " WHERE " + TableNameFinal + ".CQTDBID=CQT.CQTDBID AND CQT." +
                                              MDSqlQueries.GetSQL_WBSP_CQTID(customSplitName, userOptions);
-            return sqlSplitByWbspForFlatFile;
         }
 
         /// <summary>

@@ -94,9 +94,8 @@ namespace daltebex.DABOX.MailDatCore
         {
             // Every record is selected with no filtering. The split and tray parameters have no
             // effect on this table.
-            string sqlCommand = "SELECT " + SqlFixedLengthOutputString + Environment.NewLine +
+            return "SELECT " + SqlFixedLengthOutputString + Environment.NewLine +
                                 " from " + TableNameFinal;
-            return sqlCommand;
         }
 
 

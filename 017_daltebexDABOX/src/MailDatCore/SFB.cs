@@ -93,11 +93,10 @@ namespace daltebex.DABOX.MailDatCore
             // The piece detail type decides the join. For PBC, SFB.PBC_ID is joined to
             // PBCUniqueID; otherwise PieceID is joined to PDR. In both cases CQT is reached
             // through the detail table's CQTDBID. The left joins keep SFB rows that have no match.
-            string result=string.Concat("SELECT " + SqlFixedLengthOutputString + Environment.NewLine,
+            return string.Concat("SELECT " + SqlFixedLengthOutputString + Environment.NewLine,
                                         pieceDetailFileType == MDFiles.PBC ? " FROM SFB left Join PBC on SFB.PBC_ID=PBC.PBCUniqueID left Join CQT on PBC.CQTDBID=CQT.CQTDBID" : " FROM SFB left Join PDR on SFB.PieceID=PDR.PieceID left Join CQT on PDR.CQTDBID=CQT.CQTDBID", Environment.NewLine,
                                         " WHERE CQT.",
                                         MDSqlQueries.GetSQLCustomSplitTrayLevelCSMID(customSplitName, customTrayLevel, listOfCsmContainerLevels));
-            return result;
         }
         /// <summary>
         /// 

@@ -78,8 +78,7 @@ namespace daltebex.DABOX.MailDatCore
         {
             // Records are exported in TCSID order. The primary key flag is ignored, and the order
             // is the same either way.
-            String sql = " order by " + TableNameFinal + ".[TCSID]";
-            return sql;
+            return " order by " + TableNameFinal + ".[TCSID]";
         }
 
         public override string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)

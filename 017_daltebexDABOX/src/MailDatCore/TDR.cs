@@ -82,9 +82,8 @@ namespace daltebex.DABOX.MailDatCore
 		{
 			// The same SELECT is used whatever split or tray options are passed. This record is
 			// not split.
-			string sql = "SELECT " + SqlFixedLengthOutputString + System.Environment.NewLine +
+			return "SELECT " + SqlFixedLengthOutputString + System.Environment.NewLine +
 			" from " + TableNameFinal;
-			return sql;
 		}
 		// ------------------------------------------------------------------------------------------------
 		/// <summary>
@@ -94,16 +93,14 @@ namespace daltebex.DABOX.MailDatCore
 		{
 			// The final table is qualified, so the clause can be appended to a query that joins
 			// other tables.
-			string sqlOrderBy = " order by " + TableNameFinal + ".[TransportationID]";
-			return sqlOrderBy;
+			return " order by " + TableNameFinal + ".[TransportationID]";
 		}
 		
 		// ------------------------------------------------------------------------------------------------
 		public override string GetSQLSplitByWBSPForFlatFile(string customSplitName, string userOptions, MDFiles pieceDetailFileType)
 		{
 			// As with the custom split, the WBSP options do not change the output for this record.
-			string sql = "SELECT " + SqlFixedLengthOutputString + System.Environment.NewLine + " from " + TableNameFinal;
-			return sql;
+			return "SELECT " + SqlFixedLengthOutputString + System.Environment.NewLine + " from " + TableNameFinal;
 		}
 
 		#endregion

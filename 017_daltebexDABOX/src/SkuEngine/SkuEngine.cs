@@ -1000,8 +1000,7 @@ namespace daltebex.DABOX.SkuEngine
 		
 		public SkuDisplayModel BuildSku()
 		{		
-			SkuDisplayModel model = new SkuDisplayModel();		
-			return model;
+			return new SkuDisplayModel();
 		}
 		
 		//Generate SKU        
