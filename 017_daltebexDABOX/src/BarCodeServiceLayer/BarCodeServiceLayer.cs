@@ -125,7 +125,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     response.ResultedCSVUNCPathFileName = csvpath;
                     response.ResultedImagesUNCPath = imageFolder;
                 }
-                return ((wbXMLRequest.wbNPS.BarcodeBatchLocalType.BarcodeBatchResponseLocalType)response).Untyped.ToString();
+                return response.Untyped.ToString();
             }
             catch (Exception ex)
             {
@@ -209,7 +209,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     response.ResultedCSVUNCPathFileName = csvpath;
                     response.ResultedImagesUNCPath = imageFolder;
                 }
-                return ((wbXMLRequest.wbNPS.BarcodeBatchLocalType.BarcodeBatchResponseLocalType)response).Untyped.ToString();
+                return response.Untyped.ToString();
             }
             catch (Exception ex)
             {

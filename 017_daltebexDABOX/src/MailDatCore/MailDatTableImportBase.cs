@@ -562,10 +562,10 @@ namespace daltebex.DABOX.MailDatCore
             MDImportComplianceLevels complianceLevel1, MDImportFieldRequires requiredOption1, MDImportErrorMask errorMask1, MDImportComplianceLevels complianceLevel2, MDImportFieldRequires requiredOption2, MDImportErrorMask errorMask2,
             MDImportComplianceLevels complianceLevel3, MDImportFieldRequires requiredOption3, MDImportErrorMask errorMask3, MDImportComplianceLevels complianceLevel4, MDImportFieldRequires requiredOption4, MDImportErrorMask errorMask4)
         {
-            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, (int)0, complianceLevel1, requiredOption1, errorMask1, MDImportErrorMask.None));
-            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, (int)0, complianceLevel2, requiredOption2, errorMask2, MDImportErrorMask.None));
-            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, (int)0, complianceLevel3, requiredOption3, errorMask3, MDImportErrorMask.None));
-            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, (int)0, complianceLevel4, requiredOption4, errorMask4, MDImportErrorMask.None));
+            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, 0, complianceLevel1, requiredOption1, errorMask1, MDImportErrorMask.None));
+            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, 0, complianceLevel2, requiredOption2, errorMask2, MDImportErrorMask.None));
+            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, 0, complianceLevel3, requiredOption3, errorMask3, MDImportErrorMask.None));
+            _MailDatValidationInfoList.Add(new MailDatValidationInfo(fieldName, ideAllianceFieldCode, complianceDataType, versionIDMin, versionIDMax, numDecimalDigits, 0, complianceLevel4, requiredOption4, errorMask4, MDImportErrorMask.None));
         }
 
         protected List<string> _listSqlCopyDataToDifferentMailDatVersion = new List<string>();

@@ -313,7 +313,7 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
 
                     foreach (TagElement containerTag in containersTagsList)
                     {
-                        XmlElement containerElem = (XmlElement)doc.CreateElement("Container");
+                        XmlElement containerElem = doc.CreateElement("Container");
 
                         XmlElement containerDesc = doc.CreateElement("ContainerDesc");
                         containerDesc.InnerText = containerTag.TagValue;
