@@ -338,14 +338,14 @@ namespace MailDatFlatFile
                         var filenameFull = Path.Combine(TempFolder, MDFileName + extension);
                         if (File.Exists(filenameFull))
                         {
-                            Files.Add(table.TableNameType, result = new FixedFileStream<ColumnDefinition>().Initialize(table).OpenFile(filenameFull) as FixedFileStream<ColumnDefinition>);
+                            Files.Add(table.TableNameType, result = new FixedFileStream<ColumnDefinition>().Initialize(table).OpenFile(filenameFull));
                         }
                         else
                         {
                             // The new empty file is opened through OpenStream and stored in Files,
                             // so Save and Dispose release its handle along with the others.
                             var strm = File.Create(filenameFull);
-                            Files.Add(table.TableNameType, result = new FixedFileStream<ColumnDefinition>().Initialize(table).OpenStream(strm) as FixedFileStream<ColumnDefinition>);
+                            Files.Add(table.TableNameType, result = new FixedFileStream<ColumnDefinition>().Initialize(table).OpenStream(strm));
                         }
                     }
                 }

@@ -241,7 +241,7 @@ namespace MailDatFlatFile
                     // The MPA row then goes to every group reached by any mail piece that uses the
                     // account. An account used by no mail piece gets an empty list and is written
                     // nowhere.
-                    postageStatements = ((IEnumerable<string>)refMCRRows.Select(a => new MpuPK(a.MailPieceUnitID, a.SegmentID)).Distinct().SelectMany(y => mpu_to_csm[y])).Distinct().ToList();
+                    postageStatements = refMCRRows.Select(a => new MpuPK(a.MailPieceUnitID, a.SegmentID)).Distinct().SelectMany(y => mpu_to_csm[y]).Distinct().ToList();
                     p.Add(mpa.MailerPostageAccountID, postageStatements);
                 }
 

@@ -545,7 +545,7 @@ namespace MailDatFlatFile
 		public MDValidate ValidateDataCompliance()
 		{
 			string methodName = "ValidateDataCompliance";
-			int complianceLevel = (int)_Options.MDComplianceLevel;
+			int complianceLevel = _Options.MDComplianceLevel;
 
 			// The keys are always read, even at compliance level 0, so FKValues is filled for
 			// callers when no validation runs.
