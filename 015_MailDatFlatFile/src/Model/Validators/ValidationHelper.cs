@@ -801,7 +801,7 @@ namespace MailDatFlatFile.Model.Validators {
 			bool bMessage = false;
 			// Error numbers not listed below leave the mask at zero, so nothing is logged for them
 			// and false is returned.
-			MDImportErrorMask errorMask = (MDImportErrorMask)0;
+			MDImportErrorMask errorMask = MDImportErrorMask.None;
 
 			switch (mdImportErrorNumber) {
 				case MDImportErrorNumbers.AlphaZipDataNotValid:
