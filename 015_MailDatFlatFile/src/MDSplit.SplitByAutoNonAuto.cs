@@ -169,12 +169,12 @@ namespace MailDatFlatFile
 			for (int i = 0; _InputStream.CPT != null && i < _InputStream.CPT.RowsCount; i++)
 			{
 				_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-				RowModelCPT fileContent2 = _InputStream.CPT.Read<RowModelCPT>(i);
-				fileContent2 = fileContent2.ConvertRow(MDFiles.CPT, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-				List<string> groups = cpt_to_group[fileContent2.ComponentID];
+				RowModelCPT fileContent = _InputStream.CPT.Read<RowModelCPT>(i);
+				fileContent = fileContent.ConvertRow(MDFiles.CPT, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+				List<string> groups = cpt_to_group[fileContent.ComponentID];
 				if (groups == null)
 				{
-					string cptID = fileContent2.ComponentID;
+					string cptID = fileContent.ComponentID;
 					List<RowModelMCR> mcr = FKValues[_InputStream].MCR.ByComponentID[cptID];
 					if (mcr == null)
 					{
@@ -208,20 +208,20 @@ namespace MailDatFlatFile
 							}
 						}
 					}
-					cpt_to_group.Add(fileContent2.ComponentID, groups);
+					cpt_to_group.Add(fileContent.ComponentID, groups);
 				}
-				foreach (string group2 in groups.Distinct())
+				foreach (string group in groups.Distinct())
 				{
-					MDFileStream target = targetFiles[group2];
+					MDFileStream target = targetFiles[group];
 					if (target == null)
 					{
-						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group2 + ".", "SplitByAutoNonAuto");
+						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 					}
 					if (target.CPT == null)
 					{
 						target.CreateFile(MDFiles.CPT);
 					}
-					target.CPT.WriteRow(fileContent2);
+					target.CPT.WriteRow(fileContent);
 				}
 			}
 			for (int j = 0; _InputStream.MPA != null && j < _InputStream.MPA.RowsCount; j++)
@@ -229,16 +229,16 @@ namespace MailDatFlatFile
 				_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 				RowModelMPA fileContent = _InputStream.MPA.Read<RowModelMPA>(j);
 				fileContent = fileContent.ConvertRow(MDFiles.MPA, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-				List<string> groups3 = mpa_to_group[fileContent.MailerPostageAccountID];
-				if (groups3 == null)
+				List<string> groups = mpa_to_group[fileContent.MailerPostageAccountID];
+				if (groups == null)
 				{
 					string mpaID = fileContent.MailerPostageAccountID;
 					// Gathers MCR rows that refer to this account through the primary, additional
 					// or adjustment key. Each missing index entry is replaced by an empty list, so
 					// the concatenation is never null. An account with no references gets an empty
 					// group list and is written to neither set.
-					IEnumerable<RowModelMCR> mcr2 = Enumerable.Concat(Enumerable.Concat(FKValues[_InputStream].MCR.ByPrimaryMPAID[mpaID] ?? new List<RowModelMCR>(), FKValues[_InputStream].MCR.ByAdditionalPostageMPAID[mpaID] ?? new List<RowModelMCR>()), FKValues[_InputStream].MCR.ByPostageAdjustmentMPAID[mpaID] ?? new List<RowModelMCR>());
-					if (mcr2 == null)
+					IEnumerable<RowModelMCR> mcr = Enumerable.Concat(Enumerable.Concat(FKValues[_InputStream].MCR.ByPrimaryMPAID[mpaID] ?? new List<RowModelMCR>(), FKValues[_InputStream].MCR.ByAdditionalPostageMPAID[mpaID] ?? new List<RowModelMCR>()), FKValues[_InputStream].MCR.ByPostageAdjustmentMPAID[mpaID] ?? new List<RowModelMCR>());
+					if (mcr == null)
 					{
 						errorFree = false;
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain MCR references for ComponentID=" + mpaID + ".", "SplitByAutoNonAuto");
@@ -246,23 +246,23 @@ namespace MailDatFlatFile
 					// Example: an account referenced by pairs (U1,S1)->[Auto] and
 					// (U2,S1)->[NonAuto] ends up in ["Auto","NonAuto"] and is written to both
 					// sets.
-					groups3 = mcr2.Select((RowModelMCR c) => new MpuPK(c.MailPieceUnitID, c.SegmentID)).Distinct().SelectMany((MpuPK m) => mpu_to_group[m])
+					groups = mcr.Select((RowModelMCR c) => new MpuPK(c.MailPieceUnitID, c.SegmentID)).Distinct().SelectMany((MpuPK m) => mpu_to_group[m])
 						.Distinct()
 						.ToList();
-					mpa_to_group.Add(fileContent.MailerPostageAccountID, groups3);
+					mpa_to_group.Add(fileContent.MailerPostageAccountID, groups);
 				}
-				foreach (string group3 in groups3.Distinct())
+				foreach (string group in groups.Distinct())
 				{
-					MDFileStream target2 = targetFiles[group3];
-					if (target2 == null)
+					MDFileStream target = targetFiles[group];
+					if (target == null)
 					{
-						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group3 + ".", "SplitByAutoNonAuto");
+						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 					}
-					if (target2.MPA == null)
+					if (target.MPA == null)
 					{
-						target2.CreateFile(MDFiles.MPA);
+						target.CreateFile(MDFiles.MPA);
 					}
-					target2.MPA.WriteRow(fileContent);
+					target.MPA.WriteRow(fileContent);
 				}
 			}
 			// Maps each detail row key (field "1018") to its row index. The index becomes the new
@@ -275,179 +275,179 @@ namespace MailDatFlatFile
 			// key repeated across PDR and PBC rows must be handled by DefaultDictionary.
 			foreach (KeyValuePair<MDFiles, FixedFileStream<ColumnDefinition>> f in _InputStream.Files.Where((KeyValuePair<MDFiles, FixedFileStream<ColumnDefinition>> f) => f.Key == MDFiles.PDR || f.Key == MDFiles.PBC))
 			{
-				for (int i2 = 0; i2 < f.Value.RowsCount; i2++)
+				for (int i = 0; i < f.Value.RowsCount; i++)
 				{
 					_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-					RowModelAny fileContent3 = f.Value.Read<RowModelAny>(i2);
-					fileContent3 = fileContent3.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-					string containerID = ((f.Key == MDFiles.PDR) ? FKValues[_InputStream].CQT[fileContent3["1034"]].ContainerID : ((f.Key == MDFiles.PBC) ? FKValues[_InputStream].CQT[fileContent3["1034"]].ContainerID : null));
-					KeysCSM csm2 = FKValues[_InputStream].CSM[containerID];
-					if (csm2.SiblingFlag.ToUpperInvariant() == "Y")
+					RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+					fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+					string containerID = ((f.Key == MDFiles.PDR) ? FKValues[_InputStream].CQT[fileContent["1034"]].ContainerID : ((f.Key == MDFiles.PBC) ? FKValues[_InputStream].CQT[fileContent["1034"]].ContainerID : null));
+					KeysCSM csm = FKValues[_InputStream].CSM[containerID];
+					if (csm.SiblingFlag.ToUpperInvariant() == "Y")
 					{
-						containerID = csm2.SiblingRefID.Trim();
+						containerID = csm.SiblingRefID.Trim();
 					}
-					string group4 = (autoCSM.ContainsKey(containerID) ? "Auto" : "NonAuto");
-					MDFileStream target3 = targetFiles[group4];
-					if (target3 == null)
+					string group = (autoCSM.ContainsKey(containerID) ? "Auto" : "NonAuto");
+					MDFileStream target = targetFiles[group];
+					if (target == null)
 					{
-						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group4 + ".", "SplitByAutoNonAuto");
+						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 					}
 					if (f.Key == MDFiles.PDR)
 					{
-						csm_to_group.Add(fileContent3["1018"], group4);
+						csm_to_group.Add(fileContent["1018"], group);
 					}
 					else if (f.Key == MDFiles.PBC)
 					{
-						csm_to_group.Add(fileContent3["1002"], group4);
+						csm_to_group.Add(fileContent["1002"], group);
 					}
 					// With GeneratePBCFromPDR set, each detail row is turned into a barcode row
 					// and the detail row itself is not written. Existing PBC rows still pass
 					// through the else branch unchanged.
 					if (options.GeneratePBCFromPDR && f.Key == MDFiles.PDR)
 					{
-						if (target3.PBC == null)
+						if (target.PBC == null)
 						{
-							target3.CreateFile(MDFiles.PBC);
+							target.CreateFile(MDFiles.PBC);
 						}
-						pdr_to_pbc.Add(fileContent3["1018"], i2);
+						pdr_to_pbc.Add(fileContent["1018"], i);
 						RowModelPBC pbcFile = new RowModelPBC();
 						pbcFile.Initialize();
-						pbcFile.JobID = fileContent3["1001"];
-						pbcFile.PackageID = fileContent3["1012"];
-						pbcFile.PBCUniqueID = i2.ToString();
-						pbcFile.ContainerQuantityID = fileContent3["1034"];
-						pbcFile["1122"] = fileContent3["1122"];
-						pbcFile["1117"] = fileContent3["1117"];
-						pbcFile["2000"] = fileContent3["2000"];
+						pbcFile.JobID = fileContent["1001"];
+						pbcFile.PackageID = fileContent["1012"];
+						pbcFile.PBCUniqueID = i.ToString();
+						pbcFile.ContainerQuantityID = fileContent["1034"];
+						pbcFile["1122"] = fileContent["1122"];
+						pbcFile["1117"] = fileContent["1117"];
+						pbcFile["2000"] = fileContent["2000"];
 						// These literal values set the end-of-record marker and the line ending
 						// for the new row.
 						pbcFile["9999"] = "#";
 						pbcFile["LineDelimiter"] = "\r\n";
-						if (target3.PBC == null)
+						if (target.PBC == null)
 						{
-							target3.CreateFile(MDFiles.PBC);
+							target.CreateFile(MDFiles.PBC);
 						}
-						target3.PBC.WriteRow(pbcFile);
+						target.PBC.WriteRow(pbcFile);
 					}
 					else
 					{
-						if (target3.Files[f.Key] == null)
+						if (target.Files[f.Key] == null)
 						{
-							target3.CreateFile(f.Key);
+							target.CreateFile(f.Key);
 						}
-						target3.Files[f.Key].WriteRow(fileContent3);
+						target.Files[f.Key].WriteRow(fileContent);
 					}
 				}
 			}
 			for (int k = 0; _InputStream.RMR != null && k < _InputStream.RMR.RowsCount; k++)
 			{
 				_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-				RowModelAny fileContent4 = _InputStream.RMR.Read<RowModelAny>(k);
-				fileContent4 = fileContent4.ConvertRow(MDFiles.RMR, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-				List<string> groups2 = null;
+				RowModelAny fileContent = _InputStream.RMR.Read<RowModelAny>(k);
+				fileContent = fileContent.ConvertRow(MDFiles.RMR, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+				List<string> groups = null;
 				// RMR rows are routed by the kind of record they point at. "P" and "B" use the
 				// piece map built from PDR/PBC, and "C" uses the component map. Any other value
-				// leaves groups2 null.
-				switch (fileContent4["1003"].ToUpperInvariant())
+				// leaves groups null.
+				switch (fileContent["1003"].ToUpperInvariant())
 				{
 				case "P":
-					groups2 = new List<string>
+					groups = new List<string>
 					{
-						csm_to_group[fileContent4["1002"]]
+						csm_to_group[fileContent["1002"]]
 					};
 					break;
 				case "B":
-					groups2 = new List<string>
+					groups = new List<string>
 					{
-						csm_to_group[fileContent4["1002"]]
+						csm_to_group[fileContent["1002"]]
 					};
 					break;
 				case "C":
-					groups2 = cpt_to_group[fileContent4["1002"]];
+					groups = cpt_to_group[fileContent["1002"]];
 					break;
 				}
 				// Only the first RMR row per key "1009" sets the groups that RMS and RMB rows with
 				// that key follow later.
-				if (!rmr_to_group.ContainsKey(fileContent4["1009"]))
+				if (!rmr_to_group.ContainsKey(fileContent["1009"]))
 				{
-					rmr_to_group.Add(fileContent4["1009"], groups2);
+					rmr_to_group.Add(fileContent["1009"], groups);
 				}
 				// The record type is switched to "B" and the key is remapped to the index-based
 				// barcode ID, so the reference matches the barcode row generated from the detail
-				// row. Routing used the original key, because groups2 was read before this
+				// row. Routing used the original key, because groups was read before this
 				// rewrite.
-				if (fileContent4["1003"].ToUpperInvariant() == "P" && options.GeneratePBCFromPDR)
+				if (fileContent["1003"].ToUpperInvariant() == "P" && options.GeneratePBCFromPDR)
 				{
-					fileContent4["1003"] = "B";
-					fileContent4["1002"] = pdr_to_pbc[fileContent4["1002"]].ToString();
+					fileContent["1003"] = "B";
+					fileContent["1002"] = pdr_to_pbc[fileContent["1002"]].ToString();
 				}
-				foreach (string group5 in groups2.Distinct())
+				foreach (string group in groups.Distinct())
 				{
-					MDFileStream target4 = targetFiles[group5];
-					if (target4 == null)
+					MDFileStream target = targetFiles[group];
+					if (target == null)
 					{
-						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group5 + ".", "SplitByAutoNonAuto");
+						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 					}
-					if (target4.Files[MDFiles.RMR] == null)
+					if (target.Files[MDFiles.RMR] == null)
 					{
-						target4.CreateFile(MDFiles.RMR);
+						target.CreateFile(MDFiles.RMR);
 					}
-					target4.Files[MDFiles.RMR].WriteRow(fileContent4);
+					target.Files[MDFiles.RMR].WriteRow(fileContent);
 				}
 			}
 			// Must run before the SEG/MIR/MSR step, because it fills SplitGroups on each quantity
 			// key, and the full-service flag of a segment is recomputed from those groups.
-			for (int i3 = 0; i3 < _InputStream.CQT.RowsCount; i3++)
+			for (int i = 0; i < _InputStream.CQT.RowsCount; i++)
 			{
 				_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-				RowModelCQT fileContent5 = _InputStream.CQT.Read<RowModelCQT>(i3);
-				fileContent5 = fileContent5.ConvertRow(MDFiles.CQT, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-				string csmID3 = fileContent5["1006"];
-				KeysCSM csm3 = FKValues[_InputStream].CSM[csmID3];
-				if (csm3.SiblingFlag.ToUpperInvariant() == "Y")
+				RowModelCQT fileContent = _InputStream.CQT.Read<RowModelCQT>(i);
+				fileContent = fileContent.ConvertRow(MDFiles.CQT, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+				string csmID = fileContent["1006"];
+				KeysCSM csm = FKValues[_InputStream].CSM[csmID];
+				if (csm.SiblingFlag.ToUpperInvariant() == "Y")
 				{
-					csmID3 = csm3.SiblingRefID.Trim();
+					csmID = csm.SiblingRefID.Trim();
 				}
-				string group6 = (autoCSM.ContainsKey(csmID3) ? "Auto" : "NonAuto");
-				FKValues[_InputStream].CQT[fileContent5.ContainerQuantityID].SplitGroups.Add(group6);
-				MDFileStream target5 = targetFiles[group6];
-				if (target5 == null)
+				string group = (autoCSM.ContainsKey(csmID) ? "Auto" : "NonAuto");
+				FKValues[_InputStream].CQT[fileContent.ContainerQuantityID].SplitGroups.Add(group);
+				MDFileStream target = targetFiles[group];
+				if (target == null)
 				{
-					LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group6 + ".", "SplitByAutoNonAuto");
+					LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 				}
-				if (target5.Files[MDFiles.CQT] == null)
+				if (target.Files[MDFiles.CQT] == null)
 				{
-					target5.CreateFile(MDFiles.CQT);
+					target.CreateFile(MDFiles.CQT);
 				}
-				target5.Files[MDFiles.CQT].WriteRow(fileContent5);
+				target.Files[MDFiles.CQT].WriteRow(fileContent);
 			}
-			foreach (KeyValuePair<MDFiles, FixedFileStream<ColumnDefinition>> f2 in _InputStream.Files)
+			foreach (KeyValuePair<MDFiles, FixedFileStream<ColumnDefinition>> f in _InputStream.Files)
 			{
-				switch (f2.Key)
+				switch (f.Key)
 				{
 				case MDFiles.CCR:
-					for (int i11 = 0; i11 < f2.Value.RowsCount; i11++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelCCR fileContent16 = f2.Value.Read<RowModelCCR>(i11);
-						fileContent16 = fileContent16.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-						List<string> groups4 = cpt_to_group[fileContent16.ComponentID];
-						if (groups4 == null)
+						RowModelCCR fileContent = f.Value.Read<RowModelCCR>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						List<string> groups = cpt_to_group[fileContent.ComponentID];
+						if (groups == null)
 						{
-							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain CPT record with ComponentID=" + fileContent16.ComponentID + ".", "SplitByAutoNonAuto");
+							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain CPT record with ComponentID=" + fileContent.ComponentID + ".", "SplitByAutoNonAuto");
 						}
-						foreach (string group8 in groups4.Distinct())
+						foreach (string group in groups.Distinct())
 						{
-							MDFileStream target7 = targetFiles[group8];
-							if (target7 == null)
+							MDFileStream target = targetFiles[group];
+							if (target == null)
 							{
-								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group8 + ".", "SplitByAutoNonAuto");
+								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 							}
-							if (target7.CCR == null)
+							if (target.CCR == null)
 							{
-								target7.CreateFile(MDFiles.CCR);
+								target.CreateFile(MDFiles.CCR);
 							}
-							target7.CCR.WriteRow(fileContent16);
+							target.CCR.WriteRow(fileContent);
 						}
 					}
 					break;
@@ -457,138 +457,138 @@ namespace MailDatFlatFile
 				case MDFiles.WSR:
 				case MDFiles.SFR:
 				case MDFiles.IMR:
-					for (int i4 = 0; i4 < f2.Value.RowsCount; i4++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent9 = f2.Value.Read<RowModelAny>(i4);
-						fileContent9 = fileContent9.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-						string csmID5 = f2.Key switch
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						string csmID = f.Key switch
 						{
-							MDFiles.SFR => fileContent9["1002"], 
-							MDFiles.IMR => fileContent9["1101"], 
-							MDFiles.SNR => fileContent9["1006"], 
-							MDFiles.WSR => fileContent9["1006"], 
-							MDFiles.PLR => fileContent9["1006"], 
-							MDFiles.ICR => fileContent9["1006"], 
+							MDFiles.SFR => fileContent["1002"], 
+							MDFiles.IMR => fileContent["1101"], 
+							MDFiles.SNR => fileContent["1006"], 
+							MDFiles.WSR => fileContent["1006"], 
+							MDFiles.PLR => fileContent["1006"], 
+							MDFiles.ICR => fileContent["1006"], 
 							_ => null, 
 						};
-						KeysCSM csm5 = FKValues[_InputStream].CSM[csmID5];
-						if (csm5.SiblingFlag == "Y")
+						KeysCSM csm = FKValues[_InputStream].CSM[csmID];
+						if (csm.SiblingFlag == "Y")
 						{
-							csmID5 = csm5.SiblingRefID.Trim();
+							csmID = csm.SiblingRefID.Trim();
 						}
-						string group14 = (autoCSM.ContainsKey(csmID5) ? "Auto" : "NonAuto");
-						MDFileStream target13 = targetFiles[group14];
-						if (target13 == null)
+						string group = (autoCSM.ContainsKey(csmID) ? "Auto" : "NonAuto");
+						MDFileStream target = targetFiles[group];
+						if (target == null)
 						{
-							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group14 + ".", "SplitByAutoNonAuto");
+							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 						}
-						if (target13.Files[f2.Key] == null)
+						if (target.Files[f.Key] == null)
 						{
-							target13.CreateFile(f2.Key);
+							target.CreateFile(f.Key);
 						}
-						target13.Files[f2.Key].WriteRow(fileContent9);
+						target.Files[f.Key].WriteRow(fileContent);
 					}
 					break;
 				case MDFiles.CSM:
-					for (int i5 = 0; i5 < f2.Value.RowsCount; i5++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent8 = f2.Value.Read<RowModelAny>(i5);
-						fileContent8 = fileContent8.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-						string csmID4 = fileContent8["1006"];
-						KeysCSM csm4 = FKValues[_InputStream].CSM[csmID4];
-						if (csm4.SiblingFlag == "Y")
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						string csmID = fileContent["1006"];
+						KeysCSM csm = FKValues[_InputStream].CSM[csmID];
+						if (csm.SiblingFlag == "Y")
 						{
-							csmID4 = csm4.SiblingRefID.Trim();
+							csmID = csm.SiblingRefID.Trim();
 						}
 						// A container row is written to its own set when quantities lie in it, and to
 						// every set that holds one of its direct children. Distinct is applied twice;
 						// the second pass has no effect.
-						foreach (string group9 in FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.ParentContainerID == csmID4 || (c.ContainerID == csmID4 && FKValues[_InputStream].CQT.Values.Any((KeysCQT q) => q.ContainerID == csmID4))).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto").Distinct()
+						foreach (string group in FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.ParentContainerID == csmID || (c.ContainerID == csmID && FKValues[_InputStream].CQT.Values.Any((KeysCQT q) => q.ContainerID == csmID))).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto").Distinct()
 							.ToList()
 							.Distinct())
 						{
-							MDFileStream target8 = targetFiles[group9];
-							if (target8 == null)
+							MDFileStream target = targetFiles[group];
+							if (target == null)
 							{
-								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group9 + ".", "SplitByAutoNonAuto");
+								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 							}
-							if (target8.Files[f2.Key] == null)
+							if (target.Files[f.Key] == null)
 							{
-								target8.CreateFile(f2.Key);
+								target.CreateFile(f.Key);
 							}
-							target8.Files[f2.Key].WriteRow(fileContent8);
+							target.Files[f.Key].WriteRow(fileContent);
 						}
 					}
 					break;
 				case MDFiles.MPU:
 				case MDFiles.MCR:
 				case MDFiles.PAR:
-					for (int i8 = 0; i8 < f2.Value.RowsCount; i8++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent10 = f2.Value.Read<RowModelAny>(i8);
-						fileContent10 = fileContent10.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						// A PAR row goes to the sets of its piece unit and of its component
 						// combined, so it can go to both sets.
-						List<string> groups5 = f2.Key switch
+						List<string> groups = f.Key switch
 						{
-							MDFiles.MCR => mpu_to_group[new MpuPK(fileContent10["1003"], fileContent10["1002"])], 
-							MDFiles.MPU => mpu_to_group[new MpuPK(fileContent10["1003"], fileContent10["1002"])], 
-							MDFiles.PAR => mpu_to_group[new MpuPK(fileContent10["1003"], fileContent10["1002"])].Concat(cpt_to_group[fileContent10["1004"]]).ToList(), 
+							MDFiles.MCR => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
+							MDFiles.MPU => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
+							MDFiles.PAR => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])].Concat(cpt_to_group[fileContent["1004"]]).ToList(), 
 							_ => null, 
 						};
-						if (groups5 == null || groups5.Count == 0)
+						if (groups == null || groups.Count == 0)
 						{
-							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + $" cannot split file {f2.Key}.", "SplitByAutoNonAuto");
+							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + $" cannot split file {f.Key}.", "SplitByAutoNonAuto");
 						}
-						foreach (string group10 in groups5.Distinct())
+						foreach (string group in groups.Distinct())
 						{
-							MDFileStream target9 = targetFiles[group10];
-							if (target9 == null)
+							MDFileStream target = targetFiles[group];
+							if (target == null)
 							{
-								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group10 + ".", "SplitByAutoNonAuto");
+								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 							}
-							if (target9.Files[f2.Key] == null)
+							if (target.Files[f.Key] == null)
 							{
-								target9.CreateFile(f2.Key);
+								target.CreateFile(f.Key);
 							}
-							target9.Files[f2.Key].WriteRow(fileContent10);
+							target.Files[f.Key].WriteRow(fileContent);
 						}
 					}
 					break;
 				case MDFiles.SEG:
 				case MDFiles.MIR:
 				case MDFiles.MSR:
-					for (int i6 = 0; i6 < f2.Value.RowsCount; i6++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent6 = f2.Value.Read<RowModelAny>(i6);
-						fileContent6 = fileContent6.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						// Segment-level rows go to every set that holds a container of that
 						// segment. A segment with no containers is written nowhere.
-						IEnumerable<string> groups = f2.Key switch
+						IEnumerable<string> groups = f.Key switch
 						{
-							MDFiles.SEG => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent6["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
-							MDFiles.MIR => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent6["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
-							MDFiles.MSR => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent6["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
+							MDFiles.SEG => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
+							MDFiles.MIR => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
+							MDFiles.MSR => FKValues[_InputStream].CSM.Values.Where((KeysCSM c) => c.SegmentID == fileContent["1002"]).Select((KeysCSM c) => autoCSM.ContainsKey((c.SiblingFlag != "Y") ? c.ContainerID : c.SiblingRefID.Trim()) ? "Auto" : "NonAuto"), 
 							_ => null, 
 						};
 						// Only a SEG row whose field "1146" is "M" gets that field recomputed per
 						// output set.
-						bool forceSingle = f2.Key == MDFiles.SEG && fileContent6["1146"] == "M";
-						foreach (string group11 in groups.Distinct())
+						bool forceSingle = f.Key == MDFiles.SEG && fileContent["1146"] == "M";
+						foreach (string group in groups.Distinct())
 						{
-							string groupID = group11;
-							MDFileStream target10 = targetFiles[groupID];
-							if (target10 == null)
+							string groupID = group;
+							MDFileStream target = targetFiles[groupID];
+							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + groupID + ".", "SplitByAutoNonAuto");
 							}
-							if (target10.Files[f2.Key] == null)
+							if (target.Files[f.Key] == null)
 							{
-								target10.CreateFile(f2.Key);
+								target.CreateFile(f.Key);
 							}
 							if (forceSingle)
 							{
@@ -598,9 +598,9 @@ namespace MailDatFlatFile
 								// If there is no "F" at all, it becomes a blank. The value is
 								// overwritten on the shared row, and each set gets the value for
 								// its own group at write time.
-								fileContent6["1146"] = ((eps_combo.Length == 1 && eps_combo[0] == "F") ? "F" : ((!eps_combo.Contains("F")) ? " " : "M"));
+								fileContent["1146"] = ((eps_combo.Length == 1 && eps_combo[0] == "F") ? "F" : ((!eps_combo.Contains("F")) ? " " : "M"));
 							}
-							target10.Files[f2.Key].WriteRow(fileContent6);
+							target.Files[f.Key].WriteRow(fileContent);
 						}
 					}
 					break;
@@ -608,110 +608,110 @@ namespace MailDatFlatFile
 				case MDFiles.SFB:
 				case MDFiles.OCI:
 					// When barcode rows are generated, OCI rows are dropped from both sets.
-					if (options.GeneratePBCFromPDR && f2.Key == MDFiles.OCI)
+					if (options.GeneratePBCFromPDR && f.Key == MDFiles.OCI)
 					{
 						break;
 					}
-					for (int i7 = 0; i7 < f2.Value.RowsCount; i7++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent7 = f2.Value.Read<RowModelAny>(i7);
-						fileContent7 = fileContent7.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-						string csmID2 = f2.Key switch
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						string csmID = f.Key switch
 						{
-							MDFiles.PQT => FKValues[_InputStream].CQT[fileContent7["1034"]].ContainerID, 
-							MDFiles.SFB => FKValues[_InputStream].CQT[fileContent7["1006"]].ContainerID, 
-							MDFiles.OCI => FKValues[_InputStream].CQT[fileContent7["1034"]].ContainerID, 
+							MDFiles.PQT => FKValues[_InputStream].CQT[fileContent["1034"]].ContainerID, 
+							MDFiles.SFB => FKValues[_InputStream].CQT[fileContent["1006"]].ContainerID, 
+							MDFiles.OCI => FKValues[_InputStream].CQT[fileContent["1034"]].ContainerID, 
 							_ => null, 
 						};
-						KeysCSM csm2 = FKValues[_InputStream].CSM[csmID2];
-						if (csm2.SiblingFlag.ToUpperInvariant() == "Y")
+						KeysCSM csm = FKValues[_InputStream].CSM[csmID];
+						if (csm.SiblingFlag.ToUpperInvariant() == "Y")
 						{
-							csmID2 = csm2.SiblingRefID.Trim();
+							csmID = csm.SiblingRefID.Trim();
 						}
-						string group7 = (autoCSM.ContainsKey(csmID2) ? "Auto" : "NonAuto");
+						string group = (autoCSM.ContainsKey(csmID) ? "Auto" : "NonAuto");
 						// SFB rows keep pointing at the right piece after detail keys are replaced
 						// by index-based barcode IDs.
-						if (options.GeneratePBCFromPDR && f2.Key == MDFiles.SFB)
+						if (options.GeneratePBCFromPDR && f.Key == MDFiles.SFB)
 						{
-							fileContent7["1018"] = pdr_to_pbc[fileContent7["1018"]].ToString();
+							fileContent["1018"] = pdr_to_pbc[fileContent["1018"]].ToString();
 						}
-						MDFileStream target6 = targetFiles[group7];
-						if (target6 == null)
+						MDFileStream target = targetFiles[group];
+						if (target == null)
 						{
-							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group7 + ".", "SplitByAutoNonAuto");
+							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 						}
-						if (target6.Files[f2.Key] == null)
+						if (target.Files[f.Key] == null)
 						{
-							target6.CreateFile(f2.Key);
+							target.CreateFile(f.Key);
 						}
-						target6.Files[f2.Key].WriteRow(fileContent7);
+						target.Files[f.Key].WriteRow(fileContent);
 					}
 					break;
 				case MDFiles.EPD:
 				case MDFiles.UPA:
-					for (int i9 = 0; i9 < f2.Value.RowsCount; i9++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent11 = f2.Value.Read<RowModelAny>(i9);
-						fileContent11 = fileContent11.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 						// EPD and UPA rows follow the set their piece was routed to in the PDR/PBC
 						// step. The lookup uses the original key, before any remapping below.
-						string group12 = f2.Key switch
+						string group = f.Key switch
 						{
-							MDFiles.EPD => csm_to_group[fileContent11["1018"]], 
-							MDFiles.UPA => csm_to_group[fileContent11["1002"]], 
+							MDFiles.EPD => csm_to_group[fileContent["1018"]], 
+							MDFiles.UPA => csm_to_group[fileContent["1002"]], 
 							_ => null, 
 						};
 						if (options.GeneratePBCFromPDR)
 						{
-							switch (f2.Key)
+							switch (f.Key)
 							{
 							case MDFiles.EPD:
-								fileContent11["1018"] = pdr_to_pbc[fileContent11["1018"]].ToString();
+								fileContent["1018"] = pdr_to_pbc[fileContent["1018"]].ToString();
 								break;
 							case MDFiles.UPA:
-								fileContent11["1002"] = pdr_to_pbc[fileContent11["1002"]].ToString();
+								fileContent["1002"] = pdr_to_pbc[fileContent["1002"]].ToString();
 								break;
 							}
 						}
-						MDFileStream target11 = targetFiles[group12];
-						if (target11 == null)
+						MDFileStream target = targetFiles[group];
+						if (target == null)
 						{
-							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group12 + ".", "SplitByAutoNonAuto");
+							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 						}
-						if (target11.Files[f2.Key] == null)
+						if (target.Files[f.Key] == null)
 						{
-							target11.CreateFile(f2.Key);
+							target.CreateFile(f.Key);
 						}
-						target11.Files[f2.Key].WriteRow(fileContent11);
+						target.Files[f.Key].WriteRow(fileContent);
 					}
 					break;
 				case MDFiles.RMS:
 				case MDFiles.RMB:
-					for (int i10 = 0; i10 < f2.Value.RowsCount; i10++)
+					for (int i = 0; i < f.Value.RowsCount; i++)
 					{
 						_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-						RowModelAny fileContent12 = f2.Value.Read<RowModelAny>(i10);
-						fileContent12 = fileContent12.ConvertRow(f2.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-						List<string> groups7 = f2.Key switch
+						RowModelAny fileContent = f.Value.Read<RowModelAny>(i);
+						fileContent = fileContent.ConvertRow(f.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+						List<string> groups = f.Key switch
 						{
-							MDFiles.RMS => rmr_to_group[fileContent12["1002"]], 
-							MDFiles.RMB => rmr_to_group[fileContent12["1002"]], 
+							MDFiles.RMS => rmr_to_group[fileContent["1002"]], 
+							MDFiles.RMB => rmr_to_group[fileContent["1002"]], 
 							_ => null, 
 						};
-						foreach (string group13 in groups7.Distinct())
+						foreach (string group in groups.Distinct())
 						{
-							MDFileStream target12 = targetFiles[group13];
-							if (target12 == null)
+							MDFileStream target = targetFiles[group];
+							if (target == null)
 							{
-								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group13 + ".", "SplitByAutoNonAuto");
+								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
 							}
-							if (target12.Files[f2.Key] == null)
+							if (target.Files[f.Key] == null)
 							{
-								target12.CreateFile(f2.Key);
+								target.CreateFile(f.Key);
 							}
-							target12.Files[f2.Key].WriteRow(fileContent12);
+							target.Files[f.Key].WriteRow(fileContent);
 						}
 					}
 					break;
@@ -754,31 +754,31 @@ namespace MailDatFlatFile
 				// header columns 17 and 6.
 				string newJobName = ((_Options.CustomNamingConventions.Count > 0) ? GetCustomizedJobName(jobnuminfo.JobName, item.Value.HDR.RowDefinition.FirstOrDefault((ColumnDefinition c) => c.OrderNumber == 17).Length, item.Key, jobnuminfo.JobNumber, _Options) : jobnuminfo.JobName);
 				string newJobNumber = GetCustomizedJobName(jobnuminfo.JobNumber, item.Value.HDR.RowDefinition.FirstOrDefault((ColumnDefinition c) => c.OrderNumber == 6).Length, item.Key, jobnuminfo.JobNumber, _Options);
-				for (long j3 = 0L; _InputStream.HDR != null && j3 < _InputStream.HDR.RowsCount; j3++)
+				for (long j = 0L; _InputStream.HDR != null && j < _InputStream.HDR.RowsCount; j++)
 				{
 					_CancelationTokenSource.Token.ThrowIfCancellationRequested();
-					RowModelHDR fileContent15 = _InputStream.HDR.Read<RowModelHDR>(j3);
-					fileContent15 = fileContent15.ConvertRow(MDFiles.HDR, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-					fileContent15.HistoricalSequenceNum = histSeq.ToString();
+					RowModelHDR hdrRow = _InputStream.HDR.Read<RowModelHDR>(j);
+					hdrRow = hdrRow.ConvertRow(MDFiles.HDR, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
+					hdrRow.HistoricalSequenceNum = histSeq.ToString();
 					histSeq--;
 					if (!string.IsNullOrWhiteSpace(options.MDVersionOutputFiles))
 					{
-						fileContent15["1101"] = options.MDVersionOutputFiles;
+						hdrRow["1101"] = options.MDVersionOutputFiles;
 					}
 					else
 					{
-						fileContent15["1101"] = _InputStream.Version;
+						hdrRow["1101"] = _InputStream.Version;
 					}
 					// Remembers the first input header row whose field "1148" is "C", as row index
 					// and stream. That row is re-read later as the template for the new current
 					// header. Every copied row is then marked "H".
-					if (holdStream == null && fileContent15["1148"]?.ToUpperInvariant() == "C")
+					if (holdStream == null && hdrRow["1148"]?.ToUpperInvariant() == "C")
 					{
-						holdHistSeq = j3;
+						holdHistSeq = j;
 						holdStream = _InputStream;
 					}
-					fileContent15["1148"] = "H";
-					item.Value.HDR.WriteRow(fileContent15);
+					hdrRow["1148"] = "H";
+					item.Value.HDR.WriteRow(hdrRow);
 				}
 				// This fixed string is kept when the file version can't be read, and any error
 				// while reading it is ignored.
@@ -796,293 +796,293 @@ namespace MailDatFlatFile
 				}
 				// The new current header is based on the remembered "C" row. holdStream stays null
 				// if no row had "C".
-				RowModelHDR fileContent14 = holdStream.HDR.Read<RowModelHDR>(holdHistSeq);
-				fileContent14 = fileContent14.ConvertRow(MDFiles.HDR, FKValues[holdStream], _InputStream.Version, options.MDVersionOutputFiles);
-				fileContent14.HistoricalSequenceNum = histSeq.ToString();
+				RowModelHDR newCurrentHdr = holdStream.HDR.Read<RowModelHDR>(holdHistSeq);
+				newCurrentHdr = newCurrentHdr.ConvertRow(MDFiles.HDR, FKValues[holdStream], _InputStream.Version, options.MDVersionOutputFiles);
+				newCurrentHdr.HistoricalSequenceNum = histSeq.ToString();
 				histSeq--;
-				fileContent14["1102"] = newJobNumber;
-				fileContent14["1103"] = newJobName;
-				fileContent14["1150"] = "Example Software, LLC";
-				fileContent14["1155"] = "MDManager .NET";
-				fileContent14["1151"] = mdmanVersion;
-				fileContent14["1156"] = "support@vendor.example";
+				newCurrentHdr["1102"] = newJobNumber;
+				newCurrentHdr["1103"] = newJobName;
+				newCurrentHdr["1150"] = "Example Software, LLC";
+				newCurrentHdr["1155"] = "MDManager .NET";
+				newCurrentHdr["1151"] = mdmanVersion;
+				newCurrentHdr["1156"] = "support@vendor.example";
 				if (!string.IsNullOrWhiteSpace(options.MDVersionOutputFiles))
 				{
-					fileContent14["1101"] = options.MDVersionOutputFiles;
+					newCurrentHdr["1101"] = options.MDVersionOutputFiles;
 				}
 				else
 				{
-					fileContent14["1101"] = _InputStream.Version;
+					newCurrentHdr["1101"] = _InputStream.Version;
 				}
 				// Each count field is reset to the number of rows this set actually holds. A zero
 				// count also sets the paired flag field to "N". A field that reads as null is left
 				// unset. Absent files count as 0.
-				if (fileContent14["1118"] != null)
+				if (newCurrentHdr["1118"] != null)
 				{
 					int count = item.Value.CPT?.RowsCount ?? 0;
-					fileContent14["1118"] = count.ToString();
+					newCurrentHdr["1118"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1119"] = "N";
+						newCurrentHdr["1119"] = "N";
 					}
 				}
-				if (fileContent14["1181"] != null)
+				if (newCurrentHdr["1181"] != null)
 				{
 					int count = item.Value.CCR?.RowsCount ?? 0;
-					fileContent14["1181"] = count.ToString();
+					newCurrentHdr["1181"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1180"] = "N";
+						newCurrentHdr["1180"] = "N";
 					}
 				}
-				if (fileContent14["1126"] != null)
+				if (newCurrentHdr["1126"] != null)
 				{
 					int count = item.Value.CQT?.RowsCount ?? 0;
-					fileContent14["1126"] = count.ToString();
+					newCurrentHdr["1126"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1127"] = "N";
+						newCurrentHdr["1127"] = "N";
 					}
 				}
-				if (fileContent14["1120"] != null)
+				if (newCurrentHdr["1120"] != null)
 				{
 					int count = item.Value.CSM?.RowsCount ?? 0;
-					fileContent14["1120"] = count.ToString();
+					newCurrentHdr["1120"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1121"] = "N";
+						newCurrentHdr["1121"] = "N";
 					}
 				}
-				if (fileContent14["1188"] != null)
+				if (newCurrentHdr["1188"] != null)
 				{
 					int count = item.Value.EPD?.RowsCount ?? 0;
-					fileContent14["1188"] = count.ToString();
+					newCurrentHdr["1188"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1189"] = "N";
+						newCurrentHdr["1189"] = "N";
 					}
 				}
-				if (fileContent14["1136"] != null)
+				if (newCurrentHdr["1136"] != null)
 				{
 					int count = item.Value.ICR?.RowsCount ?? 0;
-					fileContent14["1136"] = count.ToString();
+					newCurrentHdr["1136"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1137"] = "N";
+						newCurrentHdr["1137"] = "N";
 					}
 				}
-				if (fileContent14["1158"] != null)
+				if (newCurrentHdr["1158"] != null)
 				{
 					int count = item.Value.MPA?.RowsCount ?? 0;
-					fileContent14["1158"] = count.ToString();
+					newCurrentHdr["1158"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1159"] = "N";
+						newCurrentHdr["1159"] = "N";
 					}
 				}
-				if (fileContent14["1113"] != null)
+				if (newCurrentHdr["1113"] != null)
 				{
 					int count = item.Value.MPU?.RowsCount ?? 0;
-					fileContent14["1113"] = count.ToString();
+					newCurrentHdr["1113"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1114"] = "N";
+						newCurrentHdr["1114"] = "N";
 					}
 				}
-				if (fileContent14["1142"] != null)
+				if (newCurrentHdr["1142"] != null)
 				{
 					int count = item.Value.MIR?.RowsCount ?? 0;
-					fileContent14["1142"] = count.ToString();
+					newCurrentHdr["1142"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1143"] = "N";
+						newCurrentHdr["1143"] = "N";
 					}
 				}
-				if (fileContent14["1144"] != null)
+				if (newCurrentHdr["1144"] != null)
 				{
 					int count = item.Value.MSR?.RowsCount ?? 0;
-					fileContent14["1144"] = count.ToString();
+					newCurrentHdr["1144"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1145"] = "N";
+						newCurrentHdr["1145"] = "N";
 					}
 				}
-				if (fileContent14["1115"] != null)
+				if (newCurrentHdr["1115"] != null)
 				{
 					int count = item.Value.MCR?.RowsCount ?? 0;
-					fileContent14["1115"] = count.ToString();
+					newCurrentHdr["1115"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1116"] = "N";
+						newCurrentHdr["1116"] = "N";
 					}
 				}
-				if (fileContent14["1134"] != null)
+				if (newCurrentHdr["1134"] != null)
 				{
 					int count = item.Value.PLR?.RowsCount ?? 0;
-					fileContent14["1134"] = count.ToString();
+					newCurrentHdr["1134"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1135"] = "N";
+						newCurrentHdr["1135"] = "N";
 					}
 				}
-				if (fileContent14["1128"] != null)
+				if (newCurrentHdr["1128"] != null)
 				{
 					int count = item.Value.PQT?.RowsCount ?? 0;
-					fileContent14["1128"] = count.ToString();
+					newCurrentHdr["1128"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1129"] = "N";
+						newCurrentHdr["1129"] = "N";
 					}
 				}
 				// For PBC and PDR, a flag of "N" is changed to "O" when the set does hold rows, so
 				// the flag never says absent while rows exist.
-				if (fileContent14["1178"] != null)
+				if (newCurrentHdr["1178"] != null)
 				{
 					int count = item.Value.PBC?.RowsCount ?? 0;
-					fileContent14["1178"] = count.ToString();
+					newCurrentHdr["1178"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1179"] = "N";
+						newCurrentHdr["1179"] = "N";
 					}
-					else if (fileContent14["1179"] == "N")
+					else if (newCurrentHdr["1179"] == "N")
 					{
-						fileContent14["1179"] = "O";
+						newCurrentHdr["1179"] = "O";
 					}
 				}
-				if (fileContent14["1138"] != null)
+				if (newCurrentHdr["1138"] != null)
 				{
 					int count = item.Value.PDR?.RowsCount ?? 0;
-					fileContent14["1138"] = count.ToString();
+					newCurrentHdr["1138"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1139"] = "N";
+						newCurrentHdr["1139"] = "N";
 					}
-					else if (fileContent14["1139"] == "N")
+					else if (newCurrentHdr["1139"] == "N")
 					{
-						fileContent14["1139"] = "O";
+						newCurrentHdr["1139"] = "O";
 					}
 				}
 				// Field "1146" is used here for the PAR count. In the segment step, the same name
 				// held the full-service flag, because it belongs to a different record type.
-				if (fileContent14["1146"] != null)
+				if (newCurrentHdr["1146"] != null)
 				{
 					int count = item.Value.PAR?.RowsCount ?? 0;
-					fileContent14["1146"] = count.ToString();
+					newCurrentHdr["1146"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1147"] = "N";
+						newCurrentHdr["1147"] = "N";
 					}
 				}
-				if (fileContent14["1195"] != null)
+				if (newCurrentHdr["1195"] != null)
 				{
 					int count = item.Value.RMB?.RowsCount ?? 0;
-					fileContent14["1195"] = count.ToString();
+					newCurrentHdr["1195"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1196"] = "N";
+						newCurrentHdr["1196"] = "N";
 					}
 				}
-				if (fileContent14["1190"] != null)
+				if (newCurrentHdr["1190"] != null)
 				{
 					int count = item.Value.RMR?.RowsCount ?? 0;
-					fileContent14["1190"] = count.ToString();
+					newCurrentHdr["1190"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1191"] = "N";
+						newCurrentHdr["1191"] = "N";
 					}
 				}
-				if (fileContent14["1193"] != null)
+				if (newCurrentHdr["1193"] != null)
 				{
 					int count = item.Value.RMS?.RowsCount ?? 0;
-					fileContent14["1193"] = count.ToString();
+					newCurrentHdr["1193"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1194"] = "N";
+						newCurrentHdr["1194"] = "N";
 					}
 				}
-				if (fileContent14["1132"] != null)
+				if (newCurrentHdr["1132"] != null)
 				{
 					int count = item.Value.SNR?.RowsCount ?? 0;
-					fileContent14["1132"] = count.ToString();
+					newCurrentHdr["1132"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1133"] = "N";
+						newCurrentHdr["1133"] = "N";
 					}
 				}
-				if (fileContent14["1111"] != null)
+				if (newCurrentHdr["1111"] != null)
 				{
 					int count = item.Value.SEG?.RowsCount ?? 0;
-					fileContent14["1111"] = count.ToString();
+					newCurrentHdr["1111"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1112"] = "N";
+						newCurrentHdr["1112"] = "N";
 					}
 				}
-				if (fileContent14["1140"] != null)
+				if (newCurrentHdr["1140"] != null)
 				{
 					int count = item.Value.SFR?.RowsCount ?? 0;
-					fileContent14["1140"] = count.ToString();
+					newCurrentHdr["1140"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1141"] = "N";
+						newCurrentHdr["1141"] = "N";
 					}
 				}
-				if (fileContent14["1186"] != null)
+				if (newCurrentHdr["1186"] != null)
 				{
 					int count = item.Value.SFB?.RowsCount ?? 0;
-					fileContent14["1186"] = count.ToString();
+					newCurrentHdr["1186"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1187"] = "N";
+						newCurrentHdr["1187"] = "N";
 					}
 				}
-				if (fileContent14["1184"] != null)
+				if (newCurrentHdr["1184"] != null)
 				{
 					int count = item.Value.UPA?.RowsCount ?? 0;
-					fileContent14["1184"] = count.ToString();
+					newCurrentHdr["1184"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1185"] = "N";
+						newCurrentHdr["1185"] = "N";
 					}
 				}
-				if (fileContent14["1130"] != null)
+				if (newCurrentHdr["1130"] != null)
 				{
 					int count = item.Value.WSR?.RowsCount ?? 0;
-					fileContent14["1130"] = count.ToString();
+					newCurrentHdr["1130"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1131"] = "N";
+						newCurrentHdr["1131"] = "N";
 					}
 				}
-				if (fileContent14["1170"] != null)
+				if (newCurrentHdr["1170"] != null)
 				{
 					int count = item.Value.IMR?.RowsCount ?? 0;
-					fileContent14["1170"] = count.ToString();
+					newCurrentHdr["1170"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1171"] = "N";
+						newCurrentHdr["1171"] = "N";
 					}
 				}
-				if (fileContent14["1172"] != null)
+				if (newCurrentHdr["1172"] != null)
 				{
 					int count = item.Value.OCI?.RowsCount ?? 0;
-					fileContent14["1172"] = count.ToString();
+					newCurrentHdr["1172"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1173"] = "N";
+						newCurrentHdr["1173"] = "N";
 					}
 				}
 				// This repeats the MSR count step above with the same result.
-				if (fileContent14["1144"] != null)
+				if (newCurrentHdr["1144"] != null)
 				{
 					int count = item.Value.MSR?.RowsCount ?? 0;
-					fileContent14["1144"] = count.ToString();
+					newCurrentHdr["1144"] = count.ToString();
 					if (count == 0)
 					{
-						fileContent14["1145"] = "N";
+						newCurrentHdr["1145"] = "N";
 					}
 				}
-				item.Value.HDR.WriteRow(fileContent14);
+				item.Value.HDR.WriteRow(newCurrentHdr);
 			}
 			// This returns false if an MCR lookup failed. It stays false after the copy-only path
 			// as well.
