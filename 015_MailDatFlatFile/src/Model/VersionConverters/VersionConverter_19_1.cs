@@ -98,10 +98,10 @@ namespace MailDatFlatFile.Model.VersionConverters
                     {
                         // Converted with the fixed zone list, so the resulting time depends on
                         // which zones exist on the host.
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1003"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1003"]);
 
-                        row["1003"] = tmp1.Date;
-                        row["1004"] = tmp1.Time;
+                        row["1003"] = dateAndTime.Date;
+                        row["1004"] = dateAndTime.Time;
                     }
 
                     break;
@@ -115,26 +115,26 @@ namespace MailDatFlatFile.Model.VersionConverters
                     {
                         // Each of the three blocks runs only if its own field is non-blank, so a
                         // blank field keeps its partner time field as it was.
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1103"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1103"]);
 
-                        row["1103"] = tmp1.Date;
-                        row["1104"] = tmp1.Time;
+                        row["1103"] = dateAndTime.Date;
+                        row["1104"] = dateAndTime.Time;
                     }
 
                     if (!string.IsNullOrWhiteSpace(row.Data["1105"]))
                     {
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1105"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1105"]);
 
-                        row["1105"] = tmp1.Date;
-                        row["1106"] = tmp1.Time;
+                        row["1105"] = dateAndTime.Date;
+                        row["1106"] = dateAndTime.Time;
                     }
 
                     if (!string.IsNullOrWhiteSpace(row.Data["1107"]))
                     {
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1107"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1107"]);
 
-                        row["1107"] = tmp1.Date;
-                        row["1108"] = tmp1.Time;
+                        row["1107"] = dateAndTime.Date;
+                        row["1108"] = dateAndTime.Time;
                     }
 
                     break;
@@ -143,10 +143,10 @@ namespace MailDatFlatFile.Model.VersionConverters
 
                     if (!string.IsNullOrWhiteSpace(row.Data["1106"]))
                     {
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1106"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1106"]);
 
-                        row["1106"] = tmp1.Date;
-                        row["1107"] = tmp1.Time;
+                        row["1106"] = dateAndTime.Date;
+                        row["1107"] = dateAndTime.Time;
                     }
 
                     break;
@@ -154,10 +154,10 @@ namespace MailDatFlatFile.Model.VersionConverters
                 case MDFiles.RSE_RESTRICTION_ENTRY:
                     if (!string.IsNullOrWhiteSpace(row.Data["1003"]))
                     {
-                        var tmp1 = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1003"]);
+                        var dateAndTime = SplitDateTimeToDatePlusTimeTMZ(timeZones, row.Data["1003"]);
 
-                        row["1003"] = tmp1.Date;
-                        row["1004"] = tmp1.Time;
+                        row["1003"] = dateAndTime.Date;
+                        row["1004"] = dateAndTime.Time;
                     }
 
                     // Removed after the split so the date and time are written before the row is
