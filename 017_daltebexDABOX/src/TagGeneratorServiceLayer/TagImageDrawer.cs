@@ -400,15 +400,15 @@ namespace daltebex.DABOX.TagGeneratorServiceLayer
 
             int lastIndexOfSpace = Math.Max(0, drawString.LastIndexOf(' '));
 
-            string tmp1 = drawString.Substring(0, lastIndexOfSpace);
+            string firstPart = drawString.Substring(0, lastIndexOfSpace);
             // The tail keeps its leading space, so joined parts read as the original text.
-            string tmp2 = drawString.Substring(lastIndexOfSpace, drawString.Length - tmp1.Length) + secondString;
+            string secondPart = drawString.Substring(lastIndexOfSpace, drawString.Length - firstPart.Length) + secondString;
 
-            result[0] = tmp1;
-            result[1] = tmp2;
+            result[0] = firstPart;
+            result[1] = secondPart;
 
-            if (LineIsOverflow(tmp1, font))
-                result = DivideString(tmp1, tmp2, font);
+            if (LineIsOverflow(firstPart, font))
+                result = DivideString(firstPart, secondPart, font);
 
             return result;
         }
