@@ -112,8 +112,8 @@ namespace MailDatFlatFile.Model.FileModels
 					// passed the check above.
 					if (depReferences.IsCoMail && this.FullServiceIndicator != "F")
 					{
-						string errorMessage2 = "The .seg Full-Service Participation Indicator field value provided was " + this.FullServiceIndicator + "; it must contain F = Full Service Option when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4212)";
-						vHelper.ValLogMessage(rowNum, this.FullServiceIndicator, MDImportErrorLevels.Error, MDImportErrorNumbers.DependencyError, errorMessage2, complianceValidationDataExt, vHelper);
+						string errorMessage = "The .seg Full-Service Participation Indicator field value provided was " + this.FullServiceIndicator + "; it must contain F = Full Service Option when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4212)";
+						vHelper.ValLogMessage(rowNum, this.FullServiceIndicator, MDImportErrorLevels.Error, MDImportErrorNumbers.DependencyError, errorMessage, complianceValidationDataExt, vHelper);
 					}
 				}
 			}
@@ -126,8 +126,8 @@ namespace MailDatFlatFile.Model.FileModels
 				string text = this["1141"];
 				if (!"1,2,3".ContainedInSet(text) && this.ClassDefiningPreparation == "2")
 				{
-					string errorMessage3 = "Populate the .seg Container and Bundle Charge Method field with 1, 2, or 3 when the .seg Class Defining Preparation field is populated with 2 = Periodicals (4647).";
-					vHelper.ValLogMessage(rowNum, text, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage3, complianceValidationDataExt, vHelper);
+					string errorMessage = "Populate the .seg Container and Bundle Charge Method field with 1, 2, or 3 when the .seg Class Defining Preparation field is populated with 2 = Periodicals (4647).";
+					vHelper.ValLogMessage(rowNum, text, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt, vHelper);
 				}
 				// The following messages are logged against SEG-1102 unless a rule picks its own
 				// entry.
@@ -195,8 +195,8 @@ namespace MailDatFlatFile.Model.FileModels
 									where !string.IsNullOrWhiteSpace(p)
 									select p).Any<string>())
 									{
-										string errorMessage4 = ".seg Class Defining Preparation of 6 = Std/Bound Printed Matter/Periodical Co-Mailings is not allowed when the .pqt Combo-Pack ID is populated. (4820)";
-										vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage4, complianceValidationDataExt, vHelper);
+										string errorMessage = ".seg Class Defining Preparation of 6 = Std/Bound Printed Matter/Periodical Co-Mailings is not allowed when the .pqt Combo-Pack ID is populated. (4820)";
+										vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt, vHelper);
 									}
 								}
 							}
@@ -205,17 +205,17 @@ namespace MailDatFlatFile.Model.FileModels
 					if (this.PrincipleProcessingCategory != "FL")
 					{
 						complianceValidationDataExt = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SEG-1103");
-						string errorMessage2 = "The .seg Principal Processing Category field value provided was " + this.PrincipleProcessingCategory + "; it must contain FL = Flats when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4209)";
-						vHelper.ValLogMessage(rowNum, this.PrincipleProcessingCategory, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage2, complianceValidationDataExt, vHelper);
+						string errorMessage = "The .seg Principal Processing Category field value provided was " + this.PrincipleProcessingCategory + "; it must contain FL = Flats when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4209)";
+						vHelper.ValLogMessage(rowNum, this.PrincipleProcessingCategory, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt, vHelper);
 					}
 					// Field 1113 is the logical or physical package indicator and must be P for
 					// class 6.
-					string text2 = this["1113"];
-					if (text2 != "P")
+					string packageIndicator = this["1113"];
+					if (packageIndicator != "P")
 					{
 						ComplianceValidationDataExt complianceValidationDataExt2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SEG-1113");
-						string errorMessage2 = "The .seg Log/Phy PACKAGE Indicator field value provided was " + text2 + "; it must contain  P = Physical Container when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4211)";
-						vHelper.ValLogMessage(rowNum, text2, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage2, complianceValidationDataExt2, vHelper);
+						string errorMessage = "The .seg Log/Phy PACKAGE Indicator field value provided was " + packageIndicator + "; it must contain  P = Physical Container when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4211)";
+						vHelper.ValLogMessage(rowNum, packageIndicator, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt2, vHelper);
 						// This return ends validation for the row, which is harmless now because
 						// no rule follows it.
 						return;
@@ -226,12 +226,12 @@ namespace MailDatFlatFile.Model.FileModels
 					// Reached when the class is not 6 but the job is co-mail; 4170 is always
 					// logged, and 4208 is added when an MPU row in this segment has class 2, 3 or
 					// 4.
-					string errorMessage2 = "The .seg Class Defining Preparation field value provided was " + this.ClassDefiningPreparation + "; it must contain 6 in all .seg records when multiple .seg records are submitted within the same job. 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4170)";
-					vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage2, complianceValidationDataExt, vHelper);
+					string errorMessage = "The .seg Class Defining Preparation field value provided was " + this.ClassDefiningPreparation + "; it must contain 6 in all .seg records when multiple .seg records are submitted within the same job. 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4170)";
+					vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt, vHelper);
 					if (depReferences.MPU.Any((KeyValuePair<string, KeysMPU> m) => m.Value.SegmentID == this.SegmentID && "2,3,4".ContainedInSet(m.Value.MailPieceUnitClass)))
 					{
-						errorMessage2 = "The .seg Class Defining Preparation field value provided was " + this.ClassDefiningPreparation + "; it must contain 6 when The .mpu Mail Piece Unit - Class field is populated with 2 = Periodicals, 3 = Std Mail, and 4 = Pkg Services. (4208)";
-						vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage2, complianceValidationDataExt, vHelper);
+						errorMessage = "The .seg Class Defining Preparation field value provided was " + this.ClassDefiningPreparation + "; it must contain 6 when The .mpu Mail Piece Unit - Class field is populated with 2 = Periodicals, 3 = Std Mail, and 4 = Pkg Services. (4208)";
+						vHelper.ValLogMessage(rowNum, this.ClassDefiningPreparation, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, complianceValidationDataExt, vHelper);
 					}
 				}
 			}

@@ -44,12 +44,12 @@ namespace MailDatFlatFile.Model.FileModels
 		public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, MDFileStream mdStream, MailDatTableImportBase mdTable, MailDatVersionIDTypes mdVersion, DependentReferences depReferences, List<ComplianceValidationDataExt> validationData, ValidationHelper vHelper)
 		{
 			string pieceID = this.PieceID;
-			ComplianceValidationDataExt validationData2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1018");
+			ComplianceValidationDataExt fieldValidation = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1018");
 			if (!depReferences.PDR.ContainsKey(pieceID) && !depReferences.PBC.ContainsKey(pieceID))
 			{
 				string text = "Piece ID " + pieceID;
 				text += " is not valid";
-				vHelper.ValLogMessage(rowNum, pieceID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text, validationData2, vHelper);
+				vHelper.ValLogMessage(rowNum, pieceID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text, fieldValidation, vHelper);
 			}
 		}
 

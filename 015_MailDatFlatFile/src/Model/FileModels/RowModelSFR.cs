@@ -58,58 +58,58 @@ namespace MailDatFlatFile.Model.FileModels
 		public override void OnValidate(MDImportComplianceLevels complianceLevel, int rowNum, MDFileStream mdStream, MailDatTableImportBase mdTable, MailDatVersionIDTypes mdVersion, DependentReferences depReferences, List<ComplianceValidationDataExt> validationData, ValidationHelper vHelper)
 		{
 			string cQTDatabaseID = this.CQTDatabaseID;
-			ComplianceValidationDataExt validationData2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1006");
+			ComplianceValidationDataExt fieldValidation = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1006");
 			if (!depReferences.CQT.ContainsKey(this.CQTDatabaseID))
 			{
 				string text = "CQT Database ID " + cQTDatabaseID;
 				text += " is not valid";
-				vHelper.ValLogMessage(rowNum, cQTDatabaseID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text, validationData2, vHelper);
+				vHelper.ValLogMessage(rowNum, cQTDatabaseID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text, fieldValidation, vHelper);
 			}
 			string pieceID = this.PieceID;
-			validationData2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1018");
+			fieldValidation = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1018");
 			if (!depReferences.PDR.ContainsKey(pieceID) && !depReferences.PBC.ContainsKey(pieceID))
 			{
-				string text2 = "Piece ID " + pieceID;
-				text2 += " is not valid";
-				vHelper.ValLogMessage(rowNum, pieceID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text2, validationData2, vHelper);
+				string text = "Piece ID " + pieceID;
+				text += " is not valid";
+				vHelper.ValLogMessage(rowNum, pieceID, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, text, fieldValidation, vHelper);
 			}
 			// From 26.1 Rev 0.1 only the M and AA rules apply. The DP branch below runs only for
 			// versions from 24.1 Rev 0.1 up to but not including 26.1.
 			if (mdVersion >= MailDatVersionIDTypes.Version26_1Rev0_1)
 			{
-				validationData2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1019");
-				string text3 = this["1019"];
+				fieldValidation = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1019");
+				string serviceType = this["1019"];
 				if (complianceLevel == MDImportComplianceLevels.MailerAutomation_AdvanceNotification)
 				{
 					// M must match exactly after trimming, while AA below is matched as a
 					// substring anywhere in the field.
-					if (text3.Trim().EqualsIgnoreCase("M"))
+					if (serviceType.Trim().EqualsIgnoreCase("M"))
 					{
 						string errorMessage = ".SFR - Service Type of M = Fragile is not supported (22.1 Revision 0.2)";
 						// M is logged as a warning rather than an error, so it does not stop the
 						// record from being accepted.
-						vHelper.ValLogMessage(rowNum, text3, MDImportErrorLevels.Warning, MDImportErrorNumbers.ValueError, errorMessage, validationData2, vHelper);
+						vHelper.ValLogMessage(rowNum, serviceType, MDImportErrorLevels.Warning, MDImportErrorNumbers.ValueError, errorMessage, fieldValidation, vHelper);
 					}
-					if (text3.ContainsIgnoreCase("AA"))
+					if (serviceType.ContainsIgnoreCase("AA"))
 					{
 						string errorMessage = ".SFR - Service Type of AA = Live Animal Transportation Fee is not supported (4640)";
-						vHelper.ValLogMessage(rowNum, text3, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, validationData2, vHelper);
+						vHelper.ValLogMessage(rowNum, serviceType, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, fieldValidation, vHelper);
 						return;
 					}
 				}
 			}
 			else if (mdVersion >= MailDatVersionIDTypes.Version24_1Rev0_1)
 			{
-				validationData2 = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1019");
-				string text4 = this["1019"];
+				fieldValidation = validationData.FirstOrDefault((ComplianceValidationDataExt p) => p.IDEAllianceFieldCode == "SFR-1019");
+				string serviceType = this["1019"];
 				if (complianceLevel == MDImportComplianceLevels.MailerAutomation_AdvanceNotification)
 				{
-					if (text4.ContainsIgnoreCase("AA"))
+					if (serviceType.ContainsIgnoreCase("AA"))
 					{
 						string errorMessage = ".SFR - Service Type of AA = Live Animal Transportation Fee is not supported (4640)";
-						vHelper.ValLogMessage(rowNum, text4, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, validationData2, vHelper);
+						vHelper.ValLogMessage(rowNum, serviceType, MDImportErrorLevels.Error, MDImportErrorNumbers.ValueError, errorMessage, fieldValidation, vHelper);
 					}
-					if (text4.ContainsIgnoreCase("DP"))
+					if (serviceType.ContainsIgnoreCase("DP"))
 					{
 						string cQTDatabaseID2 = this["1006"];
 						// CQT is a DefaultDictionary, so an ID that already failed the CQT check
