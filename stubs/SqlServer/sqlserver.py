@@ -127,7 +127,7 @@ def ci_as(a, b):
 
 def create_wbdb(path):
     """wbDB's tables from 008's SSDL (identity columns where it says StoreGeneratedPattern="Identity"), no rows."""
-    ssdl = os.path.join(HERE, "..", "..", "008_daltebexDABOEF", "Model", "wbDBModel.ssdl")
+    ssdl = os.path.join(HERE, "..", "..", "daltebex.DABOEF", "Model", "wbDBModel.ssdl")
     ns = {"s": "http://schemas.microsoft.com/ado/2009/02/edm/ssdl"}
     root = ET.parse(ssdl).getroot()
     if os.path.exists(path):

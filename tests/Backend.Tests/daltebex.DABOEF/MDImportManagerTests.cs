@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace Backend.Tests.DABOEFTests
+{
+    /// <summary>
+    /// Mail.dat import and export through norleVo's MDMgr (MDImportManager) against the SQL Server stand-in.
+    /// </summary>
+    public class MDImportManagerTests
+    {
+        static string MDMgr(string options)
+        {
+            var reply = XElement.Parse(daltebex.QUABEVIK.Program.Dispatch("<wbNPS><MDMgr><DalteBexMDMgrRequest>" + options + "</DalteBexMDMgrRequest></MDMgr></wbNPS>"));
+            return (string)reply.Descendants("DalteBexMDMgrResponse").Single().Element("ProcessStatus");
+        }
+
+        static byte[][] Files(string zip)
+        {
+            using (var file = new ZipFile(zip))
+                return file.Cast<ZipEntry>().OrderBy(e => Path.GetExtension(e.Name)).Select(e =>
+                {
+                    using (var data = new MemoryStream()) { file.GetInputStream(e).CopyTo(data); return data.ToArray(); }
+                }).ToArray();
+        }
+
+        // The sample job (norleVo/requests/MDImport) goes into a database of its own, indexed in wbDB's MDIndex;
+        // the export finds it there and writes the same flat files back.
+        [Fact]
+        public void MDMgrImportsAMailDatJobAndExportsItFromItsDatabase()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N")), output = Path.Combine(input, "out");
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP");
+            Directory.CreateDirectory(output);
+            File.Copy(sample, Path.Combine(input, "job.ZIP"));
+            using (SqlServer.Use())
+            {
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                int index = Convert.ToInt32(SqlServer.Scalar("SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001'"));
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ExporterOptions xmlns=\"MDMgrNamespace\"><MDTableIndexID>" + index +
+                    "</MDTableIndexID><JobIDOutputData>J0000001</JobIDOutputData><OutputFilesPath>" + output + "</OutputFilesPath></ExporterOptions>"));
+            }
+            Assert.Equal(Files(sample), Files(Path.Combine(output, "J0000001.zip")));
+            Directory.Delete(input, true);
+        }
+
+        // The job's index entry carries the containers' ship dates, which Mail.dat writes as YYYYMMDD.
+        [Fact]
+        public void MDMgrImportIndexesTheJobsShipDates()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
+            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP");
+            Directory.CreateDirectory(input);
+            File.Copy(sample, Path.Combine(input, "job.ZIP"));
+            using (SqlServer.Use())
+            {
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                object first = SqlServer.Scalar("SELECT DateShipFirst FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
+                Assert.Equal(new DateTime(2023, 1, 10), Convert.ToDateTime(first));
+            }
+            Directory.Delete(input, true);
+        }
+    }
+}
