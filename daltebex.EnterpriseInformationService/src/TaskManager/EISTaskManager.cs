@@ -156,7 +156,7 @@ namespace daltebex.EnterpriseInformationService.TaskManager
         public void Run(uint taskID)
         {
             // Runs the task now and moves NextStart to the next schedule checkpoint. One-shot
-            // tasks get MinValue instead.
+            // tasks get MaxValue instead, so the timer does not run them again.
             TaskOnSchedule tmp;
 
             lock (m_Tasks)
@@ -175,7 +175,7 @@ namespace daltebex.EnterpriseInformationService.TaskManager
                         }
                         else
                         {
-                            tmp.TheTask.NextStart = DateTime.MinValue;
+                            tmp.TheTask.NextStart = DateTime.MaxValue;
                         }
 
                         //
@@ -247,9 +247,8 @@ namespace daltebex.EnterpriseInformationService.TaskManager
 
                         foreach (TaskOnSchedule tmp in m_Tasks.Values)
                         {
-                            // A Synchronize_Never task gets NextStart = MinValue after it runs. It
-                            // is therefore due again on every later tick and reruns whenever it is
-                            // not running.
+                            // A Synchronize_Never task gets NextStart = MaxValue after it runs, so it
+                            // runs once and is never due again.
                             if (DateTime.Now >= tmp.TheTask.NextStart && !tmp.TheTask.Running && !tmp.MarkAsDeleted)
                             {
                                 if (tmp.TheSchedule != EISSyncSchedule.Synchronize_Never)
@@ -258,7 +257,7 @@ namespace daltebex.EnterpriseInformationService.TaskManager
                                 }
                                 else
                                 {
-                                    tmp.TheTask.NextStart = DateTime.MinValue;
+                                    tmp.TheTask.NextStart = DateTime.MaxValue;
                                 }
 
                                 // 

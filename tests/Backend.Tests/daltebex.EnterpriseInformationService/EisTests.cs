@@ -62,6 +62,21 @@ namespace Backend.Tests.EisTests
         }
 
         [Fact]
+        public void TaskWithoutScheduleRunsOnceOnTheTimer()
+        {
+            int runs = 0;
+            using (var manager = new EISTaskManager())
+            {
+                uint id = manager.AddTask(() => Interlocked.Increment(ref runs));
+                manager.SetNextStart(id, DateTime.Now);
+                manager.Start(50);
+                Thread.Sleep(1000);
+            }
+
+            Assert.Equal(1, runs);
+        }
+
+        [Fact]
         public void ParallelProcessingWaitsForEveryItemAndForAnEmptyList()
         {
             foreach (int count in new[] { 20, 0 })
