@@ -498,5 +498,24 @@ namespace Backend.Tests.NorleVoTests
             Assert.Equal((string)refused.Element("Exception"), (string)refused.Element("SES").Element("SESEmailResponse").Element("Error"));
             Assert.Equal(before + 2, sent());
         }
+
+        /// <summary>An attachment of the current folder is sent; one outside it fails the request and nothing is sent.</summary>
+        [Fact]
+        public void SesAttachesOnlyFilesOfTheCurrentFolder()
+        {
+            Backend.Tests.ShastaProvidersTests.ShastaAws.Use();
+            Ses("VerifyEmailIdentity", "&EmailAddress=" + Uri.EscapeDataString("nps@mailer.org"));
+            Func<int> sent = () => (int)double.Parse(System.Text.RegularExpressions.Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            Func<string, XElement> run = file => XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><SES><SESEmailRequest>"
+                + "<Email><SendFrom>nps@mailer.org</SendFrom><Subject>Statement</Subject><Recipients><Recipient>a@example.com</Recipient></Recipients><Body>Attached.</Body>"
+                + "<Attachments><FilePath>" + file + "</FilePath></Attachments></Email></SESEmailRequest></SES></wbNPS>"));
+            string outside = Path.Combine(Path.GetTempPath(), "statement.txt");
+            File.WriteAllText(outside, "Statement 3602");
+            File.WriteAllText("statement.txt", "Statement 3602");
+            int before = sent();
+            Assert.Null(run("statement.txt").Element("Exception"));
+            Assert.Contains("is outside the folder", (string)run(outside).Element("Exception"));
+            Assert.Equal(before + 1, sent());
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using daltebex.Helpers.Misc;
 using daltebex.DABOX.SES;
 using System.Xml.Linq;
@@ -82,8 +83,13 @@ namespace daltebex.QUABEVIK
                             if (eml.Name == "Attachments")
                             {
                                 // Attachments are file paths taken from FilePath children, not
-                                // file contents.
-                                var attachments = eml.Nodes().OfType<XElement>().Where(p => p.Name == "FilePath").Select(p => p.Value);
+                                // file contents. Each must lie inside the current folder, where the
+                                // request's relative paths lead; any other path fails the request.
+                                var attachments = eml.Nodes().OfType<XElement>().Where(p => p.Name == "FilePath").Select(p => p.Value).ToList();
+                                var folder = Directory.GetCurrentDirectory().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                                var outside = attachments.FirstOrDefault(p => !Path.GetFullPath(p).StartsWith(folder, StringComparison.OrdinalIgnoreCase));
+                                if (outside != null)
+                                    throw new UnauthorizedAccessException(string.Format("Attachment {0} is outside the folder {1}", outside, folder));
                                 emlItem.Attachments.AddRange(attachments);
                             }
                         }
