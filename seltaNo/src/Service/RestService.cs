@@ -567,10 +567,10 @@ namespace seltaNo.Service
 				if (!this._isDebugMode)
 					return;
 
-				// The HttpWebRequest itself is serialized, so the debug file can include the
-				// Authorization header along with the other request properties. Any failure is
-				// swallowed so that logging never stops the call.
-				jsonRequest = JsonConvert.SerializeObject(request,
+				// Only the method, address and content type of the request are written, never its
+				// Authorization header with the API key. Any failure is swallowed so that logging
+				// never stops the call.
+				jsonRequest = JsonConvert.SerializeObject(new { request.Method, request.RequestUri, request.ContentType },
 					Newtonsoft.Json.Formatting.Indented,
 					new JsonSerializerSettings {NullValueHandling = NullValueHandling.Ignore});
 

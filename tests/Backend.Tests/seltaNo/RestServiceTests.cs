@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 using EPShippingApi;
 using seltaNo.Helpers;
 using seltaNo.Service;
@@ -60,6 +63,20 @@ namespace Backend.Tests.SeltaNoTests
                 var bad = Assert.Throws<ApiException>(() => svc.CreateShipment(ShipmentParams("10301", 0)));
                 Assert.Equal(422, bad.HttpStatusCode);
                 Assert.Equal("PARCEL.WEIGHT.INVALID", bad.ErrorCode);
+            }
+        }
+
+        [Fact]
+        public void DebugFileHoldsTheRequestButNotTheApiKey()
+        {
+            using (var server = new EPApiServer())
+            {
+                server.AddAccount("test_key", "user_1", "Shipper", "shipper@mailer.example", 100m);
+                var file = Path.GetTempFileName();
+                Assert.Equal("user_1", new RestService(server.EndPoint, "test_key", null, file, true).GetUser().id);
+                var log = File.ReadAllText(file);
+                Assert.Contains("/v2/users", log);
+                Assert.DoesNotContain(Convert.ToBase64String(Encoding.ASCII.GetBytes("test_key")), log);
             }
         }
     }
