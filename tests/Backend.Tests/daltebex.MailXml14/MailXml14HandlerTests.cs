@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using MailXmlService;
@@ -62,6 +64,15 @@ namespace Backend.Tests.MailXml14
             var result = Parse(ex.Message);
             Assert.Equal("true", (string)result.Attribute("Error"));
             Assert.Contains("Method unknown", result.Value);
+        }
+
+        [Fact]
+        public void Version_13_defs_prefix_names_the_namespace_of_the_13_0_defs_schema()
+        {
+            var type = typeof(daltebex.MailXml14.WebServiceHandler).Assembly.GetType("HelperXMLNamespace");
+            var found = (IList)type.GetMethod("GetPrefexesNamespaces").Invoke(Activator.CreateInstance(type), new object[] { new List<string> { "mailxml_defs_13" } });
+
+            Assert.Equal("http://idealliance.org/Specs/mailxml13.0/mailxml_defs", found[0].GetType().GetProperty("Namespace").GetValue(found[0]));
         }
     }
 }
