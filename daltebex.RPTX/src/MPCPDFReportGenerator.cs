@@ -39,6 +39,8 @@ namespace daltebex.RPTX {
         public void CreateReport(MailProfitsCalculatorDataSet ds)
         {
             _ds = ds;
+            // The report is of the data set's worksheet (GetOneWorksheet leaves only that one).
+            _worksheet = (MailProfitsCalculatorDataSet.MPCWorkSheetRow)ds.MPCWorkSheet.Rows[0];
             Trace.WriteLine("In Create Report");
             // The report is built on a thread-pool thread and this method returns at once. _ds is
             // shared with that thread, and exceptions there are not caught by the caller.
