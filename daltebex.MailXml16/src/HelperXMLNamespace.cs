@@ -38,7 +38,7 @@ public class HelperXMLNamespace
         XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_11D", Namespace = "http://idealliance.org/Specs/mailxml11.0D/mailxml_defs" });
         XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_12a", Namespace = "http://idealliance.org/Specs/mailxml12.0a/mailxml_defs" });
         XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_12b", Namespace = "http://idealliance.org/Specs/mailxml12.0b/mailxml_defs" });
-        XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_13", Namespace = "http://idealliance.org/Specs/mailxml13/mailxml_defs" });
+        XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_13", Namespace = "http://idealliance.org/Specs/mailxml13.0/mailxml_defs" });
         XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_14.0A", Namespace = "http://idealliance.org/Specs/mailxml14.0A/mailxml_defs" });
         XMLPrefixesNamespaces.Add(new PrefixNamespace() { Prefix = "mailxml_defs_16.0", Namespace = "http://idealliance.org/Specs/mailxml16.0/mailxml_defs" });
 
