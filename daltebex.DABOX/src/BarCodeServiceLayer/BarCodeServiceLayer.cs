@@ -167,6 +167,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     CountdownEvent finished = new CountdownEvent(1);
                     ThreadPool.SetMaxThreads(4, 4);
                     List<csvRow> processedRows = new List<csvRow>();
+                    Exception failure = null;
                     for (int i = 0; i < rows.Count; i++)
                     {
                         finished.AddCount();
@@ -193,6 +194,10 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                                         wrapper.DrawBCode(null);
                                     }
                                 }
+                                catch (Exception ex)
+                                {
+                                    failure = ex; // answered below, after every row has run
+                                }
                                 finally
                                 {
                                     wrapper = null;
@@ -204,6 +209,10 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     }
                     finished.Signal(); // for the initial count to 1
                     finished.Wait();
+                    if (failure != null)
+                    {
+                        throw failure;
+                    }
                     CreateResponseCSV(rows, csvpath);
                     response.HasBadBarcodes = rows.Where(rw => rw.Valid == false).Count() > 0;
                     response.ResultedCSVUNCPathFileName = csvpath;

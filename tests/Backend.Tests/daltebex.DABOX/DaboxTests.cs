@@ -166,6 +166,17 @@ namespace Backend.Tests.Dabox
         }
 
         [Fact]
+        public void BarcodeBatch_ImageFolderNotCreatable_AnswersException()
+        {
+            // The images' folder lies under a file, so creating it fails inside the pooled drawing.
+            string csv = Path.Combine(_dir, "rows.csv");
+            File.WriteAllLines(csv, new[] { "1,NPS42", "2,NPS43" });
+            string resp = new BarCodeServiceLayer().DoBatch("<BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" +
+                Path.Combine(csv, "img") + "</UNCPathForReturnedImages><BarcodeRequest barcodetype=\"Code39\"><Text><Value>X</Value></Text></BarcodeRequest></BarcodeBatchRequest>");
+            Assert.StartsWith("<Exception>", resp);
+        }
+
+        [Fact]
         public void TagGenerator_TrayTag_SavesImageAndReportsIt()
         {
             string request =
