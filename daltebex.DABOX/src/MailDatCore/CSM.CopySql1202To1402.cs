@@ -113,11 +113,11 @@ namespace daltebex.DABOX.MailDatCore
                 qryBuilder.Append(",T.PresortZoneChartMatrixPublicationDate");
                 qryBuilder.Append(",T.LastUsedZoneChartMatrixPublicationDate");
                 qryBuilder.Append(",T.LastUsedMailDirectionPublicationDate");
-                // This column is new in the target layout and has no source. It is filled with a
-                // single blank so that every copied row has a value here. Its position in the list
-                // sets its position in the new table, so it must stay between
-                // LastUsedMailDirectionPublicationDate and AcceptMisshipped.
-                qryBuilder.Append(",' ' as SupplementalPhysicalContainerID");
+                // This column is new in the target layout and has no source. Space(6) fills it with
+                // six blanks in every copied row, which gives the new column its width of 6
+                // characters. Its position in the list sets its position in the new table, so it
+                // must stay between LastUsedMailDirectionPublicationDate and AcceptMisshipped.
+                qryBuilder.Append(",Space(6) as SupplementalPhysicalContainerID");
                 qryBuilder.Append(",T.AcceptMisshipped");
                 qryBuilder.Append(",T.RecordStatus");
                 qryBuilder.Append(",T.Reserved");

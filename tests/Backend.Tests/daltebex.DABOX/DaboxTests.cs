@@ -320,6 +320,15 @@ namespace Backend.Tests.Dabox
             Assert.Equal(7, csm.GetListSqlCopyDataToDifferentMailDatVersion().Count);
         }
 
+        [Fact]
+        public void ContainerConversion_12_2To13_1_FillsSupplementalContainerIDToItsWidth()
+        {
+            // The 13-1 layout's SupplementalPhysicalContainerID is six characters wide.
+            var csm = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "12-2", "db", 0).OfType<CSM>().Single();
+            csm.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("13-1"));
+            Assert.Contains(",Space(6) as SupplementalPhysicalContainerID", csm.GetListSqlCopyDataToDifferentMailDatVersion().Single());
+        }
+
         [Theory]
         [InlineData(typeof(RMS), "23-1", "17-2", 3)]   // 23-1 to 22-1, 21-1 and then 17-2
         [InlineData(typeof(RMS), "17-2", "22-1", 2)]   // 17-2 to 21-1 and then 22-1
