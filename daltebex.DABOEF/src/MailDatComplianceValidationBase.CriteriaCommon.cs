@@ -307,9 +307,9 @@ namespace daltebex.DABOEF
                     switch (_FieldCompValData.RefFld1)
                     {
                         case "1":
-                            // Class 1 gets a zero upper bound. No low bound is set in this case,
-                            // so the earlier low value stays in force.
-                            _RangeHighValue = 0m;
+                            // First-Class pieces weigh under one pound. No low bound is set in
+                            // this case, so the earlier low value stays in force.
+                            _RangeHighValue = 0.9999999m;
                             break;
                         case "2":
                         case "5":
