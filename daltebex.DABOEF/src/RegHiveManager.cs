@@ -126,9 +126,7 @@ namespace daltebex.DABOEF
                 case "insert":
                     regHive = new RegHive();
                     regHive.SourceDataLocation = cr.SourceDataLocation;
-                    // Inserts are always stored as private whatever cr.IsPrivate says, and
-                    // responses report IsPrivate = true.
-                    regHive.IsPrivate = 1;
+                    regHive.IsPrivate = Convert.ToByte(cr.IsPrivate);
                     regHive.UniqueMachineID = cr.UniqueMachineID;
                     regHive.Section = cr.Section;
                     regHive.SettingName = cr.SettingName;
@@ -140,7 +138,7 @@ namespace daltebex.DABOEF
                         returnType.Add(new RegHiveResponseType
                         {
                             SourceDataLocation = regHive.SourceDataLocation,
-                            IsPrivate = true,
+                            IsPrivate = cr.IsPrivate,
                             UniqueMachineID = regHive.UniqueMachineID,
                             Section = regHive.Section,
                             SettingName = regHive.SettingName,
@@ -153,7 +151,7 @@ namespace daltebex.DABOEF
                         returnType.Add(new RegHiveResponseType
                         {
                             SourceDataLocation = regHive.SourceDataLocation,
-                            IsPrivate = true,
+                            IsPrivate = cr.IsPrivate,
                             UniqueMachineID = regHive.UniqueMachineID,
                             Section = regHive.Section,
                             SettingName = regHive.SettingName,
@@ -164,7 +162,7 @@ namespace daltebex.DABOEF
                     break;
                 case "update":
                     // The lookup honours cr.IsPrivate, so an update on a public setting finds
-                    // public rows even though an insert can only create private ones.
+                    // only public rows.
                     data = GetRegHive(r);
                     if (data.Count() != 0)
                     {
@@ -179,7 +177,7 @@ namespace daltebex.DABOEF
                                 returnType.Add(new RegHiveResponseType
                                 {
                                     SourceDataLocation = item.SourceDataLocation,
-                                    IsPrivate = true,
+                                    IsPrivate = cr.IsPrivate,
                                     UniqueMachineID = item.UniqueMachineID,
                                     Section = item.Section,
                                     SettingName = item.SettingName,
@@ -192,7 +190,7 @@ namespace daltebex.DABOEF
                                 returnType.Add(new RegHiveResponseType
                                 {
                                     SourceDataLocation = item.SourceDataLocation,
-                                    IsPrivate = true,
+                                    IsPrivate = cr.IsPrivate,
                                     UniqueMachineID = item.UniqueMachineID,
                                     Section = item.Section,
                                     SettingName = item.SettingName,
@@ -206,7 +204,7 @@ namespace daltebex.DABOEF
                     {
                         regHive = new RegHive();
                         regHive.SourceDataLocation = cr.SourceDataLocation;
-                        regHive.IsPrivate = 1;
+                        regHive.IsPrivate = Convert.ToByte(cr.IsPrivate);
                         regHive.UniqueMachineID = cr.UniqueMachineID;
                         regHive.Section = cr.Section;
                         regHive.SettingName = cr.SettingName;
@@ -218,7 +216,7 @@ namespace daltebex.DABOEF
                             returnType.Add(new RegHiveResponseType
                             {
                                 SourceDataLocation = regHive.SourceDataLocation,
-                                IsPrivate = true,
+                                IsPrivate = cr.IsPrivate,
                                 UniqueMachineID = regHive.UniqueMachineID,
                                 Section = regHive.Section,
                                 SettingName = regHive.SettingName,
@@ -231,7 +229,7 @@ namespace daltebex.DABOEF
                             returnType.Add(new RegHiveResponseType
                             {
                                 SourceDataLocation = regHive.SourceDataLocation,
-                                IsPrivate = true,
+                                IsPrivate = cr.IsPrivate,
                                 UniqueMachineID = regHive.UniqueMachineID,
                                 Section = regHive.Section,
                                 SettingName = regHive.SettingName,
@@ -256,7 +254,7 @@ namespace daltebex.DABOEF
                             returnType.Add(new RegHiveResponseType
                             {
                                 SourceDataLocation = d.SourceDataLocation,
-                                IsPrivate = true,
+                                IsPrivate = cr.IsPrivate,
                                 UniqueMachineID = d.UniqueMachineID,
                                 Section = d.Section,
                                 SettingName = d.SettingName,

@@ -21,5 +21,20 @@ namespace Backend.Tests.NorleVoTests
                 Assert.Equal("true", (string)setting.Element("Success"));
             }
         }
+
+        [Fact]
+        public void InsertedPublicSettingIsReadBackAsPublic()
+        {
+            const string key = "<SourceDataLocation>norleVo</SourceDataLocation><IsPrivate>false</IsPrivate><UniqueMachineID>HIVE-TEST</UniqueMachineID><Section>Printer</Section><SettingName>Paper</SettingName>";
+            using (SqlServer.Use())
+            {
+                var put = XElement.Parse(Program.Dispatch("<wbNPS><RegHive><ServiceRequested>REGHIVE_PUTSETTINGREQUEST</ServiceRequested><PutSettingsRequest><CRUDAction>insert</CRUDAction>" +
+                    key + "<SettingValue>A4</SettingValue></PutSettingsRequest></RegHive></wbNPS>"));
+                Assert.Null(put.Element("Exception"));
+                var get = XElement.Parse(Program.Dispatch("<wbNPS><RegHive><ServiceRequested>REGHIVE_GETSETTINGREQUEST</ServiceRequested><GetSettingsRequest>" + key + "</GetSettingsRequest></RegHive></wbNPS>"));
+                Assert.Null(get.Element("Exception"));
+                Assert.Equal("A4", (string)get.Element("RegHive").Element("GetSettingsResponse").Element("SettingValue"));
+            }
+        }
     }
 }
