@@ -37,8 +37,8 @@ namespace MailDatFlatFile
 
             // Each distinct pair of MailPieceUnitID and non-null SegmentID is grouped by
             // MailPieceUnitID, so this matches a unit that appears with two or more segments.
-            // Unlike the check above, this one marks the result failed and disposes the input
-            // stream but does not return.
+            // Like the check above, this one marks the result failed and returns; it also
+            // disposes the input stream.
             if (FKValues[_InputStream].CQT.Values.Select(cr => new KeyValuePair<string, string>(cr.MailPieceUnitID, cr.SegmentID))
                 .Distinct().Where(cr => cr.Value != null)
                 .GroupBy(cr => cr.Key)
@@ -48,6 +48,7 @@ namespace MailDatFlatFile
                 this.LogMessageProcessWarning(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                               " contains  multiple MPU's per container. Can't split data set by MPU ID.", "SplitByMPU");
                 errorFree = false;
+                return errorFree;
             }
 
             // One output set is created for each distinct unit-segment pair ("MPUID-SEGID") in the
