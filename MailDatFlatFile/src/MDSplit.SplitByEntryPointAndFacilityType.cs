@@ -801,10 +801,10 @@ namespace MailDatFlatFile
             // output set.
             KeysHDR rootHDR = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
 
-            foreach (var p in targetFiles)
+            foreach (var p in targetFiles.ToList())
             {
-                // A set with at most one file type is disposed and dropped from targetFiles. This
-                // removes an entry from the dictionary being enumerated.
+                // A set with at most one file type is disposed and dropped from targetFiles. The
+                // loop runs over a copy, so the removal does not break the enumeration.
                 if (p.Value.Files.Count <= 1)
                 {
                     p.Value.Dispose();

@@ -748,11 +748,10 @@ namespace MailDatFlatFile
                 // The header row with code "C" supplies the job name and number used to name each
                 // output's history row.
                 var history = this.FKValues[this._InputStream].HDR.FirstOrDefault(x => x.HeaderCode.ToUpperInvariant() == "C");
-                foreach (var i in targetFiles)
+                foreach (var i in targetFiles.ToList())
                 {
                     // A set holding only its initial file got no routed records and is dropped; it
-                    // is removed from targetFiles while iterating, which depends on
-                    // DefaultDictionary permitting that.
+                    // is removed from targetFiles while iterating over a copy of it.
                     if (i.Value.Files.Count <= 1)
                     {
                         i.Value.Dispose();
