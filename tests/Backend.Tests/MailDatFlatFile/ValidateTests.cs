@@ -5,6 +5,9 @@ using System.Linq;
 using daltebex.CommonX.Enumerations;
 using daltebex.DABOX.MailDatCore;
 using MailDatFlatFile;
+using MailDatFlatFile.Model.FileModels;
+using MailDatFlatFile.Model.ForeignKeys;
+using MailDatFlatFile.Model.Validators;
 using Xunit;
 using static Backend.Tests.MailDatFlatFile.SplitMergeTests;
 
@@ -46,6 +49,24 @@ namespace Backend.Tests.MailDatFlatFile
             Assert.Contains(lines, l => l.StartsWith("Error\t1\t") && l.Contains("Mail Piece Unit ID 00002 is not valid"));
             Assert.Contains(lines, l => l.StartsWith("Error\t2\t") && l.Contains("Container ID 000009 is not valid"));
             Assert.DoesNotContain(lines, l => l.Contains("Zone"));
+        }
+
+        // A 19-1 job presented as P with a First-Class component at rate E breaks rule 4613 when
+        // its header is checked at IDEA publication compliance (the header's compliance fields
+        // come from wbDB, so the header row is checked here by itself).
+        [Fact]
+        public void HeaderCheckNamesAFirstClassComponentOfAPresortedJob()
+        {
+            Directory.CreateDirectory(root);
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1148", "C", "1154", "P");
+            Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "0001", "1005", "S", "1006", "000001");
+            Row(set, MDFiles.CPT, "1001", "J0000001", "1004", "00000001", "1110", "1", "1111", "E");
+            var log = new MDMessageLogger();
+            set.HDR.Read<RowModelHDR>(0).Validate(MDImportComplianceLevels.Level4_IDEAPublicationCompliance, 0, set, null, MailDatVersionIDTypes._2019_1,
+                new DependentReferences(), new List<ComplianceValidationDataExt>(), new ValidationHelper(log));
+            set.Dispose();
+            Assert.Contains(log.Messages, m => m.ErrorDescription.Contains("(4613)"));
         }
     }
 }

@@ -140,9 +140,9 @@ namespace MailDatFlatFile.Model.FileModels
             //Also dependent on version - if version 12(or less), no errors should occur
             if (complianceLevel == MDImportComplianceLevels.Level4_IDEAPublicationCompliance)
             {
-                string p = this["HDR-1154"];
+                string p = this["1154"];
                 // CSM values are gathered only from v16_1 on. For older versions cpts stays empty,
-                // so the rules below that test cpts for "1", "I" or "O" can never fire.
+                // so the rules below that test cpts for "I" or "O" can never fire.
                 if (mdVersion >= MailDatVersionIDTypes.Quatatia_MDFVersion_v16_1)
                 {
                     if (mdStream.CSM != null)
@@ -153,9 +153,9 @@ namespace MailDatFlatFile.Model.FileModels
                             // Values are stored in upper case, but the duplicate test compares the
                             // raw value. A mixed-case value can therefore still be added once for
                             // each spelling.
-                            if (row.JobID == this.JobID && !cpts.Contains(row["CSM-1181"]))
+                            if (row.JobID == this.JobID && !cpts.Contains(row["1181"]))
                             {
-                                cpts.Add(row["CSM-1181"].ToUpperInvariant());
+                                cpts.Add(row["1181"].ToUpperInvariant());
                             }
                         }
                     }
@@ -193,18 +193,18 @@ namespace MailDatFlatFile.Model.FileModels
                             for (int i = 0; i < mdStream.CPT.RowsCount; i++)
                             {
                                 var row = mdStream.CPT.Read<RowModelCPT>(i);
-                                // Blank rate types are skipped. The CPT class used below comes
-                                // from CSM-1181 in cpts, not from the CPT row.
-                                if (row.JobID == this.JobID && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
+                                // Only rate types of First-Class rows (class 1 in field 1110)
+                                // are collected, and blank ones are skipped.
+                                if (row.JobID == this.JobID && row["1110"] == "1" && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
                                 {
                                     cptRateTypes.Add(row["1111"].ToUpperInvariant());
                                 }
                             }
                         }
 
-                        // This rule needs the category to be anything but N and at least one CSM
-                        // value of "1". Both are required before rate types are even looked at.
-                        if (p != "N" && cpts.Contains("1"))
+                        // This rule needs the category to be anything but N before the rate
+                        // types of the First-Class CPT rows are even looked at.
+                        if (p != "N")
                         {
                             // The test is string.Contains on the comma-joined list, applied to
                             // each collected rate type.
@@ -234,8 +234,8 @@ namespace MailDatFlatFile.Model.FileModels
                             }
                         }
 
-                        // Unlike the CPT rule, the MPU rule tests the class taken from MPU rows
-                        // themselves.
+                        // Unlike the CPT rule, the MPU rule tests class and rate type across all
+                        // MPU rows, not row by row.
                         if (p != "N" && mpus.Contains("1"))
                         {
                             // There is no empty-string guard here because blank rate types were
@@ -257,14 +257,14 @@ namespace MailDatFlatFile.Model.FileModels
                             for (int i = 0; i < mdStream.CPT.RowsCount; i++)
                             {
                                 var row = mdStream.CPT.Read<RowModelCPT>(i);
-                                if (row.JobID == this.JobID && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
+                                if (row.JobID == this.JobID && row["1110"] == "1" && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
                                 {
                                     cptRateTypes.Add(row["1111"].ToUpperInvariant());
                                 }
                             }
                         }
 
-                        if (p != "N" && cpts.Contains("1"))
+                        if (p != "N")
                         {
                             if (cptRateTypes.Any(p1 => !String.IsNullOrEmpty(p1) && "E,E1,E2,E4,E5,E6,E7,J,O,K,T,T1,T2,T3,T4,T5,D1,D2,D3,D4,D5,D6,D7,D8,D9,D0".Contains(p1)))
                             {
@@ -309,14 +309,14 @@ namespace MailDatFlatFile.Model.FileModels
                             for (int i = 0; i < mdStream.CPT.RowsCount; i++)
                             {
                                 var row = mdStream.CPT.Read<RowModelCPT>(i);
-                                if (row.JobID == this.JobID && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
+                                if (row.JobID == this.JobID && row["1110"] == "1" && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
                                 {
                                     cptRateTypes.Add(row["1111"].ToUpperInvariant());
                                 }
                             }
                         }
 
-                        if (p != "N" && cpts.Contains("1"))
+                        if (p != "N")
                         {
                             // This list drops E5 and E6 and adds E8 and E9 together with the D
                             // codes.
@@ -337,14 +337,14 @@ namespace MailDatFlatFile.Model.FileModels
                             for (int i = 0; i < mdStream.CPT.RowsCount; i++)
                             {
                                 var row = mdStream.CPT.Read<RowModelCPT>(i);
-                                if (row.JobID == this.JobID && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
+                                if (row.JobID == this.JobID && row["1110"] == "1" && !String.IsNullOrEmpty(row["1111"]) && !cptRateTypes.Contains(row["1111"]))
                                 {
                                     cptRateTypes.Add(row["1111"].ToUpperInvariant());
                                 }
                             }
                         }
 
-                        if (p != "N" && cpts.Contains("1"))
+                        if (p != "N")
                         {
                             if (cptRateTypes.Any(p1 => !String.IsNullOrEmpty(p1) && "E,E1,E2,E4,E5,E6,E7,E8,E9,J,O,K,T,T1,T2,T3,T4,T5".Contains(p1)))
                             {
