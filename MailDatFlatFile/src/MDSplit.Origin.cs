@@ -653,7 +653,7 @@ namespace MailDatFlatFile
 			var festival = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
 
 			// create HDR files
-			foreach (KeyValuePair<string, MDFileStream> targetFile in targetFiles) {
+			foreach (KeyValuePair<string, MDFileStream> targetFile in targetFiles.ToList()) {
 				// A target holding at most one file gets no header. It is disposed and removed
 				// from the output set.
 				if (targetFile.Value.Files.Count <= 1) {

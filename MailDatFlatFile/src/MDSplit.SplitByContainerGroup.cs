@@ -564,7 +564,7 @@ namespace MailDatFlatFile
 
                 var hdr = FKValues[_InputStream].HDR.FirstOrDefault(hdx => hdx != null);
 
-                foreach (var file in targetFiles)
+                foreach (var file in targetFiles.ToList())
                 {
                     //removing output file sets that hold no data files
                     if (file.Value.Files.Count <= 1)

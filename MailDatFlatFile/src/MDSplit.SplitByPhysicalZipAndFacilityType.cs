@@ -1175,7 +1175,7 @@ namespace MailDatFlatFile
 
             // Final - Process Header File for files with any records
             var headerBasedMetadata = FKValues[_InputStream].HDR.FirstOrDefault(a => a.HistoricalSequenceNum == 9999);
-            foreach (var item in targetFiles)
+            foreach (var item in targetFiles.ToList())
             {
                 // A target with at most one file is dropped and its stream disposed, so no job is
                 // written with a header and nothing else.
