@@ -773,9 +773,9 @@ namespace daltebex.DABOEF.TMS
                     SetImportTMSJobProcessStatus(tmsJobsList, tmsHeader.ProcessStatus);
                     SetImportTMSContCoPalProcessStatus(tmsContCoPalList, tmsHeader.ProcessStatus);
                     SetImportTMSTrayProcessStatus(tmsTrayList, tmsHeader.ProcessStatus);
+                    // Save the new records to the appropriate tables.
+                    errorFree = SaveData(true);
                 }
-                // Save the new records to the appropriate tables.
-                errorFree = SaveData(true);
             }
             catch (Exception ex)
             {
