@@ -131,9 +131,9 @@ namespace daltebex.DABOEF
                                 // only be mixed, so the remaining containers are not scanned.
                                 if (_ListServiceLevelIndicator.Count > 1 && _ListServiceLevelIndicator.Contains(_fullServiceLevelCode)) { break; }
                             }
-                            string _newValue = string.Empty;
+                            string _newValue = " ";
                             // A segment whose containers all have the same level "F" keeps "F". A
-                            // single level other than "F" becomes a blank flag.
+                            // single level other than "F", or none, becomes a blank flag.
                             if (_ListServiceLevelIndicator.Count == 1) 
                             {
                                 if (_ListServiceLevelIndicator[0].ToUpper() == _fullServiceLevelCode) { _newValue = _ListServiceLevelIndicator[0].ToUpper(); }
@@ -146,8 +146,7 @@ namespace daltebex.DABOEF
                                 if (!hasFull) { _newValue = " "; } else { _newValue = _mixedServiceLevelsCode; }
                             }
                             // A mixed result keeps the "M" already in the row, so only segments
-                            // that resolve to "F" or blank are changed. A segment with no matching
-                            // CSM or CQT data gets an empty string here.
+                            // that resolve to "F" or blank are changed.
                             if (_newValue.ToUpper() != _mixedServiceLevelsCode)
                             {
                                 foreach (DataRow segRow in _dtSEG.Rows) { if (segRow["SegmentID"].ToString() == _segId) { segRow["FullServiceIndicator"] = _newValue; } }

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
+using daltebex.DABOEF;
+using daltebex.DABOX.MailDatCore;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
@@ -64,6 +67,36 @@ namespace Backend.Tests.DABOEFTests
                 Assert.Equal(new DateTime(2023, 1, 10), Convert.ToDateTime(first));
             }
             Directory.Delete(input, true);
+        }
+
+        static string Record(MailDatTableImportBase table, params string[] nameValues)
+        {
+            var record = new string(' ', table.RecordSize).ToCharArray();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                nameValues[i + 1].CopyTo(0, record, table.FieldMapping.Single(f => f.Name == nameValues[i]).Position, nameValues[i + 1].Length);
+            return new string(record) + "\r\n";
+        }
+
+        // After a split, a segment flagged M takes the service level of its containers in the split set; one with no
+        // container there is blank, and every SEG record keeps its width.
+        [Fact]
+        public void PostSplitSetsTheSegmentsServiceLevelFromItsContainers()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "postsplit_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            MailDatTableImportBase seg = new SEG.v2101(false), csm = new CSM.v2101(false), cqt = new CQT.v2301(false);
+            foreach (var table in new[] { seg, csm, cqt }) table.InitTableInfo("job");
+            File.WriteAllText(Path.Combine(folder, "G1.SEG"), Record(seg, "SegmentID", "0001", "FullServiceIndicator", "M") + Record(seg, "SegmentID", "0002", "FullServiceIndicator", "M"));
+            File.WriteAllText(Path.Combine(folder, "G1.CSM"), Record(csm, "SegmentID", "0002", "ContainerID", "000001"));
+            File.WriteAllText(Path.Combine(folder, "G1.CQT"), Record(cqt, "ContainerID", "000001", "ServiceLevelIndicator", "F"));
+            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextPostSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
+            var values = new object[] { "SEGTable", seg, "CSMTable", csm, "CQTTable", cqt, "SplitPath", folder, "SplitSetName", "G1", "LineTerminators", "\r\n".ToCharArray(), "LineTerminatorSize", 2 };
+            for (int i = 0; i < values.Length; i += 2)
+                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
+            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadPostSplitTable", BindingFlags.NonPublic));
+            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+            Assert.Equal(Record(seg, "SegmentID", "0001") + Record(seg, "SegmentID", "0002", "FullServiceIndicator", "F"), File.ReadAllText(Path.Combine(folder, "G1.SEG")));
+            Directory.Delete(folder, true);
         }
     }
 }
