@@ -435,7 +435,17 @@ namespace daltebex.DABOEF.MDSM
                         using (var ms = StorageProvider.GetBlobStream(message.BlobContainer,
                                 messageInfo.BlobName).BlobStream)
                         {
-                            ms.Save(downloadFilePath);
+                            try
+                            {
+                                ms.Save(downloadFilePath);
+                            }
+                            catch
+                            {
+                                // A partly written file would pass the check above on the
+                                // retry, which would then skip the download and the load.
+                                File.Delete(downloadFilePath);
+                                throw;
+                            }
                         }
 
                         logger.Debug($"File has been downloaded to {downloadFilePath}");
