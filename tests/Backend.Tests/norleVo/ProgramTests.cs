@@ -479,24 +479,28 @@ namespace Backend.Tests.NorleVoTests
             }
         }
 
+        static int Sent()
+        {
+            return (int)double.Parse(System.Text.RegularExpressions.Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         /// <summary>Each SES email item is sent through SES; a refused sender comes back as the escaped error.</summary>
         [Fact]
         public void SesSendsEachEmailAndReportsTheRefusal()
         {
             Backend.Tests.ShastaProvidersTests.ShastaAws.Use();
             Ses("VerifyEmailIdentity", "&EmailAddress=" + Uri.EscapeDataString("nps@mailer.org"));
-            Func<int> sent = () => (int)double.Parse(System.Text.RegularExpressions.Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
             Func<string, XElement> run = from => XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><SES><SESEmailRequest>"
                 + "<Email><SendFrom>" + from + "</SendFrom><Subject>Job done</Subject><Recipients><Recipient>a@example.com</Recipient></Recipients><Body>Done.</Body></Email>"
                 + "<Email><SendFrom>" + from + "</SendFrom><Subject>Job 2</Subject><Recipients><Recipient>b@example.com</Recipient></Recipients><Body>Done.</Body></Email>"
                 + "</SESEmailRequest></SES></wbNPS>"));
-            int before = sent();
+            int before = Sent();
             Assert.Null(run("nps@mailer.org").Element("Exception"));
-            Assert.Equal(before + 2, sent());
+            Assert.Equal(before + 2, Sent());
             var refused = run("stranger@elsewhere.org");
             Assert.Contains("Did not have authority to send from email", (string)refused.Element("Exception"));
             Assert.Equal((string)refused.Element("Exception"), (string)refused.Element("SES").Element("SESEmailResponse").Element("Error"));
-            Assert.Equal(before + 2, sent());
+            Assert.Equal(before + 2, Sent());
         }
 
         /// <summary>An attachment of the current folder is sent; one outside it fails the request and nothing is sent.</summary>
@@ -505,17 +509,16 @@ namespace Backend.Tests.NorleVoTests
         {
             Backend.Tests.ShastaProvidersTests.ShastaAws.Use();
             Ses("VerifyEmailIdentity", "&EmailAddress=" + Uri.EscapeDataString("nps@mailer.org"));
-            Func<int> sent = () => (int)double.Parse(System.Text.RegularExpressions.Regex.Match(Ses("GetSendQuota"), "<SentLast24Hours>(.*?)</SentLast24Hours>").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
             Func<string, XElement> run = file => XElement.Parse(Program.Dispatch("<wbNPS><Environment>TEST</Environment><SES><SESEmailRequest>"
                 + "<Email><SendFrom>nps@mailer.org</SendFrom><Subject>Statement</Subject><Recipients><Recipient>a@example.com</Recipient></Recipients><Body>Attached.</Body>"
                 + "<Attachments><FilePath>" + file + "</FilePath></Attachments></Email></SESEmailRequest></SES></wbNPS>"));
             string outside = Path.Combine(Path.GetTempPath(), "statement.txt");
             File.WriteAllText(outside, "Statement 3602");
             File.WriteAllText("statement.txt", "Statement 3602");
-            int before = sent();
+            int before = Sent();
             Assert.Null(run("statement.txt").Element("Exception"));
             Assert.Contains("is outside the folder", (string)run(outside).Element("Exception"));
-            Assert.Equal(before + 1, sent());
+            Assert.Equal(before + 1, Sent());
         }
     }
 }
