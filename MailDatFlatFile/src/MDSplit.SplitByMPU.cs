@@ -19,7 +19,7 @@ namespace MailDatFlatFile
     public partial class MDSplit : MDProcessBase
     {
         /// <summary>
-        /// Returns false when any warning or error condition is met, but after the first check it
+        /// Returns false when any warning or error condition is met, but after the first checks it
         /// keeps going and still writes outputs. targetFiles is filled here, keyed by group ID, and
         /// holds the output sets that survive the final cleanup.
         /// </summary>
@@ -56,7 +56,7 @@ namespace MailDatFlatFile
             List<IGrouping<string, KeyValuePair<string, KeysMPU>>> byMPU = FKValues[_InputStream].MPU.GroupBy(cr => cr.Value.MailPieceUnitID + "-" + cr.Value.SegmentID).ToList();
 
             // With no MPU keys there is nothing to group by, so the input is copied unchanged into
-            // the output folder and recorded as the only output.
+            // the output folder, recorded as the only output, and the split stops.
             if (byMPU.Count == 0)
             {
                 var originalFilePath = _InputStream.FilePath;
@@ -69,6 +69,7 @@ namespace MailDatFlatFile
                 this.LogMessageProcessWarning(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                    " does not contain any entry points. Nothing to split.", "SplitByMPU");
                 errorFree = false;
+                return errorFree;
             }
             else
             {

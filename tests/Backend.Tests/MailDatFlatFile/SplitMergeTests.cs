@@ -244,5 +244,20 @@ namespace Backend.Tests.MailDatFlatFile
             using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
                 Assert.Equal(2, Rows(part, MDFiles.SEG).Count());
         }
+
+        // A set whose one container is a sibling has no piece unit and no entry point of its own:
+        // the split copies it through unchanged as the one output.
+        [Theory]
+        [InlineData(SplitProcesses.MPU)]
+        public void SplitCopiesASetWithNothingToSplit(SplitProcesses process)
+        {
+            Directory.CreateDirectory(Path.Combine(root, "in"));
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "in", "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1025", "9999", "1148", "C");
+            Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "0001", "1005", "S", "1006", "000001", "1132", "Y", "1133", "000001");
+            set.Save();
+            set.Dispose();
+            Assert.Equal("job.zip", Path.GetFileName(Split(process).Single()));
+        }
     }
 }
