@@ -49,13 +49,13 @@ namespace MailDatFlatFile
                 .ToList();
 
             // No groups means no non-sibling CSM rows. The input set is then copied through
-            // unchanged and the method still goes on to the routing code below.
+            // unchanged and the method returns.
             if (splitGroups.Count == 0)
             {
                 var fullPath = _InputStream.FilePath;
 
-                // The input stream is disposed before File.Copy so the copy can open the file. The
-                // stream is still used afterwards, including its FilePath in the warning message.
+                // The input stream is disposed before File.Copy so the copy can open the file. Only
+                // its FilePath is used afterwards, in the warning message.
                 _InputStream.Dispose();
 
                 var outputPath = Path.Combine(_Options.OutputFilesPath,Path.GetFileName(fullPath));
@@ -69,6 +69,7 @@ namespace MailDatFlatFile
                 LogMessageProcessWarning($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain any entry points. Nothing to split.");
 
                 errorFree = false;
+                return errorFree;
             }
             else
             {

@@ -249,6 +249,7 @@ namespace Backend.Tests.MailDatFlatFile
         // the split copies it through unchanged as the one output.
         [Theory]
         [InlineData(SplitProcesses.MPU)]
+        [InlineData(SplitProcesses.EntryPointFacilityType)]
         public void SplitCopiesASetWithNothingToSplit(SplitProcesses process)
         {
             Directory.CreateDirectory(Path.Combine(root, "in"));
