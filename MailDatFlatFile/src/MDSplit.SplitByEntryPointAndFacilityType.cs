@@ -534,8 +534,9 @@ namespace MailDatFlatFile
                             // Container-level rows are also copied to every group of the
                             // containers whose ParentContainerID is this container. A pallet-level
                             // record can therefore appear in each set that holds one of its child
-                            // containers.
-                            var containers = FKValues[_InputStream].CSM.Values.Where(p2 => p2.ParentContainerID == csmKeys.ContainerID);
+                            // containers. A sibling child counts as the container it references.
+                            var containers = FKValues[_InputStream].CSM.Values.Where(p2 => p2.ParentContainerID == csmKeys.ContainerID)
+                                .Select(p2 => p2.SiblingFlag == "Y" ? FKValues[_InputStream].CSM[p2.SiblingRefID] : p2);
 
                             List<string> targetFolders = new List<string> { csmKeys.EntryPoint + "-" + csmKeys.EntryPointFacilityType };
                             targetFolders.AddRange(containers.Select(p2 => p2.EntryPoint + "-" + p2.EntryPointFacilityType));
@@ -616,14 +617,16 @@ namespace MailDatFlatFile
                             switch (p.Key)
                             {
                                 // Segment-level files go to every group that has at least one
-                                // container in that segment, whatever field 1146 says.
+                                // container in that segment (a sibling in the group of the
+                                // container it references), whatever field 1146 says.
                                 case MDFiles.SEG: containers = FKValues[_InputStream].CSM.Values.Where(p2 => p2.SegmentID == row["1002"]); break;
                                 case MDFiles.WSR: containers = FKValues[_InputStream].CSM.Values.Where(p2 => p2.SegmentID == row["1002"]); break;
                                 case MDFiles.MSR: containers = FKValues[_InputStream].CSM.Values.Where(p2 => p2.SegmentID == row["1002"]); break;
                                 default: containers = null; break;
                             }
 
-                            var targetFolders = containers.Distinct().Select(p2 => p2.EntryPoint + "-" + p2.EntryPointFacilityType);
+                            var targetFolders = containers.Select(p2 => p2.SiblingFlag == "Y" ? FKValues[_InputStream].CSM[p2.SiblingRefID] : p2)
+                                .Distinct().Select(p2 => p2.EntryPoint + "-" + p2.EntryPointFacilityType);
 
                             // A SEG row whose field 1146 is "M" (mixed) is recomputed for each
                             // output set from the service level indicators of that set's own CQT

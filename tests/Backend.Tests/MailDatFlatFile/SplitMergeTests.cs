@@ -260,5 +260,21 @@ namespace Backend.Tests.MailDatFlatFile
             set.Dispose();
             Assert.Equal("job.zip", Path.GetFileName(Split(process).Single()));
         }
+
+        // A tray on the pallet that is a sibling of the pallet's other tray, with no entry point
+        // of its own, goes with that tray: the pallet's set holds the three containers.
+        [Fact]
+        public void SplitsByEntryPointASiblingOnAPallet()
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "T", pallet: true);
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "0001", "1005", "T", "1006", "000004", "1109", "000003", "1132", "Y", "1133", "000002");
+                set.Save();
+            }
+            var outputs = Split(SplitProcesses.EntryPointFacilityType);
+            using (var part = new MDFileStream().Initialize(outputs.Single(o => Path.GetFileName(o) == "B.zip"), Path.Combine(root, "check")))
+                Assert.Equal(new[] { "000002", "000003", "000004" }, Rows(part, MDFiles.CSM).Select(r => r["1006"]));
+        }
     }
 }
