@@ -63,7 +63,7 @@ namespace MailDatFlatFile
                 var mcrlist = new DefaultDictionary<string, List<string>>();
                 // Creates one output stream per segment up front; every later routing step looks
                 // targets up by SegmentID in targetFiles, so a SegmentID with no SEG record has no
-                // target.
+                // target, and a row routed to it is logged and left out.
                 foreach (var seg in segments)
                 {
                     // Open new MD File Stream
@@ -134,6 +134,7 @@ namespace MailDatFlatFile
                         if (outFileStream == null)
                         {
                             this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                            continue;
                         }
                         if (outFileStream.CPT == null)
                         {
@@ -177,6 +178,7 @@ namespace MailDatFlatFile
                         if (outFileStream == null)
                         {
                             this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                            continue;
                         }
                         if (outFileStream.MPA == null)
                         {
@@ -221,6 +223,7 @@ namespace MailDatFlatFile
                         if (outFileStream == null)
                         {
                             this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                            continue;
                         }
                         switch (x.Key)
                         {
@@ -320,6 +323,7 @@ namespace MailDatFlatFile
                         if (outFileStream == null)
                         {
                             this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                            continue;
                         }
                         if (outFileStream.Files[MDFiles.RMR] == null)
                         {
@@ -362,6 +366,7 @@ namespace MailDatFlatFile
                                     if (outFileStream == null)
                                     {
                                         this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                        continue;
                                     }
                                     if (outFileStream.CCR == null)
                                     {
@@ -443,6 +448,7 @@ namespace MailDatFlatFile
                                     if (outFileStream == null)
                                     {
                                         this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                        continue;
                                     }
                                     if (outFileStream.Files[inputfile.Key] == null)
                                     {
@@ -499,6 +505,7 @@ namespace MailDatFlatFile
                                     if (outFileStream == null)
                                     {
                                         this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                        continue;
                                     }
                                     if (outFileStream.Files[inputfile.Key] == null)
                                     {
@@ -547,6 +554,7 @@ namespace MailDatFlatFile
                                 if (outFileStream == null)
                                 {
                                     this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                    continue;
                                 }
 
                                 if (outFileStream.Files[inputfile.Key] == null)
@@ -612,6 +620,7 @@ namespace MailDatFlatFile
                                 if (outFileStream == null)
                                 {
                                     this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                    continue;
                                 }
 
                                 if (outFileStream.Files[inputfile.Key] == null)
@@ -673,6 +682,7 @@ namespace MailDatFlatFile
                                 if (outFileStream == null)
                                 {
                                     this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                    continue;
                                 }
 
                                 if (outFileStream.Files[inputfile.Key] == null)
@@ -721,6 +731,7 @@ namespace MailDatFlatFile
                                     if (outFileStream == null)
                                     {
                                         this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " - no target file for SegmentID=" + outfile + ".", "SplitBySegment");
+                                        continue;
                                     }
 
                                     if (outFileStream.Files[inputfile.Key] == null)

@@ -112,6 +112,31 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.Segment);
         }
 
+        // A piece whose container is in a segment with no SEG record (0003) has no output set: it
+        // is logged and left out, and the pieces of the other segments are still split.
+        [Fact]
+        public void SplitsBySegmentPastAContainerOfASegmentWithoutSegRecord()
+        {
+            Directory.CreateDirectory(Path.Combine(root, "in"));
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "in", "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1025", "9999", "1148", "C", "1102", "JN", "1103", "JOB");
+            foreach (var s in new[] { "1", "2", "3" })
+            {
+                if (s != "3")
+                    Row(set, MDFiles.SEG, "1001", "J0000001", "1002", "000" + s);
+                Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "000" + s, "1006", "00000" + s);
+                Row(set, MDFiles.CQT, "1001", "J0000001", "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s);
+                Row(set, MDFiles.PDR, "1001", "J0000001", "1034", "0000000" + s, "1018", "P" + s);
+            }
+            set.Save();
+            set.Dispose();
+            var outputs = Split(SplitProcesses.Segment);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Equal("P" + Rows(part, MDFiles.SEG).Single()["1002"].Substring(3), Rows(part, MDFiles.PDR).Single()["1018"]);
+        }
+
         // Two custom naming conventions, the first taking the segment ID's characters from the
         // third on (up to three of them): each convention's text is in the name once.
         [Fact]
