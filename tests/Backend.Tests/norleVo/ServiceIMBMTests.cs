@@ -41,6 +41,22 @@ namespace Backend.Tests.NorleVoTests
             Assert.Equal(new[] { "3", "4" }, File.ReadAllLines(target).Select(l => l.Split(',')[8]));
         }
 
+        // Each result row keeps the base barcode of its own request line, the duplicate's row too, wherever they stand in the file.
+        [Fact]
+        public void ClientAssignmentFileWritesEachRowWithTheBaseOfItsOwnLine()
+        {
+            const string line = "\"555002\",\"IMTL\",\"2099-12-28\",\"1\",\"J5\",false,{0},{1},\"{2}\",\"00270555002000000000{3}1\",1,\"\",\"\",0,0";
+            string target = Path.Combine(dir, "result.csv");
+            Func<FileInfo, string> request = csv => "<wbNPS><IMBM><ServiceRequested>IMBM_CLIENT_ASSIGNMENT_FILE_REQUEST</ServiceRequested><IMBMClientAssignmentFileRequest><SourceUNCPathFileName>"
+                + csv.FullName + "</SourceUNCPathFileName><TargetUNCPathFileName>" + target + "</TargetUNCPathFileName><CheckForDuplicates>true</CheckForDuplicates></IMBMClientAssignmentFileRequest></IMBM></wbNPS>";
+            using (SqlServer.Use())
+            {
+                Program.Dispatch(request(Csv(string.Format(line, 401, 1, "BASEA", "001"))));
+                Program.Dispatch(request(Csv(string.Format(line, 401, 2, "BASEC1", "002"), string.Format(line, 402, 3, "BASED", "001"), string.Format(line, 401, 4, "BASEC2", "003"))));
+            }
+            Assert.Equal(new[] { "\"BASEC1\"", "\"BASEC2\"", "\"BASED\"" }, File.ReadAllLines(target).Select(l => l.Split(',')[7]));
+        }
+
         XElement AssignmentFileM(string mailerID, string target)
         {
             string line = "\"" + mailerID + "\",\"IMTL\",\"2026-12-20\",\"1\",\"J2\",false,202,{0},\"00270" + mailerID + "01\",,\"\",0,0";

@@ -1530,13 +1530,13 @@ namespace daltebex.QUABEVIK
                             {
                                 for (int j = 0; j < scount; j++)
                                 {
-                                    string basePart = imbs[j].IMB24BarcodeBase;
+                                    string basePart = imbs.First(i => i.ClaSysID == imb.SequenceNumbers[j].ClaSysID && i.ContainerID == imb.SequenceNumbers[j].ContainerID).IMB24BarcodeBase;
                                     this.WriteAssignIMBMLine(basePart, sw, imb.SequenceNumbers[j], "0", rt.IsHaveCSM ?? false);
                                 }
 
                                 for (int j = 0; j < dcount; j++)
                                 {
-                                    string basePart = imbs[j].IMB24BarcodeBase;
+                                    string basePart = imbs.First(i => i.IMB24Barcode == imb.DuplicatedIMBMs[j].IMB24Barcode).IMB24BarcodeBase;
                                     this.WriteAssignIMBMLine(basePart, sw, imb.DuplicatedIMBMs[j], "1", rt.IsHaveCSM ?? false);
                                 }
                             }
