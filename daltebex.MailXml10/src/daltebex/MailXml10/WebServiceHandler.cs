@@ -436,9 +436,9 @@ namespace daltebex.MailXml10
 
 
 
-                // When the service returns a fault, the saved reply file still holds it. The text
-                // of the first Fault/detail element becomes the exception message, which replaces
-                // the original exception.
+                // When the service returns a fault, the saved reply file still holds it. The first
+                // Fault/detail element becomes the detail of a SoapException, which replaces the
+                // original exception and which ProcessRequest returns as the fault response.
                 if (File.Exists(_SoapReplyFileName))
                 {
                     XDocument doc = XDocument.Load(_SoapReplyFileName);
@@ -449,10 +449,10 @@ namespace daltebex.MailXml10
                                 XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
 
                             // The "detail" element is matched with no namespace, as SOAP 1.1 fault
-                            // children are unqualified. If none is found, the message is null.
-                            throw new Exception( doc.Descendants(soapenv +
-                                    "Fault").Descendants("detail").Select(
-       x => ((string) x)).FirstOrDefault());
+                            // children are unqualified.
+                            XElement detail = doc.Descendants(soapenv +
+                                    "Fault").Descendants("detail").FirstOrDefault();
+                            throw new SoapException((string)detail, SoapException.ServerFaultCode, null, new XmlDocument().ReadNode(detail.CreateReader()));
                         }
                         else
                         {
