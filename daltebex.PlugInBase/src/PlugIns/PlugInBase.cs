@@ -153,9 +153,9 @@ namespace daltebex.PlugIns {
         /// <param name="ruleLayout">NLog layout setting, if not provided default is "${message}" and all information will be logged in log file</param>
         /// <param name="substring">NLog string,if message contains substring FilterResult action will be performed</param>
         private void AddRule(string ruleName, Target fileTarget, NLog.LogLevel minlevelForRule, string ruleLayout, string substring, FilterResult action) {
-            // A blank rule name matches exactly the namespace string; a given name gets a trailing
-            // "*" so it matches every logger starting with it.
-            var rule = new LoggingRule(String.IsNullOrEmpty(ruleName) ? GetType().Namespace : ruleName + "*", minlevelForRule, fileTarget);
+            // A blank rule name stands for the subclass's namespace; either gets a trailing "*" so
+            // it matches every logger starting with it.
+            var rule = new LoggingRule((String.IsNullOrEmpty(ruleName) ? GetType().Namespace : ruleName) + "*", minlevelForRule, fileTarget);
             // The filter applies action when the rendered layout contains the substring; a blank
             // substring becomes a literal "*", not a wildcard.
             var filter = new WhenContainsFilter() {

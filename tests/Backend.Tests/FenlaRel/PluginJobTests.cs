@@ -216,6 +216,27 @@ namespace Backend.Tests.FenlaRelTests
             Assert.Equal("night@mail.test", (string)PluginJobEnvironment.Section(schedule).Element("NotificationData").Element("SendTo"));
         }
 
+        /// <summary>The plug-in's filtered file target, given no logger name.</summary>
+        private class FilteredLog : DropShipDataClientPlugin
+        {
+            public void WriteThroughFileTarget(string name, string message)
+            {
+                CreateFileTarget(name, name, null, null, null, null, NLog.Filters.FilterResult.Log);
+                Logger.Error(message);
+                NLog.LogManager.Flush();
+            }
+        }
+
+        [Fact]
+        public void FilteredFileTargetWithoutLoggerNameTakesThePluginsLog()
+        {
+            NLog.GlobalDiagnosticsContext.Set("LogFilePath", env.Root);
+
+            new FilteredLog().WriteThroughFileTarget("filtered", "filtered entry");
+
+            Assert.Contains("filtered entry", File.ReadAllText(Path.Combine(env.Root, "filtered.log")));
+        }
+
         [Fact]
         public void UnknownScheduleGetsDefaultsAndDeletionRemovesIt()
         {
