@@ -912,14 +912,14 @@ namespace daltebex.Shasta.Providers
         {
             // The string is sent as UTF-8 bytes. Its size is checked in bytes, so non-ASCII text
             // reaches the limit with fewer characters.
-            this.AddMessage(queueName, Encoding.UTF8.GetBytes(content), ttl, QueueMessageType.Immediate);
+            this.AddMessage(queueName, Encoding.UTF8.GetBytes(content), ttl, delay, QueueMessageType.Immediate);
         }
         public void AddQueueMessage(string queueName, byte[] content, TimeSpan? ttl = null, TimeSpan? delay = null, QueueMessageType msgType = QueueMessageType.Immediate)
         {
-            this.AddMessage(queueName, content, ttl, QueueMessageType.Immediate);
+            this.AddMessage(queueName, content, ttl, delay, QueueMessageType.Immediate);
         }
 
-        private void AddMessage(string queueName, byte[] content, TimeSpan? ttl, QueueMessageType msgType = QueueMessageType.Immediate)
+        private void AddMessage(string queueName, byte[] content, TimeSpan? ttl, TimeSpan? delay, QueueMessageType msgType = QueueMessageType.Immediate)
         {
             // The check is on the raw byte count against the client's size limit, before the queue
             // is touched, so an oversized message fails without creating the queue.
@@ -941,7 +941,7 @@ namespace daltebex.Shasta.Providers
             if (ttl == null) ttl = new TimeSpan?(TimeSpan.FromDays(7));
             else if (ttl.Value.Ticks == 0) ttl = new TimeSpan?(TimeSpan.FromDays(7));
 
-            queue.AddMessage(message, ttl.Value);
+            queue.AddMessage(message, ttl.Value, delay);
         }
         #endregion
 
