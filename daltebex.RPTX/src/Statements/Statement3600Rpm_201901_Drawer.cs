@@ -1000,9 +1000,6 @@ namespace daltebex.RPTX.Statements
         public void FooterMy(DrawingContext context, Rect bounds, int pageNr, int totalPages, bool isLastPage)
         {
             DrawFigures(context, FooterFiguresCollection);
-            // Static footer items are drawn here and again below, so they are painted twice on
-            // each page.
-            DrawFromStaticXmlData(context, ItemsFooter);
             DrawDynamicDataForFooter(context, ItemsFooter);
 
             var correctPageNr = CurrentPage + pageNr;
