@@ -52,6 +52,18 @@ namespace Backend.Tests.RPTX
         }
 
         [Fact]
+        public void Statement_3602R_202001_takes_the_copy_nested_in_the_RV_request()
+        {
+            var statement = new StatementPS3602R_202001();
+            try
+            {
+                statement.CreateStatement(Request("<GenerateStatementRequest3602RV_201504><GenerateStatementRequest3602R_201504><PSForm3602R1/><Attachment/></GenerateStatementRequest3602R_201504></GenerateStatementRequest3602RV_201504>"));
+            }
+            catch (TypeLoadException) { } // the drawing's WPF types do not load under Mono
+            Assert.NotNull(typeof(StatementBase<GenerateStatementRequest3602RType_201504>).GetField("_request", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(statement));
+        }
+
+        [Fact]
         public void Statement_3541_with_part_P_flagged_but_not_attached_draws_no_part_P()
         {
             var request = "<R><Page1><MailingApplicablePartsCompletedP>true</MailingApplicablePartsCompletedP></Page1><Attachment><Parts/></Attachment></R>";
