@@ -968,7 +968,6 @@ namespace daltebex.RPTX.Statements
         public void FooterMy(DrawingContext context, Rect bounds, int pageNr, int totalPages, bool isLastPage)
         {
             DrawFigures(context, FooterFiguresCollection);
-            DrawFromStaticXmlData(context, ItemsFooter);
             DrawDynamicDataForFooter(context, ItemsFooter);
 
             // The footer suffix depends on the combined number. With CurrentPage at 1, a pageNr of

@@ -884,11 +884,10 @@ namespace daltebex.RPTX.Statements
            int totalPages, bool isLastPage)
       {
       DrawFigures(context,FooterFiguresCollection);
-      DrawFromStaticXmlData(context, ItemsFooter);         
       DrawDynamicDataForFooter(context, ItemsFooter);
       // The page number printed in the footer is CurrentPage plus the paginator page number. When
       // that sum is odd, it is appended to any static text matching four digits, a dash and word
-      // characters; static items are drawn twice on each page.
+      // characters.
       int employedPage = CurrentPage + pageNr;
       if (employedPage%2 != 0)
           {

@@ -1004,11 +1004,10 @@ namespace daltebex.RPTX.Statements
     public void FooterMy(DrawingContext context, Rect bounds, int pageNr, int totalPages, bool isLastPage)
     {
       DrawFigures(context, FooterFiguresCollection);
-      DrawFromStaticXmlData(context, ItemsFooter);
       DrawDynamicDataForFooter(context, ItemsFooter);
 
-      // The page number shown is the paginator page plus CurrentPage. Odd results are drawn again
-      // with that number appended to matching items.
+      // The page number shown is the paginator page plus CurrentPage. Odd results are drawn with
+      // that number appended to matching items.
       int number = CurrentPage + pageNr;
 
       if (number % 2 != 0)

@@ -895,12 +895,11 @@ namespace daltebex.RPTX.Statements
         public void FooterMy(DrawingContext context, Rect bounds, int pageNr, int totalPages, bool isLastPage)
         {
             DrawFigures(context, FooterFiguresCollection);
-            DrawFromStaticXmlData(context, ItemsFooter);
             DrawDynamicDataForFooter(context, ItemsFooter);
 
             // With CurrentPage at 1, total is pageNr + 1. Odd totals such as 3 or 5 draw the
-            // footer's static text again with the number appended to form-number text; this
-            // happens on even page numbers.
+            // footer's static text with the number appended to form-number text; this happens on
+            // even page numbers.
             var total = CurrentPage + pageNr;
             if ((total % 2) != 0)
             {

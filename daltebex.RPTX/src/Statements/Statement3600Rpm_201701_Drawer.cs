@@ -777,7 +777,6 @@ namespace daltebex.RPTX.Statements
 		{
 			DrawFigures(context, FooterFiguresCollection);
 
-			DrawFromStaticXmlData(context, ItemsFooter);
 			DrawDynamicDataForFooter(context, ItemsFooter);
 			// CurrentPage is 1 after construction, so cp is pageNr + 1. The page value is appended
 			// to the code text only when cp is odd.

@@ -402,15 +402,13 @@ namespace daltebex.RPTX.Statements
     {
       DrawFigures(context, FooterFiguresCollection);
 
-      DrawFromStaticXmlData(context, ItemsFooter);
-
       DrawDynamicDataForFooter(context, ItemsFooter);
 
       // The footer page number is CurrentPage + pageNr, for example 2 + 1 = 3.
       var p = CurrentPage + pageNr;
 
       // Odd page numbers get the suffixed static items, while even pages draw the plain static
-      // items a second time.
+      // items.
       if (p % 2 != 0)
       {
         DrawFromStaticXmlData(context, ItemsFooter, p);
