@@ -19,8 +19,9 @@ namespace daltebex.RPTX.Statements
 
         public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
-            // Only the direct 3602R node is read; an RV-only request leaves _request null.
-            _request = request.GenerateStatementRequest3602R_201504;
+            // The direct 3602R node wins; a request carrying only the RV wrapper gives its inner
+            // 3602R node.
+            _request = request.GenerateStatementRequest3602R_201504 ?? request.GenerateStatementRequest3602RV_201504?.GenerateStatementRequest3602R_201504;
             _statementType = request.StatementType;
 
             string fname = Path.Combine(request.StatementFilePath, string.Format("Report_3602R_{0:yyyy-MM-dd_hh_mm_ss}_{1}", DateTime.Now, Guid.NewGuid().ToString().Replace("-", "")));

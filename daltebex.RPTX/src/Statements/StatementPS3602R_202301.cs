@@ -34,7 +34,7 @@ namespace daltebex.RPTX.Statements
 
         public override string CreateStatement(StatementMgrLocalType request)
         {
-            _request = request.GenerateStatementRequest3602R_201504;
+            _request = request.GenerateStatementRequest3602R_201504 ?? request.GenerateStatementRequest3602RV_201504?.GenerateStatementRequest3602R_201504;
             _statementType = request.StatementType;
             // The timestamp plus a dash-free GUID keeps names unique when several reports are
             // generated in the same second; hh is the 12-hour clock.

@@ -28,7 +28,7 @@ namespace daltebex.RPTX.Statements
         /// </summary>
         public override string CreateStatement(wbXMLRequest.wbNPS.StatementMgrLocalType request)
         {
-            _request = request.GenerateStatementRequest3602R_201504;
+            _request = request.GenerateStatementRequest3602R_201504 ?? request.GenerateStatementRequest3602RV_201504?.GenerateStatementRequest3602R_201504;
             _statementType = request.StatementType;
 
             var fileName = System.IO.Path.Combine(request.StatementFilePath, $"Report_3602R_{DateTime.Now:yyyy-MM-dd_hh_mm_ss}_{System.Guid.NewGuid().ToString().Replace("-", "")}");
