@@ -47,12 +47,12 @@ namespace Backend.Tests.MailXml14
         }
 
         [Fact]
-        public void Fault_of_the_service_is_thrown_as_error_response()
+        public void Fault_of_the_service_is_returned_as_fault_response()
         {
-            var ex = Assert.Throws<Exception>(() => Run("wrong", "USPSMIDCreateValidateRequest"));
+            var result = Parse(Run("wrong", "USPSMIDCreateValidateRequest"));
 
-            var result = Parse(ex.Message);
             Assert.Equal("true", (string)result.Attribute("Error"));
+            Assert.Equal("true", (string)result.Attribute("Fault"));
             Assert.Contains("Authentication failed for user 'mailer1'", result.Value);
         }
 

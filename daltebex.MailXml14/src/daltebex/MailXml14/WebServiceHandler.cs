@@ -287,10 +287,11 @@ namespace daltebex.MailXml14 {
                         // prefix. Other prefixes fall through to the wrapped exception.
                         if (xdoc.ToString().Contains("soapenv:Fault")) { //Lets make sure we are handling the retrieval of the soap error properly
                             XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
-                            // detail is matched without a namespace. The message is the
-                            // concatenated text of the first detail element, or null if there is
-                            // none.
-                            throw new Exception(xdoc.Descendants(soapenv + "Fault").Descendants("detail").Select(i => (string)i).FirstOrDefault());
+                            // detail is matched without a namespace. The first detail element (an
+                            // empty one if there is none) becomes the detail of a SoapException,
+                            // which ProcessRequest returns as the fault response.
+                            var detail = xdoc.Descendants(soapenv + "Fault").Descendants("detail").FirstOrDefault() ?? new XElement("detail");
+                            throw new SoapException((string)detail, SoapException.ServerFaultCode, null, new XmlDocument().ReadNode(detail.CreateReader()));
                         } else {
                             throw new Exception(_ClassTitle, e);
                         }
