@@ -53,13 +53,13 @@ namespace Backend.Tests.MailXml16
         }
 
         [Fact]
-        public void Fault_of_the_service_is_thrown_as_error_response()
+        public void Fault_of_the_service_is_returned_as_fault_response()
         {
-            var ex = Assert.Throws<Exception>(() => Run("wrong", "DeliveryApptCreateRequest",
-                "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\"><SchedulerApptID>S-16</SchedulerApptID></DeliveryApptCreateRequest>"));
+            var result = Run("wrong", "DeliveryApptCreateRequest",
+                "<DeliveryApptCreateRequest xmlns=\"" + Tm + "\"><SchedulerApptID>S-16</SchedulerApptID></DeliveryApptCreateRequest>");
 
-            var result = XElement.Parse(daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(ex.Message));
             Assert.Equal("true", (string)result.Attribute("Error"));
+            Assert.Equal("true", (string)result.Attribute("Fault"));
             Assert.Contains("Authentication failed for user 'mailer1'", result.Value);
         }
     }

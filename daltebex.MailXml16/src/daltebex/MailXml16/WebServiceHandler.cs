@@ -141,10 +141,10 @@ namespace daltebex.MailXml16
 		}
 
 		/// <summary>
-		/// This is the public entry point. On success it returns the response XML from
-		/// WriteResponseXml. On any failure it throws an Exception whose message is that same kind
-		/// of response XML with its declaration removed, so callers have to read the error text
-		/// from ex.Message.
+		/// This is the public entry point. On success or a SOAP fault it returns the response XML
+		/// from WriteResponseXml. On any other failure it throws an Exception whose message is that
+		/// same kind of response XML with its declaration removed, so callers have to read the
+		/// error text from ex.Message.
 		/// </summary>
 		public string Run()
 		{
@@ -409,8 +409,9 @@ namespace daltebex.MailXml16
 			catch (Exception ex)
 			{
 				// When a call fails after the reply was captured, the SOAP fault detail in the
-				// file takes the place of the client exception message. Without a reply file the
-				// original exception is rethrown unchanged.
+				// file takes the place of the client exception, as a SoapException that
+				// ProcessRequest returns as the fault response. Without a reply file the original
+				// exception is rethrown unchanged.
 				if (File.Exists(fnSoapReply) == true)
 				{
 					XDocument xml = XDocument.Load(fnSoapReply);
@@ -420,13 +421,11 @@ namespace daltebex.MailXml16
 						{
 							XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
 							// FirstOrDefault yields null when the Fault has no unqualified
-							// "detail" child element. In that case null is passed to
-							// RemoveXmlDeclaration.
-							aResult = daltebex.CommonX.USPSWebServices.XmlHelpers.RemoveXmlDeclaration(
-								xml.Descendants(soapenv + "Fault")
+							// "detail" child element. In that case an empty detail is passed.
+							XElement detail = xml.Descendants(soapenv + "Fault")
 								.Descendants("detail")
-								.Select(i => (string)i).FirstOrDefault());
-							throw new Exception(aResult);
+								.FirstOrDefault() ?? new XElement("detail");
+							throw new System.Web.Services.Protocols.SoapException((string)detail, System.Web.Services.Protocols.SoapException.ServerFaultCode, null, new XmlDocument().ReadNode(detail.CreateReader()));
 						}
 						else { throw new Exception(_ClassTitle, ex); }
 					}
