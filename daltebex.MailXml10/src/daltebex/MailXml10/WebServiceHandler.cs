@@ -449,9 +449,9 @@ namespace daltebex.MailXml10
                                 XNamespace soapenv = "http://schemas.xmlsoap.org/soap/envelope/";
 
                             // The "detail" element is matched with no namespace, as SOAP 1.1 fault
-                            // children are unqualified.
+                            // children are unqualified. A fault without one gets an empty detail.
                             XElement detail = doc.Descendants(soapenv +
-                                    "Fault").Descendants("detail").FirstOrDefault();
+                                    "Fault").Descendants("detail").FirstOrDefault() ?? new XElement("detail");
                             throw new SoapException((string)detail, SoapException.ServerFaultCode, null, new XmlDocument().ReadNode(detail.CreateReader()));
                         }
                         else
