@@ -70,12 +70,12 @@ namespace daltebex.DABOEF
                                 message = string.Format("for application {0}", parameter);
                                 break;
                             }
-                        // Substring match on the LocalPorts text: "80" also matches "8080" or
-                        // "180".
+                        // Matches a whole entry of the comma-separated LocalPorts text, so "80"
+                        // does not match "8080" or "180".
                         case RulesFor.PortNumber:
                             {
                                 // for specific port 
-                                foundRules.RulesList = rules.Where(r => !string.IsNullOrEmpty(r.LocalPorts) && r.LocalPorts.Contains(parameter)).ToList();
+                                foundRules.RulesList = rules.Where(r => !string.IsNullOrEmpty(r.LocalPorts) && r.LocalPorts.Split(',').Contains(parameter)).ToList();
                                 message = string.Format("for port {0}", parameter);
                                 break;
                             }
