@@ -132,8 +132,8 @@ namespace daltebex.UtilX.Barcode
 
         private void FillPatterns()
         {
-            // The insertion order here defines the modulo 43 values used by GetCheckCode, and "*"
-            // takes value 39.
+            // The insertion order here defines the modulo 43 values used by GetCheckCode; "*"
+            // comes last, after the 43 values 0 to 42.
             this.patterns = new NameValueCollection();
 
             this.patterns["0"] = "nnnwwnwnn";
@@ -175,11 +175,11 @@ namespace daltebex.UtilX.Barcode
             this.patterns["-"] = "nwnnnnwnw";
             this.patterns["."] = "wwnnnnwnn";
             this.patterns[" "] = "nwwnnnwnn";
-            this.patterns["*"] = "nwnnwnwnn";
             this.patterns["$"] = "nwnwnwnnn";
             this.patterns["/"] = "nwnwnnnwn";
             this.patterns["+"] = "nwnnnwnwn";
             this.patterns["%"] = "nnnwnwnwn";
+            this.patterns["*"] = "nwnnwnwnn";
 
         }
 

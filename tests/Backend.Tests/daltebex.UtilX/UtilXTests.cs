@@ -43,6 +43,13 @@ namespace Backend.Tests.UtilXTests
         }
 
         [Fact]
+        public void Code39CheckCharacterCountsDollarAs39()
+        {
+            // A = 10, $ = 39: 49 modulo 43 = 6.
+            Assert.Equal("*A$6*", new wbCode39BarcodeEncoder { UseCheckCode = true }.GenerateCode("A$"));
+        }
+
+        [Fact]
         public void DataMatrixImageReadsBackAsTheText()
         {
             var barcode = new wbDataMatrixBarcode { Text = "PKG 0042;ZIP 22202" };
