@@ -669,6 +669,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     }
                     catch (Exception)
                     {
+                        throw;
                     }                    
                     csvItem.ImageName = fileName;
                     csvItem.ImageHeight = BarcodeObject.Image.Height.ToString();

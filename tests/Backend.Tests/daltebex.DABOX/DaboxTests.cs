@@ -177,6 +177,18 @@ namespace Backend.Tests.Dabox
         }
 
         [Fact]
+        public void BarcodeBatch_ImageNotSaved_AnswersException()
+        {
+            // A folder already holds the image's name, so saving the image fails.
+            string csv = Path.Combine(_dir, "rows.csv");
+            File.WriteAllLines(csv, new[] { "1,NPS42" });
+            Directory.CreateDirectory(Path.Combine(_dir, "img", "1_NPS42.png"));
+            string resp = new BarCodeServiceLayer().DoBatch("<BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" +
+                Path.Combine(_dir, "img") + "</UNCPathForReturnedImages><BarcodeRequest barcodetype=\"Code39\"><Text><Value>X</Value></Text></BarcodeRequest></BarcodeBatchRequest>");
+            Assert.StartsWith("<Exception>", resp);
+        }
+
+        [Fact]
         public void TagGenerator_TrayTag_SavesImageAndReportsIt()
         {
             string request =
