@@ -382,7 +382,8 @@ namespace daltebex.DABOEF
                 }
                 #endregion
                 #region Catch
-                catch (Exception e) { _Context.LogMessageError("Error: " + wbHelpers.Misc.StringHelpers.GetExceptionMessage(e), fnLocal); }
+                // Rethrown so DoWork fails the step and does not rewrite SEG from part of the data.
+                catch (Exception e) { _Context.LogMessageError("Error: " + wbHelpers.Misc.StringHelpers.GetExceptionMessage(e), fnLocal); throw; }
                 #endregion
             }
             #endregion
@@ -489,7 +490,8 @@ namespace daltebex.DABOEF
                 }
                 #endregion
                 #region Catch
-                catch (Exception e) { _Context.LogMessageError("Error: " + wbHelpers.Misc.StringHelpers.GetExceptionMessage(e), fnLocal); }
+                // Rethrown so DoWork fails the step and does not rewrite SEG from part of the data.
+                catch (Exception e) { _Context.LogMessageError("Error: " + wbHelpers.Misc.StringHelpers.GetExceptionMessage(e), fnLocal); throw; }
                 #endregion
             }
             #endregion

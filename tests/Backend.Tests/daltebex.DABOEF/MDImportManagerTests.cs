@@ -98,5 +98,29 @@ namespace Backend.Tests.DABOEFTests
             Assert.Equal(Record(seg, "SegmentID", "0001") + Record(seg, "SegmentID", "0002", "FullServiceIndicator", "F"), File.ReadAllText(Path.Combine(folder, "G1.SEG")));
             Directory.Delete(folder, true);
         }
+
+        // A CSM record cut short stops the read; the SEG file is then left as the split wrote it, not rewritten
+        // as if the flagged segment had no containers.
+        [Fact]
+        public void PostSplitLeavesTheSegmentsWhenTheContainersCannotBeRead()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "postsplit_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            MailDatTableImportBase seg = new SEG.v2101(false), csm = new CSM.v2101(false), cqt = new CQT.v2301(false);
+            foreach (var table in new[] { seg, csm, cqt }) table.InitTableInfo("job");
+            string segFile = Record(seg, "SegmentID", "0001", "FullServiceIndicator", "M");
+            File.WriteAllText(Path.Combine(folder, "G1.SEG"), segFile);
+            File.WriteAllText(Path.Combine(folder, "G1.CSM"), Record(csm, "SegmentID", "0002", "ContainerID", "000002").Substring(0, csm.RecordSize * 2 / 3) + "\r\n"
+                + Record(csm, "SegmentID", "0001", "ContainerID", "000001"));
+            File.WriteAllText(Path.Combine(folder, "G1.CQT"), Record(cqt, "ContainerID", "000001", "ServiceLevelIndicator", "F"));
+            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextPostSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
+            var values = new object[] { "Table", csm, "SEGTable", seg, "CSMTable", csm, "CQTTable", cqt, "SplitPath", folder, "SplitSetName", "G1", "LineTerminators", "\r\n".ToCharArray(), "LineTerminatorSize", 2 };
+            for (int i = 0; i < values.Length; i += 2)
+                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
+            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadPostSplitTable", BindingFlags.NonPublic));
+            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+            Assert.Equal(segFile, File.ReadAllText(Path.Combine(folder, "G1.SEG")));
+            Directory.Delete(folder, true);
+        }
     }
 }
