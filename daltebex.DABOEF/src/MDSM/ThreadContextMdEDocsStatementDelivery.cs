@@ -67,8 +67,8 @@ namespace daltebex.DABOEF.MDSM
                             SecretKey = MiscHelper.AWSSecretAccessKey()
                         });
 
-                        ValidateDownloadPath(context.Config.XmlStatementDeliveryPath, xmlStatementDeliveryFolderName);
-                        ValidateDownloadPath(context.Config.PdfStatementDeliveryPath, pdfStatementDeliveryFolderName);
+                        context.Config.XmlStatementDeliveryPath = ValidateDownloadPath(context.Config.XmlStatementDeliveryPath, xmlStatementDeliveryFolderName);
+                        context.Config.PdfStatementDeliveryPath = ValidateDownloadPath(context.Config.PdfStatementDeliveryPath, pdfStatementDeliveryFolderName);
 
 
                         EDocsStatemenetReady(
@@ -96,7 +96,7 @@ namespace daltebex.DABOEF.MDSM
                 }
             }
 
-            private void ValidateDownloadPath(StatementDeliveryDownloadPath downloadPath, string folderName)
+            private StatementDeliveryDownloadPath ValidateDownloadPath(StatementDeliveryDownloadPath downloadPath, string folderName)
             {
                 if (downloadPath == null)
                 {
@@ -117,6 +117,7 @@ namespace daltebex.DABOEF.MDSM
                 {
                     System.IO.Directory.CreateDirectory(downloadPath.Path);
                 }
+                return downloadPath;
             }
 
             private void EDocsStatemenetReady(
