@@ -363,10 +363,11 @@ namespace daltebex.DABOEF.MDSM
 
                            // An existing different owner name is kept and the new one appended.
                            // For example, "A" plus "B" gives "A, B". A case-insensitive match
-                           // leaves the name unchanged.
+                           // leaves the name unchanged, and a name already in the list keeps the
+                           // list, so "A, B" stays so for the message's further documents.
                            if (!string.IsNullOrEmpty(job.MailOwnerName) && (!string.Equals(job.MailOwnerName, mailOnwerName, StringComparison.InvariantCultureIgnoreCase)))
                            {
-                               newMailOnwerName = $"{job.MailOwnerName}, {mailOnwerName}";
+                               newMailOnwerName = job.MailOwnerName.Split(new[] { ", " }, StringSplitOptions.None).Contains(mailOnwerName, StringComparer.InvariantCultureIgnoreCase) ? job.MailOwnerName : $"{job.MailOwnerName}, {mailOnwerName}";
                            }
 
                             job.MailOwnerName = newMailOnwerName;
