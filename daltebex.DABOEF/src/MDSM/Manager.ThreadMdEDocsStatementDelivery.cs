@@ -24,8 +24,9 @@ namespace daltebex.DABOEF.MDSM
             /// <summary>
             /// Files one finished statement document: the file bytes go into BlobStorage, then a
             /// PWNDT row links that blob to the job fields from the queue message. Does nothing
-            /// when the connection string is null or empty. Every failure is caught and logged at
-            /// Info level, so the caller is never told whether the rows were written.
+            /// when the connection string is null or empty. A failure is logged at Info level, the
+            /// file is deleted so that the retried message downloads and files it again, and the
+            /// failure is rethrown to the caller.
             /// </summary>
             private void LoadInfoToWbdbClaTables(string connectionString, string relativePathToFile, PWNDT blobType, PostageStatementReadyQMsg message, long claSysID)
             {
@@ -163,6 +164,8 @@ ELSE
                 catch (Exception ex)
                 {
                     logger.Info($"Can not load information to wbdbCla tables. Error: {ex.Message}");
+                    File.Delete(relativePathToFile);
+                    throw;
                 }
             }
 
