@@ -5,6 +5,7 @@ using System.Linq;
 using System.Security;
 using System.Xml;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 using System.Xml.Xsl;
 using daltebex.CommonX.Cryptography;
 using daltebex.Helpers.Misc;
@@ -122,6 +123,7 @@ namespace daltebex.Helpers.Notifications
         /// Like the lists, this is created on first read. Adding a duplicate key with Add throws,
         /// while the indexer overwrites the existing entry.
         /// </summary>
+        [XmlIgnore]
         public Dictionary<string, string> TransformParameters
         {
             get
@@ -206,6 +208,7 @@ namespace daltebex.Helpers.Notifications
         }
 
         private Uri _xslUri;
+        [XmlIgnore]
         public Uri XslUri
         {
             get { return _xslUri; }
@@ -221,6 +224,7 @@ namespace daltebex.Helpers.Notifications
         }
 
         private XmlDocument _xmlDoc;
+        [XmlIgnore]
         public XmlDocument XmlDoc
         {
             get { return _xmlDoc; }
