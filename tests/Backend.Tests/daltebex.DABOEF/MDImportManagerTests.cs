@@ -77,6 +77,17 @@ namespace Backend.Tests.DABOEFTests
             return new string(record) + "\r\n";
         }
 
+        // Runs the post-split step on the set G1 of the folder, as MDImportManager does after a split.
+        static void PostSplit(string folder, MailDatTableImportBase seg, MailDatTableImportBase csm, MailDatTableImportBase cqt)
+        {
+            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextPostSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
+            var values = new object[] { "Table", csm, "SEGTable", seg, "CSMTable", csm, "CQTTable", cqt, "SplitPath", folder, "SplitSetName", "G1", "LineTerminators", "\r\n".ToCharArray(), "LineTerminatorSize", 2 };
+            for (int i = 0; i < values.Length; i += 2)
+                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
+            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadPostSplitTable", BindingFlags.NonPublic));
+            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+        }
+
         // After a split, a segment flagged M takes the service level of its containers in the split set; one with no
         // container there is blank, and every SEG record keeps its width.
         [Fact]
@@ -89,12 +100,7 @@ namespace Backend.Tests.DABOEFTests
             File.WriteAllText(Path.Combine(folder, "G1.SEG"), Record(seg, "SegmentID", "0001", "FullServiceIndicator", "M") + Record(seg, "SegmentID", "0002", "FullServiceIndicator", "M"));
             File.WriteAllText(Path.Combine(folder, "G1.CSM"), Record(csm, "SegmentID", "0002", "ContainerID", "000001"));
             File.WriteAllText(Path.Combine(folder, "G1.CQT"), Record(cqt, "ContainerID", "000001", "ServiceLevelIndicator", "F"));
-            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextPostSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
-            var values = new object[] { "SEGTable", seg, "CSMTable", csm, "CQTTable", cqt, "SplitPath", folder, "SplitSetName", "G1", "LineTerminators", "\r\n".ToCharArray(), "LineTerminatorSize", 2 };
-            for (int i = 0; i < values.Length; i += 2)
-                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
-            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadPostSplitTable", BindingFlags.NonPublic));
-            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+            PostSplit(folder, seg, csm, cqt);
             Assert.Equal(Record(seg, "SegmentID", "0001") + Record(seg, "SegmentID", "0002", "FullServiceIndicator", "F"), File.ReadAllText(Path.Combine(folder, "G1.SEG")));
             Directory.Delete(folder, true);
         }
@@ -113,12 +119,7 @@ namespace Backend.Tests.DABOEFTests
             File.WriteAllText(Path.Combine(folder, "G1.CSM"), Record(csm, "SegmentID", "0002", "ContainerID", "000002").Substring(0, csm.RecordSize * 2 / 3) + "\r\n"
                 + Record(csm, "SegmentID", "0001", "ContainerID", "000001"));
             File.WriteAllText(Path.Combine(folder, "G1.CQT"), Record(cqt, "ContainerID", "000001", "ServiceLevelIndicator", "F"));
-            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextPostSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
-            var values = new object[] { "Table", csm, "SEGTable", seg, "CSMTable", csm, "CQTTable", cqt, "SplitPath", folder, "SplitSetName", "G1", "LineTerminators", "\r\n".ToCharArray(), "LineTerminatorSize", 2 };
-            for (int i = 0; i < values.Length; i += 2)
-                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
-            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadPostSplitTable", BindingFlags.NonPublic));
-            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+            PostSplit(folder, seg, csm, cqt);
             Assert.Equal(segFile, File.ReadAllText(Path.Combine(folder, "G1.SEG")));
             Directory.Delete(folder, true);
         }
