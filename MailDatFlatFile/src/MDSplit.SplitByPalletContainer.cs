@@ -353,13 +353,12 @@ namespace MailDatFlatFile
                             switch (fileKVP.Key)
                             {
                                 case MDFiles.PDR:
-                                    // ex_cache.Add throws on a duplicate key. A PDR or PBC whose
-                                    // container sits in two groups, such as Balance and a parent's
-                                    // group, fails on the second group.
-                                    ex_cache.Add(row["1018"], groupID);
+                                    // A PDR or PBC whose container sits in two groups, such as
+                                    // Balance and a parent's group, keeps the first group.
+                                    if (!ex_cache.ContainsKey(row["1018"])) ex_cache.Add(row["1018"], groupID);
                                     break;
                                 case MDFiles.PBC:
-                                    ex_cache.Add(row["1002"], groupID);
+                                    if (!ex_cache.ContainsKey(row["1002"])) ex_cache.Add(row["1002"], groupID);
                                     break;
                             }
 
@@ -368,9 +367,8 @@ namespace MailDatFlatFile
                             // itself is not written.
                             if (options.GeneratePBCFromPDR && fileKVP.Key == MDFiles.PDR)
                             {
-                                // dic.Add is inside the group loop, so a PDR routed to a second
-                                // group throws on the duplicate key.
-                                dic.Add(row["1018"], i);
+                                // A PDR routed to a second group sets the same row index again.
+                                dic[row["1018"]] = i;
                                 RowModelPBC PBCRow = new RowModelPBC();
                                 PBCRow.Initialize();
                                 PBCRow.JobID = row["1001"];

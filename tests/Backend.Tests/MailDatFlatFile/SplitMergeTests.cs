@@ -258,6 +258,21 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
         }
 
+        // An aggregate container (type 2) on the pallet is in Balance and in the pallet's set P:
+        // its piece (as a PDR row, or as the PBC row made from it) is written to both.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SplitsByPalletAnAggregateOnAPallet(bool generatePBC)
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "2", pallet: true);
+            var outputs = Split(SplitProcesses.PalletContainer, options => options.GeneratePBCFromPDR = generatePBC);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Contains("00000002", Rows(part, generatePBC ? MDFiles.PBC : MDFiles.PDR).Select(r => r["1034"]));
+        }
+
         // With no CSG file the entry point rule runs as the automation split of both halves; a set
         // without automation containers gives the non-automation half alone.
         [Fact]
