@@ -256,11 +256,12 @@ namespace MailDatFlatFile
                     foreach (var groupID in outputFileGroups.Distinct())
                     {
                         // targetFiles returns null for a group without a stream, such as the
-                        // empty-key group. The error is logged, but the next access then throws.
+                        // empty-key group. The error is logged and the row is left out of it.
                         var fileStream = targetFiles[groupID];
                         if (fileStream == null)
                         {
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                            continue;
                         }
 
                         if (fileStream.CPT == null)
@@ -309,6 +310,7 @@ namespace MailDatFlatFile
                         if (fileStream == null)
                         {
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                            continue;
                         }
 
                         if (fileStream.MPA == null)
@@ -348,6 +350,7 @@ namespace MailDatFlatFile
                             if (fileStream == null)
                             {
                                 LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                continue;
                             }
 
                             switch (fileKVP.Key)
@@ -432,6 +435,7 @@ namespace MailDatFlatFile
                         if (fileStream == null)
                         {
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                            continue;
                         }
 
                         if (fileStream.Files[MDFiles.RMR] == null)
@@ -460,6 +464,7 @@ namespace MailDatFlatFile
                         if (fileStream == null)
                         {
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                            continue;
                         }
 
                         if (fileStream.Files[MDFiles.CQT] == null)
@@ -494,6 +499,7 @@ namespace MailDatFlatFile
                                     if (fileStream == null)
                                     {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                        continue;
                                     }
 
                                     if (fileStream.CCR == null)
@@ -537,6 +543,7 @@ namespace MailDatFlatFile
                                     if (fileStream == null)
                                     {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                        continue;
                                     }
 
                                     if (fileStream.Files[ff.Key] == null)
@@ -577,6 +584,7 @@ namespace MailDatFlatFile
                                     if (fileStream == null)
                                     {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                        continue;
                                     }
 
                                     if (fileStream.Files[ff.Key] == null)
@@ -618,6 +626,7 @@ namespace MailDatFlatFile
                                     if (fileStream == null)
                                     {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                        continue;
                                     }
 
                                     if (fileStream.Files[ff.Key] == null)
@@ -677,6 +686,7 @@ namespace MailDatFlatFile
                                         if (fileStream == null)
                                         {
                                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                            continue;
                                         }
 
                                         if (fileStream.Files[ff.Key] == null)
@@ -713,11 +723,12 @@ namespace MailDatFlatFile
                                 }
 
                                 // A key missing from ex_cache gives a null groupID. targetFiles
-                                // then returns null and WriteRow throws.
+                                // then returns null, and the row is logged and left out.
                                 var fileStream = targetFiles[groupID];
                                 if (fileStream == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                    continue;
                                 }
 
                                 if (fileStream.Files[ff.Key] == null)
@@ -746,6 +757,7 @@ namespace MailDatFlatFile
                                     if (fileStream == null)
                                     {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerType={groupID}.", nameof(SplitByPalletContainer));
+                                        continue;
                                     }
 
                                     if (fileStream.Files[ff.Key] == null)

@@ -258,6 +258,24 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
         }
 
+        // An RMR row of a piece that is not in the set has no set to go to: it is logged and left
+        // out, and the rest is split.
+        [Fact]
+        public void SplitsByPalletPastAnRmrRowOfAPieceNotInTheSet()
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P9", "1003", "P", "1009", "000001");
+                set.Save();
+            }
+            var outputs = Split(SplitProcesses.PalletContainer);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Empty(Rows(part, MDFiles.RMR));
+        }
+
         // An aggregate container (type 2) on the pallet is in Balance and in the pallet's set P:
         // its piece (as a PDR row, or as the PBC row made from it) is written to both.
         [Theory]
