@@ -268,7 +268,7 @@ namespace MailDatFlatFile
                             groups = mprs_to_csm[rmr_rec["1002"]];
                             break;
                         default:
-                            groups = null;
+                            groups = new List<string>();
                             break;
                     }
                     // The first RMR row seen for a key decides that key's groups. Later rows with

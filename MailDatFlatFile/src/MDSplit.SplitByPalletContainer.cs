@@ -401,7 +401,7 @@ namespace MailDatFlatFile
 
                 // RMR rows follow their referenced record. Types "P" and "B" use the PDR or PBC
                 // group from ex_cache, and "C" uses the component groups. Any other type yields
-                // null, and the foreach below throws on it.
+                // no group.
                 for (int i = 0; _InputStream.RMR != null && i < _InputStream.RMR.RowsCount; i++)
                 {
                     _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -413,7 +413,7 @@ namespace MailDatFlatFile
                         "P" => new List<string> { ex_cache[row["1002"]] },
                         "B" => new List<string> { ex_cache[row["1002"]] },
                         "C" => complist_cache[row["1002"]],
-                        _ => null,
+                        _ => new List<string>(),
                     };
 
                     // Only the first RMR for each field 1009 value decides where the RMS and RMB

@@ -302,7 +302,7 @@ namespace MailDatFlatFile
                             outfiles = outFileNameMap[row["1002"]];
                             break;
                         default:
-                            outfiles = null;
+                            outfiles = new List<string>();
                             break;
                     }
                     // Only the first RMR row per 1009 key sets the BreakBack targets; later rows

@@ -258,6 +258,27 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
         }
 
+        // An RMR row whose ID type is not P, B or C, and the RMS row it names, go to no set.
+        [Theory]
+        [InlineData(SplitProcesses.Segment)]
+        [InlineData(SplitProcesses.PalletContainer)]
+        [InlineData(SplitProcesses.ContainerGroup)]
+        public void SplitLeavesOutAnRmrRowOfAnotherIdType(SplitProcesses process)
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "000001", "1003", "S", "1009", "000001");
+                Row(set, MDFiles.RMS, "1001", "J0000001", "1002", "000001");
+                set.Save();
+            }
+            var outputs = Split(process);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Empty(Rows(part, MDFiles.RMR).Concat(Rows(part, MDFiles.RMS)));
+        }
+
         // An RMR row of a piece that is not in the set has no set to go to: it is logged and left
         // out, and the rest is split.
         [Fact]
