@@ -445,7 +445,7 @@ namespace MailDatFlatFile
                                         group_file.CreateFile(inputFile.Key);
                                     if (updatePhysicalGrouping)
                                     {
-                                        var groupingPhysicalAnalysis = FKValues[_InputStream].CQT.Values.Where(cqt => cqt.SplitGroups.Contains(group_file_key)).Select(cqt => cqt.ContainerGroupPhysGrouping).Distinct().ToArray();
+                                        var groupingPhysicalAnalysis = FKValues[_InputStream].CQT.Values.Where(cqt => cqt.SplitGroups.Contains(group)).Select(cqt => cqt.ContainerGroupPhysGrouping).Distinct().ToArray();
                                         // The SEG value is recomputed per output set from the
                                         // physical-grouping values of the CQT rows assigned to
                                         // that set. When all are "F" the result is "F", when "F"
