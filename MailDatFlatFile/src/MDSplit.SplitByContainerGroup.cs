@@ -403,6 +403,7 @@ namespace MailDatFlatFile
                                 if (groups == null || groups.Count == 0)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)}" + $" cannot split file {inputFile.Key}.", nameof(SplitByContainerGroup));
+                                    continue;
                                 }
                                 foreach (var grp in groups.Distinct())
                                 {

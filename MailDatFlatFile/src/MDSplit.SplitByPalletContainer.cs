@@ -572,11 +572,12 @@ namespace MailDatFlatFile
                                     _ => null
                                 };
 
-                                // An empty group list is logged. A null list is logged and then
-                                // throws in the foreach.
+                                // An empty or null group list is logged, and the row is written
+                                // to no set.
                                 if (outputFileGroups == null || outputFileGroups.Count == 0)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} cannot split file {ff.Key}.", nameof(SplitByPalletContainer));
+                                    continue;
                                 }
                                 foreach (var groupID in outputFileGroups.Distinct())
                                 {

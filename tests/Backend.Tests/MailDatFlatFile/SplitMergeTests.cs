@@ -258,6 +258,25 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
         }
 
+        // A piece unit with no quantity rows is in no container's set: it is logged and left out.
+        [Theory]
+        [InlineData(SplitProcesses.PalletContainer)]
+        [InlineData(SplitProcesses.ContainerGroup)]
+        public void SplitLeavesOutAPieceUnitWithoutQuantities(SplitProcesses process)
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "00003", "1111", "3", "1112", "R", "1113", "LT");
+                set.Save();
+            }
+            var outputs = Split(process);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.DoesNotContain("00003", Rows(part, MDFiles.MPU).Select(r => r["1003"]));
+        }
+
         // An RMR row whose ID type is not P, B or C, and the RMS row it names, go to no set.
         [Theory]
         [InlineData(SplitProcesses.Segment)]
