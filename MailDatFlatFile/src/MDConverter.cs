@@ -1028,7 +1028,14 @@ namespace MailDatFlatFile
                             }
                         }
 
-                        dependentReferences.CCR.Add(keys.GetPK(), keys);
+                        if (dependentReferences.CCR.ContainsKey(keys.GetPK()))
+                        {
+                            dependentReferences.CCR_Dups.Add(keys);
+                        }
+                        else
+                        {
+                            dependentReferences.CCR.Add(keys.GetPK(), keys);
+                        }
 
                         // Seeing a single RT characteristic is enough to mark the set as needing
                         // the errata conversion. The flag is never cleared afterwards.

@@ -383,9 +383,10 @@ namespace MailDatFlatFile
 						if( kParent != null )
 							kParent.PDR_ChildCount++;
 
-						// Unlike the other files, PDR goes straight into the dictionary with no
-						// duplicate list, so a repeated PieceID makes Add throw.
-						dependentReferences.PDR.Add( row.PieceID, new KeysPDR( rowIndex ) { PieceID = row.PieceID, CqtID = row.ContainerQuantityID } );
+						// Unlike the other files, PDR has no duplicate list: a repeated PieceID
+						// keeps the first row's keys and is reported when the PDR rows are validated.
+						if( !dependentReferences.PDR.ContainsKey( row.PieceID ) )
+							dependentReferences.PDR.Add( row.PieceID, new KeysPDR( rowIndex ) { PieceID = row.PieceID, CqtID = row.ContainerQuantityID } );
 					}
 				}
 				if( stream.PBC != null )
@@ -400,8 +401,9 @@ namespace MailDatFlatFile
 							kParent.PBC_ChildCount++;
 
 						// PBC rows are keyed by PBCUniqueID and stored as KeysPDR. A repeated ID
-						// throws in the same way as in PDR.
-						dependentReferences.PBC.Add( row.PBCUniqueID, new KeysPDR( rowIndex ) { PieceID = row.PBCUniqueID, CqtID = row.ContainerQuantityID } );
+						// keeps the first row's keys in the same way as in PDR.
+						if( !dependentReferences.PBC.ContainsKey( row.PBCUniqueID ) )
+							dependentReferences.PBC.Add( row.PBCUniqueID, new KeysPDR( rowIndex ) { PieceID = row.PBCUniqueID, CqtID = row.ContainerQuantityID } );
 					}
 				}
 				if( stream.MCR != null )
@@ -463,7 +465,10 @@ namespace MailDatFlatFile
 								continue;
 							}
 						}
-						dependentReferences.CCR.Add( k.GetPK(), k );
+						if( dependentReferences.CCR.ContainsKey( k.GetPK() ) )
+							dependentReferences.CCR_Dups.Add( k );
+						else
+							dependentReferences.CCR.Add( k.GetPK(), k );
 						// The flag is set once, at the first RT characteristic, and is never reset
 						// within this pass.
 						if( !dependentReferences.NeedConvertErrata22July10 && k.Characteristic == "RT" )

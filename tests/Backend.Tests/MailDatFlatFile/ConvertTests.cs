@@ -71,6 +71,31 @@ namespace Backend.Tests.MailDatFlatFile
             }
         }
 
+        // A component with its characteristic twice is converted with both rows.
+        [Fact]
+        public void ConvertsASetWithARepeatedCharacteristic()
+        {
+            var input = MakeSet(Path.Combine(root, "in"), "job");
+            using (var set = new MDFileStream().Initialize(input, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.CCR, "1001", "J0000001", "1004", "00000001", "1002", "RT");
+                Row(set, MDFiles.CCR, "1001", "J0000001", "1004", "00000001", "1002", "RT");
+                set.Save();
+            }
+            var options = new MDConverterOptions
+            {
+                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
+                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = "21-1",
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            Directory.CreateDirectory(options.WorkPathRoot);
+            var log = new MDMessageLogger();
+            using (var converter = new MDConverter(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(converter.Run(null), string.Join("\n", log.Messages.Select(m => m.ErrorLevel + " " + m.ErrorDescription)));
+            using (var set = new MDFileStream().Initialize(Directory.GetFiles(options.OutputFilesPath, "*.zip").Single(), Path.Combine(root, "check")))
+                Assert.Equal(2, Rows(set, MDFiles.CCR).Count());
+        }
+
         // A set the converter refuses to take down to the asked version goes to its rejected folder.
         [Fact]
         public void ASetThatCannotBeConvertedIsRejected()

@@ -51,6 +51,31 @@ namespace Backend.Tests.MailDatFlatFile
             Assert.DoesNotContain(lines, l => l.Contains("Zone"));
         }
 
+        // A set whose component has its characteristic twice and whose piece ID comes twice is
+        // validated through: the repeated piece is named in the log.
+        [Fact]
+        public void ValidationGoesOnPastRepeatedCharacteristicsAndPieces()
+        {
+            Directory.CreateDirectory(root);
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1148", "C");
+            Row(set, MDFiles.CSM, "1001", "J0000001", "1002", "0001", "1006", "000001", "1113", "20230110");
+            Row(set, MDFiles.PQT, "1001", "J0000001", "1034", "00000001", "1012", "000001");
+            for (int i = 0; i < 2; i++)
+            {
+                Row(set, MDFiles.CCR, "1001", "J0000001", "1004", "00000001", "1002", "RT");
+                Row(set, MDFiles.PDR, "1001", "J0000001", "1034", "00000001", "1012", "000001", "1018", "P1");
+            }
+            var path = set.Save();
+            set.Dispose();
+
+            var options = new MDConverterOptions { OutputFilesPath = Path.Combine(root, "out"), WorkPathRoot = Path.Combine(root, "work"), MDComplianceLevel = (int)MDImportComplianceLevels.Level3DataValidity };
+            using (var validate = new MDValidate(path, options, "wbDBModel", "wbDB", "127.0.0.1", new MDMessageLogger()))
+                Assert.True(validate.Run(false));
+            var lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(options.OutputFilesPath, "ValidationLogs")).Single());
+            Assert.Contains(lines, l => l.StartsWith("Error\t2\t") && l.Contains("PieceID P1 is not unique"));
+        }
+
         // A 19-1 job presented as P with a First-Class component at rate E breaks rule 4613 when
         // its header is checked at IDEA publication compliance (the header's compliance fields
         // come from wbDB, so the header row is checked here by itself).

@@ -34,6 +34,7 @@ namespace MailDatFlatFile.Model.ForeignKeys
         public List<KeysMPU> MPU_Dups { get; } = new List<KeysMPU>();
         public List<KeysCQT> CQT_Dups { get; } = new List<KeysCQT>();
         public List<KeysPQT> PQT_Dups { get; } = new List<KeysPQT>();
+        public List<KeysCCR> CCR_Dups { get; } = new List<KeysCCR>();
 
         /// <summary>PDR and PBC ids seen so far while validating rows (duplicate check).</summary>
         public HashSet<string> PDR_IDs { get; } = new HashSet<string>();
