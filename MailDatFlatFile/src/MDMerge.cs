@@ -549,7 +549,6 @@ namespace MailDatFlatFile
           // before any key is rewritten.
           convertedRow = convertedRow.ConvertRow<RowModelRMR>(MDFiles.RMR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
 
-          convertedRow.JobID = _Options.JobIDOutputData;
           // This shows the renumbering pattern used throughout the file. The new key is the
           // stream's start index in the target plus the record's position in its source file.
           // Example: if this stream's RMS rows were written from target row 6, the source RMS row
@@ -595,9 +594,8 @@ namespace MailDatFlatFile
                       convertedRow.RMR_ID = (initialIndexPDRFile + FKValues[stream].PDR[convertedRow.RMR_ID].FileRecordIndex).ToString("D22");
                       break;
                     case MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix:
-                      // This is the same prefix rewrite, but it uses JobID. JobID was already
-                      // replaced with the output JobID above, so the length of the new JobID
-                      // decides how much is cut.
+                      // This is the same prefix rewrite, but it uses JobID. JobID is still the
+                      // source job's here (the output JobID is set below), as in MergePDR.
                       convertedRow.RMR_ID = convertedRow.JobID + '-' + convertedRow.RMR_ID.Substring(convertedRow.JobID.Length + 1);
                       break;
                   }
@@ -648,6 +646,7 @@ namespace MailDatFlatFile
               convertedRow.RMR_ID = (initialIndexCPTFile + FKValues[stream].CPT[convertedRow.RMR_ID].FileRecordIndex).ToString("D8");
               break;
           }
+          convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.RMR.WriteRow(convertedRow);
         }
@@ -719,7 +718,6 @@ namespace MailDatFlatFile
           token.ThrowIfCancellationRequested();
           var convertedRow = stream.SFR.Read<RowModelSFR>(j);
           convertedRow = convertedRow.ConvertRow<RowModelSFR>(MDFiles.SFR, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.JobID = _Options.JobIDOutputData;
           if (stream.PDR != null && !_Options.GeneratePBCFromPDR)
           {
             switch (_Options.RenumberPDRPieceIDValues)
@@ -752,6 +750,7 @@ namespace MailDatFlatFile
           // looked up its source key in the CQT map.
           convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString("D8");
 
+          convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.SFR.WriteRow(convertedRow);
         }
@@ -816,7 +815,6 @@ namespace MailDatFlatFile
           token.ThrowIfCancellationRequested();
           var convertedRow = stream.EPD.Read<RowModelEPD>(j);
           convertedRow = convertedRow.ConvertRow<RowModelEPD>(MDFiles.EPD, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.JobID = _Options.JobIDOutputData;
           if (stream.PDR != null && !_Options.GeneratePBCFromPDR)
           {
             switch (_Options.RenumberPDRPieceIDValues)
@@ -843,6 +841,7 @@ namespace MailDatFlatFile
             else
               convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString("D9");
           }
+          convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.EPD.WriteRow(convertedRow);
         }
@@ -911,7 +910,6 @@ namespace MailDatFlatFile
           var convertedRow = stream.SFB.Read<RowModelSFB>(j);
 
           convertedRow = convertedRow.ConvertRow<RowModelSFB>(MDFiles.SFB, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.JobID = _Options.JobIDOutputData;
           if (stream.PDR != null && !_Options.GeneratePBCFromPDR)
           {
             switch (_Options.RenumberPDRPieceIDValues)
@@ -938,6 +936,7 @@ namespace MailDatFlatFile
             else
               convertedRow.PieceID = (initialIndexPBCFile + FKValues[stream].PBC[convertedRow.PieceID].FileRecordIndex).ToString("D9");
           }
+          convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.SFB.WriteRow(convertedRow);
         }
@@ -999,7 +998,6 @@ namespace MailDatFlatFile
 
 
           convertedRow = convertedRow.ConvertRow<RowModelUPA>(MDFiles.UPA, FKValues[stream], Version, _Options.MDVersionOutputFiles);
-          convertedRow.JobID = _Options.JobIDOutputData;
           switch (_Options.RenumberPDRPieceIDValues)
           {
             case MergerOptionPieceIdEnum.SegmentDependant:
@@ -1017,6 +1015,7 @@ namespace MailDatFlatFile
               break;
           }
           convertedRow.CQTDatabaseID = (initialIndexCQTFile + FKValues[stream].CQT[convertedRow.CQTDatabaseID].FileRecordIndex).ToString("D8");
+          convertedRow.JobID = _Options.JobIDOutputData;
           convertedRow["2000"] = "O";
           _TargetFile.UPA.WriteRow(convertedRow);
 

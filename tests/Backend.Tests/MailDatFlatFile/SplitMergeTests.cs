@@ -34,7 +34,7 @@ namespace Backend.Tests.MailDatFlatFile
         // With components, each segment's piece unit carries one component (CPT, and its MCR row).
         // With a pallet, the second container is on pallet 000003 (group G2), which has no quantity of its own;
         // with a sibling, the first container is a sibling of that pallet, put in the first segment.
-        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false, bool sibling = false)
+        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false, bool sibling = false, string piece = "P")
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
@@ -46,7 +46,7 @@ namespace Backend.Tests.MailDatFlatFile
                 Row(set, MDFiles.CSM, "1001", jobId, "1002", "000" + s, "1005", s == "1" ? "S" : type2, "1006", "00000" + s, "1102", "G" + s, "1104", "A", "1106", s == "1" ? "O" : "B", "1113", "20230110", "1172", "20230110", "1184", "20230110", "1121", "5", "1109", s == "2" && pallet ? "000003" : "", "1132", s == "1" && sibling ? "Y" : "", "1133", s == "1" && sibling ? "000003" : "");
                 Row(set, MDFiles.CQT, "1001", jobId, "1034", "0000000" + s, "1006", "00000" + s, "1003", "0000" + s, "1103", "5", "1008", s == "1" ? rate1 : "C");
                 Row(set, MDFiles.PQT, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1104", "5");
-                Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", "P" + s);
+                Row(set, MDFiles.PDR, "1001", jobId, "1034", "0000000" + s, "1012", "00000" + s, "1018", piece + s);
                 if (components)
                 {
                     Row(set, MDFiles.CPT, "1001", jobId, "1004", "0000000" + s, "1101", "COMPONENT " + s);
@@ -201,6 +201,37 @@ namespace Backend.Tests.MailDatFlatFile
                 foreach (var file in new[] { MDFiles.PQT, MDFiles.PDR })
                     Assert.Equal(quantities, Rows(all, file).Select(r => r["1034"]));
                 Assert.All(Rows(all, MDFiles.CSM), r => Assert.Equal("J0000009", r["1001"]));
+            }
+        }
+
+        // Merged with the job ID put before each piece ID, the pieces of two jobs keep their own
+        // job's prefix, and so do the EPD rows that name them.
+        [Fact]
+        public void MergeWithJobPrefixedPieceIDsKeepsThePiecesReferences()
+        {
+            var inputs = new[] { "J0000001", "J0000002" }.Select(job =>
+            {
+                var path = MakeSet(Path.Combine(root, "in"), job, job, piece: job + "_000000000000");
+                using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+                {
+                    Row(set, MDFiles.EPD, "1001", job, "1002", job + "_0000000000001");
+                    set.Save();
+                }
+                return path;
+            }).ToList();
+            var options = new MDMergerOptions
+            {
+                InputFileFullNamesList = inputs, OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"),
+                JobIDOutputData = "J0000009", RenumberPDRPieceIDValues = MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix,
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(merge.Run(null), Log(log));
+            using (var all = new MDFileStream().Initialize(Directory.GetFiles(options.OutputFilesPath, "*.zip").Single(), Path.Combine(root, "check")))
+            {
+                Assert.Equal(new[] { "J0000001-0000000000001", "J0000002-0000000000001" }, Rows(all, MDFiles.EPD).Select(r => r["1002"]));
+                Assert.Subset(new HashSet<string>(Rows(all, MDFiles.PDR).Select(r => r["1018"])), new HashSet<string>(Rows(all, MDFiles.EPD).Select(r => r["1002"])));
             }
         }
 
