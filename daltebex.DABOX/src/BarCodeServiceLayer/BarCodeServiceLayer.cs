@@ -178,6 +178,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                         if (originalRegister != null)
                         {
                             row.Duplicated = true;
+                            wrapper.originalItem = originalRegister;
                         }
                         wrapper.csvItem = row;
                         wrapper.BarcodeObject = RestoreBarcodeFromXML(barcodeNode.OuterXml);
@@ -636,6 +637,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
     {
         public wbBarcode BarcodeObject { get; set; }
         public csvRow csvItem { get; set; }
+        public csvRow originalItem { get; set; }
         public System.Drawing.Imaging.ImageFormat imageFormat { get; set; }
         public string imageFolder { get; set; }
         public void DrawBCode(object state)
@@ -652,7 +654,7 @@ namespace daltebex.DABOX.BarCodeServiceLayer
                     {
                         Directory.CreateDirectory(folder);
                     }
-                    string fileName = string.Format("{0}_{1}.{2}", csvItem.ContainerSysID, BarcodeObject.GetHumanReadableText(),
+                    string fileName = string.Format("{0}_{1}.{2}", (originalItem ?? csvItem).ContainerSysID, BarcodeObject.GetHumanReadableText(),
                         imageFormat.ToString().ToLower());
                     fileName = System.Text.RegularExpressions.Regex.Replace(fileName, @"[\\|/:*?""<>+%!@]", "");
                     string path = Path.Combine(folder, fileName);

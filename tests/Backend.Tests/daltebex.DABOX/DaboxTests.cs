@@ -189,6 +189,20 @@ namespace Backend.Tests.Dabox
         }
 
         [Fact]
+        public void BarcodeBatch_DuplicateBarcodeData_NamesTheSavedImage()
+        {
+            // The second row repeats the first one's data: its image is not drawn again but named from the first row.
+            string csv = Path.Combine(_dir, "rows.csv"), img = Path.Combine(_dir, "img");
+            File.WriteAllLines(csv, new[] { "1,NPS42", "2,NPS42" });
+            string resp = new BarCodeServiceLayer().DoBatch("<BarcodeBatchRequest><CSVUNCPathFileName>" + csv + "</CSVUNCPathFileName><barcodeImageType>Png</barcodeImageType><UNCPathForReturnedImages>" +
+                img + "</UNCPathForReturnedImages><BarcodeRequest barcodetype=\"Code39\"><Text><Value>X</Value></Text></BarcodeRequest></BarcodeBatchRequest>");
+            Assert.DoesNotContain("<Exception>", resp);
+            var names = File.ReadAllLines(csv).Skip(1).Select(line => line.Split(',')[2]).ToList();
+            Assert.Equal(new[] { "1_NPS42.png", "1_NPS42.png" }, names);
+            Assert.True(File.Exists(Path.Combine(img, names[1])));
+        }
+
+        [Fact]
         public void TagGenerator_TrayTag_SavesImageAndReportsIt()
         {
             string request =
