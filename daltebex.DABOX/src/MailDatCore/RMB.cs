@@ -262,24 +262,16 @@ namespace daltebex.DABOX.MailDatCore
             try
             {
                 sqlCopyCommand.Append("Select T.JobID");
-                sqlCopyCommand.Append(",T.RMR_ID");
-                sqlCopyCommand.Append(",T.IDType");
-                // RMS_ID is filled with eight spaces, so every row gets a blank key of the fixed
-                // width rather than a null.
-                sqlCopyCommand.Append(",Space(8) as RMS_ID");
+                sqlCopyCommand.Append(",T.RMS_ID");
+                sqlCopyCommand.Append(",T.Barcode");
                 sqlCopyCommand.Append(",T.ContentType");
+                sqlCopyCommand.Append(",T.OriginalJobID");
+                sqlCopyCommand.Append(",T.OriginalUserLicenseCode");
                 sqlCopyCommand.Append(",T.Value");
-                // CQTDBID is also filled with eight blanks of fixed width.
-                sqlCopyCommand.Append(",Space(8) as CQTDBID");
-                sqlCopyCommand.Append(",T.StartDate");
-                sqlCopyCommand.Append(",T.EndDate");
                 sqlCopyCommand.Append(",T.TemplateCode");
                 sqlCopyCommand.Append(",T.RecordStatus");
                 sqlCopyCommand.Append(",T.ClosingCharacter");
                 sqlCopyCommand.Append(",T." + TableNameFinal + "ID");
-                sqlCopyCommand.Append(",T.[PieceID]");
-                sqlCopyCommand.Append(",T.[PBC_ID]");
-                sqlCopyCommand.Append(",T.[CPT_ID]");
                 sqlCopyCommand.Append(Environment.NewLine + "Into " + tableNameTemp);
                 sqlCopyCommand.Append(Environment.NewLine + "From " + TableNameFinal + " T");
                 // Ordering by the identity column keeps rows in their original sequence in the new

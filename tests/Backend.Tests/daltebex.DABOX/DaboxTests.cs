@@ -355,6 +355,18 @@ namespace Backend.Tests.Dabox
             Assert.Contains(",Space(6) as SupplementalPhysicalContainerID", csm.GetListSqlCopyDataToDifferentMailDatVersion().Single());
         }
 
+        [Fact]
+        public void ReturnMailBarcodeConversion_18_1To17_2_CopiesTheFieldsOf17_2()
+        {
+            // The copy selects the 17-2 layout's fields in order, then the RMBID key.
+            var rmb = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "18-1", "db", 0).OfType<RMB>().Single();
+            rmb.SetSqlCopyDataToDifferentMailDatVersion(MailDatCore.GetMDVersionID("17-2"));
+            string sql = rmb.GetListSqlCopyDataToDifferentMailDatVersion().Single();
+            var selected = sql.Substring("Select ".Length, sql.IndexOf(Environment.NewLine) - "Select ".Length).Split(',').Select(c => c.Substring("T.".Length));
+            var target = MailDatCore.GetTablesForVersionInitialized(new MDMessageLogger(), "17-2", "db", 0).OfType<RMB>().Single();
+            Assert.Equal(target.FieldMapping.Select(f => f.Name.Trim()).Concat(new[] { "RMBID" }), selected);
+        }
+
         [Theory]
         [InlineData(typeof(RMS), "23-1", "17-2", 3)]   // 23-1 to 22-1, 21-1 and then 17-2
         [InlineData(typeof(RMS), "17-2", "22-1", 2)]   // 17-2 to 21-1 and then 22-1
