@@ -170,7 +170,7 @@ namespace daltebex.DABOX.FileTransferProcess
 
             serverName = serverName.TrimEnd(del).TrimStart(del);
 
-            if (serverName.StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+            if (serverName.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || serverName.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 directoryPath = serverName;
             }

@@ -276,6 +276,22 @@ namespace Backend.Tests.Dabox
                 Assert.Equal("mail data", File.ReadAllText(Path.Combine(_dir, "job.txt")));
             }
         }
+
+        [Fact]
+        public void FileTransfer_HttpsServerName_DownloadsFromThatServer()
+        {
+            LoopbackHttpServer.TrustLoopbackCertificate();
+            using (var server = new LoopbackHttpServer(r => new LoopbackResponse { ContentType = "text/plain", Body = "secure " + r.Path }, true))
+            {
+                string resp = new FileTransferProcess().DoRequest(
+                    "<TransferRequest transferDirection='Download' transferProtocol='Http'>" +
+                    $"<ServerName>{server.BaseUrl}</ServerName><LocalPath>{_dir}</LocalPath>" +
+                    "<Files><File><FileName>job.txt</FileName></File></Files></TransferRequest>");
+
+                Assert.Equal("AllSuccessful", (string)XDocument.Parse(resp).Root.Attribute("status"));
+                Assert.Equal("secure /job.txt", File.ReadAllText(Path.Combine(_dir, "job.txt")));
+            }
+        }
     }
 }
 
