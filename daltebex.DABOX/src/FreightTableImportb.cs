@@ -246,7 +246,7 @@ namespace daltebex.DABOX
                 for (uint i = 1; i <= lastRow; i++)
                 {
                     IRow r = worksheet1.Rows.GetRow(i);
-                    if (!r.IsEmpty())
+                    if (r != null && !r.IsEmpty())
                     {
                         for (uint j = 0; j <= lastCol; j++)
                         {
@@ -541,7 +541,7 @@ namespace daltebex.DABOX
                 for (uint i = 1; i <= lastRow; i++)
                 {
                     IRow r = worksheet1.Rows.GetRow(i);
-                    if (!r.IsEmpty())
+                    if (r != null && !r.IsEmpty())
                     {
                         for (uint j = 0; j <= lastCol; j++)
                         {
