@@ -460,8 +460,8 @@ namespace daltebex.DABOEF
         }
 
         /// <summary>
-        /// Replaces every setting whose SourceDataLocation equals the file's base name and commits
-        /// the deletion first. If reading the INI file then fails, the old rows are already gone.
+        /// Reads the INI file, then replaces every setting whose SourceDataLocation equals the file's
+        /// base name and commits the deletion first.
         /// </summary>
         public List<IniFileData> ImportToHive(String iniFile)
         {
@@ -471,6 +471,8 @@ namespace daltebex.DABOEF
             try
             {
                 String sourceDataLocation = System.IO.Path.GetFileNameWithoutExtension(iniFile);
+
+                iniRecords = iniReader.ReadIniFile(iniFile);
 
                 // This delete ignores IsPrivate and machine, so private rows from the same source
                 // are removed too.
@@ -483,8 +485,6 @@ namespace daltebex.DABOEF
 
                     _context.SaveChanges();
                 }
-
-                iniRecords = iniReader.ReadIniFile(iniFile);
 
                 foreach (IniFileData r in iniRecords)
                 {
