@@ -460,8 +460,8 @@ namespace daltebex.DABOEF
         }
 
         /// <summary>
-        /// Reads the INI file, then replaces every setting whose SourceDataLocation equals the file's
-        /// base name and commits the deletion first.
+        /// Reads the INI file, then replaces the public settings whose SourceDataLocation equals the
+        /// file's base name and commits the deletion first.
         /// </summary>
         public List<IniFileData> ImportToHive(String iniFile)
         {
@@ -474,9 +474,9 @@ namespace daltebex.DABOEF
 
                 iniRecords = iniReader.ReadIniFile(iniFile);
 
-                // This delete ignores IsPrivate and machine, so private rows from the same source
-                // are removed too.
-                var deleteSdl = _context.RegHives.Where(i => i.SourceDataLocation == sourceDataLocation);
+                // The file holds the source's public settings only, so only those rows are
+                // replaced; each machine's private rows stay.
+                var deleteSdl = _context.RegHives.Where(i => i.SourceDataLocation == sourceDataLocation && i.IsPrivate == 0);
 
                 if (deleteSdl.Count() > 0)
                 {
