@@ -925,6 +925,7 @@ namespace daltebex.Shasta.Providers
         /// </summary>
         public bool DownloadBlob(string filePath, string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             bool success = true;
             try
             {
@@ -939,6 +940,7 @@ namespace daltebex.Shasta.Providers
         }
         public bool DownloadBlobClientEncrypt(string filePath, string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             bool success = true;
             try
             {
@@ -957,6 +959,7 @@ namespace daltebex.Shasta.Providers
         /// </summary>
         public IBlobItem GetBlobStream(string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             IBlobItem blobItem = new BlobItem();
             using (_amazonS3Client = GetS3Client())
             {
@@ -986,6 +989,7 @@ namespace daltebex.Shasta.Providers
         /// </summary>
         public IBlobItem GetBlobStreamClientEncrypt(string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             IBlobItem blobItem = new BlobItem();
             using (_amazonS3CryptoClient = GetS3ClientEncrypted())
             {
@@ -1151,6 +1155,7 @@ namespace daltebex.Shasta.Providers
 
         public string GetPreSignedBlobUrl(string containerName, string blobName, DateTime expires)
         {
+            containerName = containerName.ToLower();
             string blobinfo;
             GetPreSignedUrlRequest request = new GetPreSignedUrlRequest
             {
@@ -1170,6 +1175,7 @@ namespace daltebex.Shasta.Providers
         /// </summary>
         public bool BlobExists(string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             bool retVal = true;
             using (_amazonS3Client = GetS3Client())
             {
@@ -1190,6 +1196,7 @@ namespace daltebex.Shasta.Providers
 
         public BlobItemInfo BlobInfo(string containerName, string blobName)
         {
+            containerName = containerName.ToLower();
             var blobInfo = new BlobItemInfo();
             using (_amazonS3Client = GetS3Client())
             {
@@ -1247,9 +1254,9 @@ namespace daltebex.Shasta.Providers
                 {
                     var request = new CopyObjectRequest
                     {
-                        SourceBucket = sourceBucket,
+                        SourceBucket = sourceBucket.ToLower(),
                         SourceKey = objectKey,
-                        DestinationBucket = destinationBucket,
+                        DestinationBucket = destinationBucket.ToLower(),
                         DestinationKey = destObjectKey
                     };
                     if (publicRead)
@@ -1276,7 +1283,7 @@ namespace daltebex.Shasta.Providers
                 // several calls.
                 var request = new ListObjectsV2Request
                 {
-                    BucketName = bucketName,
+                    BucketName = bucketName.ToLower(),
                     MaxKeys = 10
                 };
                 if (!string.IsNullOrWhiteSpace(path))

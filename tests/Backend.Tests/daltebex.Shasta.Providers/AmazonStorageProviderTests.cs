@@ -39,6 +39,24 @@ namespace Backend.Tests.ShastaProvidersTests
         }
 
         [Fact]
+        public void BlobUploadedWithMixedCaseContainerIsFoundWithTheSameName()
+        {
+            var provider = NewProvider();
+            var bucket = ShastaAws.Unique("Blobs-");
+            var file = Path.GetTempFileName();
+
+            provider.PutPrivateBlockBlob(new MemoryStream(Encoding.UTF8.GetBytes("body")), bucket, "a.txt", new NameValueCollection(), "text/plain");
+
+            Assert.True(provider.BlobExists(bucket, "a.txt"));
+            Assert.Equal(4, provider.BlobInfo(bucket, "a.txt").ContentLength);
+            Assert.True(provider.DownloadBlob(file, bucket, "a.txt"));
+            Assert.True(provider.CopyBlob(bucket, "a.txt", bucket, "b.txt"));
+            Assert.Equal(new[] { "a.txt", "b.txt" }, provider.ListObjects(bucket));
+            using (var reader = new StreamReader(provider.GetBlobStream(bucket, "b.txt").BlobStream))
+                Assert.Equal("body", reader.ReadToEnd());
+        }
+
+        [Fact]
         public void ClientEncryptedBlobIsStoredUnreadableAndReadBack()
         {
             var provider = NewProvider();
