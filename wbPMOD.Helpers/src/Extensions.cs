@@ -2107,7 +2107,14 @@ namespace wbPMOD.Helpers
                 // An empty service list adds nothing and logs nothing.
                 if (serviceList.Any())
                 {
-                    var services = serviceList.Select(item => (ExtraServices)Enum.Parse(typeof(ExtraServices), item)).ToList();
+                    var services = new List<ExtraServices>();
+                    foreach (var item in serviceList)
+                    {
+                        if (Enum.TryParse(item, true, out ExtraServices parsed))
+                            services.Add(parsed);
+                        else
+                            logger.Debug($"Not supported value: {item}");
+                    }
                     foreach (var service in services)
                     {
                         switch (service)
