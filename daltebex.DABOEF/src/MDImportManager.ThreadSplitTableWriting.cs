@@ -82,9 +82,11 @@ namespace daltebex.DABOEF
                         // Execute the statement and write out the flat file
                         success = WriteSplitMDFileToDiskCustomTrayLevel(sql, splitItem, useAltOut);
 
-                        // Write changes if this is the CSM table
+                        // Write changes if this is the CSM table, from the FROM/WHERE of the
+                        // split's CSM query, so the log selects the same containers as the file.
                         if (_Context.Table.TableNameType == MDFiles.CSM)
                         {
+                            sqlChanges = sql.Substring(("SELECT " + _Context.Table.SqlFixedLengthOutputString).Length);
                             WriteChangesLogFileCSM(sqlChanges);
                         }
                     }
@@ -164,9 +166,11 @@ namespace daltebex.DABOEF
                         // Execute the statement and write out the flat file
                         success = WriteSplitMDFileToDiskCustomTrayLevel(sql, splitItem, useAltOut);
 
-                        // Write changes if this is the CSM table
+                        // Write changes if this is the CSM table, from the FROM/WHERE of the
+                        // split's CSM query, so the log selects the same containers as the file.
                         if (_Context.Table.TableNameType == MDFiles.CSM)
                         {
+                            sqlChanges = sql.Substring(("SELECT " + _Context.Table.SqlFixedLengthOutputString).Length);
                             WriteChangesLogFileCSM(sqlChanges);
                         }
                     }

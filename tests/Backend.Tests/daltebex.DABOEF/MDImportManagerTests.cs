@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,38 @@ namespace Backend.Tests.DABOEFTests
                 object first = SqlServer.Scalar("SELECT DateShipFirst FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
                 Assert.Equal(new DateTime(2023, 1, 10), Convert.ToDateTime(first));
             }
+            Directory.Delete(input, true);
+        }
+
+        // A custom tray level split of CSM with the changes log on writes the log of the split's changed containers
+        // beside its CSM file.
+        [Fact]
+        public void CustomTrayLevelSplitWritesTheChangesLogOfItsContainers()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(input);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP"), Path.Combine(input, "job.ZIP"));
+            using (SqlServer.Use())
+            {
+                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                string db = (string)SqlServer.Scalar("SELECT NameDB FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
+                SqlServer.ExecuteIn(db, "UPDATE CSM SET EntryFacilityWasChanged = 1");
+                SqlServer.ExecuteIn(db, "SELECT ContainerID, ParentContainerID INTO ContainerIDsHandlingUnitsAuto FROM CSM WHERE ContainerID = '000001'");
+                MailDatTableImportBase csm = new CSM.v2101(false);
+                csm.InitTableInfo(db);
+                var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
+                var values = new object[] { "Table", csm, "ConnStrInUse", "Data Source=" + SqlServer.Instance + ";Initial Catalog=" + db + ";Integrated Security=True",
+                    "GenerateChangesLogFile", true, "MDSplitTransientOutputPath", input, "MDFileSetName", "job", "LineTerminators", "\r\n".ToCharArray(),
+                    "SplitData", new SplitData(SplitProcesses.CustomTrayLevel, new List<string> { "CustomAuto" }, new List<MDSplitterOptions.CustomNamingConvention>(), "A") };
+                for (int i = 0; i < values.Length; i += 2)
+                    context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
+                context.GetType().GetField("WorkerProcessingCanceled").SetValue(context, new MDWorkerThreadContextBase.DelegateWorkerProcessingCanceled(() => false));
+                var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadSplitTable", BindingFlags.NonPublic));
+                worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+            }
+            string[] log = File.ReadAllLines(Path.Combine(input, "CustomAuto_job.CSM-ChangesTSV.txt"));
+            Assert.Equal(new[] { "000001" }, log.Skip(1).Select(line => line.Split('\t')[1].Trim()));
             Directory.Delete(input, true);
         }
 
