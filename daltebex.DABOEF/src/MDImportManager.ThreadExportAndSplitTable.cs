@@ -370,6 +370,7 @@ namespace daltebex.DABOEF
                             case SplitProcesses.MB203:
                                 ret = SplitByCustomTrayLevel(softwareVersion, _Context.ListOfCsmContainerLevels, _Context.PieceDetailFileType);
                                 break;
+                            case SplitProcesses.EVSSplitWBSP:
                             case SplitProcesses.MB011:              //MB011
                                 ret = SplitByWBSP(softwareVersion);
                                 break;

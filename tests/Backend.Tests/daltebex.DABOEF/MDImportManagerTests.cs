@@ -70,35 +70,63 @@ namespace Backend.Tests.DABOEFTests
             Directory.Delete(input, true);
         }
 
+        // Imports the sample job from the folder input and returns the name of its database.
+        static string ImportJob(string input)
+        {
+            Directory.CreateDirectory(input);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP"), Path.Combine(input, "job.ZIP"));
+            Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
+                "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+            return (string)SqlServer.Scalar("SELECT NameDB FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
+        }
+
+        // Runs the split step on the CSM table of the job's database into the folder input, as MDImportManager does.
+        static void SplitCsm(string input, string db, SplitData splitData)
+        {
+            MailDatTableImportBase csm = new CSM.v2101(false);
+            csm.InitTableInfo(db);
+            var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
+            var values = new object[] { "Table", csm, "ConnStrInUse", "Data Source=" + SqlServer.Instance + ";Initial Catalog=" + db + ";Integrated Security=True",
+                "GenerateChangesLogFile", true, "MDSplitTransientOutputPath", input, "MDFileSetName", "job", "LineTerminators", "\r\n".ToCharArray(), "SplitData", splitData };
+            for (int i = 0; i < values.Length; i += 2)
+                context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
+            context.GetType().GetField("WorkerProcessingCanceled").SetValue(context, new MDWorkerThreadContextBase.DelegateWorkerProcessingCanceled(() => false));
+            var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadSplitTable", BindingFlags.NonPublic));
+            worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+        }
+
         // A custom tray level split of CSM with the changes log on writes the log of the split's changed containers
         // beside its CSM file.
         [Fact]
         public void CustomTrayLevelSplitWritesTheChangesLogOfItsContainers()
         {
             string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(input);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP"), Path.Combine(input, "job.ZIP"));
             using (SqlServer.Use())
             {
-                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
-                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
-                string db = (string)SqlServer.Scalar("SELECT NameDB FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
+                string db = ImportJob(input);
                 SqlServer.ExecuteIn(db, "UPDATE CSM SET EntryFacilityWasChanged = 1");
                 SqlServer.ExecuteIn(db, "SELECT ContainerID, ParentContainerID INTO ContainerIDsHandlingUnitsAuto FROM CSM WHERE ContainerID = '000001'");
-                MailDatTableImportBase csm = new CSM.v2101(false);
-                csm.InitTableInfo(db);
-                var context = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadContextSplitTable", BindingFlags.NonPublic), new MDMessageLogger());
-                var values = new object[] { "Table", csm, "ConnStrInUse", "Data Source=" + SqlServer.Instance + ";Initial Catalog=" + db + ";Integrated Security=True",
-                    "GenerateChangesLogFile", true, "MDSplitTransientOutputPath", input, "MDFileSetName", "job", "LineTerminators", "\r\n".ToCharArray(),
-                    "SplitData", new SplitData(SplitProcesses.CustomTrayLevel, new List<string> { "CustomAuto" }, new List<MDSplitterOptions.CustomNamingConvention>(), "A") };
-                for (int i = 0; i < values.Length; i += 2)
-                    context.GetType().GetProperty((string)values[i]).SetValue(context, values[i + 1]);
-                context.GetType().GetField("WorkerProcessingCanceled").SetValue(context, new MDWorkerThreadContextBase.DelegateWorkerProcessingCanceled(() => false));
-                var worker = Activator.CreateInstance(typeof(MDImportManager).GetNestedType("ThreadSplitTable", BindingFlags.NonPublic));
-                worker.GetType().GetMethod("DoWork").Invoke(worker, new[] { context });
+                SplitCsm(input, db, new SplitData(SplitProcesses.CustomTrayLevel, new List<string> { "CustomAuto" }, new List<MDSplitterOptions.CustomNamingConvention>(), "A"));
             }
             string[] log = File.ReadAllLines(Path.Combine(input, "CustomAuto_job.CSM-ChangesTSV.txt"));
             Assert.Equal(new[] { "000001" }, log.Skip(1).Select(line => line.Split('\t')[1].Trim()));
+            Directory.Delete(input, true);
+        }
+
+        // The WBSP split (WBI Token), as MDImportManager starts it for the job's DOM option, writes the domestic
+        // containers to the DOM set and the others, here one to Puerto Rico, to the balance.
+        [Fact]
+        public void WbspSplitWritesTheContainersOfEachSet()
+        {
+            string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
+            using (SqlServer.Use())
+            {
+                string db = ImportJob(input);
+                SqlServer.ExecuteIn(db, "UPDATE CSM SET ContainerDestZip = '00601' WHERE ContainerID = '000002'");
+                SplitCsm(input, db, new SplitData(SplitProcesses.EVSSplitWBSP, new List<string> { "DOM", "BAL" }, new List<MDSplitterOptions.CustomNamingConvention>()) { UserOptions = "DOM" });
+            }
+            Assert.Equal("000001", File.ReadAllLines(Path.Combine(input, "DOM_job.CSM")).Single().Substring(13, 8).Trim());
+            Assert.Equal("000002", File.ReadAllLines(Path.Combine(input, "BAL_job.CSM")).Single().Substring(13, 8).Trim());
             Directory.Delete(input, true);
         }
 
