@@ -445,15 +445,15 @@ namespace daltebex.DABOX.MailDatCore
                     {
                         lstsgmts.Add("(select ContainerID from CSM as CSM1 where CSM1.ContainerID in (\r\n" +
 "select ContainerID from CSM as CSM2 where \r\n" +
-"not exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType <> 'S' OR CSM.ContainerLevel not in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
-"and exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType = 'S' AND CSM.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
+"not exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType <> 'B' OR CSM.ContainerLevel not in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
+"and exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType = 'B' AND CSM.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
 ")\r\n" +
 "or CSM1.ParentContainerID in (\r\n" +
 "select ContainerID from CSM as CSM2 where \r\n" +
-"not exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType <> 'S' OR CSM.ContainerLevel not in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
-"and exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType = 'S' AND CSM.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
+"not exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType <> 'B' OR CSM.ContainerLevel not in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
+"and exists (select * from CSM where ParentContainerID = CSM2.ContainerID AND (CSM.EntryPointFacilityType = 'B' AND CSM.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))\r\n" +
 ")\r\n" +
-"or CSM1.ParentContainerID = '' and (CSM1.EntryPointFacilityType = 'S' AND CSM1.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))");
+"or CSM1.ParentContainerID = '' and (CSM1.EntryPointFacilityType = 'B' AND CSM1.ContainerLevel in ('G','H','I','J','K','M','N','P','Q')))");
                     }
 
                     if (userOptions.Contains("NS5D"))

@@ -113,19 +113,22 @@ namespace Backend.Tests.DABOEFTests
             Directory.Delete(input, true);
         }
 
-        // The WBSP split (WBI Token), as MDImportManager starts it for the job's DOM option, writes the domestic
-        // containers to the DOM set and the others, here one to Puerto Rico, to the balance.
-        [Fact]
-        public void WbspSplitWritesTheContainersOfEachSet()
+        // The WBSP split (WBI Token), as MDImportManager starts it for the job's option, writes the containers the
+        // option selects to its set and the others to the balance: for DOM the domestic ones, not the one to
+        // Puerto Rico; for NDC5D the 5-digit one entered at an NDC (entry facility type 'B').
+        [Theory]
+        [InlineData("DOM", "UPDATE CSM SET ContainerDestZip = '00601' WHERE ContainerID = '000002'")]
+        [InlineData("NDC5D", "UPDATE CSM SET EntryPointFacilityType = 'B', ContainerLevel = 'G' WHERE ContainerID = '000001'")]
+        public void WbspSplitWritesTheContainersOfEachSet(string option, string change)
         {
             string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
             using (SqlServer.Use())
             {
                 string db = ImportJob(input);
-                SqlServer.ExecuteIn(db, "UPDATE CSM SET ContainerDestZip = '00601' WHERE ContainerID = '000002'");
-                SplitCsm(input, db, new SplitData(SplitProcesses.EVSSplitWBSP, new List<string> { "DOM", "BAL" }, new List<MDSplitterOptions.CustomNamingConvention>()) { UserOptions = "DOM" });
+                SqlServer.ExecuteIn(db, change);
+                SplitCsm(input, db, new SplitData(SplitProcesses.EVSSplitWBSP, new List<string> { option, "BAL" }, new List<MDSplitterOptions.CustomNamingConvention>()) { UserOptions = option });
             }
-            Assert.Equal("000001", File.ReadAllLines(Path.Combine(input, "DOM_job.CSM")).Single().Substring(13, 8).Trim());
+            Assert.Equal("000001", File.ReadAllLines(Path.Combine(input, option + "_job.CSM")).Single().Substring(13, 8).Trim());
             Assert.Equal("000002", File.ReadAllLines(Path.Combine(input, "BAL_job.CSM")).Single().Substring(13, 8).Trim());
             Directory.Delete(input, true);
         }
