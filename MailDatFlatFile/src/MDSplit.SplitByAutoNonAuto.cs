@@ -216,6 +216,7 @@ namespace MailDatFlatFile
 					if (target == null)
 					{
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+						continue;
 					}
 					if (target.CPT == null)
 					{
@@ -257,6 +258,7 @@ namespace MailDatFlatFile
 					if (target == null)
 					{
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+						continue;
 					}
 					if (target.MPA == null)
 					{
@@ -291,6 +293,7 @@ namespace MailDatFlatFile
 					if (target == null)
 					{
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+						continue;
 					}
 					if (f.Key == MDFiles.PDR)
 					{
@@ -387,6 +390,7 @@ namespace MailDatFlatFile
 					if (target == null)
 					{
 						LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+						continue;
 					}
 					if (target.Files[MDFiles.RMR] == null)
 					{
@@ -414,6 +418,7 @@ namespace MailDatFlatFile
 				if (target == null)
 				{
 					LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+					continue;
 				}
 				if (target.Files[MDFiles.CQT] == null)
 				{
@@ -442,6 +447,7 @@ namespace MailDatFlatFile
 							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+								continue;
 							}
 							if (target.CCR == null)
 							{
@@ -482,6 +488,7 @@ namespace MailDatFlatFile
 						if (target == null)
 						{
 							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+							continue;
 						}
 						if (target.Files[f.Key] == null)
 						{
@@ -513,6 +520,7 @@ namespace MailDatFlatFile
 							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+								continue;
 							}
 							if (target.Files[f.Key] == null)
 							{
@@ -549,6 +557,7 @@ namespace MailDatFlatFile
 							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+								continue;
 							}
 							if (target.Files[f.Key] == null)
 							{
@@ -585,6 +594,7 @@ namespace MailDatFlatFile
 							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + groupID + ".", "SplitByAutoNonAuto");
+								continue;
 							}
 							if (target.Files[f.Key] == null)
 							{
@@ -640,6 +650,7 @@ namespace MailDatFlatFile
 						if (target == null)
 						{
 							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+							continue;
 						}
 						if (target.Files[f.Key] == null)
 						{
@@ -679,6 +690,7 @@ namespace MailDatFlatFile
 						if (target == null)
 						{
 							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+							continue;
 						}
 						if (target.Files[f.Key] == null)
 						{
@@ -706,6 +718,7 @@ namespace MailDatFlatFile
 							if (target == null)
 							{
 								LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " - no target file for Group=" + group + ".", "SplitByAutoNonAuto");
+								continue;
 							}
 							if (target.Files[f.Key] == null)
 							{

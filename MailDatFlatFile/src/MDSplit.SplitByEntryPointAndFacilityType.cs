@@ -31,8 +31,8 @@ namespace MailDatFlatFile
         /// Splits the input set into one output set per distinct EntryPoint + "-" +
         /// EntryPointFacilityType key taken from non-sibling CSM rows. Returns errorFree, forced to
         /// false when there is nothing to split or when an MCR lookup comes back empty. Target
-        /// streams are keyed by that same group string, so every file routed below must produce a
-        /// key that exists in targetFiles.
+        /// streams are keyed by that same group string; a row routed below to a key that is not in
+        /// targetFiles is logged and left out.
         /// </summary>
         private bool SplitByEntryPointAndFacilityType(bool errorFree, 
             DefaultDictionary<string, MDFileStream> targetFiles, 
@@ -193,6 +193,7 @@ namespace MailDatFlatFile
                     if (trgtGrp == null)
                     {
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                        continue;
                     }
 
                     // Output files are created lazily, so a set only gets a file type it actually
@@ -246,6 +247,7 @@ namespace MailDatFlatFile
                     if (trgtGrp == null)
                     {
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                        continue;
                     }
 
                     if(trgtGrp.MPA == null)
@@ -302,6 +304,7 @@ namespace MailDatFlatFile
                     if (trgtGrp == null)
                     {
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={buildCF}.");
+                        continue;
                     }
 
                     switch (f.Key)
@@ -399,6 +402,7 @@ namespace MailDatFlatFile
                     if (trgtGrp == null)
                     {
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                        continue;
                     }
 
                     if (trgtGrp.Files[MDFiles.RMR] == null)
@@ -441,6 +445,7 @@ namespace MailDatFlatFile
                     if (trgtGrp == null)
                     {
                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                        continue;
                     }
 
                     if (trgtGrp.Files[MDFiles.CQT] == null )
@@ -484,6 +489,7 @@ namespace MailDatFlatFile
                                 if (trgtGrp == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                    continue;
                                 }
 
                                 if (trgtGrp.CCR == null)
@@ -547,6 +553,7 @@ namespace MailDatFlatFile
                                 if (trgtGrp == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                    continue;
                                 }
 
                                 if (trgtGrp.Files[p.Key] == null)
@@ -591,6 +598,7 @@ namespace MailDatFlatFile
                                 if (trgtGrp == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                    continue;
                                 }
 
                                 if (trgtGrp.Files[p.Key] == null)
@@ -639,6 +647,7 @@ namespace MailDatFlatFile
                                 if (trgtGrp == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                    continue;
                                 }
 
                                 if (trgtGrp.Files[p.Key] == null)
@@ -708,6 +717,7 @@ namespace MailDatFlatFile
                             if (trgtGrp == null)
                             {
                                 LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                continue;
                             }
 
                             if (trgtGrp.Files[p.Key] == null)
@@ -751,6 +761,7 @@ namespace MailDatFlatFile
                             if (trgtGrp == null)
                             {
                                 LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                continue;
                             }
 
                             if (trgtGrp.Files[p.Key] == null)
@@ -785,6 +796,7 @@ namespace MailDatFlatFile
                                 if (trgtGrp == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={targetFolder}.");
+                                    continue;
                                 }
 
                                 if (trgtGrp.Files[p.Key] == null)

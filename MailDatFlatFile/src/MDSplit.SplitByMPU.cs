@@ -150,6 +150,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                           " - no target file for MPUID-SEGID=" + groupID + ".", "SplitByMPU");
+                        continue;
                     }
                     // Output files are created lazily, so a target only gets a CPT file when at
                     // least one row is routed to it.
@@ -195,6 +196,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                           " - no target file for MPUID-SEGID=" + groupID + ".", "SplitByMPU");
+                        continue;
                     }
                     if (targetFile.MPA == null) { targetFile.CreateFile(MDFiles.MPA); }
                     targetFile.MPA.WriteRow(row);
@@ -240,6 +242,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                           " - no target file for ContainerGroupID=" + groupID + ".", "SplitByMPU");
+                        continue;
                     }
                     // The parent map is filled from field "1018" for PDR and from field "1002" for
                     // PBC, so later lookups use the ID as it was in the input.
@@ -334,6 +337,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                           " - no target file for ContainerGroupID=" + groupID + ".", "SplitByMPU");
+                        continue;
                     }
                     if (targetFile.Files[MDFiles.RMR] == null) { targetFile.CreateFile(MDFiles.RMR); }
                     targetFile.Files[MDFiles.RMR].WriteRow(row);
@@ -363,6 +367,7 @@ namespace MailDatFlatFile
                     {
                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                           " - no target file for MPU-SEG=" + groupID + ".", "SplitByMPU");
+                        continue;
                     }
                     if (targetFile.Files[MDFiles.CQT] == null) { targetFile.CreateFile(MDFiles.CQT); }
                     targetFile.Files[MDFiles.CQT].WriteRow(cqtRow);
@@ -400,6 +405,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                       " - no target file for ContainerGroupID=" + groupID + ".", "SplitByMPU");
+                                    continue;
                                 }
                                 if (targetFile.CCR == null) { targetFile.CreateFile(MDFiles.CCR); }
                                 targetFile.CCR.WriteRow(row);
@@ -462,6 +468,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                       " - no target file for MPU-SEG=" + groupID + ".", "SplitByMPU");
+                                    continue;
                                 }
                                 if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                                 targetFile.Files[file.Key].WriteRow(row);
@@ -501,6 +508,7 @@ namespace MailDatFlatFile
                             {
                                 LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                   " - no target file for ContainerGroupID=" + groupID + ".", "SplitByMPU");
+                                continue;
                             }
                             if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                             targetFile.Files[file.Key].WriteRow(row);
@@ -542,6 +550,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                       " - no target file for MPU-SEG=" + groupID + ".", "SplitByMPU");
+                                    continue;
                                 }
                                 if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                                 if (CheckForSecurityCode)
@@ -600,6 +609,7 @@ namespace MailDatFlatFile
                             {
                                 LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                   " - no target file for MPU-SEG=" + groupID + ".", "SplitByMPU");
+                                continue;
                             }
                             if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                             targetFile.Files[file.Key].WriteRow(row);
@@ -647,6 +657,7 @@ namespace MailDatFlatFile
                             {
                                 LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                   " - no target file for ContainerGroupID=" + groupID + ".", "SplitByMPU");
+                                continue;
                             }
                             if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                             targetFile.Files[file.Key].WriteRow(row);
@@ -682,6 +693,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                       " - no target file for MPU-SEG=" + groupID + ".", "SplitByMPU");
+                                    continue;
                                 }
                                 if (targetFile.Files[file.Key] == null) { targetFile.CreateFile(file.Key); }
                                 targetFile.Files[file.Key].WriteRow(row);

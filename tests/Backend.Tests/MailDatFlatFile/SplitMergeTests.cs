@@ -164,6 +164,32 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.MPU);
         }
 
+        // Splits the made set with the rows that add writes to it.
+        string[] SplitWithRows(SplitProcesses process, Action<MDFileStream> add)
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001");
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                add(set);
+                set.Save();
+            }
+            return Split(process);
+        }
+
+        // A quantity of a piece unit with no MPU record (00003), in the first container, has no set
+        // of its own: that is logged and left out, and the quantity goes with its container to the
+        // set of the container's other piece unit.
+        [Fact]
+        public void SplitsByMailPieceUnitPastAQuantityOfAPieceUnitWithoutMPURecord()
+        {
+            var outputs = SplitWithRows(SplitProcesses.MPU, set => Row(set, MDFiles.CQT, "1001", "J0000001", "1034", "00000003", "1006", "000001", "1003", "00003", "1103", "5", "1008", "C"));
+            Assert.Equal(new[] { 2, 1 }, outputs.OrderBy(o => o).Select(o =>
+            {
+                using (var part = new MDFileStream().Initialize(o, Path.Combine(root, "check")))
+                    return Rows(part, MDFiles.CQT).Count();
+            }));
+        }
+
         [Fact]
         public void SplitsByEntryZipAndFacilityType()
         {
