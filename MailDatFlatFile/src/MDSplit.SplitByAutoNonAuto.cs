@@ -544,12 +544,13 @@ namespace MailDatFlatFile
 						{
 							MDFiles.MCR => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
 							MDFiles.MPU => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
-							MDFiles.PAR => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])].Concat(cpt_to_group[fileContent["1004"]]).ToList(), 
+							MDFiles.PAR => (mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])] ?? new List<string>()).Concat(cpt_to_group[fileContent["1004"]]).ToList(), 
 							_ => null, 
 						};
 						if (groups == null || groups.Count == 0)
 						{
 							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + $" cannot split file {f.Key}.", "SplitByAutoNonAuto");
+							continue;
 						}
 						foreach (string group in groups.Distinct())
 						{

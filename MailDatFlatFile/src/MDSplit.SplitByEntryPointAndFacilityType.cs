@@ -583,13 +583,14 @@ namespace MailDatFlatFile
                                 case MDFiles.MPU: targetFolders = mpu_to_csm[new MpuPK(row["1003"], row["1002"])]; break;
                                 // PAR is routed to the union of its piece unit's groups and its
                                 // component's groups (field 1004).
-                                case MDFiles.PAR: targetFolders = mpu_to_csm[new MpuPK(row["1003"], row["1002"])].Concat(cpt_to_csm[row["1004"]]).ToList(); break;
+                                case MDFiles.PAR: targetFolders = (mpu_to_csm[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_csm[row["1004"]]).ToList(); break;
                                 default: targetFolders = null;  break;
                             }
 
                             if(targetFolders == null || targetFolders.Count == 0)
                             {
                                 LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} cannot split file {p.Key}.");
+                                continue;
                             }
 
                             foreach (var targetFolder in targetFolders.Distinct())

@@ -164,10 +164,10 @@ namespace Backend.Tests.MailDatFlatFile
             SplitIntoTwo(SplitProcesses.MPU);
         }
 
-        // Splits the made set with the rows that add writes to it.
+        // Splits the made set, with components, and the rows that add writes to it.
         string[] SplitWithRows(SplitProcesses process, Action<MDFileStream> add)
         {
-            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001");
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", components: true);
             using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
             {
                 add(set);
@@ -188,6 +188,28 @@ namespace Backend.Tests.MailDatFlatFile
                 using (var part = new MDFileStream().Initialize(o, Path.Combine(root, "check")))
                     return Rows(part, MDFiles.CQT).Count();
             }));
+        }
+
+        // An MPU row of a piece unit with no quantity (00003) is in no set's containers: it is
+        // logged and left out, and each set keeps its own piece unit. Its PAR row goes with the
+        // component it names.
+        [Theory]
+        [InlineData(SplitProcesses.EntryPointFacilityType)]
+        [InlineData(SplitProcesses.AutoNonAuto)]
+        public void SplitLeavesOutAPieceUnitWithoutQuantity(SplitProcesses process)
+        {
+            var outputs = SplitWithRows(process, set =>
+            {
+                Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "00003", "1111", "3", "1112", "R", "1113", "LT");
+                Row(set, MDFiles.PAR, "1001", "J0000001", "1002", "0001", "1003", "00003", "1004", "00000001");
+            });
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                {
+                    Assert.NotEqual("00003", Rows(part, MDFiles.MPU).Single()["1003"]);
+                    Assert.Equal(Rows(part, MDFiles.CPT).Any(r => r["1004"] == "00000001"), Rows(part, MDFiles.PAR).Any());
+                }
         }
 
         [Fact]
