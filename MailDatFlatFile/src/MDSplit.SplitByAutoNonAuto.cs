@@ -347,10 +347,10 @@ namespace MailDatFlatFile
 				_CancelationTokenSource.Token.ThrowIfCancellationRequested();
 				RowModelAny fileContent = _InputStream.RMR.Read<RowModelAny>(k);
 				fileContent = fileContent.ConvertRow(MDFiles.RMR, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
-				List<string> groups = null;
+				List<string> groups = new List<string>();
 				// RMR rows are routed by the kind of record they point at. "P" and "B" use the
 				// piece map built from PDR/PBC, and "C" uses the component map. Any other value
-				// leaves groups null.
+				// leaves groups empty, so the row goes to no set.
 				switch (fileContent["1003"].ToUpperInvariant())
 				{
 				case "P":

@@ -311,7 +311,7 @@ namespace MailDatFlatFile
                         splitTo = cqt2SplitMapDefaultDictionary[row["1002"]];
                         break;
                     default:
-                        splitTo = null;
+                        splitTo = new List<string>();
                         break;
                 }
 

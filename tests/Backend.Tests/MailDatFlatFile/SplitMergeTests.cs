@@ -212,6 +212,24 @@ namespace Backend.Tests.MailDatFlatFile
                 }
         }
 
+        // An RMR row whose ID type is none of P, B and C goes to no set, nor does the RMS row it
+        // names, and the split goes on.
+        [Theory]
+        [InlineData(SplitProcesses.MPU)]
+        [InlineData(SplitProcesses.AutoNonAuto)]
+        public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process)
+        {
+            var outputs = SplitWithRows(process, set =>
+            {
+                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P1", "1003", "X", "1009", "000001");
+                Row(set, MDFiles.RMS, "1001", "J0000001", "1002", "000001");
+            });
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                    Assert.Empty(Rows(part, MDFiles.RMR).Concat(Rows(part, MDFiles.RMS)));
+        }
+
         [Fact]
         public void SplitsByEntryZipAndFacilityType()
         {
