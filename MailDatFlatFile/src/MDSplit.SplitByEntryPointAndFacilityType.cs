@@ -370,13 +370,13 @@ namespace MailDatFlatFile
                 List<string> targetFolders;
                 // Field 1003 chooses how field 1002 is resolved: P and B are package IDs looked up
                 // in pkg_to_csm, C is a component ID looked up in cpt_to_csm. Any other type gives
-                // null, and the loop below needs a list.
+                // an empty list, so the row goes to no set.
                 switch(refRec["1003"].ToUpperInvariant())
                 {
                     case "P": targetFolders = new List<string> { pkg_to_csm[refRec["1002"]] }; break;
                     case "B": targetFolders = new List<string> { pkg_to_csm[refRec["1002"]] }; break;
                     case "C":   targetFolders = cpt_to_csm[refRec["1002"]] ; break;
-                    default:    targetFolders =null; break;
+                    default:    targetFolders = new List<string>(); break;
                 }
 
 

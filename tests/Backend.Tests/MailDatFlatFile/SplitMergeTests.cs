@@ -216,6 +216,7 @@ namespace Backend.Tests.MailDatFlatFile
         // names, and the split goes on.
         [Theory]
         [InlineData(SplitProcesses.MPU)]
+        [InlineData(SplitProcesses.EntryPointFacilityType)]
         [InlineData(SplitProcesses.AutoNonAuto)]
         public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process)
         {
