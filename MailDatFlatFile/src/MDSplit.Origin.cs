@@ -489,7 +489,7 @@ namespace MailDatFlatFile
 						case MDFiles.PAR:
 							// A PAR row follows both its MPU/segment pair and its component, so
 							// it lands in every job that either one reached.
-							groups = mpu_to_group[new MpuPK(row1["1003"], row1["1002"])].Concat(cpt_to_group[row1["1004"]]).ToList();
+							groups = (mpu_to_group[new MpuPK(row1["1003"], row1["1002"])] ?? new List<string>()).Concat(cpt_to_group[row1["1004"]]).ToList();
 							break;
 						default:
 							groups = null;
@@ -497,6 +497,7 @@ namespace MailDatFlatFile
 						}
 						if (groups == null) {
 							LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)}" + $" cannot split file {file.Key}.", nameof(SplitByOriginDropShip));
+							continue;
 						}
 						foreach (var groupID in groups.Distinct()) {
 							var outFile = targetFiles[groupID];

@@ -697,7 +697,7 @@ namespace MailDatFlatFile
                                     case MDFiles.MCR:
                                         // An MCR goes to the groups of its MPU plus the groups of
                                         // its component, with duplicates removed when writing.
-                                        grpKeys = mpu_to_grp[new MpuPK(row["1003"], row["1002"])].Concat(cpt_to_grp[row["1004"]]).ToList();
+                                        grpKeys = (mpu_to_grp[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_grp[row["1004"]]).ToList();
                                         break;
 
                                     default:
@@ -708,6 +708,7 @@ namespace MailDatFlatFile
                                 if (grpKeys == null || grpKeys.Count == 0)
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + string.Format(" cannot split file {0}.", entry.Key), "SplitByCustomTrayLevel");
+                                    continue;
                                 }
 
                                 foreach (string grpKey in grpKeys.Distinct())

@@ -809,7 +809,7 @@ namespace MailDatFlatFile
                                             // MSR rows go both to the groups of their mail piece
                                             // and to the groups of their component. Duplicates are
                                             // removed when the rows are written.
-                                            keys = mpu_to_csm[new MpuPK(modelRow["1003"], modelRow["1002"])].Concat(c[modelRow["1004"]]).ToList();
+                                            keys = (mpu_to_csm[new MpuPK(modelRow["1003"], modelRow["1002"])] ?? new List<string>()).Concat(c[modelRow["1004"]]).ToList();
                                             break;
                                         }
 
@@ -825,6 +825,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + $" cannot split file {i.Key}.",
                                    MethodBase.GetCurrentMethod().Name);
+                                    continue;
                                 }
 
                                 foreach (var key in keys.Distinct())

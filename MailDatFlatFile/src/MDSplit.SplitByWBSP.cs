@@ -918,7 +918,7 @@ namespace MailDatFlatFile
                                             // Summary container labels go to the groups of their
                                             // MPU and also to the groups of their component (field
                                             // "1004").
-                                            groupIDsMPU = MPU_to_Group[new MpuPK(refRec["1003"], refRec["1002"])]
+                                            groupIDsMPU = (MPU_to_Group[new MpuPK(refRec["1003"], refRec["1002"])] ?? new List<string>())
                                                 .Concat(
                                                     cptsg[refRec["1004"]]).ToList();
                                             break;
@@ -935,6 +935,7 @@ namespace MailDatFlatFile
                                         LogMessageProcessError(
                                             Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                             $" cannot split file {pack.Key}.", "SplitByWBSP");
+                                        continue;
                                     }
 
                                     foreach (var groupID in groupIDsMPU.Distinct())

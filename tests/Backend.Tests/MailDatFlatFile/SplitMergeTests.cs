@@ -196,6 +196,8 @@ namespace Backend.Tests.MailDatFlatFile
         [Theory]
         [InlineData(SplitProcesses.EntryPointFacilityType)]
         [InlineData(SplitProcesses.AutoNonAuto)]
+        [InlineData(SplitProcesses.OriginDropShip)]
+        [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
         public void SplitLeavesOutAPieceUnitWithoutQuantity(SplitProcesses process)
         {
             var outputs = SplitWithRows(process, set =>
