@@ -273,7 +273,7 @@ namespace MailDatFlatFile
 					groups = cpt_to_group[row1["1002"]];
 					break;
 				default:
-					groups = null;
+					groups = new List<string>();
 					break;
 				}
 				// Only the first RMR row per key decides the groups that the matching RMS and RMB

@@ -473,7 +473,7 @@ namespace MailDatFlatFile
                             keys = cpt_to_grp[row["1002"]];
                             break;
 
-                        default: keys = null; break;
+                        default: keys = new List<string>(); break;
                     }
 
                     // The first RMR seen for each 1009 value fixes the groups for the SNR and WSR

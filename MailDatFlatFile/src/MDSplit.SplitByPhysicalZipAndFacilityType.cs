@@ -435,7 +435,7 @@ namespace MailDatFlatFile
 
                     default:
                         {
-                            keys = null;
+                            keys = new List<string>();
                             break;
                         }
                 }

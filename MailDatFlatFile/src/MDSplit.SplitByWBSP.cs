@@ -637,7 +637,7 @@ namespace MailDatFlatFile
                             }
                             default:
                             {
-                                groupIDsSCCX = null;
+                                groupIDsSCCX = new List<string>();
                                 break;
                             }
                         }

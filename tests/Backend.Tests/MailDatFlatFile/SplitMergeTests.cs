@@ -220,6 +220,8 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.MPU)]
         [InlineData(SplitProcesses.EntryPointFacilityType)]
         [InlineData(SplitProcesses.AutoNonAuto)]
+        [InlineData(SplitProcesses.OriginDropShip)]
+        [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
         public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process)
         {
             var outputs = SplitWithRows(process, set =>
