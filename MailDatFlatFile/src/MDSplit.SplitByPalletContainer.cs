@@ -562,13 +562,13 @@ namespace MailDatFlatFile
                                 row = Extenmsions.ConvertRow(row, ff.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 
                                 // PAR rows go to both their piece unit's groups and their
-                                // component's groups. Concat throws if either lookup returned
-                                // null.
+                                // component's groups. Concat throws if the component lookup
+                                // returned null.
                                 var outputFileGroups = ff.Key switch
                                 {
                                     MDFiles.MCR => mpu_to_group[new MpuPK(row["1003"], row["1002"])],
                                     MDFiles.MPU => mpu_to_group[new MpuPK(row["1003"], row["1002"])],
-                                    MDFiles.PAR => mpu_to_group[new MpuPK(row["1003"], row["1002"])].Concat(complist_cache[row["1004"]]).ToList(),
+                                    MDFiles.PAR => (mpu_to_group[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(complist_cache[row["1004"]]).ToList(),
                                     _ => null
                                 };
 

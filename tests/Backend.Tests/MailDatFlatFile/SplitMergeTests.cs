@@ -165,9 +165,9 @@ namespace Backend.Tests.MailDatFlatFile
         }
 
         // Splits the made set, with components, and the rows that add writes to it.
-        string[] SplitWithRows(SplitProcesses process, Action<MDFileStream> add)
+        string[] SplitWithRows(SplitProcesses process, Action<MDFileStream> add, string type2 = "S")
         {
-            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", components: true);
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: type2, components: true);
             using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
             {
                 add(set);
@@ -198,13 +198,15 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.AutoNonAuto)]
         [InlineData(SplitProcesses.OriginDropShip)]
         [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
-        public void SplitLeavesOutAPieceUnitWithoutQuantity(SplitProcesses process)
+        [InlineData(SplitProcesses.PalletContainer, "P")]
+        [InlineData(SplitProcesses.ContainerGroup)]
+        public void SplitLeavesOutAPieceUnitWithoutQuantity(SplitProcesses process, string type2 = "S")
         {
             var outputs = SplitWithRows(process, set =>
             {
                 Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "00003", "1111", "3", "1112", "R", "1113", "LT");
                 Row(set, MDFiles.PAR, "1001", "J0000001", "1002", "0001", "1003", "00003", "1004", "00000001");
-            });
+            }, type2);
             Assert.Equal(2, outputs.Length);
             foreach (var output in outputs)
                 using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
@@ -222,13 +224,16 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.AutoNonAuto)]
         [InlineData(SplitProcesses.OriginDropShip)]
         [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
-        public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process)
+        [InlineData(SplitProcesses.Segment)]
+        [InlineData(SplitProcesses.PalletContainer, "P")]
+        [InlineData(SplitProcesses.ContainerGroup)]
+        public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process, string type2 = "S")
         {
             var outputs = SplitWithRows(process, set =>
             {
                 Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P1", "1003", "X", "1009", "000001");
                 Row(set, MDFiles.RMS, "1001", "J0000001", "1002", "000001");
-            });
+            }, type2);
             Assert.Equal(2, outputs.Length);
             foreach (var output in outputs)
                 using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
@@ -358,46 +363,6 @@ namespace Backend.Tests.MailDatFlatFile
         public void SplitsByPallet()
         {
             SplitIntoTwo(SplitProcesses.PalletContainer, type2: "P");
-        }
-
-        // A piece unit with no quantity rows is in no container's set: it is logged and left out.
-        [Theory]
-        [InlineData(SplitProcesses.PalletContainer)]
-        [InlineData(SplitProcesses.ContainerGroup)]
-        public void SplitLeavesOutAPieceUnitWithoutQuantities(SplitProcesses process)
-        {
-            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
-            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
-            {
-                Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "00003", "1111", "3", "1112", "R", "1113", "LT");
-                set.Save();
-            }
-            var outputs = Split(process);
-            Assert.Equal(2, outputs.Length);
-            foreach (var output in outputs)
-                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
-                    Assert.DoesNotContain("00003", Rows(part, MDFiles.MPU).Select(r => r["1003"]));
-        }
-
-        // An RMR row whose ID type is not P, B or C, and the RMS row it names, go to no set.
-        [Theory]
-        [InlineData(SplitProcesses.Segment)]
-        [InlineData(SplitProcesses.PalletContainer)]
-        [InlineData(SplitProcesses.ContainerGroup)]
-        public void SplitLeavesOutAnRmrRowOfAnotherIdType(SplitProcesses process)
-        {
-            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
-            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
-            {
-                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "000001", "1003", "S", "1009", "000001");
-                Row(set, MDFiles.RMS, "1001", "J0000001", "1002", "000001");
-                set.Save();
-            }
-            var outputs = Split(process);
-            Assert.Equal(2, outputs.Length);
-            foreach (var output in outputs)
-                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
-                    Assert.Empty(Rows(part, MDFiles.RMR).Concat(Rows(part, MDFiles.RMS)));
         }
 
         // An RMR row of a piece that is not in the set has no set to go to: it is logged and left
