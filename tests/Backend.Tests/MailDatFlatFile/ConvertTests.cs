@@ -40,6 +40,19 @@ namespace Backend.Tests.MailDatFlatFile
             return path;
         }
 
+        // The converter's options for one input set, with its output and work folders made.
+        MDConverterOptions Options(string input, string version)
+        {
+            var options = new MDConverterOptions
+            {
+                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
+                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = version,
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            Directory.CreateDirectory(options.WorkPathRoot);
+            return options;
+        }
+
         [Fact]
         public void ConvertsASetToTheNextVersionWithItsKeys()
         {
@@ -51,13 +64,8 @@ namespace Backend.Tests.MailDatFlatFile
                 Assert.Equal(1, keys.PQT["00000001-000001"].PDR_ChildCount);
             }
 
-            var options = new MDConverterOptions
-            {
-                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
-                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = "21-1", ValidateInputFiles = true,
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            Directory.CreateDirectory(options.WorkPathRoot);
+            var options = Options(input, "21-1");
+            options.ValidateInputFiles = true;
             var log = new MDMessageLogger();
             using (var converter = new MDConverter(options, "wbDBModel", "wbDB", "127.0.0.1", log))
                 Assert.True(converter.Run(null), string.Join("\n", log.Messages.Select(m => m.ErrorLevel + " " + m.ErrorDescription)));
@@ -82,13 +90,7 @@ namespace Backend.Tests.MailDatFlatFile
                 Row(set, MDFiles.CCR, "1001", "J0000001", "1004", "00000001", "1002", "RT");
                 set.Save();
             }
-            var options = new MDConverterOptions
-            {
-                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
-                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = "21-1",
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            Directory.CreateDirectory(options.WorkPathRoot);
+            var options = Options(input, "21-1");
             var log = new MDMessageLogger();
             using (var converter = new MDConverter(options, "wbDBModel", "wbDB", "127.0.0.1", log))
                 Assert.True(converter.Run(null), string.Join("\n", log.Messages.Select(m => m.ErrorLevel + " " + m.ErrorDescription)));
@@ -101,13 +103,7 @@ namespace Backend.Tests.MailDatFlatFile
         public void ASetThatCannotBeConvertedIsRejected()
         {
             var input = MakeSet(Path.Combine(root, "in"), "job");
-            var options = new MDConverterOptions
-            {
-                InputFileFullNamesList = new List<string> { input }, OutputFilesPath = Path.Combine(root, "out"),
-                WorkPathRoot = Path.Combine(root, "work"), MDVersionOutputFiles = "14-1",
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            Directory.CreateDirectory(options.WorkPathRoot);
+            var options = Options(input, "14-1");
             var log = new MDMessageLogger();
             using (var converter = new MDConverter(options, "wbDBModel", "wbDB", "127.0.0.1", log))
                 Assert.False(converter.Run(null));
