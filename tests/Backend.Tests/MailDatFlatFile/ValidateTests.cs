@@ -22,6 +22,15 @@ namespace Backend.Tests.MailDatFlatFile
             try { Directory.Delete(root, true); } catch { }
         }
 
+        // Validates the set at the given level and gives the lines of its validation log.
+        string[] Validate(string path, MDImportComplianceLevels level)
+        {
+            var options = new MDConverterOptions { OutputFilesPath = Path.Combine(root, "out"), WorkPathRoot = Path.Combine(root, "work"), MDComplianceLevel = (int)level };
+            using (var validate = new MDValidate(path, options, "wbDBModel", "wbDB", "127.0.0.1", new MDMessageLogger()))
+                Assert.True(validate.Run(false));
+            return File.ReadAllLines(Directory.GetFiles(Path.Combine(options.OutputFilesPath, "ValidationLogs")).Single());
+        }
+
         // A 19-1 set without its required MCR, CPT and PQT files, whose first quantity names a
         // piece unit of no segment and whose second names no container. The first quantity's zone
         // breaks a rule only commercial validation applies: harmless at this level.
@@ -39,10 +48,7 @@ namespace Backend.Tests.MailDatFlatFile
             var path = set.Save();
             set.Dispose();
 
-            var options = new MDConverterOptions { OutputFilesPath = Path.Combine(root, "out"), WorkPathRoot = Path.Combine(root, "work"), MDComplianceLevel = (int)MDImportComplianceLevels.eDBCS };
-            using (var validate = new MDValidate(path, options, "wbDBModel", "wbDB", "127.0.0.1", new MDMessageLogger()))
-                Assert.True(validate.Run(false));
-            var lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(options.OutputFilesPath, "ValidationLogs")).Single());
+            var lines = Validate(path, MDImportComplianceLevels.eDBCS);
             foreach (var file in new[] { "MCR", "CPT", "PQT" })
                 Assert.Contains(lines, l => l.StartsWith("Fatal\t") && l.Contains($"Required {file} file is not included"));
             Assert.DoesNotContain(lines, l => l.Contains("Required SEG") || l.Contains("Required PBC"));
@@ -69,10 +75,7 @@ namespace Backend.Tests.MailDatFlatFile
             var path = set.Save();
             set.Dispose();
 
-            var options = new MDConverterOptions { OutputFilesPath = Path.Combine(root, "out"), WorkPathRoot = Path.Combine(root, "work"), MDComplianceLevel = (int)MDImportComplianceLevels.Level3DataValidity };
-            using (var validate = new MDValidate(path, options, "wbDBModel", "wbDB", "127.0.0.1", new MDMessageLogger()))
-                Assert.True(validate.Run(false));
-            var lines = File.ReadAllLines(Directory.GetFiles(Path.Combine(options.OutputFilesPath, "ValidationLogs")).Single());
+            var lines = Validate(path, MDImportComplianceLevels.Level3DataValidity);
             Assert.Contains(lines, l => l.StartsWith("Error\t2\t") && l.Contains("PieceID P1 is not unique"));
         }
 
