@@ -370,13 +370,7 @@ namespace Backend.Tests.MailDatFlatFile
         [Fact]
         public void SplitsByPalletPastAnRmrRowOfAPieceNotInTheSet()
         {
-            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001", type2: "P");
-            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
-            {
-                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P9", "1003", "P", "1009", "000001");
-                set.Save();
-            }
-            var outputs = Split(SplitProcesses.PalletContainer);
+            var outputs = SplitWithRows(SplitProcesses.PalletContainer, set => Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P9", "1003", "P", "1009", "000001"), "P");
             Assert.Equal(2, outputs.Length);
             foreach (var output in outputs)
                 using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))

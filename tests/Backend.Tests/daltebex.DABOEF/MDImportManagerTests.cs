@@ -37,18 +37,15 @@ namespace Backend.Tests.DABOEFTests
         public void MDMgrImportsAMailDatJobAndExportsItFromItsDatabase()
         {
             string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N")), output = Path.Combine(input, "out");
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP");
-            Directory.CreateDirectory(output);
-            File.Copy(sample, Path.Combine(input, "job.ZIP"));
             using (SqlServer.Use())
             {
-                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
-                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                ImportJob(input);
+                Directory.CreateDirectory(output);
                 int index = Convert.ToInt32(SqlServer.Scalar("SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001'"));
                 Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ExporterOptions xmlns=\"MDMgrNamespace\"><MDTableIndexID>" + index +
                     "</MDTableIndexID><JobIDOutputData>J0000001</JobIDOutputData><OutputFilesPath>" + output + "</OutputFilesPath></ExporterOptions>"));
             }
-            Assert.Equal(Files(sample), Files(Path.Combine(output, "J0000001.zip")));
+            Assert.Equal(Files(Path.Combine(input, "job.ZIP")), Files(Path.Combine(output, "J0000001.zip")));
             Directory.Delete(input, true);
         }
 
@@ -57,13 +54,9 @@ namespace Backend.Tests.DABOEFTests
         public void MDMgrImportIndexesTheJobsShipDates()
         {
             string input = Path.Combine(Path.GetTempPath(), "mdimport_" + Guid.NewGuid().ToString("N"));
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../norleVo/requests/MDImport/job.ZIP");
-            Directory.CreateDirectory(input);
-            File.Copy(sample, Path.Combine(input, "job.ZIP"));
             using (SqlServer.Use())
             {
-                Assert.Equal("MDMgr processing completed successfully.", MDMgr("<ImporterOptions xmlns=\"MDMgrNamespace\"><MDSetPath>" + input +
-                    "</MDSetPath><MDSetCommonName>job</MDSetCommonName></ImporterOptions>"));
+                ImportJob(input);
                 object first = SqlServer.Scalar("SELECT DateShipFirst FROM MDIndex WHERE MDIndexID = (SELECT MAX(MDIndexID) FROM MDIndex WHERE JobName = 'JOB J0000001')");
                 Assert.Equal(new DateTime(2023, 1, 10), Convert.ToDateTime(first));
             }
