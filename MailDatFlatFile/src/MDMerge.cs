@@ -492,7 +492,7 @@ namespace MailDatFlatFile
       tasks.Add(Task.Run(() => MergeSNR(token)));
       // PBC runs only after PDR has finished. With GeneratePBCFromPDR set, it appends PDR-derived
       // rows after the native PBC rows, so PBC row numbers depend on that order.
-      tasks.Add(Task.Run(() => MergePDR(token)).ContinueWith(t => MergePBC(token)));
+      tasks.Add(Task.Run(() => { MergePDR(token); MergePBC(token); }));
       Task.WaitAll(tasks.ToArray()); tasks.Clear();
       #endregion
 

@@ -311,6 +311,27 @@ namespace Backend.Tests.MailDatFlatFile
             }
         }
 
+        // A PDR row whose container quantity is not in the set fails the merge, as a bad row of
+        // any other file does, instead of a merge shown as done that leaves the piece out.
+        [Fact]
+        public void MergeFailsOnAPieceOfAnUnknownQuantity()
+        {
+            var path = MakeSet(Path.Combine(root, "in"), "job", "J0000001");
+            using (var set = new MDFileStream().Initialize(path, Path.Combine(root, "mk")))
+            {
+                Row(set, MDFiles.PDR, "1001", "J0000001", "1034", "00000009", "1012", "000001", "1018", "P9");
+                set.Save();
+            }
+            var options = new MDMergerOptions
+            {
+                InputFileFullNamesList = { path }, OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"), JobIDOutputData = "J0000009",
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.False(merge.Run(null), Log(log));
+        }
+
         // MDMgr's split by container group and by pallet writes to each set the CPT rows of the
         // components its MCR rows name (the second container is a pallet: groups G1/G2, Balance/P;
         // or a tray on a pallet: the pallet's set P gets the tray's piece unit and component too, and
