@@ -2099,8 +2099,8 @@ namespace MailDatFlatFile
       }
       if (firstHDR["1111"] != null)
       {
-        // Combining segments produces exactly one SEG row, so the count is 1.
-        var val = _Options.CombineSegmentsIntoSingleSegment ? 1 : _Streams.Sum(p => p.SEG?.RowsCount ?? 0);
+        // Combining segments or merging MLOCR trays writes exactly one SEG row, so the count is 1.
+        var val = _Options.CombineSegmentsIntoSingleSegment || _Options.MergeMLOCRLogicalTrays ? 1 : _Streams.Sum(p => p.SEG?.RowsCount ?? 0);
         firstHDR["1111"] = val.ToString();
         if (val == 0)
           firstHDR["1112"] = "N";

@@ -332,6 +332,26 @@ namespace Backend.Tests.MailDatFlatFile
                 Assert.False(merge.Run(null), Log(log));
         }
 
+        // Merging MLOCR logical trays writes one segment, and the header counts one.
+        [Fact]
+        public void MergeOfMLOCRLogicalTraysCountsItsOneSegment()
+        {
+            var options = new MDMergerOptions
+            {
+                InputFileFullNamesList = { MakeSet(Path.Combine(root, "in"), "job", "J0000001") }, OutputFilesPath = Path.Combine(root, "merged"),
+                WorkPathRoot = Path.Combine(root, "work"), JobIDOutputData = "J0000009", MergeMLOCRLogicalTrays = true,
+            };
+            Directory.CreateDirectory(options.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(merge.Run(null), Log(log));
+            using (var all = new MDFileStream().Initialize(Directory.GetFiles(options.OutputFilesPath, "*.zip").Single(), Path.Combine(root, "check")))
+            {
+                Assert.Single(Rows(all, MDFiles.SEG));
+                Assert.Equal("1", Rows(all, MDFiles.HDR).Last()["1111"].Trim());
+            }
+        }
+
         // MDMgr's split by container group and by pallet writes to each set the CPT rows of the
         // components its MCR rows name (the second container is a pallet: groups G1/G2, Balance/P;
         // or a tray on a pallet: the pallet's set P gets the tray's piece unit and component too, and
