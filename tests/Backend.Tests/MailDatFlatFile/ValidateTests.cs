@@ -79,6 +79,30 @@ namespace Backend.Tests.MailDatFlatFile
             Assert.Contains(lines, l => l.StartsWith("Error\t2\t") && l.Contains("PieceID P1 is not unique"));
         }
 
+        // A co-mailing whose Standard Mail and Periodicals piece units each carry one component with
+        // no ad treatment: only the Periodicals component breaks rule 4145 (the CPT file has no
+        // compliance fields of its own, so its rows are checked here by themselves).
+        [Fact]
+        public void AdTreatmentIsRequiredOnlyOfPeriodicalsCoMailComponents()
+        {
+            Directory.CreateDirectory(root);
+            var set = new MDFileStream().InitializeNew(Path.Combine(root, "job.zip"), Path.Combine(root, "mk"), "19-1");
+            Row(set, MDFiles.HDR, "1001", "J0000001", "1101", "19-1", "1148", "C", "1154", "P");
+            foreach (var (id, cls) in new[] { ("1", "3"), ("2", "2") })
+            {
+                Row(set, MDFiles.MPU, "1001", "J0000001", "1002", "0001", "1003", "0000" + id, "1111", cls);
+                Row(set, MDFiles.MCR, "1001", "J0000001", "1002", "0001", "1003", "0000" + id, "1004", "0000000" + id);
+                Row(set, MDFiles.CPT, "1001", "J0000001", "1004", "0000000" + id, "1110", cls, "1111", "R");
+            }
+            var refs = MDConverter.ReadFKValues(set, new System.Threading.CancellationTokenSource());
+            var log = new MDMessageLogger();
+            for (int i = 0; i < 2; i++)
+                set.CPT.Read<RowModelCPT>(i).Validate(MDImportComplianceLevels.eDBCS, i, set, null, MailDatVersionIDTypes._2019_1,
+                    refs, new List<ComplianceValidationDataExt>(), new ValidationHelper(log));
+            set.Dispose();
+            Assert.Equal(new[] { 2 }, log.Messages.Where(m => m.ErrorDescription.Contains("(4145)")).Select(m => m.RowNumber));
+        }
+
         // A 19-1 job presented as P with a First-Class component at rate E breaks rule 4613 when
         // its header is checked at IDEA publication compliance (the header's compliance fields
         // come from wbDB, so the header row is checked here by itself).

@@ -318,9 +318,9 @@ namespace MailDatFlatFile.Model.FileModels
                 #endregion
                 #region CPT-1138 for .MCR ComponentID = CPT.ComponentID AND ComponentID.JobID = CPT.JobID AND .MCR ComponentID.FormID = CPT.FormID AND .SEG Class Defining Preparation = 6 = = Required For Periodicals Co-Mailing
                 var periodAdTreatment = this["1138"];
-                // The ad treatment is required for every co-mailed component, whatever the MPU
-                // class, even though the message mentions Periodicals.
-                if (string.IsNullOrWhiteSpace(periodAdTreatment))
+                // The ad treatment is required when any mail piece containing this component is
+                // Periodicals (2) or Periodicals Pending (5), as for the ad percentage.
+                if (string.IsNullOrWhiteSpace(periodAdTreatment) && (cls.Contains("2") || cls.Contains("5")))
                 {
                     var valData = validationData.FirstOrDefault(p => p.IDEAllianceFieldCode == "CPT-1138");
                     var messageTxt = $"The .cpt Periodical Ad% Treatment field must be populated for components that are part of a Periodicals mailpiece when the .seg Class Defining Preparation field is populated with 6 = Std/Bound Printed Matter/Periodicals Co-Mailings. (4145)";
