@@ -2390,7 +2390,7 @@ FROM wbdb.dbo.IMBM AS IMP
                 if (item.SequenceNumber == 0)
                 {
                     success &= AssignNextSequenceNumberCoreByRange(
-                        item.Mid, item.IMBType, item.DateOfMailing, item.ClassOfMail, item.JobNumber, true,
+                        item.Mid, item.IMBType, item.DateOfMailing, item.ClassOfMail, item.JobNumber, item.Override45DaysTolerence,
                         item.ClaSysID, item.ContainerID, item.IMB24BarcodeBase, true, item.BeforeIMB10Barcode,
                         item.SiblingParentIMB24Barcode, item.SiblingParentContainerID, item.IsSibling,
                         item.LabelDestLine1, item.LabelDestLine2, item.LabelContentLine1, item.LabelContentLine2,
