@@ -400,8 +400,8 @@ namespace MailDatFlatFile
                 }
 
                 // RMR rows follow their referenced record. Types "P" and "B" use the PDR or PBC
-                // group from ex_cache, and "C" uses the component groups. Any other type yields
-                // no group.
+                // group from ex_cache, and "C" uses the component groups. A component without a
+                // CPT row, or any other type, yields no group.
                 for (int i = 0; _InputStream.RMR != null && i < _InputStream.RMR.RowsCount; i++)
                 {
                     _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -412,7 +412,7 @@ namespace MailDatFlatFile
                     {
                         "P" => new List<string> { ex_cache[row["1002"]] },
                         "B" => new List<string> { ex_cache[row["1002"]] },
-                        "C" => complist_cache[row["1002"]],
+                        "C" => complist_cache[row["1002"]] ?? new List<string>(),
                         _ => new List<string>(),
                     };
 
@@ -479,7 +479,7 @@ namespace MailDatFlatFile
                     switch (ff.Key)
                     {
                         // CCR rows reuse the CPT grouping. A component with no CPT row is logged,
-                        // and its null list then throws in the foreach.
+                        // and the row is written to no set.
                         case MDFiles.CCR:
                             for (int i = 0; i < ff.Value.RowsCount; i++)
                             {
@@ -491,6 +491,7 @@ namespace MailDatFlatFile
                                 if (outputFileGroups == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain CPT record with ComponentID={row.ComponentID}.", nameof(SplitByPalletContainer));
+                                    continue;
                                 }
 
                                 foreach (var groupID in outputFileGroups.Distinct())
@@ -562,13 +563,12 @@ namespace MailDatFlatFile
                                 row = Extenmsions.ConvertRow(row, ff.Key, FKValues[_InputStream], _InputStream.Version, options.MDVersionOutputFiles);
 
                                 // PAR rows go to both their piece unit's groups and their
-                                // component's groups. Concat throws if the component lookup
-                                // returned null.
+                                // component's groups.
                                 var outputFileGroups = ff.Key switch
                                 {
                                     MDFiles.MCR => mpu_to_group[new MpuPK(row["1003"], row["1002"])],
                                     MDFiles.MPU => mpu_to_group[new MpuPK(row["1003"], row["1002"])],
-                                    MDFiles.PAR => (mpu_to_group[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(complist_cache[row["1004"]]).ToList(),
+                                    MDFiles.PAR => (mpu_to_group[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(complist_cache[row["1004"]] ?? new List<string>()).ToList(),
                                     _ => null
                                 };
 

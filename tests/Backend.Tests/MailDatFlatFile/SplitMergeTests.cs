@@ -240,6 +240,27 @@ namespace Backend.Tests.MailDatFlatFile
                     Assert.Empty(Rows(part, MDFiles.RMR).Concat(Rows(part, MDFiles.RMS)));
         }
 
+        // A CCR row, or an RMR row of ID type C, of a component with no CPT row (00000009) goes to
+        // no set, a PAR row of it goes with its piece unit, and the split goes on.
+        [Theory]
+        [InlineData(SplitProcesses.PalletContainer, "P")]
+        public void SplitLeavesOutRowsOfAComponentWithoutCPT(SplitProcesses process, string type2 = "S")
+        {
+            var outputs = SplitWithRows(process, set =>
+            {
+                Row(set, MDFiles.CCR, "1001", "J0000001", "1004", "00000009", "1002", "RT");
+                Row(set, MDFiles.PAR, "1001", "J0000001", "1002", "0001", "1003", "00001", "1004", "00000009");
+                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "00000009", "1003", "C", "1009", "000001");
+            }, type2);
+            Assert.Equal(2, outputs.Length);
+            foreach (var output in outputs)
+                using (var part = new MDFileStream().Initialize(output, Path.Combine(root, "check")))
+                {
+                    Assert.Empty(Rows(part, MDFiles.CCR).Concat(Rows(part, MDFiles.RMR)));
+                    Assert.Equal(Rows(part, MDFiles.MPU).Any(r => r["1003"] == "00001"), Rows(part, MDFiles.PAR).Any());
+                }
+        }
+
         [Fact]
         public void SplitsByEntryZipAndFacilityType()
         {
