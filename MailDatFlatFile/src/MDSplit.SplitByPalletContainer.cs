@@ -272,7 +272,7 @@ namespace MailDatFlatFile
 
                 // MPA rows go to every group of every piece unit whose MCR row references the
                 // account as primary, additional or adjustment account. Missing lookups become
-                // empty lists, so Concat never sees null.
+                // empty lists, so Concat and SelectMany never see null.
                 for (int i = 0; _InputStream.MPA != null && i < _InputStream.MPA.RowsCount; i++)
                 {
                     _CancelationTokenSource.Token.ThrowIfCancellationRequested();
@@ -299,7 +299,7 @@ namespace MailDatFlatFile
                         outputFileGroups = lookupKeysList
                                                             .Select((r) => new MpuPK(r.MailPieceUnitID, r.SegmentID))
                                                             .Distinct()
-                                                            .SelectMany((mpa) => mpu_to_group[mpa]).Distinct().ToList();
+                                                            .SelectMany((mpa) => mpu_to_group[mpa] ?? new List<string>()).Distinct().ToList();
 
                         mpa_cache.Add(convertedRow.MailerPostageAccountID, outputFileGroups);
                     }
