@@ -29,11 +29,11 @@ namespace MailDatFlatFile
             // stripped so that each entry compares directly with CSMTYPECODE.
             var palletTypeList = MDTypes.PalletsListAll().Replace("'", "").Split(',');
             // A container counts as a pallet-level entry if it is a PACK, if it has a pallet type
-            // code, or if it has a blank type code and a CQT quantity of "1". The null-conditional
-            // guards only a null CQT row returned for the ContainerID.
+            // code, or if it has a blank type code and its first CQT row a quantity of "1". The
+            // null-conditional guards a container with no CQT row.
             var palletCsms = FKValues[_InputStream].CSM.Values.Where(csm => csm.CSMTYPECODE == ((int)CSMTYPECODE.PACK).ToString()
                                                                         || palletTypeList.Contains(csm.CSMTYPECODE)
-                                                                        || (string.IsNullOrWhiteSpace(csm.CSMTYPECODE) && FKValues[_InputStream].CQT[csm.ContainerID]?.ContainerQuantity == "1"));
+                                                                        || (string.IsNullOrWhiteSpace(csm.CSMTYPECODE) && FKValues[_InputStream].CQT.Values.FirstOrDefault(cqt => cqt.ContainerID == csm.ContainerID)?.ContainerQuantity == "1"));
             Dictionary<string, List<KeysCSM>> csmGroups;
 
             // When ranges are configured, grouping is by numeric container ID instead of by type
