@@ -342,6 +342,7 @@ namespace MailDatFlatFile
 						var ipGroups = cpt_to_group[row1.ComponentID];
 						if (ipGroups == null) {
 							LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain CPT record with ComponentID={row1.ComponentID}.", nameof(SplitByOriginDropShip));
+							continue;
 						}
 						foreach (var groupID in ipGroups.Distinct()) {
 							var outFile = targetFiles[groupID];

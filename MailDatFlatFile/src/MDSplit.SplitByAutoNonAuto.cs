@@ -440,6 +440,7 @@ namespace MailDatFlatFile
 						if (groups == null)
 						{
 							LogMessageProcessError(System.IO.Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain CPT record with ComponentID=" + fileContent.ComponentID + ".", "SplitByAutoNonAuto");
+							continue;
 						}
 						foreach (string group in groups.Distinct())
 						{

@@ -557,6 +557,7 @@ namespace MailDatFlatFile
                                     if (grpKeys == null)
                                     {
                                         LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain CPT record with ComponentID=" + row.ComponentID + ".", "SplitByCustomTrayLevel");
+                                        continue;
                                     }
 
                                     foreach (string grpKey in grpKeys.Distinct())

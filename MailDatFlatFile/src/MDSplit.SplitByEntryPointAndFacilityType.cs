@@ -480,6 +480,7 @@ namespace MailDatFlatFile
                             if (targetFolders == null)
                             {
                                 LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain CPT record with ComponentID={row.ComponentID}.");
+                                continue;
                             }
 
                             foreach(var targetFolder in targetFolders.Distinct())

@@ -397,6 +397,7 @@ namespace MailDatFlatFile
                             {
                                 LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                                   " does not contain CPT record with ComponentID=" + row.ComponentID + ".", "SplitByMPU");
+                                continue;
                             }
                             foreach (string groupID in splitTo.Distinct())
                             {

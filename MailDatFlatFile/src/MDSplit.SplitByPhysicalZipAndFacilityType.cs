@@ -536,6 +536,7 @@ namespace MailDatFlatFile
                                 {
                                     LogMessageProcessError(Path.GetFileNameWithoutExtension(_InputStream.FilePath) + " does not contain CPT record with ComponentID=" + modelRow.ComponentID + ".",
                                     MethodBase.GetCurrentMethod().Name);
+                                    continue;
                                 }
 
                                 foreach (var key in ccrKeys.Distinct())

@@ -358,6 +358,7 @@ namespace MailDatFlatFile
                                 if (outfiles == null)
                                 {
                                     this.LogMessageProcessError(Path.GetFileNameWithoutExtension(this._InputStream.FilePath) + " does not contain CPT record with ComponentID=" + row.ComponentID + ".", "SplitBySegment");
+                                    continue;
                                 }
 
                                 foreach (var outfile in outfiles.Distinct())

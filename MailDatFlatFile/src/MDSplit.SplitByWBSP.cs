@@ -740,6 +740,7 @@ namespace MailDatFlatFile
                                             Path.GetFileNameWithoutExtension(_InputStream.FilePath) +
                                             " does not contain CPT record with ComponentID=" + refRec.ComponentID + ".",
                                             "SplitByWBSP");
+                                        continue;
                                     }
 
                                     foreach (var groupID in groupIDsCPT.Distinct())
