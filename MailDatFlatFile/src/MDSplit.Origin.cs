@@ -270,7 +270,7 @@ namespace MailDatFlatFile
 					groups = indexGroups[row1["1002"]];
 					break;
 				case "C":
-					groups = cpt_to_group[row1["1002"]];
+					groups = cpt_to_group[row1["1002"]] ?? new List<string>();
 					break;
 				default:
 					groups = new List<string>();
@@ -490,7 +490,7 @@ namespace MailDatFlatFile
 						case MDFiles.PAR:
 							// A PAR row follows both its MPU/segment pair and its component, so
 							// it lands in every job that either one reached.
-							groups = (mpu_to_group[new MpuPK(row1["1003"], row1["1002"])] ?? new List<string>()).Concat(cpt_to_group[row1["1004"]]).ToList();
+							groups = (mpu_to_group[new MpuPK(row1["1003"], row1["1002"])] ?? new List<string>()).Concat(cpt_to_group[row1["1004"]] ?? new List<string>()).ToList();
 							break;
 						default:
 							groups = null;

@@ -366,7 +366,7 @@ namespace MailDatFlatFile
 					};
 					break;
 				case "C":
-					groups = cpt_to_group[fileContent["1002"]];
+					groups = cpt_to_group[fileContent["1002"]] ?? new List<string>();
 					break;
 				}
 				// Only the first RMR row per key "1009" sets the groups that RMS and RMB rows with
@@ -545,7 +545,7 @@ namespace MailDatFlatFile
 						{
 							MDFiles.MCR => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
 							MDFiles.MPU => mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])], 
-							MDFiles.PAR => (mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])] ?? new List<string>()).Concat(cpt_to_group[fileContent["1004"]]).ToList(), 
+							MDFiles.PAR => (mpu_to_group[new MpuPK(fileContent["1003"], fileContent["1002"])] ?? new List<string>()).Concat(cpt_to_group[fileContent["1004"]] ?? new List<string>()).ToList(), 
 							_ => null, 
 						};
 						if (groups == null || groups.Count == 0)

@@ -470,7 +470,7 @@ namespace MailDatFlatFile
                             break;
 
                         case "C":
-                            keys = cpt_to_grp[row["1002"]];
+                            keys = cpt_to_grp[row["1002"]] ?? new List<string>();
                             break;
 
                         default: keys = new List<string>(); break;
@@ -698,7 +698,7 @@ namespace MailDatFlatFile
                                     case MDFiles.MCR:
                                         // An MCR goes to the groups of its MPU plus the groups of
                                         // its component, with duplicates removed when writing.
-                                        grpKeys = (mpu_to_grp[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_grp[row["1004"]]).ToList();
+                                        grpKeys = (mpu_to_grp[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_grp[row["1004"]] ?? new List<string>()).ToList();
                                         break;
 
                                     default:

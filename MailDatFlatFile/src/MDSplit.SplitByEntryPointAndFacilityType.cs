@@ -375,7 +375,7 @@ namespace MailDatFlatFile
                 {
                     case "P": targetFolders = new List<string> { pkg_to_csm[refRec["1002"]] }; break;
                     case "B": targetFolders = new List<string> { pkg_to_csm[refRec["1002"]] }; break;
-                    case "C":   targetFolders = cpt_to_csm[refRec["1002"]] ; break;
+                    case "C":   targetFolders = cpt_to_csm[refRec["1002"]] ?? new List<string>(); break;
                     default:    targetFolders = new List<string>(); break;
                 }
 
@@ -584,7 +584,7 @@ namespace MailDatFlatFile
                                 case MDFiles.MPU: targetFolders = mpu_to_csm[new MpuPK(row["1003"], row["1002"])]; break;
                                 // PAR is routed to the union of its piece unit's groups and its
                                 // component's groups (field 1004).
-                                case MDFiles.PAR: targetFolders = (mpu_to_csm[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_csm[row["1004"]]).ToList(); break;
+                                case MDFiles.PAR: targetFolders = (mpu_to_csm[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(cpt_to_csm[row["1004"]] ?? new List<string>()).ToList(); break;
                                 default: targetFolders = null;  break;
                             }
 

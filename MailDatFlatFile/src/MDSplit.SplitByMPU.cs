@@ -308,7 +308,7 @@ namespace MailDatFlatFile
                         splitTo = new List<string> { parent2SplitMapDefaultDictionary[row["1002"]] };
                         break;
                     case "C":
-                        splitTo = cqt2SplitMapDefaultDictionary[row["1002"]];
+                        splitTo = cqt2SplitMapDefaultDictionary[row["1002"]] ?? new List<string>();
                         break;
                     default:
                         splitTo = new List<string>();

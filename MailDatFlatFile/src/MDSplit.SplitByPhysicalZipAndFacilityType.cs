@@ -429,7 +429,7 @@ namespace MailDatFlatFile
 
                     case "C":
                         {
-                            keys = c[modelRow["1002"]];
+                            keys = c[modelRow["1002"]] ?? new List<string>();
                             break;
                         }
 
@@ -810,7 +810,7 @@ namespace MailDatFlatFile
                                             // MSR rows go both to the groups of their mail piece
                                             // and to the groups of their component. Duplicates are
                                             // removed when the rows are written.
-                                            keys = (mpu_to_csm[new MpuPK(modelRow["1003"], modelRow["1002"])] ?? new List<string>()).Concat(c[modelRow["1004"]]).ToList();
+                                            keys = (mpu_to_csm[new MpuPK(modelRow["1003"], modelRow["1002"])] ?? new List<string>()).Concat(c[modelRow["1004"]] ?? new List<string>()).ToList();
                                             break;
                                         }
 

@@ -299,7 +299,7 @@ namespace MailDatFlatFile
                             outfiles = new List<string> { qtyCpt[row["1002"]] };
                             break;
                         case "C":
-                            outfiles = outFileNameMap[row["1002"]];
+                            outfiles = outFileNameMap[row["1002"]] ?? new List<string>();
                             break;
                         default:
                             outfiles = new List<string>();
@@ -485,7 +485,7 @@ namespace MailDatFlatFile
                                     case MDFiles.EnterpriseResourceProductionPalletCommands:
                                         // PAR rows go to every segment of the component in 1004
                                         // plus the segment named in 1002.
-                                        outfiles = outFileNameMap[row["1004"]].Concat(new[] { row["1002"] }).ToArray();
+                                        outfiles = (outFileNameMap[row["1004"]] ?? new List<string>()).Concat(new[] { row["1002"] }).ToArray();
                                         break;
                                     default:
                                         outfiles = null;

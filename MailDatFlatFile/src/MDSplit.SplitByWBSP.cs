@@ -632,7 +632,7 @@ namespace MailDatFlatFile
                             }
                             case "C":
                             {
-                                groupIDsSCCX = cptsg[refRec["1002"]];
+                                groupIDsSCCX = cptsg[refRec["1002"]] ?? new List<string>();
                                 break;
                             }
                             default:
@@ -921,7 +921,7 @@ namespace MailDatFlatFile
                                             // "1004").
                                             groupIDsMPU = (MPU_to_Group[new MpuPK(refRec["1003"], refRec["1002"])] ?? new List<string>())
                                                 .Concat(
-                                                    cptsg[refRec["1004"]]).ToList();
+                                                    cptsg[refRec["1004"]] ?? new List<string>()).ToList();
                                             break;
                                         }
                                         default:

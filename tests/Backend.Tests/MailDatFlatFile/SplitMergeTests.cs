@@ -243,6 +243,12 @@ namespace Backend.Tests.MailDatFlatFile
         // A CCR row, or an RMR row of ID type C, of a component with no CPT row (00000009) goes to
         // no set, a PAR row of it goes with its piece unit, and the split goes on.
         [Theory]
+        [InlineData(SplitProcesses.MPU)]
+        [InlineData(SplitProcesses.EntryPointFacilityType)]
+        [InlineData(SplitProcesses.AutoNonAuto)]
+        [InlineData(SplitProcesses.OriginDropShip)]
+        [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
+        [InlineData(SplitProcesses.Segment)]
         [InlineData(SplitProcesses.PalletContainer, "P")]
         public void SplitLeavesOutRowsOfAComponentWithoutCPT(SplitProcesses process, string type2 = "S")
         {
