@@ -55,11 +55,11 @@ namespace MailDatFlatFile
 				if (originContainers.Count > 0) {
 					// Both output job names are built from the current header row (history
 					// status "C").
-					var jobName = BuildOutputFileName(options.MDSetCommonName + "_Origin", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode == "C").JobNumber, options);
+					var jobName = BuildOutputFileName(options.MDSetCommonName + "_Origin", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
 					targetFiles.Add("Origin", new MDFileStream().InitializeNew(jobName, _TempFolder, options.MDVersionOutputFiles));
 				}
 				if (dropShipContainers.Count > 0) {
-					var jobName = BuildOutputFileName(options.MDSetCommonName + "_DropShip", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode == "C").JobNumber, options);
+					var jobName = BuildOutputFileName(options.MDSetCommonName + "_DropShip", options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(p => p.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
 					targetFiles.Add("DropShip", new MDFileStream().InitializeNew(jobName, _TempFolder, options.MDVersionOutputFiles));
 				}
 			}
@@ -652,7 +652,7 @@ namespace MailDatFlatFile
 
 			// The first header row with history status "C" supplies the job name and number for
 			// every output header.
-			var festival = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
+			var festival = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus?.ToUpperInvariant() == "C");
 
 			// create HDR files
 			foreach (KeyValuePair<string, MDFileStream> targetFile in targetFiles.ToList()) {

@@ -118,7 +118,7 @@ namespace MailDatFlatFile
 				}
 				else
 				{
-					string directoryName = System.IO.Path.GetDirectoryName(BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options));
+					string directoryName = System.IO.Path.GetDirectoryName(BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options));
 					outputFilePath = System.IO.Path.Combine(directoryName, System.IO.Path.GetFileName(path));
 				}
 				System.IO.File.Copy(path, outputFilePath, overwrite: true);
@@ -127,9 +127,9 @@ namespace MailDatFlatFile
 				errorFree = false;
 				return errorFree;
 			}
-			string outputAutoName = BuildOutputFileName("Auto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options);
+			string outputAutoName = BuildOutputFileName("Auto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
 			MDFileStream filesAuto = new MDFileStream().InitializeNew(outputAutoName, _TempFolder, options.MDVersionOutputFiles);
-			string outputNonAutoName = BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode == "C").JobNumber, options);
+			string outputNonAutoName = BuildOutputFileName("NonAuto_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR h) => h.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
 			MDFileStream filesNonAuto = new MDFileStream().InitializeNew(outputNonAutoName, _TempFolder, options.MDVersionOutputFiles);
 			targetFiles.Add("Auto", filesAuto);
 			targetFiles.Add("NonAuto", filesNonAuto);
@@ -732,7 +732,7 @@ namespace MailDatFlatFile
 					break;
 				}
 			}
-			KeysHDR jobnuminfo = FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR keys) => keys.HeaderCode == "C");
+			KeysHDR jobnuminfo = FKValues[_InputStream].HDR.FirstOrDefault((KeysHDR keys) => keys.HeaderCode?.ToUpperInvariant() == "C");
 			// ToList takes a snapshot so that sets can be removed from targetFiles while iterating.
 			foreach (KeyValuePair<string, MDFileStream> item in targetFiles.ToList())
 			{

@@ -84,12 +84,12 @@ namespace MailDatFlatFile
                     if (addKey == "CustomOther" || addKey == "Non5D")
                     {
                         // The job number comes from the current HDR row ("C").
-                        outputFilename = BuildOutputFileName(addKey + "_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode == "C").JobNumber, options);
+                        outputFilename = BuildOutputFileName(addKey + "_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
                         targetFiles.Add(addKey, new MDFileStream().InitializeNew(Path.Combine(_Options.MDNonAutoArchivePath, Path.GetFileName(outputFilename)), _TempFolder, options.MDVersionOutputFiles));
                     }
                     else
                     {
-                        outputFilename = BuildOutputFileName(addKey + "_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode == "C").JobNumber, options);
+                        outputFilename = BuildOutputFileName(addKey + "_" + options.MDSetCommonName, options.MDSetCommonName, FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
                         targetFiles.Add(addKey, new MDFileStream().InitializeNew(Path.Combine(_Options.OutputFilesPath, Path.GetFileName(outputFilename)), _TempFolder, options.MDVersionOutputFiles));
                     }
                 }
@@ -991,7 +991,7 @@ namespace MailDatFlatFile
 
                 // This is the current HDR row ("C") and is the source of the job name and
                 // number used for every output.
-                var firstHDR = FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode == "C");
+                var firstHDR = FKValues[_InputStream].HDR.FirstOrDefault(h => h.HeaderCode?.ToUpperInvariant() == "C");
                 foreach (var targetFileStream in targetFiles.ToArray())
                 {
                     // A stream holding at most one file gets nothing more and is removed. This is

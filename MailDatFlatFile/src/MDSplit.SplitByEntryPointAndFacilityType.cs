@@ -817,7 +817,7 @@ namespace MailDatFlatFile
 
             // The HDR row with HistoryStatus "C" gives the job name and number used for every
             // output set.
-            KeysHDR rootHDR = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
+            KeysHDR rootHDR = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus?.ToUpperInvariant() == "C");
 
             foreach (var p in targetFiles.ToList())
             {

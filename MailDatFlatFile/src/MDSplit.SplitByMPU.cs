@@ -82,7 +82,7 @@ namespace MailDatFlatFile
                         // The job number comes from the first HDR key whose history status
                         // is "C" (current); FirstOrDefault yields null when there is none.
                         string fileName = BuildOutputFileName("Balance", options.MDSetCommonName,
-                            FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber, options);
+                            FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
                         targetFiles.Add(grouping.Key, new MDFileStream().InitializeNew(fileName, _TempFolder, options.MDVersionOutputFiles));
                     }
                     else
@@ -91,7 +91,7 @@ namespace MailDatFlatFile
                         // gives a name built from "A01". The dictionary key itself keeps the
                         // hyphen.
                         string fileName =  BuildOutputFileName(grouping.Key.Replace("-", "") ?? "", options.MDSetCommonName,
-                                FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber, options);
+                                FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode?.ToUpperInvariant() == "C").JobNumber, options);
                         targetFiles.Add(grouping.Key,
                             new MDFileStream().InitializeNew(fileName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -710,7 +710,7 @@ namespace MailDatFlatFile
 
             // The current header row ("C") supplies the job name and job number
             // used for every target.
-            KeysHDR hdr = FKValues[_InputStream].HDR.FirstOrDefault(cr => cr.HeaderCode == "C");
+            KeysHDR hdr = FKValues[_InputStream].HDR.FirstOrDefault(cr => cr.HeaderCode?.ToUpperInvariant() == "C");
 
             foreach (KeyValuePair<string, MDFileStream> target in targetFiles.ToList())
             {

@@ -1284,7 +1284,7 @@ namespace MailDatFlatFile
                     // **************************
                     // HDR 
 
-                    var jobname = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus == "C");
+                    var jobname = FKValues[_InputStream].HDR.FirstOrDefault(p => p.HistoryStatus?.ToUpperInvariant() == "C");
                     foreach (var target in targetFiles.ToList())
                     {
                         // An output with no more than one file is disposed and dropped from the

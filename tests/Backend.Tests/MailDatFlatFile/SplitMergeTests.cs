@@ -34,11 +34,11 @@ namespace Backend.Tests.MailDatFlatFile
         // With components, each segment's piece unit carries one component (CPT, and its MCR row).
         // With a pallet, the second container is on pallet 000003 (group G2), which has no quantity of its own;
         // with a sibling, the first container is a sibling of that pallet, put in the first segment.
-        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false, bool sibling = false, string piece = "P")
+        string MakeSet(string folder, string name, string jobId, string hdrSeq = "9999", string type2 = "S", string rate1 = "E", bool components = false, bool pallet = false, bool sibling = false, string piece = "P", string current = "C")
         {
             Directory.CreateDirectory(folder);
             var set = new MDFileStream().InitializeNew(Path.Combine(folder, name + ".zip"), Path.Combine(root, "mk"), "19-1");
-            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", hdrSeq, "1148", "C", "1102", "JN" + jobId, "1103", "JOB " + jobId);
+            Row(set, MDFiles.HDR, "1001", jobId, "1101", "19-1", "1025", hdrSeq, "1148", current, "1102", "JN" + jobId, "1103", "JOB " + jobId);
             foreach (var s in new[] { "1", "2" })
             {
                 Row(set, MDFiles.SEG, "1001", jobId, "1002", "000" + s, "1102", "3", "1103", "LT", "1146", "F");
@@ -162,6 +162,19 @@ namespace Backend.Tests.MailDatFlatFile
         public void SplitsByMailPieceUnit()
         {
             SplitIntoTwo(SplitProcesses.MPU);
+        }
+
+        // A current header flagged in lower case ("c"), as the output header's template is taken,
+        // names the sets and gives them their job name and number.
+        [Theory]
+        [InlineData(SplitProcesses.MPU)]
+        [InlineData(SplitProcesses.EntryPointFacilityType)]
+        [InlineData(SplitProcesses.AutoNonAuto)]
+        [InlineData(SplitProcesses.OriginDropShip, "0001")]
+        public void SplitTakesACurrentHeaderFlaggedInLowerCase(SplitProcesses process, string hdrSeq = "9999")
+        {
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", hdrSeq, current: "c");
+            Assert.Equal(2, Split(process).Length);
         }
 
         // Splits the made set, with components, and the rows that add writes to it.
