@@ -332,6 +332,7 @@ namespace MailDatFlatFile
                                 if (groups == null)
                                 {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} does not contain CPT record with ComponentID={ccr.ComponentID}.", nameof(SplitByContainerGroup));
+                                    continue;
                                 }
                                 foreach (var group in groups.Distinct())
                                 {

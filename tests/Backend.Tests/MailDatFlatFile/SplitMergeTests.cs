@@ -262,6 +262,7 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.OriginDropShip)]
         [InlineData(SplitProcesses.PhysicalPostalEntryPointAndFacilityType)]
         [InlineData(SplitProcesses.Segment)]
+        [InlineData(SplitProcesses.ContainerGroup)]
         [InlineData(SplitProcesses.PalletContainer, "P")]
         public void SplitLeavesOutRowsOfAComponentWithoutCPT(SplitProcesses process, string type2 = "S")
         {
