@@ -265,7 +265,7 @@ namespace MailDatFlatFile
                             groups = new List<string> { pdr_to_csm[rmr_rec["1002"]] };
                             break;
                         case "C":
-                            groups = mprs_to_csm[rmr_rec["1002"]];
+                            groups = mprs_to_csm[rmr_rec["1002"]] ?? new List<string>();
                             break;
                         default:
                             groups = new List<string>();
