@@ -289,7 +289,10 @@ namespace MailDatFlatFile
                             group_file_key = "Balance";
                         var group_file = targetFiles[group_file_key];
                         if (group_file == null)
+                        {
                             LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={group_file_key}.", nameof(SplitByContainerGroup));
+                            continue;
+                        }
                         if (group_file.Files[MDFiles.RMR] == null)
                             group_file.CreateFile(MDFiles.RMR);
                         group_file.Files[MDFiles.RMR].WriteRow(rmr_rec);
@@ -523,7 +526,10 @@ namespace MailDatFlatFile
                                     groups = "Balance";
                                 var group_file = targetFiles[groups];
                                 if (group_file == null)
+                                {
                                     LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={groups}.", nameof(SplitByContainerGroup));
+                                    continue;
+                                }
                                 if (group_file.Files[inputFile.Key] == null)
                                     group_file.CreateFile(inputFile.Key);
                                 group_file.Files[inputFile.Key].WriteRow(row);
@@ -547,7 +553,10 @@ namespace MailDatFlatFile
                                         group_file_key = "Balance";
                                     var group_file = targetFiles[group_file_key];
                                     if (group_file == null)
+                                    {
                                         LogMessageProcessError($"{Path.GetFileNameWithoutExtension(_InputStream.FilePath)} - no target file for ContainerGroupID={group_file_key}.", nameof(SplitByContainerGroup));
+                                        continue;
+                                    }
                                     if (group_file.Files[inputFile.Key] == null)
                                         group_file.CreateFile(inputFile.Key);
                                     group_file.Files[inputFile.Key].WriteRow(row);

@@ -229,8 +229,8 @@ namespace Backend.Tests.MailDatFlatFile
                 }
         }
 
-        // An RMR row whose ID type is none of P, B and C, or of type C naming no component, goes to
-        // no set, nor does the RMS row it names, and the split goes on.
+        // An RMR row whose ID type is none of P, B and C, or whose ID names no piece or component,
+        // goes to no set, nor does the RMS row it names, and the split goes on.
         [Theory]
         [InlineData(SplitProcesses.MPU)]
         [InlineData(SplitProcesses.EntryPointFacilityType)]
@@ -241,11 +241,12 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.PalletContainer, "P")]
         [InlineData(SplitProcesses.ContainerGroup)]
         [InlineData(SplitProcesses.ContainerGroup, "S", "C")]
+        [InlineData(SplitProcesses.ContainerGroup, "S", "P")]
         public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process, string type2 = "S", string idType = "X")
         {
             var outputs = SplitWithRows(process, set =>
             {
-                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P1", "1003", idType, "1009", "000001");
+                Row(set, MDFiles.RMR, "1001", "J0000001", "1002", "P9", "1003", idType, "1009", "000001");
                 Row(set, MDFiles.RMS, "1001", "J0000001", "1002", "000001");
             }, type2);
             Assert.Equal(2, outputs.Length);
