@@ -400,7 +400,7 @@ namespace MailDatFlatFile
                                 // component groups.
                                 var groups = (inputFile.Key == MDFiles.MCR) ? mpu_to_csm[new MpuPK(row["1003"], row["1002"])] :
                                     (inputFile.Key == MDFiles.MPU) ? mpu_to_csm[new MpuPK(row["1003"], row["1002"])] :
-                                    (inputFile.Key == MDFiles.PAR) ? (mpu_to_csm[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(mprs_to_csm[row["1004"]]).ToList() :
+                                    (inputFile.Key == MDFiles.PAR) ? (mpu_to_csm[new MpuPK(row["1003"], row["1002"])] ?? new List<string>()).Concat(mprs_to_csm[row["1004"]] ?? new List<string>()).ToList() :
                                     null;
                                 // An empty or unresolved group list is logged. The row then isn't
                                 // written to any set.
