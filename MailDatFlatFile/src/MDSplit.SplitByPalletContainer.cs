@@ -149,7 +149,7 @@ namespace MailDatFlatFile
                         // The job number comes from the current HDR row (history status "C").
                         var grpName = BuildOutputFileName(postfix,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode?.ToUpperInvariant() == "C").JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -157,7 +157,7 @@ namespace MailDatFlatFile
                     {
                         var grpName = BuildOutputFileName(grp.Key,
                                                           options.MDSetCommonName,
-                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C").JobNumber,
+                                                          FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode?.ToUpperInvariant() == "C").JobNumber,
                                                           options);
                         targetFiles.Add(grp.Key, new MDFileStream().InitializeNew(grpName, _TempFolder, options.MDVersionOutputFiles));
                     }
@@ -779,7 +779,7 @@ namespace MailDatFlatFile
                 }
 
                 // make a HDR for all Files
-                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode == "C");
+                var maxHSN = FKValues[_InputStream].HDR.FirstOrDefault(x => x.HeaderCode?.ToUpperInvariant() == "C");
                 // ToList takes a snapshot so that entries can be removed from targetFiles while
                 // iterating.
                 foreach (var kvp in targetFiles.ToList())

@@ -171,9 +171,10 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.EntryPointFacilityType)]
         [InlineData(SplitProcesses.AutoNonAuto)]
         [InlineData(SplitProcesses.OriginDropShip, "0001")]
-        public void SplitTakesACurrentHeaderFlaggedInLowerCase(SplitProcesses process, string hdrSeq = "9999")
+        [InlineData(SplitProcesses.PalletContainer, "9999", "P")]
+        public void SplitTakesACurrentHeaderFlaggedInLowerCase(SplitProcesses process, string hdrSeq = "9999", string type2 = "S")
         {
-            MakeSet(Path.Combine(root, "in"), "job", "J0000001", hdrSeq, current: "c");
+            MakeSet(Path.Combine(root, "in"), "job", "J0000001", hdrSeq, type2, current: "c");
             Assert.Equal(2, Split(process).Length);
         }
 
