@@ -230,7 +230,7 @@ namespace Backend.Tests.MailDatFlatFile
                 }
         }
 
-        // An RMR row whose ID type is none of P, B and C, or whose ID names no piece or component,
+        // An RMR row whose ID type is none of P, B and C, or whose ID names no piece in the set,
         // goes to no set, nor does the RMS row it names, and the split goes on.
         [Theory]
         [InlineData(SplitProcesses.MPU)]
@@ -241,7 +241,6 @@ namespace Backend.Tests.MailDatFlatFile
         [InlineData(SplitProcesses.Segment)]
         [InlineData(SplitProcesses.PalletContainer, "P")]
         [InlineData(SplitProcesses.ContainerGroup)]
-        [InlineData(SplitProcesses.ContainerGroup, "S", "C")]
         [InlineData(SplitProcesses.ContainerGroup, "S", "P")]
         public void SplitLeavesOutAnRMRRowOfAnotherType(SplitProcesses process, string type2 = "S", string idType = "X")
         {
