@@ -106,6 +106,20 @@ namespace Backend.Tests.MailDatFlatFile
             return Directory.GetFiles(split.OutputFilesPath, "*.zip");
         }
 
+        // Merges the sets into job J0000009 and gives the merged set, or null where the merge fails
+        // as the test expects.
+        string Merge(IEnumerable<string> inputs, bool succeeds = true, Action<MDMergerOptions> configure = null)
+        {
+            var options = new MDMergerOptions { OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"), JobIDOutputData = "J0000009" };
+            options.InputFileFullNamesList.AddRange(inputs);
+            configure?.Invoke(options);
+            Directory.CreateDirectory(options.OutputFilesPath);
+            var log = new MDMessageLogger();
+            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
+                Assert.True(merge.Run(null) == succeeds, Log(log));
+            return succeeds ? Directory.GetFiles(options.OutputFilesPath, "*.zip").Single() : null;
+        }
+
         [Fact]
         public void SplitsBySegment()
         {
@@ -338,16 +352,8 @@ namespace Backend.Tests.MailDatFlatFile
                 }
                 return path;
             }).ToList();
-            var options = new MDMergerOptions
-            {
-                InputFileFullNamesList = inputs, OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"),
-                JobIDOutputData = "J0000009", RenumberPDRPieceIDValues = MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix,
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            var log = new MDMessageLogger();
-            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
-                Assert.True(merge.Run(null), Log(log));
-            using (var all = new MDFileStream().Initialize(Directory.GetFiles(options.OutputFilesPath, "*.zip").Single(), Path.Combine(root, "check")))
+            var merged = Merge(inputs, configure: options => options.RenumberPDRPieceIDValues = MergerOptionPieceIdEnum.RenumberWithDashIntegerPrefix);
+            using (var all = new MDFileStream().Initialize(merged, Path.Combine(root, "check")))
             {
                 Assert.Equal(new[] { "J0000001-0000000000001", "J0000002-0000000000001" }, Rows(all, MDFiles.EPD).Select(r => r["1002"]));
                 Assert.Subset(new HashSet<string>(Rows(all, MDFiles.PDR).Select(r => r["1018"])), new HashSet<string>(Rows(all, MDFiles.EPD).Select(r => r["1002"])));
@@ -365,30 +371,15 @@ namespace Backend.Tests.MailDatFlatFile
                 Row(set, MDFiles.PDR, "1001", "J0000001", "1034", "00000009", "1012", "000001", "1018", "P9");
                 set.Save();
             }
-            var options = new MDMergerOptions
-            {
-                InputFileFullNamesList = { path }, OutputFilesPath = Path.Combine(root, "merged"), WorkPathRoot = Path.Combine(root, "work"), JobIDOutputData = "J0000009",
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            var log = new MDMessageLogger();
-            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
-                Assert.False(merge.Run(null), Log(log));
+            Merge(new[] { path }, succeeds: false);
         }
 
         // Merging MLOCR logical trays writes one segment, and the header counts one.
         [Fact]
         public void MergeOfMLOCRLogicalTraysCountsItsOneSegment()
         {
-            var options = new MDMergerOptions
-            {
-                InputFileFullNamesList = { MakeSet(Path.Combine(root, "in"), "job", "J0000001") }, OutputFilesPath = Path.Combine(root, "merged"),
-                WorkPathRoot = Path.Combine(root, "work"), JobIDOutputData = "J0000009", MergeMLOCRLogicalTrays = true,
-            };
-            Directory.CreateDirectory(options.OutputFilesPath);
-            var log = new MDMessageLogger();
-            using (var merge = new MDMerge(options, "wbDBModel", "wbDB", "127.0.0.1", log))
-                Assert.True(merge.Run(null), Log(log));
-            using (var all = new MDFileStream().Initialize(Directory.GetFiles(options.OutputFilesPath, "*.zip").Single(), Path.Combine(root, "check")))
+            var merged = Merge(new[] { MakeSet(Path.Combine(root, "in"), "job", "J0000001") }, configure: options => options.MergeMLOCRLogicalTrays = true);
+            using (var all = new MDFileStream().Initialize(merged, Path.Combine(root, "check")))
             {
                 Assert.Single(Rows(all, MDFiles.SEG));
                 Assert.Equal("1", Rows(all, MDFiles.HDR).Last()["1111"].Trim());

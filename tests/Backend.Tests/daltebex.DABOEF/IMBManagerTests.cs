@@ -39,7 +39,8 @@ namespace Backend.Tests.DABOEFTests
             }
         }
 
-        // A client item that does not ask for the 45-day override gets no sequence number of a mailing of 10 days ago, though the range is used up.
+        // A client item that does not ask for the 45-day override gets no sequence number of a
+        // mailing of 10 days ago, though the range is used up.
         [Fact]
         public void ClientAssignmentWithoutOverrideReusesNoSequenceNumberWithin45Days()
         {
