@@ -4,7 +4,8 @@ namespace MailDatFlatFile
 {
   /// <summary>
   /// A dictionary whose indexer returns default(TValue) for a key it does not hold instead of
-  /// throwing; setting through the indexer adds or replaces.
+  /// throwing; setting through the indexer adds or replaces. The indexer takes a lock on the
+  /// dictionary, because the merge's parallel waves set and read one dictionary at once.
   /// </summary>
   public class DefaultDictionary<TKey, TValue> : Dictionary<TKey, TValue>
   {
@@ -17,9 +18,10 @@ namespace MailDatFlatFile
       get
       {
         TValue value;
-        return key != null && TryGetValue(key, out value) ? value : default(TValue);
+        lock (this)
+          return key != null && TryGetValue(key, out value) ? value : default(TValue);
       }
-      set { base[key] = value; }
+      set { lock (this) base[key] = value; }
     }
   }
 }

@@ -322,7 +322,9 @@ namespace MailDatFlatFile
         {
             FixedFileStream<ColumnDefinition> result = null;
             // Relies on the indexer giving null for a record kind with no stream. When a stream
-            // already exists, result stays null and the existing stream is not returned.
+            // already exists, result stays null and the existing stream is not returned. The lock is
+            // the one the indexer takes, as the merge creates target files from parallel tasks.
+            lock (Files)
             if (Files[file] == null)
             {
                 // Returns null as well when the tables for this Version include none of the
